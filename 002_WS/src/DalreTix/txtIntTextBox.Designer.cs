@@ -1,0 +1,9 @@
+namespace DalreTix
+{
+    internal class txtIntTextBox
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

@@ -1,0 +1,1211 @@
+namespace WS
+{
+    partial class frmTerminalPaletTanimlama
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmTerminalPaletTanimlama));
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.txtPaletNumarasi = new System.Windows.Forms.TextBox();
+            this.btnPaletBul = new System.Windows.Forms.Button();
+            this.label2 = new System.Windows.Forms.Label();
+            this.cmbYazicilar = new System.Windows.Forms.ComboBox();
+            this.label10 = new System.Windows.Forms.Label();
+            this.cmbEtiketTipi = new System.Windows.Forms.ComboBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.btnSevkEtiketiBas = new System.Windows.Forms.Button();
+            this.pictureBoxMusteriSec = new System.Windows.Forms.PictureBox();
+            this.txtMusteriKodu = new System.Windows.Forms.TextBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.txtEvrakSeri = new System.Windows.Forms.TextBox();
+            this.pictureKapat = new System.Windows.Forms.PictureBox();
+            this.pictureKlavye2 = new System.Windows.Forms.PictureBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.cmbDepo = new System.Windows.Forms.ComboBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.btnFisNoIleri = new System.Windows.Forms.Button();
+            this.btnFisNoGeri = new System.Windows.Forms.Button();
+            this.btnYeniFis = new System.Windows.Forms.Button();
+            this.txtEvrakSira = new intTextBox();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.chkSadeceAdrestekiler = new System.Windows.Forms.CheckBox();
+            this.lblDepodakiMiktar = new System.Windows.Forms.Label();
+            this.pictureBoxYeniStok = new System.Windows.Forms.PictureBox();
+            this.btnDinamikDepo = new System.Windows.Forms.Button();
+            this.lblBirimAdi = new System.Windows.Forms.Label();
+            this.pictureKlavye = new System.Windows.Forms.PictureBox();
+            this.btnEkle = new System.Windows.Forms.Button();
+            this.txtAdresKodu = new System.Windows.Forms.TextBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.txtMiktar = new txtFloatTextBox();
+            this.label8 = new System.Windows.Forms.Label();
+            this.txtLotNo = new intTextBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.txtPartiKodu = new System.Windows.Forms.TextBox();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.txtStokAdi = new System.Windows.Forms.TextBox();
+            this.txtStokKodu = new System.Windows.Forms.TextBox();
+            this.pictureBarkod = new System.Windows.Forms.PictureBox();
+            this.txtBarkod = new System.Windows.Forms.TextBox();
+            this.txtCevrim = new txtFloatTextBox();
+            this.label12 = new System.Windows.Forms.Label();
+            this.tabPage3 = new System.Windows.Forms.TabPage();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.lvListeUstBilgi = new System.Windows.Forms.ListView();
+            this.columnHeaderID = new System.Windows.Forms.ColumnHeader();
+            this.columnHeaderStokKodu = new System.Windows.Forms.ColumnHeader();
+            this.columnHeaderSokAdi = new System.Windows.Forms.ColumnHeader();
+            this.columnHeaderMiktar = new System.Windows.Forms.ColumnHeader();
+            this.columnHeaderParti = new System.Windows.Forms.ColumnHeader();
+            this.columnHeaderLot = new System.Windows.Forms.ColumnHeader();
+            this.columnHeaderSatirNo = new System.Windows.Forms.ColumnHeader();
+            this.columnHeaderGuid = new System.Windows.Forms.ColumnHeader();
+            this.lblSatirSil = new System.Windows.Forms.Label();
+            this.cmbYazicilar2 = new System.Windows.Forms.ComboBox();
+            this.btnMiktarDegistir = new System.Windows.Forms.Button();
+            this.txtYeniMiktar = new txtFloatTextBox();
+            this.btnYazdirEtiket = new System.Windows.Forms.Button();
+            this.txtEtiketMiktari = new intTextBox();
+            this.cmbEtiketTipi2 = new System.Windows.Forms.ComboBox();
+            this.pictureSatirSil = new System.Windows.Forms.PictureBox();
+            this.label17 = new System.Windows.Forms.Label();
+            this.label20 = new System.Windows.Forms.Label();
+            this.tabPage4 = new System.Windows.Forms.TabPage();
+            this.btnEtiketBasimEvragi = new System.Windows.Forms.Button();
+            this.btnCE = new System.Windows.Forms.Button();
+            this.btnArama = new System.Windows.Forms.Button();
+            this.txtStokAdiArama = new System.Windows.Forms.TextBox();
+            this.txtStokKoduArama = new System.Windows.Forms.TextBox();
+            this.label13 = new System.Windows.Forms.Label();
+            this.lvListeStokArama = new System.Windows.Forms.ListView();
+            this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
+            this.btnDevam = new System.Windows.Forms.Button();
+            this.lvPartiLot = new System.Windows.Forms.ListView();
+            this.chPartiKodu = new System.Windows.Forms.ColumnHeader();
+            this.chLotNo = new System.Windows.Forms.ColumnHeader();
+            this.chSKT = new System.Windows.Forms.ColumnHeader();
+            this.tabPage5 = new System.Windows.Forms.TabPage();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.btnCariAramaTemizle = new System.Windows.Forms.Button();
+            this.btnCariAra = new System.Windows.Forms.Button();
+            this.txtUnvan = new System.Windows.Forms.TextBox();
+            this.txtCariKodu = new System.Windows.Forms.TextBox();
+            this.label14 = new System.Windows.Forms.Label();
+            this.lvListeMusteri = new System.Windows.Forms.ListView();
+            this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader5 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader10 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader6 = new System.Windows.Forms.ColumnHeader();
+            this.btnCariSecDevamEt = new System.Windows.Forms.Button();
+            this.tabPage6 = new System.Windows.Forms.TabPage();
+            this.txtPaletKoduArama = new System.Windows.Forms.TextBox();
+            this.btnPaletGetir = new System.Windows.Forms.Button();
+            this.label5 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.inputPanel1 = new Microsoft.WindowsCE.Forms.InputPanel(this.components);
+            this.tabControl1.SuspendLayout();
+            this.tabPage1.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.tabPage2.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.tabPage3.SuspendLayout();
+            this.panel3.SuspendLayout();
+            this.tabPage4.SuspendLayout();
+            this.tabPage5.SuspendLayout();
+            this.panel4.SuspendLayout();
+            this.tabPage6.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.tabPage1);
+            this.tabControl1.Controls.Add(this.tabPage2);
+            this.tabControl1.Controls.Add(this.tabPage3);
+            this.tabControl1.Controls.Add(this.tabPage4);
+            this.tabControl1.Controls.Add(this.tabPage5);
+            this.tabControl1.Controls.Add(this.tabPage6);
+            this.tabControl1.Location = new System.Drawing.Point(3, 0);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(235, 272);
+            this.tabControl1.TabIndex = 0;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Controls.Add(this.panel1);
+            this.tabPage1.Location = new System.Drawing.Point(4, 25);
+            this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Size = new System.Drawing.Size(227, 243);
+            this.tabPage1.Text = "Fiş";
+            // 
+            // panel1
+            // 
+            this.panel1.BackColor = System.Drawing.Color.DarkGray;
+            this.panel1.Controls.Add(this.txtPaletNumarasi);
+            this.panel1.Controls.Add(this.btnPaletBul);
+            this.panel1.Controls.Add(this.label2);
+            this.panel1.Controls.Add(this.cmbYazicilar);
+            this.panel1.Controls.Add(this.label10);
+            this.panel1.Controls.Add(this.cmbEtiketTipi);
+            this.panel1.Controls.Add(this.label7);
+            this.panel1.Controls.Add(this.btnSevkEtiketiBas);
+            this.panel1.Controls.Add(this.pictureBoxMusteriSec);
+            this.panel1.Controls.Add(this.txtMusteriKodu);
+            this.panel1.Controls.Add(this.label11);
+            this.panel1.Controls.Add(this.txtEvrakSeri);
+            this.panel1.Controls.Add(this.pictureKapat);
+            this.panel1.Controls.Add(this.pictureKlavye2);
+            this.panel1.Controls.Add(this.label3);
+            this.panel1.Controls.Add(this.cmbDepo);
+            this.panel1.Controls.Add(this.label1);
+            this.panel1.Controls.Add(this.btnFisNoIleri);
+            this.panel1.Controls.Add(this.btnFisNoGeri);
+            this.panel1.Controls.Add(this.btnYeniFis);
+            this.panel1.Controls.Add(this.txtEvrakSira);
+            this.panel1.Location = new System.Drawing.Point(0, 0);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(227, 243);
+            // 
+            // txtPaletNumarasi
+            // 
+            this.txtPaletNumarasi.Location = new System.Drawing.Point(3, 58);
+            this.txtPaletNumarasi.Name = "txtPaletNumarasi";
+            this.txtPaletNumarasi.Size = new System.Drawing.Size(146, 23);
+            this.txtPaletNumarasi.TabIndex = 120;
+            // 
+            // btnPaletBul
+            // 
+            this.btnPaletBul.Location = new System.Drawing.Point(155, 58);
+            this.btnPaletBul.Name = "btnPaletBul";
+            this.btnPaletBul.Size = new System.Drawing.Size(69, 20);
+            this.btnPaletBul.TabIndex = 110;
+            this.btnPaletBul.Text = "Palet Bul";
+            this.btnPaletBul.Click += new System.EventHandler(this.btnPaletBul_Click);
+            // 
+            // label2
+            // 
+            this.label2.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.label2.Location = new System.Drawing.Point(3, 43);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(217, 20);
+            this.label2.Text = "Palet Numarası";
+            // 
+            // cmbYazicilar
+            // 
+            this.cmbYazicilar.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+            this.cmbYazicilar.Location = new System.Drawing.Point(3, 166);
+            this.cmbYazicilar.Name = "cmbYazicilar";
+            this.cmbYazicilar.Size = new System.Drawing.Size(221, 19);
+            this.cmbYazicilar.TabIndex = 90;
+            // 
+            // label10
+            // 
+            this.label10.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.label10.Location = new System.Drawing.Point(2, 148);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(221, 15);
+            this.label10.Text = "Yazıcı Seçiniz";
+            // 
+            // cmbEtiketTipi
+            // 
+            this.cmbEtiketTipi.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+            this.cmbEtiketTipi.Location = new System.Drawing.Point(45, 126);
+            this.cmbEtiketTipi.Name = "cmbEtiketTipi";
+            this.cmbEtiketTipi.Size = new System.Drawing.Size(178, 19);
+            this.cmbEtiketTipi.TabIndex = 89;
+            // 
+            // label7
+            // 
+            this.label7.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.label7.Location = new System.Drawing.Point(1, 128);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(45, 15);
+            this.label7.Text = "Tipi :";
+            // 
+            // btnSevkEtiketiBas
+            // 
+            this.btnSevkEtiketiBas.Location = new System.Drawing.Point(3, 188);
+            this.btnSevkEtiketiBas.Name = "btnSevkEtiketiBas";
+            this.btnSevkEtiketiBas.Size = new System.Drawing.Size(195, 24);
+            this.btnSevkEtiketiBas.TabIndex = 77;
+            this.btnSevkEtiketiBas.Text = "Palet Etiketi Bas";
+            this.btnSevkEtiketiBas.Click += new System.EventHandler(this.btnSevkEtiketiBas_Click);
+            // 
+            // pictureBoxMusteriSec
+            // 
+            this.pictureBoxMusteriSec.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxMusteriSec.Image")));
+            this.pictureBoxMusteriSec.Location = new System.Drawing.Point(199, 80);
+            this.pictureBoxMusteriSec.Name = "pictureBoxMusteriSec";
+            this.pictureBoxMusteriSec.Size = new System.Drawing.Size(19, 19);
+            this.pictureBoxMusteriSec.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pictureBoxMusteriSec.Click += new System.EventHandler(this.pictureBoxMusteriSec_Click);
+            // 
+            // txtMusteriKodu
+            // 
+            this.txtMusteriKodu.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+            this.txtMusteriKodu.Location = new System.Drawing.Point(46, 82);
+            this.txtMusteriKodu.Name = "txtMusteriKodu";
+            this.txtMusteriKodu.Size = new System.Drawing.Size(148, 19);
+            this.txtMusteriKodu.TabIndex = 70;
+            this.txtMusteriKodu.TextChanged += new System.EventHandler(this.txtMusteriKodu_TextChanged);
+            this.txtMusteriKodu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtMusteriKodu_KeyDown);
+            // 
+            // label11
+            // 
+            this.label11.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.label11.Location = new System.Drawing.Point(0, 83);
+            this.label11.Name = "label11";
+            this.label11.Size = new System.Drawing.Size(48, 20);
+            this.label11.Text = "Cari:";
+            // 
+            // txtEvrakSeri
+            // 
+            this.txtEvrakSeri.BackColor = System.Drawing.Color.White;
+            this.txtEvrakSeri.Location = new System.Drawing.Point(5, 19);
+            this.txtEvrakSeri.Name = "txtEvrakSeri";
+            this.txtEvrakSeri.Size = new System.Drawing.Size(52, 23);
+            this.txtEvrakSeri.TabIndex = 59;
+            this.txtEvrakSeri.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtEvrakSeri_KeyDown);
+            this.txtEvrakSeri.LostFocus += new System.EventHandler(this.txtEvrakSeri_LostFocus);
+            // 
+            // pictureKapat
+            // 
+            this.pictureKapat.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.pictureKapat.Image = ((System.Drawing.Image)(resources.GetObject("pictureKapat.Image")));
+            this.pictureKapat.Location = new System.Drawing.Point(199, 188);
+            this.pictureKapat.Name = "pictureKapat";
+            this.pictureKapat.Size = new System.Drawing.Size(24, 24);
+            this.pictureKapat.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pictureKapat.Click += new System.EventHandler(this.pictureKapat_Click);
+            // 
+            // pictureKlavye2
+            // 
+            this.pictureKlavye2.Image = ((System.Drawing.Image)(resources.GetObject("pictureKlavye2.Image")));
+            this.pictureKlavye2.Location = new System.Drawing.Point(197, -3);
+            this.pictureKlavye2.Name = "pictureKlavye2";
+            this.pictureKlavye2.Size = new System.Drawing.Size(28, 24);
+            this.pictureKlavye2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pictureKlavye2.Click += new System.EventHandler(this.pictureKlavye_Click);
+            // 
+            // label3
+            // 
+            this.label3.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.label3.Location = new System.Drawing.Point(0, 106);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(46, 20);
+            this.label3.Text = "Depo:";
+            // 
+            // cmbDepo
+            // 
+            this.cmbDepo.BackColor = System.Drawing.Color.White;
+            this.cmbDepo.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+            this.cmbDepo.Location = new System.Drawing.Point(46, 103);
+            this.cmbDepo.Name = "cmbDepo";
+            this.cmbDepo.Size = new System.Drawing.Size(178, 19);
+            this.cmbDepo.TabIndex = 41;
+            this.cmbDepo.SelectedIndexChanged += new System.EventHandler(this.cmbDepo_SelectedIndexChanged);
+            // 
+            // label1
+            // 
+            this.label1.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.label1.Location = new System.Drawing.Point(3, 2);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(192, 16);
+            this.label1.Text = "Evrak Numarası";
+            // 
+            // btnFisNoIleri
+            // 
+            this.btnFisNoIleri.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+            this.btnFisNoIleri.Location = new System.Drawing.Point(201, 19);
+            this.btnFisNoIleri.Name = "btnFisNoIleri";
+            this.btnFisNoIleri.Size = new System.Drawing.Size(23, 23);
+            this.btnFisNoIleri.TabIndex = 35;
+            this.btnFisNoIleri.Text = ">";
+            this.btnFisNoIleri.Click += new System.EventHandler(this.btnFisNoIleri_Click);
+            // 
+            // btnFisNoGeri
+            // 
+            this.btnFisNoGeri.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+            this.btnFisNoGeri.Location = new System.Drawing.Point(155, 19);
+            this.btnFisNoGeri.Name = "btnFisNoGeri";
+            this.btnFisNoGeri.Size = new System.Drawing.Size(23, 23);
+            this.btnFisNoGeri.TabIndex = 34;
+            this.btnFisNoGeri.Text = "<";
+            this.btnFisNoGeri.Click += new System.EventHandler(this.btnFisNoGeri_Click);
+            // 
+            // btnYeniFis
+            // 
+            this.btnYeniFis.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+            this.btnYeniFis.Location = new System.Drawing.Point(178, 19);
+            this.btnYeniFis.Name = "btnYeniFis";
+            this.btnYeniFis.Size = new System.Drawing.Size(23, 23);
+            this.btnYeniFis.TabIndex = 33;
+            this.btnYeniFis.Text = "Y";
+            this.btnYeniFis.Click += new System.EventHandler(this.btnYeniFis_Click);
+            // 
+            // txtEvrakSira
+            // 
+            this.txtEvrakSira.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.txtEvrakSira.Location = new System.Drawing.Point(58, 19);
+            this.txtEvrakSira.Name = "txtEvrakSira";
+            this.txtEvrakSira.Size = new System.Drawing.Size(97, 23);
+            this.txtEvrakSira.TabIndex = 9;
+            this.txtEvrakSira.Text = "0";
+            this.txtEvrakSira.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtEvrakSira.LostFocus += new System.EventHandler(this.txtEvrakSira_LostFocus);
+            this.txtEvrakSira.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtEvrakSira_KeyDown);
+            // 
+            // tabPage2
+            // 
+            this.tabPage2.Controls.Add(this.panel2);
+            this.tabPage2.Location = new System.Drawing.Point(4, 25);
+            this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Size = new System.Drawing.Size(227, 243);
+            this.tabPage2.Text = "İşlem";
+            // 
+            // panel2
+            // 
+            this.panel2.BackColor = System.Drawing.Color.Gainsboro;
+            this.panel2.Controls.Add(this.chkSadeceAdrestekiler);
+            this.panel2.Controls.Add(this.lblDepodakiMiktar);
+            this.panel2.Controls.Add(this.pictureBoxYeniStok);
+            this.panel2.Controls.Add(this.btnDinamikDepo);
+            this.panel2.Controls.Add(this.lblBirimAdi);
+            this.panel2.Controls.Add(this.pictureKlavye);
+            this.panel2.Controls.Add(this.btnEkle);
+            this.panel2.Controls.Add(this.txtAdresKodu);
+            this.panel2.Controls.Add(this.label9);
+            this.panel2.Controls.Add(this.txtMiktar);
+            this.panel2.Controls.Add(this.label8);
+            this.panel2.Controls.Add(this.txtLotNo);
+            this.panel2.Controls.Add(this.label6);
+            this.panel2.Controls.Add(this.txtPartiKodu);
+            this.panel2.Controls.Add(this.pictureBox1);
+            this.panel2.Controls.Add(this.txtStokAdi);
+            this.panel2.Controls.Add(this.txtStokKodu);
+            this.panel2.Controls.Add(this.pictureBarkod);
+            this.panel2.Controls.Add(this.txtBarkod);
+            this.panel2.Controls.Add(this.txtCevrim);
+            this.panel2.Controls.Add(this.label12);
+            this.panel2.Location = new System.Drawing.Point(0, 0);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(227, 243);
+            // 
+            // chkSadeceAdrestekiler
+            // 
+            this.chkSadeceAdrestekiler.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.chkSadeceAdrestekiler.Location = new System.Drawing.Point(0, 121);
+            this.chkSadeceAdrestekiler.Name = "chkSadeceAdrestekiler";
+            this.chkSadeceAdrestekiler.Size = new System.Drawing.Size(226, 20);
+            this.chkSadeceAdrestekiler.TabIndex = 79;
+            this.chkSadeceAdrestekiler.Text = "Palet Adresli Olsun";
+            this.chkSadeceAdrestekiler.CheckStateChanged += new System.EventHandler(this.chkSadeceAdrestekiler_CheckStateChanged);
+            // 
+            // lblDepodakiMiktar
+            // 
+            this.lblDepodakiMiktar.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.lblDepodakiMiktar.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.lblDepodakiMiktar.Location = new System.Drawing.Point(112, 147);
+            this.lblDepodakiMiktar.Name = "lblDepodakiMiktar";
+            this.lblDepodakiMiktar.Size = new System.Drawing.Size(111, 20);
+            this.lblDepodakiMiktar.Text = "0.0000";
+            this.lblDepodakiMiktar.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // pictureBoxYeniStok
+            // 
+            this.pictureBoxYeniStok.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxYeniStok.Image")));
+            this.pictureBoxYeniStok.Location = new System.Drawing.Point(196, 26);
+            this.pictureBoxYeniStok.Name = "pictureBoxYeniStok";
+            this.pictureBoxYeniStok.Size = new System.Drawing.Size(28, 24);
+            this.pictureBoxYeniStok.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pictureBoxYeniStok.Click += new System.EventHandler(this.pictureBoxYeniStok_Click);
+            // 
+            // btnDinamikDepo
+            // 
+            this.btnDinamikDepo.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+            this.btnDinamikDepo.Location = new System.Drawing.Point(162, 98);
+            this.btnDinamikDepo.Name = "btnDinamikDepo";
+            this.btnDinamikDepo.Size = new System.Drawing.Size(63, 23);
+            this.btnDinamikDepo.TabIndex = 70;
+            this.btnDinamikDepo.Text = "DDEP";
+            this.btnDinamikDepo.Click += new System.EventHandler(this.btnDinamikDepo_Click);
+            // 
+            // lblBirimAdi
+            // 
+            this.lblBirimAdi.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.lblBirimAdi.Location = new System.Drawing.Point(113, 102);
+            this.lblBirimAdi.Name = "lblBirimAdi";
+            this.lblBirimAdi.Size = new System.Drawing.Size(44, 15);
+            this.lblBirimAdi.Text = "AD";
+            // 
+            // pictureKlavye
+            // 
+            this.pictureKlavye.Image = ((System.Drawing.Image)(resources.GetObject("pictureKlavye.Image")));
+            this.pictureKlavye.Location = new System.Drawing.Point(196, 1);
+            this.pictureKlavye.Name = "pictureKlavye";
+            this.pictureKlavye.Size = new System.Drawing.Size(28, 24);
+            this.pictureKlavye.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pictureKlavye.Click += new System.EventHandler(this.pictureKlavye_Click);
+            // 
+            // btnEkle
+            // 
+            this.btnEkle.Location = new System.Drawing.Point(48, 169);
+            this.btnEkle.Name = "btnEkle";
+            this.btnEkle.Size = new System.Drawing.Size(176, 23);
+            this.btnEkle.TabIndex = 47;
+            this.btnEkle.Text = "Ekle";
+            this.btnEkle.Click += new System.EventHandler(this.btnEkle_Click);
+            // 
+            // txtAdresKodu
+            // 
+            this.txtAdresKodu.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
+            this.txtAdresKodu.Location = new System.Drawing.Point(48, 144);
+            this.txtAdresKodu.MaxLength = 20;
+            this.txtAdresKodu.Name = "txtAdresKodu";
+            this.txtAdresKodu.Size = new System.Drawing.Size(60, 23);
+            this.txtAdresKodu.TabIndex = 31;
+            this.txtAdresKodu.GotFocus += new System.EventHandler(this.txtAdresKodu_GotFocus);
+            this.txtAdresKodu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtAdresKodu_KeyDown);
+            // 
+            // label9
+            // 
+            this.label9.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.label9.Location = new System.Drawing.Point(4, 148);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(46, 15);
+            this.label9.Text = "Adres";
+            // 
+            // txtMiktar
+            // 
+            this.txtMiktar.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.txtMiktar.Location = new System.Drawing.Point(48, 98);
+            this.txtMiktar.Name = "txtMiktar";
+            this.txtMiktar.Size = new System.Drawing.Size(62, 23);
+            this.txtMiktar.TabIndex = 26;
+            this.txtMiktar.Text = "0";
+            this.txtMiktar.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtMiktar.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtMiktar_KeyDown);
+            // 
+            // label8
+            // 
+            this.label8.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.label8.Location = new System.Drawing.Point(4, 102);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(46, 15);
+            this.label8.Text = "Miktar";
+            // 
+            // txtLotNo
+            // 
+            this.txtLotNo.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.txtLotNo.Location = new System.Drawing.Point(181, 73);
+            this.txtLotNo.Name = "txtLotNo";
+            this.txtLotNo.Size = new System.Drawing.Size(44, 23);
+            this.txtLotNo.TabIndex = 20;
+            this.txtLotNo.Text = "0";
+            this.txtLotNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtLotNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtLotNo_KeyDown);
+            // 
+            // label6
+            // 
+            this.label6.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.label6.Location = new System.Drawing.Point(5, 77);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(37, 15);
+            this.label6.Text = "P/Lot";
+            // 
+            // txtPartiKodu
+            // 
+            this.txtPartiKodu.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.txtPartiKodu.Location = new System.Drawing.Point(48, 73);
+            this.txtPartiKodu.MaxLength = 20;
+            this.txtPartiKodu.Name = "txtPartiKodu";
+            this.txtPartiKodu.Size = new System.Drawing.Size(128, 23);
+            this.txtPartiKodu.TabIndex = 17;
+            this.txtPartiKodu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtPartiKodu_KeyDown);
+            // 
+            // pictureBox1
+            // 
+            this.pictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox1.Image")));
+            this.pictureBox1.Location = new System.Drawing.Point(4, 25);
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Size = new System.Drawing.Size(28, 24);
+            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            // 
+            // txtStokAdi
+            // 
+            this.txtStokAdi.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(224)))), ((int)(((byte)(255)))));
+            this.txtStokAdi.Location = new System.Drawing.Point(4, 50);
+            this.txtStokAdi.MaxLength = 20;
+            this.txtStokAdi.Name = "txtStokAdi";
+            this.txtStokAdi.Size = new System.Drawing.Size(173, 23);
+            this.txtStokAdi.TabIndex = 14;
+            // 
+            // txtStokKodu
+            // 
+            this.txtStokKodu.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.txtStokKodu.Location = new System.Drawing.Point(33, 26);
+            this.txtStokKodu.MaxLength = 20;
+            this.txtStokKodu.Name = "txtStokKodu";
+            this.txtStokKodu.Size = new System.Drawing.Size(163, 23);
+            this.txtStokKodu.TabIndex = 10;
+            this.txtStokKodu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtStokKodu_KeyDown);
+            // 
+            // pictureBarkod
+            // 
+            this.pictureBarkod.Image = ((System.Drawing.Image)(resources.GetObject("pictureBarkod.Image")));
+            this.pictureBarkod.Location = new System.Drawing.Point(4, 1);
+            this.pictureBarkod.Name = "pictureBarkod";
+            this.pictureBarkod.Size = new System.Drawing.Size(28, 24);
+            this.pictureBarkod.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            // 
+            // txtBarkod
+            // 
+            this.txtBarkod.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.txtBarkod.Location = new System.Drawing.Point(33, 2);
+            this.txtBarkod.Name = "txtBarkod";
+            this.txtBarkod.Size = new System.Drawing.Size(162, 23);
+            this.txtBarkod.TabIndex = 9;
+            this.txtBarkod.GotFocus += new System.EventHandler(this.txtBarkod_GotFocus);
+            this.txtBarkod.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtBarkod_KeyDown);
+            // 
+            // txtCevrim
+            // 
+            this.txtCevrim.Location = new System.Drawing.Point(49, 220);
+            this.txtCevrim.Name = "txtCevrim";
+            this.txtCevrim.ReadOnly = true;
+            this.txtCevrim.Size = new System.Drawing.Size(176, 20);
+            this.txtCevrim.TabIndex = 68;
+            this.txtCevrim.Text = "1";
+            this.txtCevrim.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtCevrim.Visible = false;
+            this.txtCevrim.TextChanged += new System.EventHandler(this.txtCevrim_TextChanged);
+            // 
+            // label12
+            // 
+            this.label12.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.label12.Location = new System.Drawing.Point(5, 220);
+            this.label12.Name = "label12";
+            this.label12.Size = new System.Drawing.Size(37, 15);
+            this.label12.Text = "Çevrim";
+            this.label12.Visible = false;
+            // 
+            // tabPage3
+            // 
+            this.tabPage3.Controls.Add(this.panel3);
+            this.tabPage3.Location = new System.Drawing.Point(4, 25);
+            this.tabPage3.Name = "tabPage3";
+            this.tabPage3.Size = new System.Drawing.Size(227, 243);
+            this.tabPage3.Text = "Liste";
+            // 
+            // panel3
+            // 
+            this.panel3.BackColor = System.Drawing.Color.Cornsilk;
+            this.panel3.Controls.Add(this.lvListeUstBilgi);
+            this.panel3.Controls.Add(this.lblSatirSil);
+            this.panel3.Controls.Add(this.cmbYazicilar2);
+            this.panel3.Controls.Add(this.btnMiktarDegistir);
+            this.panel3.Controls.Add(this.txtYeniMiktar);
+            this.panel3.Controls.Add(this.btnYazdirEtiket);
+            this.panel3.Controls.Add(this.txtEtiketMiktari);
+            this.panel3.Controls.Add(this.cmbEtiketTipi2);
+            this.panel3.Controls.Add(this.pictureSatirSil);
+            this.panel3.Controls.Add(this.label17);
+            this.panel3.Controls.Add(this.label20);
+            this.panel3.Location = new System.Drawing.Point(0, 0);
+            this.panel3.Name = "panel3";
+            this.panel3.Size = new System.Drawing.Size(228, 243);
+            // 
+            // lvListeUstBilgi
+            // 
+            this.lvListeUstBilgi.Columns.Add(this.columnHeaderID);
+            this.lvListeUstBilgi.Columns.Add(this.columnHeaderStokKodu);
+            this.lvListeUstBilgi.Columns.Add(this.columnHeaderSokAdi);
+            this.lvListeUstBilgi.Columns.Add(this.columnHeaderMiktar);
+            this.lvListeUstBilgi.Columns.Add(this.columnHeaderParti);
+            this.lvListeUstBilgi.Columns.Add(this.columnHeaderLot);
+            this.lvListeUstBilgi.Columns.Add(this.columnHeaderSatirNo);
+            this.lvListeUstBilgi.Columns.Add(this.columnHeaderGuid);
+            this.lvListeUstBilgi.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
+            this.lvListeUstBilgi.FullRowSelect = true;
+            this.lvListeUstBilgi.Location = new System.Drawing.Point(0, 99);
+            this.lvListeUstBilgi.Name = "lvListeUstBilgi";
+            this.lvListeUstBilgi.Size = new System.Drawing.Size(225, 145);
+            this.lvListeUstBilgi.TabIndex = 20;
+            this.lvListeUstBilgi.View = System.Windows.Forms.View.Details;
+            this.lvListeUstBilgi.SelectedIndexChanged += new System.EventHandler(this.lvListeUstBilgi_SelectedIndexChanged);
+            // 
+            // columnHeaderID
+            // 
+            this.columnHeaderID.Text = "ID";
+            this.columnHeaderID.Width = 0;
+            // 
+            // columnHeaderStokKodu
+            // 
+            this.columnHeaderStokKodu.Text = "StokKodu";
+            this.columnHeaderStokKodu.Width = 50;
+            // 
+            // columnHeaderSokAdi
+            // 
+            this.columnHeaderSokAdi.Text = "StokAdi";
+            this.columnHeaderSokAdi.Width = 113;
+            // 
+            // columnHeaderMiktar
+            // 
+            this.columnHeaderMiktar.Text = "Miktar";
+            this.columnHeaderMiktar.Width = 39;
+            // 
+            // columnHeaderParti
+            // 
+            this.columnHeaderParti.Text = "Parti";
+            this.columnHeaderParti.Width = 62;
+            // 
+            // columnHeaderLot
+            // 
+            this.columnHeaderLot.Text = "Lot";
+            this.columnHeaderLot.Width = 60;
+            // 
+            // columnHeaderSatirNo
+            // 
+            this.columnHeaderSatirNo.Text = "PALETNO";
+            this.columnHeaderSatirNo.Width = 200;
+            // 
+            // columnHeaderGuid
+            // 
+            this.columnHeaderGuid.Text = "ID";
+            this.columnHeaderGuid.Width = 60;
+            // 
+            // lblSatirSil
+            // 
+            this.lblSatirSil.BackColor = System.Drawing.Color.Red;
+            this.lblSatirSil.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.lblSatirSil.ForeColor = System.Drawing.Color.White;
+            this.lblSatirSil.Location = new System.Drawing.Point(33, 73);
+            this.lblSatirSil.Name = "lblSatirSil";
+            this.lblSatirSil.Size = new System.Drawing.Size(192, 23);
+            this.lblSatirSil.Text = "Seçilen Satırı Evraktan Sil";
+            this.lblSatirSil.Visible = false;
+            // 
+            // cmbYazicilar2
+            // 
+            this.cmbYazicilar2.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+            this.cmbYazicilar2.Location = new System.Drawing.Point(119, 28);
+            this.cmbYazicilar2.Name = "cmbYazicilar2";
+            this.cmbYazicilar2.Size = new System.Drawing.Size(106, 19);
+            this.cmbYazicilar2.TabIndex = 44;
+            // 
+            // btnMiktarDegistir
+            // 
+            this.btnMiktarDegistir.Location = new System.Drawing.Point(168, 52);
+            this.btnMiktarDegistir.Name = "btnMiktarDegistir";
+            this.btnMiktarDegistir.Size = new System.Drawing.Size(58, 20);
+            this.btnMiktarDegistir.TabIndex = 36;
+            this.btnMiktarDegistir.Text = "Değiştir";
+            this.btnMiktarDegistir.Click += new System.EventHandler(this.btnMiktarDegistir_Click);
+            // 
+            // txtYeniMiktar
+            // 
+            this.txtYeniMiktar.Location = new System.Drawing.Point(81, 52);
+            this.txtYeniMiktar.Name = "txtYeniMiktar";
+            this.txtYeniMiktar.Size = new System.Drawing.Size(81, 20);
+            this.txtYeniMiktar.TabIndex = 35;
+            // 
+            // btnYazdirEtiket
+            // 
+            this.btnYazdirEtiket.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
+            this.btnYazdirEtiket.Location = new System.Drawing.Point(119, 4);
+            this.btnYazdirEtiket.Name = "btnYazdirEtiket";
+            this.btnYazdirEtiket.Size = new System.Drawing.Size(105, 20);
+            this.btnYazdirEtiket.TabIndex = 43;
+            this.btnYazdirEtiket.Text = "Etiket Yaz";
+            this.btnYazdirEtiket.Click += new System.EventHandler(this.btnYazdirEtiket_Click);
+            // 
+            // txtEtiketMiktari
+            // 
+            this.txtEtiketMiktari.Location = new System.Drawing.Point(85, 4);
+            this.txtEtiketMiktari.Name = "txtEtiketMiktari";
+            this.txtEtiketMiktari.Size = new System.Drawing.Size(28, 20);
+            this.txtEtiketMiktari.TabIndex = 41;
+            // 
+            // cmbEtiketTipi2
+            // 
+            this.cmbEtiketTipi2.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+            this.cmbEtiketTipi2.Location = new System.Drawing.Point(4, 28);
+            this.cmbEtiketTipi2.Name = "cmbEtiketTipi2";
+            this.cmbEtiketTipi2.Size = new System.Drawing.Size(109, 19);
+            this.cmbEtiketTipi2.TabIndex = 42;
+            // 
+            // pictureSatirSil
+            // 
+            this.pictureSatirSil.Image = ((System.Drawing.Image)(resources.GetObject("pictureSatirSil.Image")));
+            this.pictureSatirSil.Location = new System.Drawing.Point(4, 71);
+            this.pictureSatirSil.Name = "pictureSatirSil";
+            this.pictureSatirSil.Size = new System.Drawing.Size(28, 24);
+            this.pictureSatirSil.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pictureSatirSil.Visible = false;
+            this.pictureSatirSil.Click += new System.EventHandler(this.pictureSatirSil_Click);
+            // 
+            // label17
+            // 
+            this.label17.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.label17.Location = new System.Drawing.Point(6, 54);
+            this.label17.Name = "label17";
+            this.label17.Size = new System.Drawing.Size(78, 20);
+            this.label17.Text = "Yeni Miktar :";
+            // 
+            // label20
+            // 
+            this.label20.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+            this.label20.Location = new System.Drawing.Point(4, 5);
+            this.label20.Name = "label20";
+            this.label20.Size = new System.Drawing.Size(75, 20);
+            this.label20.Text = "Etk.Miktarı:";
+            // 
+            // tabPage4
+            // 
+            this.tabPage4.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.tabPage4.Controls.Add(this.btnEtiketBasimEvragi);
+            this.tabPage4.Controls.Add(this.btnCE);
+            this.tabPage4.Controls.Add(this.btnArama);
+            this.tabPage4.Controls.Add(this.txtStokAdiArama);
+            this.tabPage4.Controls.Add(this.txtStokKoduArama);
+            this.tabPage4.Controls.Add(this.label13);
+            this.tabPage4.Controls.Add(this.lvListeStokArama);
+            this.tabPage4.Controls.Add(this.btnDevam);
+            this.tabPage4.Controls.Add(this.lvPartiLot);
+            this.tabPage4.Location = new System.Drawing.Point(4, 25);
+            this.tabPage4.Name = "tabPage4";
+            this.tabPage4.Size = new System.Drawing.Size(227, 243);
+            this.tabPage4.Text = "Arama";
+            // 
+            // btnEtiketBasimEvragi
+            // 
+            this.btnEtiketBasimEvragi.Location = new System.Drawing.Point(134, 118);
+            this.btnEtiketBasimEvragi.Name = "btnEtiketBasimEvragi";
+            this.btnEtiketBasimEvragi.Size = new System.Drawing.Size(93, 20);
+            this.btnEtiketBasimEvragi.TabIndex = 47;
+            this.btnEtiketBasimEvragi.Text = "Etiket Basım";
+            this.btnEtiketBasimEvragi.Click += new System.EventHandler(this.btnEtiketBasimEvragi_Click);
+            // 
+            // btnCE
+            // 
+            this.btnCE.Location = new System.Drawing.Point(200, 1);
+            this.btnCE.Name = "btnCE";
+            this.btnCE.Size = new System.Drawing.Size(27, 20);
+            this.btnCE.TabIndex = 45;
+            this.btnCE.Text = "C";
+            this.btnCE.Click += new System.EventHandler(this.btnCE_Click);
+            // 
+            // btnArama
+            // 
+            this.btnArama.Location = new System.Drawing.Point(171, 1);
+            this.btnArama.Name = "btnArama";
+            this.btnArama.Size = new System.Drawing.Size(27, 20);
+            this.btnArama.TabIndex = 44;
+            this.btnArama.Text = "?";
+            this.btnArama.Click += new System.EventHandler(this.btnArama_Click);
+            // 
+            // txtStokAdiArama
+            // 
+            this.txtStokAdiArama.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+            this.txtStokAdiArama.Location = new System.Drawing.Point(105, 1);
+            this.txtStokAdiArama.Name = "txtStokAdiArama";
+            this.txtStokAdiArama.Size = new System.Drawing.Size(63, 19);
+            this.txtStokAdiArama.TabIndex = 43;
+            this.txtStokAdiArama.GotFocus += new System.EventHandler(this.txtStokAdiArama_GotFocus);
+            this.txtStokAdiArama.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtStokAdiArama_KeyDown);
+            // 
+            // txtStokKoduArama
+            // 
+            this.txtStokKoduArama.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+            this.txtStokKoduArama.Location = new System.Drawing.Point(46, 1);
+            this.txtStokKoduArama.Name = "txtStokKoduArama";
+            this.txtStokKoduArama.Size = new System.Drawing.Size(53, 19);
+            this.txtStokKoduArama.TabIndex = 42;
+            this.txtStokKoduArama.GotFocus += new System.EventHandler(this.txtStokKoduArama_GotFocus);
+            this.txtStokKoduArama.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtStokKoduArama_KeyDown);
+            // 
+            // label13
+            // 
+            this.label13.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
+            this.label13.Location = new System.Drawing.Point(2, 3);
+            this.label13.Name = "label13";
+            this.label13.Size = new System.Drawing.Size(45, 17);
+            this.label13.Text = "Kod/Adı :";
+            // 
+            // lvListeStokArama
+            // 
+            this.lvListeStokArama.Columns.Add(this.columnHeader1);
+            this.lvListeStokArama.Columns.Add(this.columnHeader2);
+            this.lvListeStokArama.Columns.Add(this.columnHeader3);
+            this.lvListeStokArama.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+            this.lvListeStokArama.FullRowSelect = true;
+            this.lvListeStokArama.Location = new System.Drawing.Point(2, 22);
+            this.lvListeStokArama.Name = "lvListeStokArama";
+            this.lvListeStokArama.Size = new System.Drawing.Size(225, 95);
+            this.lvListeStokArama.TabIndex = 41;
+            this.lvListeStokArama.View = System.Windows.Forms.View.Details;
+            this.lvListeStokArama.SelectedIndexChanged += new System.EventHandler(this.lvListeStokArama_SelectedIndexChanged);
+            // 
+            // columnHeader1
+            // 
+            this.columnHeader1.Text = "Stok Kodu";
+            this.columnHeader1.Width = 75;
+            // 
+            // columnHeader2
+            // 
+            this.columnHeader2.Text = "Adı";
+            this.columnHeader2.Width = 150;
+            // 
+            // columnHeader3
+            // 
+            this.columnHeader3.Text = "Detay Takip";
+            this.columnHeader3.Width = 60;
+            // 
+            // btnDevam
+            // 
+            this.btnDevam.Location = new System.Drawing.Point(3, 118);
+            this.btnDevam.Name = "btnDevam";
+            this.btnDevam.Size = new System.Drawing.Size(127, 20);
+            this.btnDevam.TabIndex = 40;
+            this.btnDevam.Text = "Seç ve Devam Et";
+            this.btnDevam.Visible = false;
+            this.btnDevam.Click += new System.EventHandler(this.btnDevam_Click);
+            // 
+            // lvPartiLot
+            // 
+            this.lvPartiLot.Columns.Add(this.chPartiKodu);
+            this.lvPartiLot.Columns.Add(this.chLotNo);
+            this.lvPartiLot.Columns.Add(this.chSKT);
+            this.lvPartiLot.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+            this.lvPartiLot.FullRowSelect = true;
+            this.lvPartiLot.Location = new System.Drawing.Point(3, 141);
+            this.lvPartiLot.Name = "lvPartiLot";
+            this.lvPartiLot.Size = new System.Drawing.Size(221, 99);
+            this.lvPartiLot.TabIndex = 39;
+            this.lvPartiLot.View = System.Windows.Forms.View.Details;
+            this.lvPartiLot.SelectedIndexChanged += new System.EventHandler(this.lvPartiLot_SelectedIndexChanged);
+            // 
+            // chPartiKodu
+            // 
+            this.chPartiKodu.Text = "Parti Kodu";
+            this.chPartiKodu.Width = 125;
+            // 
+            // chLotNo
+            // 
+            this.chLotNo.Text = "Lot No";
+            this.chLotNo.Width = 100;
+            // 
+            // chSKT
+            // 
+            this.chSKT.Text = "SKT";
+            this.chSKT.Width = 100;
+            // 
+            // tabPage5
+            // 
+            this.tabPage5.Controls.Add(this.panel4);
+            this.tabPage5.Location = new System.Drawing.Point(4, 25);
+            this.tabPage5.Name = "tabPage5";
+            this.tabPage5.Size = new System.Drawing.Size(227, 243);
+            this.tabPage5.Text = "Cari";
+            // 
+            // panel4
+            // 
+            this.panel4.BackColor = System.Drawing.Color.Gold;
+            this.panel4.Controls.Add(this.btnCariAramaTemizle);
+            this.panel4.Controls.Add(this.btnCariAra);
+            this.panel4.Controls.Add(this.txtUnvan);
+            this.panel4.Controls.Add(this.txtCariKodu);
+            this.panel4.Controls.Add(this.label14);
+            this.panel4.Controls.Add(this.lvListeMusteri);
+            this.panel4.Controls.Add(this.btnCariSecDevamEt);
+            this.panel4.Location = new System.Drawing.Point(-2, 1);
+            this.panel4.Name = "panel4";
+            this.panel4.Size = new System.Drawing.Size(232, 243);
+            // 
+            // btnCariAramaTemizle
+            // 
+            this.btnCariAramaTemizle.Location = new System.Drawing.Point(200, 1);
+            this.btnCariAramaTemizle.Name = "btnCariAramaTemizle";
+            this.btnCariAramaTemizle.Size = new System.Drawing.Size(27, 20);
+            this.btnCariAramaTemizle.TabIndex = 53;
+            this.btnCariAramaTemizle.Text = "C";
+            this.btnCariAramaTemizle.Click += new System.EventHandler(this.btnCariAramaTemizle_Click_1);
+            // 
+            // btnCariAra
+            // 
+            this.btnCariAra.Location = new System.Drawing.Point(171, 1);
+            this.btnCariAra.Name = "btnCariAra";
+            this.btnCariAra.Size = new System.Drawing.Size(27, 20);
+            this.btnCariAra.TabIndex = 52;
+            this.btnCariAra.Text = "?";
+            this.btnCariAra.Click += new System.EventHandler(this.btnCariAra_Click_1);
+            // 
+            // txtUnvan
+            // 
+            this.txtUnvan.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+            this.txtUnvan.Location = new System.Drawing.Point(105, 1);
+            this.txtUnvan.Name = "txtUnvan";
+            this.txtUnvan.Size = new System.Drawing.Size(63, 19);
+            this.txtUnvan.TabIndex = 51;
+            this.txtUnvan.GotFocus += new System.EventHandler(this.txtUnvan_GotFocus);
+            this.txtUnvan.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtUnvan_KeyDown);
+            // 
+            // txtCariKodu
+            // 
+            this.txtCariKodu.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+            this.txtCariKodu.Location = new System.Drawing.Point(46, 1);
+            this.txtCariKodu.Name = "txtCariKodu";
+            this.txtCariKodu.Size = new System.Drawing.Size(53, 19);
+            this.txtCariKodu.TabIndex = 50;
+            this.txtCariKodu.GotFocus += new System.EventHandler(this.txtCariKodu_GotFocus);
+            this.txtCariKodu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCariKodu_KeyDown);
+            // 
+            // label14
+            // 
+            this.label14.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
+            this.label14.Location = new System.Drawing.Point(2, 3);
+            this.label14.Name = "label14";
+            this.label14.Size = new System.Drawing.Size(45, 17);
+            this.label14.Text = "Kod/Adı :";
+            // 
+            // lvListeMusteri
+            // 
+            this.lvListeMusteri.Columns.Add(this.columnHeader4);
+            this.lvListeMusteri.Columns.Add(this.columnHeader5);
+            this.lvListeMusteri.Columns.Add(this.columnHeader10);
+            this.lvListeMusteri.Columns.Add(this.columnHeader6);
+            this.lvListeMusteri.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+            this.lvListeMusteri.FullRowSelect = true;
+            this.lvListeMusteri.Location = new System.Drawing.Point(2, 52);
+            this.lvListeMusteri.Name = "lvListeMusteri";
+            this.lvListeMusteri.Size = new System.Drawing.Size(225, 187);
+            this.lvListeMusteri.TabIndex = 49;
+            this.lvListeMusteri.View = System.Windows.Forms.View.Details;
+            this.lvListeMusteri.SelectedIndexChanged += new System.EventHandler(this.lvListeMusteri_SelectedIndexChanged_1);
+            // 
+            // columnHeader4
+            // 
+            this.columnHeader4.Text = "Cari Kodu";
+            this.columnHeader4.Width = 75;
+            // 
+            // columnHeader5
+            // 
+            this.columnHeader5.Text = "Ünvan";
+            this.columnHeader5.Width = 150;
+            // 
+            // columnHeader10
+            // 
+            this.columnHeader10.Text = "VDairesi";
+            this.columnHeader10.Width = 60;
+            // 
+            // columnHeader6
+            // 
+            this.columnHeader6.Text = "Plasiyer";
+            this.columnHeader6.Width = 60;
+            // 
+            // btnCariSecDevamEt
+            // 
+            this.btnCariSecDevamEt.Location = new System.Drawing.Point(5, 27);
+            this.btnCariSecDevamEt.Name = "btnCariSecDevamEt";
+            this.btnCariSecDevamEt.Size = new System.Drawing.Size(221, 20);
+            this.btnCariSecDevamEt.TabIndex = 48;
+            this.btnCariSecDevamEt.Text = "Seç ve Devam Et";
+            this.btnCariSecDevamEt.Visible = false;
+            this.btnCariSecDevamEt.Click += new System.EventHandler(this.btnCariSecDevamEt_Click_1);
+            // 
+            // tabPage6
+            // 
+            this.tabPage6.Controls.Add(this.txtPaletKoduArama);
+            this.tabPage6.Controls.Add(this.btnPaletGetir);
+            this.tabPage6.Controls.Add(this.label5);
+            this.tabPage6.Controls.Add(this.label4);
+            this.tabPage6.Location = new System.Drawing.Point(4, 25);
+            this.tabPage6.Name = "tabPage6";
+            this.tabPage6.Size = new System.Drawing.Size(227, 243);
+            this.tabPage6.Text = "Palet";
+            // 
+            // txtPaletKoduArama
+            // 
+            this.txtPaletKoduArama.Location = new System.Drawing.Point(1, 50);
+            this.txtPaletKoduArama.Name = "txtPaletKoduArama";
+            this.txtPaletKoduArama.Size = new System.Drawing.Size(221, 23);
+            this.txtPaletKoduArama.TabIndex = 7;
+            this.txtPaletKoduArama.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtPaletKoduArama_KeyDown);
+            // 
+            // btnPaletGetir
+            // 
+            this.btnPaletGetir.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.btnPaletGetir.Location = new System.Drawing.Point(3, 89);
+            this.btnPaletGetir.Name = "btnPaletGetir";
+            this.btnPaletGetir.Size = new System.Drawing.Size(221, 59);
+            this.btnPaletGetir.TabIndex = 4;
+            this.btnPaletGetir.Text = "PALET GETİR";
+            this.btnPaletGetir.Click += new System.EventHandler(this.btnPaletGetir_Click);
+            // 
+            // label5
+            // 
+            this.label5.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            this.label5.Location = new System.Drawing.Point(3, 20);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(221, 20);
+            this.label5.Text = "* ile arama yapılabilir";
+            this.label5.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // label4
+            // 
+            this.label4.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            this.label4.Location = new System.Drawing.Point(3, 0);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(221, 20);
+            this.label4.Text = "Palet Çağır";
+            this.label4.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // frmTerminalPaletTanimlama
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+            this.AutoScroll = true;
+            this.ClientSize = new System.Drawing.Size(238, 275);
+            this.Controls.Add(this.tabControl1);
+            this.Name = "frmTerminalPaletTanimlama";
+            this.Text = "PALETTANIMLAMA";
+            this.Load += new System.EventHandler(this.frmTerminalPaletTanimlama_Load);
+            this.Closed += new System.EventHandler(this.frmTerminalPaletTanimlama_Closed);
+            this.tabControl1.ResumeLayout(false);
+            this.tabPage1.ResumeLayout(false);
+            this.panel1.ResumeLayout(false);
+            this.tabPage2.ResumeLayout(false);
+            this.panel2.ResumeLayout(false);
+            this.tabPage3.ResumeLayout(false);
+            this.panel3.ResumeLayout(false);
+            this.tabPage4.ResumeLayout(false);
+            this.tabPage5.ResumeLayout(false);
+            this.panel4.ResumeLayout(false);
+            this.tabPage6.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.TabPage tabPage2;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.TabPage tabPage3;
+        private intTextBox txtEvrakSira;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Button btnFisNoIleri;
+        private System.Windows.Forms.Button btnFisNoGeri;
+        private System.Windows.Forms.Button btnYeniFis;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.ComboBox cmbDepo;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.TextBox txtStokKodu;
+        private System.Windows.Forms.PictureBox pictureBarkod;
+        private System.Windows.Forms.TextBox txtBarkod;
+        private System.Windows.Forms.TextBox txtStokAdi;
+        private System.Windows.Forms.TextBox txtPartiKodu;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private intTextBox txtLotNo;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.TextBox txtAdresKodu;
+        private System.Windows.Forms.Label lblBirimAdi;
+        private txtFloatTextBox txtMiktar;
+        private System.Windows.Forms.Button btnEkle;
+        private System.Windows.Forms.PictureBox pictureKlavye;
+        private Microsoft.WindowsCE.Forms.InputPanel inputPanel1;
+        private System.Windows.Forms.TabPage tabPage4;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.ListView lvListeUstBilgi;
+        private System.Windows.Forms.ColumnHeader columnHeaderID;
+        private System.Windows.Forms.ColumnHeader columnHeaderStokKodu;
+        private System.Windows.Forms.ColumnHeader columnHeaderSokAdi;
+        private System.Windows.Forms.ColumnHeader columnHeaderMiktar;
+        private System.Windows.Forms.ColumnHeader columnHeaderParti;
+        private System.Windows.Forms.ColumnHeader columnHeaderLot;
+        private System.Windows.Forms.PictureBox pictureKlavye2;
+        private System.Windows.Forms.PictureBox pictureKapat;
+        private System.Windows.Forms.ColumnHeader columnHeaderSatirNo;
+        private txtFloatTextBox txtCevrim;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.PictureBox pictureSatirSil;
+        private System.Windows.Forms.Label lblSatirSil;
+        private System.Windows.Forms.Button btnCE;
+        private System.Windows.Forms.Button btnArama;
+        private System.Windows.Forms.TextBox txtStokAdiArama;
+        private System.Windows.Forms.TextBox txtStokKoduArama;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.ListView lvListeStokArama;
+        private System.Windows.Forms.ColumnHeader columnHeader1;
+        private System.Windows.Forms.ColumnHeader columnHeader2;
+        private System.Windows.Forms.Button btnDevam;
+        private System.Windows.Forms.ListView lvPartiLot;
+        private System.Windows.Forms.ColumnHeader chPartiKodu;
+        private System.Windows.Forms.ColumnHeader chLotNo;
+        private System.Windows.Forms.ColumnHeader columnHeader3;
+        private System.Windows.Forms.ColumnHeader chSKT;
+        private System.Windows.Forms.Button btnEtiketBasimEvragi;
+        private System.Windows.Forms.TextBox txtEvrakSeri;
+        private System.Windows.Forms.PictureBox pictureBoxMusteriSec;
+        private System.Windows.Forms.TextBox txtMusteriKodu;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.TabPage tabPage5;
+        private System.Windows.Forms.Panel panel4;
+        private System.Windows.Forms.Button btnCariAramaTemizle;
+        private System.Windows.Forms.Button btnCariAra;
+        private System.Windows.Forms.TextBox txtUnvan;
+        private System.Windows.Forms.TextBox txtCariKodu;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.ListView lvListeMusteri;
+        private System.Windows.Forms.ColumnHeader columnHeader4;
+        private System.Windows.Forms.ColumnHeader columnHeader5;
+        private System.Windows.Forms.ColumnHeader columnHeader10;
+        private System.Windows.Forms.Button btnCariSecDevamEt;
+        private System.Windows.Forms.Button btnDinamikDepo;
+        private System.Windows.Forms.Button btnSevkEtiketiBas;
+        private System.Windows.Forms.ComboBox cmbYazicilar;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.ComboBox cmbEtiketTipi;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.ColumnHeader columnHeaderGuid;
+        private System.Windows.Forms.PictureBox pictureBoxYeniStok;
+        private System.Windows.Forms.Button btnMiktarDegistir;
+        private txtFloatTextBox txtYeniMiktar;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label lblDepodakiMiktar;
+        private System.Windows.Forms.ColumnHeader columnHeader6;
+        private System.Windows.Forms.ComboBox cmbYazicilar2;
+        private System.Windows.Forms.Button btnYazdirEtiket;
+        private System.Windows.Forms.ComboBox cmbEtiketTipi2;
+        private intTextBox txtEtiketMiktari;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.CheckBox chkSadeceAdrestekiler;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.TabPage tabPage6;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Button btnPaletGetir;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.TextBox txtPaletKoduArama;
+        private System.Windows.Forms.Button btnPaletBul;
+        private System.Windows.Forms.TextBox txtPaletNumarasi;
+    }
+}
