@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Net;
+using System.Configuration;
 
 
 namespace Guncelleme
@@ -137,7 +138,7 @@ namespace Guncelleme
 
         public static bool internetVarmi()
         {
-            WebRequest istek = WebRequest.Create("http://www.google.com.tr");
+            WebRequest istek = WebRequest.Create(ConfigurationManager.AppSettings["InternetKontrolAdresi"]);
             WebResponse cevap;
             try
             {
@@ -179,7 +180,7 @@ namespace Guncelleme
 
             try
             {
-                String codebase = System.Reflection.Assembly.GetCallingAssembly().GetName().CodeBase;
+                String codebase = System.Reflection.Assembly.GetCallingAssembly().Location;
                 String path = Path.GetDirectoryName(codebase);
                 String fullPathh = path + "\\";
                 String dosyaadi = "DalreTix.exe";
@@ -190,7 +191,7 @@ namespace Guncelleme
                 int sping = Convert.ToInt32(startPoint);
 
                 // This is the URL file
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://www.terminal-updates.example/Downloads/DepoYeniVersiyon/V16/V2/Terminal/DalreTix.exe");
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(ConfigurationManager.AppSettings["GuncellemeAdresi"]);
                 // Used to resume file download
                 request.AddRange(sping);
                 // Authorisation details
