@@ -17,7 +17,7 @@ namespace WS
         /// both when the insert fails.
         /// </summary>
         [WebMethod]
-        public int[] StokHarKaydetIrsaliyeVeDAT(string kullaniciAdi, string sifre, string sth_evrakno_seri, int sth_evrakno_sira, DateTime sth_tarih, string sth_belgeno, int sth_satirno,
+        public string[] StokHarKaydetIrsaliyeVeDAT(string kullaniciAdi, string sifre, string sth_evrakno_seri, int sth_evrakno_sira, DateTime sth_tarih, string sth_belgeno, int sth_satirno,
         DateTime sth_belge_tarih, string sth_plasiyer_kodu, string sth_cari_kodu, string sth_stok_kod, double sth_b_fiyat, double sth_miktar, int sth_birim_pntr, double sth_tutar, double sth_iskonto1,
         double sth_iskonto2, double sth_iskonto3, double sth_iskonto4, double sth_iskonto5, double sth_iskonto6, double sth_vergi_pntr, double sth_vergi, string sth_aciklama, string sth_aciklama2,
         int sth_giris_depo_no, int sth_cikis_depo_no, string sth_doviz_kodu, int sth_stok_doviz_cinsi, string sth_stok_sormerk, int sth_adres_no, string sip_Guid, string ssip_Guid,
@@ -334,7 +334,10 @@ namespace WS
                 dongu_bitti[1] = stokHarekettenSatirNoBul(varmi);
             }
 
-            // Delivered quantities rise by the new quantity alone, sth_miktar, on both paths.
+            // Delivered quantities rise by the new quantity alone, sth_miktar, on both paths,
+            // and only when the line was saved.
+            if (dongu_bitti[0] != -1)
+            {
             SqlConnection baglanti_vt5 = new SqlConnection(connectionStringOku());
             baglanti_vt5.Open();
             SqlCommand updateSiparisler = new SqlCommand();
@@ -358,10 +361,11 @@ namespace WS
                 stokHareketleriEkKaydet(varmi, ssip_Guid);
             }
             baglanti_vt5.Close();
+            }
             // This undoes the changes made at the start of the method, in reverse order.
             sqlCalistir(kullaniciAdi, sifre, "ENABLE TRIGGER mye_STOK_HAREKETLERI_Trigger ON STOK_HAREKETLERI;");
             sqlCalistir(kullaniciAdi, sifre, "ALTER INDEX NDX_SIPARISLER_OZET_01 ON SIPARISLER_OZET  ENABLE;");
-            return dongu_bitti;
+            return Array.ConvertAll(dongu_bitti, x => x.ToString());
         }
     }
 }

@@ -9,7 +9,7 @@ namespace WS
     {
         /*******************************SIPARİŞ KAYDET*********************************/
         [WebMethod]
-        public int[] SiparisKaydet(string kullaniciAdi, string sifre, string evrakSeri, int EvrakSiraNo, string musteriKodu, DateTime evrakTarihi, string stokKodu, double miktar, int depoNo, string stokSorumlulukMerkezi, int tipi, int cinsi)
+        public string[] SiparisKaydet(string kullaniciAdi, string sifre, string evrakSeri, int EvrakSiraNo, string musteriKodu, DateTime evrakTarihi, string stokKodu, double miktar, int depoNo, string stokSorumlulukMerkezi, int tipi, int cinsi)
         {
             int[] sonuc = new int[2];
             sonuc[0] = -1; sonuc[1] = -1;
@@ -195,7 +195,7 @@ namespace WS
             }
             //***TRIGGER AÇMA***//
             sqlCalistir(kullaniciAdi, sifre, "ENABLE TRIGGER fennelin_SIPARISLER_Trigger ON SIPARISLER;");
-            return sonuc;
+            return Array.ConvertAll(sonuc, x => x.ToString());
         }
         public string SatinAlmaVade(string stokkod, string carikod)
         {
@@ -447,7 +447,7 @@ namespace WS
         /*******************************SIPARİŞ KAYDET*********************************/
         /*******************************SAYIM KAYDET***********************************/
         [WebMethod]
-        public int[] SayimKaydet(string kullaniciAdi, string sifre, int sayimEvakNo, int depoNo, int sayimNo, DateTime sayimTarihi, string barkod, string stokKodu, string partiKodu, int LotNo, string seriNumarasi, double miktar)
+        public string[] SayimKaydet(string kullaniciAdi, string sifre, int sayimEvakNo, int depoNo, int sayimNo, DateTime sayimTarihi, string barkod, string stokKodu, string partiKodu, int LotNo, string seriNumarasi, double miktar)
         {
             int[] sonuc = new int[2];
             sonuc[0] = -1; sonuc[1] = -1;
@@ -573,7 +573,7 @@ namespace WS
                 sonuc[0] = -1; sonuc[1] = -1;
                 con.Close();
             }
-            return sonuc;
+            return Array.ConvertAll(sonuc, x => x.ToString());
         }
         /*******************************SAYIM KAYDET***********************************/
         /*******************************MIROLIA EVRAK TAKİP*********************************/

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="src/Kullanicilar.asmx.cs" Class="WS.Kullanicilar" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="src/WebService.asmx.cs" Class="WS.WebService" %>
