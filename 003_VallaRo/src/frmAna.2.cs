@@ -1,6 +1,5 @@
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraRichEdit.Fields;
 using System;
 using System.Data;
 using System.Media;
@@ -8,7 +7,6 @@ using System.Windows.Forms;
 using System.Web;
 using System.Security.Cryptography;
 using DevExpress.XtraCharts;
-using DevExpress.XtraGauges.Win.Gauges.Digital;
 using System.Web.Services;
 
 namespace VallaRo

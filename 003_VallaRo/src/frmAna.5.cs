@@ -2,7 +2,6 @@ namespace VallaRo
 {
     using DevExpress.Utils;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraPrinting;
     using DevExpress.XtraReports.UI;
     using VallaRo.EtiketSablonlari;
     using System;

@@ -8,7 +8,6 @@ using System.IO;
 using System.Diagnostics;
 using System.Threading;
 using DevExpress.XtraCharts;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraGrid;

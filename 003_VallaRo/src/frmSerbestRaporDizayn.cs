@@ -7,7 +7,6 @@ namespace VallaRo
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
-    using NorveliaAPI;
     using System;
     using System.Collections.Generic;
     using System.Data;

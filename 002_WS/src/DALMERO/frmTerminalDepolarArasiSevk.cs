@@ -1,9 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using DALMERO.WSOtomasyon;
 
-namespace DALMERO
+namespace WS
 {
     public partial class frmTerminalDepolarArasiSevk : System.Windows.Forms.Form
     {
@@ -84,12 +83,5 @@ namespace DALMERO
                 }
             }
         }
-
-        /// <summary>
-        /// Static, so these values are shared by every instance of this form.
-        /// </summary>
-        public static int gelenTip;
-        public static int gelenCins;
-        public static int gelenEvrakTip;
     }
 }

@@ -1,4 +1,4 @@
-namespace DALMERO  
+namespace WS  
 {  
     public partial class frmTerminalKontrolluDepolarArasiSevk : System.Windows.Forms.Form  
     {  
@@ -118,11 +118,6 @@ namespace DALMERO
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.PictureBox pictureBoxEvrakKilitle;
         private System.Windows.Forms.ColumnHeader columnHeader8BarkodTek;
-
-        /// <summary>  
-        /// Required designer variable.  
-        /// </summary>  
-        private System.ComponentModel.IContainer components = null;  
 
         /// <summary>  
         /// Clean up any resources being used.  

@@ -6,7 +6,6 @@ using System.Data.SqlServerCe;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Data.Common; 
-using DalreTix.localhost;
 
 namespace DalreTix
 {

@@ -4,28 +4,13 @@ using System.Data.SqlServerCe;
 using System.Globalization;
 using DalreTix.MBTWebService;
 using System.Xml.Serialization;
-using DalreTix.BussinessObject.SEVKIYAT;
-using DalreTix.BussinessObject.IRSALIYE;
+using static DalreTix.BussinessObject.IRSALIYE;
 
 namespace DalreTix
 {
     //RDA ile aktarım
     public partial class frmFiyatliIrsaliye : Form
     {
-        SqlCeConnection Baglan;
-        SqlCeCommand komut;
-        Button btnSayim;
-        TextBox txtSubeKodu;
-        TextBox txtCariKodu;
-        TextBox txtFisNo;
-        TextBox txtCariKodu2;
-        public static string girisCikisTipi;
-        string EVRAKTIPI, GIRISCIKISTIPI, FTIRSIP;
-        public static int baglantiVarmi;        
-        SqlCeRemoteDataAccess rda;
-        public string kullanilacakUrl;
-        public int evrakAktarildimi;
-
         private static string tirnakKacir(object deger)
         {
             // Doubling single quotes keeps a value such as O'Brien inside its SQL string literal

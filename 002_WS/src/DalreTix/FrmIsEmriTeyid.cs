@@ -18,7 +18,7 @@ namespace DalreTix
         /// One service proxy is shared by every call on this form. Its address is set only when the
         /// form loads.
         /// </summary>
-        DalreTix.MIROLIAWebService.Service1 ws = new DalreTix.MIROLIAWebService.Service1();
+        DalreTix.MBTWebService.Service1 ws = new DalreTix.MBTWebService.Service1();
 
         /// <summary>
         /// Selection state is filled by the list selection handlers. An empty string means nothing

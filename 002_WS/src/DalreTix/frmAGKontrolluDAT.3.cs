@@ -291,15 +291,6 @@ namespace DalreTix
 			txtMiktar.Focus();
 		}
 
-		/// <summary>
-		/// Doubles single quotes so a value can sit inside a '...' literal. For example, a'b
-		/// becomes a''b. This is needed because SubmitSql takes plain SQL text with no parameters.
-		/// </summary>
-		private static string tirnakKacir(string deger)
-		{
-			return deger.Replace("'", "''");
-		}
-		
 		private void adresGonder()
 		{
 			Islemler.TabloKontrol("TEST", FrmGiris.dosyayoluKontrolDatabase);

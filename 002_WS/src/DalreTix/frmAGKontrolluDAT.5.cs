@@ -308,10 +308,6 @@ namespace DalreTix
             txtBarkod.Focus();
 
         }
-        private static string tirnakKacir(string deger)
-        {
-            return deger == null ? "" : deger.Replace("'", "''");
-        }
         private double aktarilmamisStokMiktari(string stokKodu, string seriNo)
         {
             SqlCeConnection baglanDataSet0 = new SqlCeConnection("Data Source=" + FrmGiris.dosyayoluHareketDatabase);

@@ -1,10 +1,8 @@
 using System;
 using System.Drawing;
-using Talk;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlServerCe;
-using DalreTix.servisRDA;
 
 namespace DalreTix
 {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlServerCe;
 using System.Data.SqlClient;
 using System.Threading;
-using SmartDeviceProject1;
 using System.Net.NetworkInformation;
 
 namespace DalreTix
@@ -176,7 +175,7 @@ namespace DalreTix
         private System.Windows.Forms.Label label32;
         private System.Windows.Forms.Label lblCevrim;
         private System.Windows.Forms.Button btnKayitSil;
-        private TorbeLix.txtFloatTextBox txtMiktar;
+        private WS.txtFloatTextBox txtMiktar;
         private System.Windows.Forms.Label lblKayitSayisi;
         private System.Windows.Forms.ComboBox cmbGun;
         private System.Windows.Forms.Label label38;
@@ -209,12 +208,12 @@ namespace DalreTix
         private System.Windows.Forms.RadioButton rdFatura;
         private System.Windows.Forms.DataGridTextBoxColumn dgtRafYeri;
         private System.Windows.Forms.DataGridTextBoxColumn dataGridTextBoxColumn29;
-        private TorbeLix.intTextBox txtPaletNo;
+        private WS.intTextBox txtPaletNo;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.TextBox txtKaydedilecekFisNo;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Button btnFisNoAl;
-        private TorbeLix.txtFloatTextBox txtEtiketMiktari;
+        private WS.txtFloatTextBox txtEtiketMiktari;
         private System.Windows.Forms.TextBox txtStokKodunaGoreArama;
         private System.Windows.Forms.Label lblStokKoduArama;
         private System.Windows.Forms.CheckBox chkTamaminiSevkEt;

@@ -5,7 +5,7 @@ namespace DalreTix
     using System.Windows.Forms;
     using Microsoft.WindowsCE.Forms;
     using TorbeLix;
-    using DalreTix.MIROLIAWebService;
+    using DalreTix.MBTWebService;
 
     public partial class frmAGKontrolluIrsaliye : Form
     {

@@ -341,10 +341,6 @@ namespace DalreTix
             }
 
         }
-        private void LogHata(string mesaj, Exception ex)
-        {
-        }
-
         private void btnGonder_Click_gpt(object sender, EventArgs e)
         {
             if (fisnumarasiAlindimi == 0)

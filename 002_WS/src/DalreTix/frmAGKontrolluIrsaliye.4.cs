@@ -1,7 +1,7 @@
 using System;
 using System.Data.SqlServerCe;
 using System.Windows.Forms;
-using DalreTix.MIROLIAWebService;
+using DalreTix.MBTWebService;
 
 namespace DalreTix
 {

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlServerCe;
-using DalreTix.MIROLIAWebService;
+using DalreTix.MBTWebService;
 namespace DalreTix
 {
     public partial class frmAGKontrolluIrsaliye : Form

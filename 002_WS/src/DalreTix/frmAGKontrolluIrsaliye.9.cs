@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlServerCe;
 using Microsoft.WindowsCE.Forms;
-using SATLIB;
 
 
 namespace DalreTix

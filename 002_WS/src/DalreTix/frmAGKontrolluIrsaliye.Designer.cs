@@ -81,13 +81,13 @@ namespace DalreTix
             this.chkTamaminiSevkEt = new System.Windows.Forms.CheckBox();
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.panel10 = new System.Windows.Forms.Panel();
-            this.txtEtiketMiktari = new TorbeLix.txtFloatTextBox();
+            this.txtEtiketMiktari = new WS.txtFloatTextBox();
             this.btnKaydetIslemineGit = new System.Windows.Forms.Button();
             this.label7 = new System.Windows.Forms.Label();
-            this.txtPaletNo = new TorbeLix.intTextBox();
+            this.txtPaletNo = new WS.intTextBox();
             this.txtKdv = new System.Windows.Forms.Label();
             this.lblKdv = new System.Windows.Forms.Label();
-            this.txtMiktar = new TorbeLix.txtFloatTextBox();
+            this.txtMiktar = new WS.txtFloatTextBox();
             this.lblCevrim = new System.Windows.Forms.Label();
             this.lblKayitSayisi = new System.Windows.Forms.Label();
             this.btnKayitSil = new System.Windows.Forms.Button();

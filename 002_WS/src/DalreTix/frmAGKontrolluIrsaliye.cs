@@ -199,7 +199,7 @@ namespace DalreTix
         private Label label32;
         private Label lblCevrim;
         private Button btnKayitSil;
-        private txtFloatTextBox txtMiktar;
+        private WS.txtFloatTextBox txtMiktar;
         private Label lblKayitSayisi;
         private ComboBox cmbGun;
         private Label label38;
@@ -222,12 +222,12 @@ namespace DalreTix
         private RadioButton rdFatura;
         private DataGridTextBoxColumn dgtRafYeri;
         private DataGridTextBoxColumn dataGridTextBoxColumn29;
-        private intTextBox txtPaletNo;
+        private WS.intTextBox txtPaletNo;
         private Label label7;
         private TextBox txtKaydedilecekFisNo;
         private Label label8;
         private Button btnFisNoAl;
-        private txtFloatTextBox txtEtiketMiktari;
+        private WS.txtFloatTextBox txtEtiketMiktari;
         private TextBox txtStokKodunaGoreArama;
         private Label lblStokKoduArama;
         private CheckBox chkTamaminiSevkEt;

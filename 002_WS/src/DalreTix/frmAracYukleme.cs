@@ -16,7 +16,7 @@ namespace DalreTix
 		private System.Windows.Forms.Label lblUnvan;
 		private System.Windows.Forms.Button btnYuklemeTamam;
 		private System.Windows.Forms.Button btnTemizle;
-		private TorbeLix.intTextBox txtKoliSayisi;
+		private WS.intTextBox txtKoliSayisi;
 		private System.Windows.Forms.ListView lvListeKontrol;
 		private System.Windows.Forms.ColumnHeader columnHeader9;
 		private System.Windows.Forms.ColumnHeader columnHeader10;
@@ -76,7 +76,7 @@ namespace DalreTix
 			this.lblUnvan = new System.Windows.Forms.Label();
 			this.btnYuklemeTamam = new System.Windows.Forms.Button();
 			this.btnTemizle = new System.Windows.Forms.Button();
-			this.txtKoliSayisi = new TorbeLix.intTextBox();
+			this.txtKoliSayisi = new WS.intTextBox();
 			this.lvListeKontrol = new System.Windows.Forms.ListView();
 			this.columnHeader9 = new System.Windows.Forms.ColumnHeader();
 			this.columnHeader10 = new System.Windows.Forms.ColumnHeader();

@@ -6,9 +6,7 @@ using System.IO;
 
 using System.Data.SqlServerCe;
 using Microsoft.WindowsCE.Forms;
-using DalreTix.Kurallar;
 using DalreTix.MBTWebService;
-using DalreTix.Ent;
 
 
 

@@ -6,7 +6,7 @@ using Microsoft.WindowsCE.Forms;
 
 namespace DalreTix
 {
-	public class frmFiyatliIrsaliye : System.Windows.Forms.Form
+	public partial class frmFiyatliIrsaliye : System.Windows.Forms.Form
 	{
         private void SatirEkle(string Data)
         {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using DalreTix.MIROLIAWebService;
+using DalreTix.MBTWebService;
 using System.Data.SqlServerCe;
 
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections;
 using System.Windows.Forms;
 using System.Data.SqlServerCe;
-using Welledor.classes;
 
 namespace DalreTix
 {

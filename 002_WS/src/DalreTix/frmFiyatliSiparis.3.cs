@@ -5,7 +5,6 @@ using System.Data.SqlServerCe;
 using System.Data;
 using System.Data.Common;
 using Microsoft.WindowsCE.Forms;
-using DalreTix.WS_MingleSatis;
 
 namespace DalreTix
 {

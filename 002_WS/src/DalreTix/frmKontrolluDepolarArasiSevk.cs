@@ -1,7 +1,5 @@
 using System.Windows.Forms;
-using DalreTix.Classes;
 using Microsoft.WindowsCE.Forms;
-using ALppComP;
 
 namespace DalreTix
 {

@@ -545,8 +545,8 @@ namespace Norvelia
 
                 // Every handler opens and closes the same shared connection around its own work,
                 // so none of them may leave it open for the next one.
-                MyDb.BaglanMIROLIA.Open();  //////dosyayi ac
-                MyDb.komut = new SqlCeCommand("SELECT dep_no,dep_adi  FROM DEPOLAR", MyDb.BaglanMIROLIA);
+                MyDb.BaglanMBT.Open();  //////dosyayi ac
+                MyDb.komut = new SqlCeCommand("SELECT dep_no,dep_adi  FROM DEPOLAR", MyDb.BaglanMBT);
                 MyDb.dr = MyDb.komut.ExecuteReader();
 
                 int i = 0;
@@ -578,23 +578,23 @@ namespace Norvelia
 
                 // The local transfer table is emptied every time the form opens. The grid
                 // therefore starts with no rows but with its columns bound.
-                MyDb.komut = new SqlCeCommand("DELETE FROM SUBSIPAR", MyDb.BaglanMIROLIA);
+                MyDb.komut = new SqlCeCommand("DELETE FROM SUBSIPAR", MyDb.BaglanMBT);
                 MyDb.komut.ExecuteNonQuery();
 
-                MyDb.adp = new SqlCeDataAdapter("SELECT SUBSIPAR.sto_isim AS STOKADI,SUBSIPAR.ssip_stok_kod AS STOKKODU,SUBSIPAR.ssip_miktar AS MIKTAR,SUBSIPAR.ssip_teslim_tarih AS TARIH,SUBSIPAR.ssip_girdepo AS DEPO1,SUBSIPAR.ssip_cikdepo AS DEPO2 FROM SUBSIPAR", MyDb.BaglanMIROLIA);
+                MyDb.adp = new SqlCeDataAdapter("SELECT SUBSIPAR.sto_isim AS STOKADI,SUBSIPAR.ssip_stok_kod AS STOKKODU,SUBSIPAR.ssip_miktar AS MIKTAR,SUBSIPAR.ssip_teslim_tarih AS TARIH,SUBSIPAR.ssip_girdepo AS DEPO1,SUBSIPAR.ssip_cikdepo AS DEPO2 FROM SUBSIPAR", MyDb.BaglanMBT);
                 DataSet dsx = new DataSet();
                 MyDb.adp.Fill(dsx, "SUBSIPAR");
                 DgUrun.DataSource = dsx.Tables[0];
 
-                MyDb.BaglanMIROLIA.Close();//dosyayi kapat
+                MyDb.BaglanMBT.Close();//dosyayi kapat
                 // The title shows how many rows are in the local table.
                 this.Text = "|::NORVELIA::|>" + this.KayitSayisi("SUBSIPAR").ToString() + " Adet"; //Title tag i
             }
             catch (	SqlCeException Herkodu)
             {
                 if(!MyDb.dr.IsClosed) MyDb.dr.Close();  //dr kapali degilse kapa
-                if (MyDb.BaglanMIROLIA.State.ToString() == "Open") 
-                MyDb.BaglanMIROLIA.Close();  //veri tabanı baglantısını kapa
+                if (MyDb.BaglanMBT.State.ToString() == "Open") 
+                MyDb.BaglanMBT.Close();  //veri tabanı baglantısını kapa
                 MessageBox.Show("HATA KODU : " + Herkodu.Message.ToString() + Herkodu.NativeError.ToString(), " NORVELIA ");
             }
         }
@@ -635,25 +635,25 @@ namespace Norvelia
                     string Seri = "";
                     if (Online == true)//online ise
                     {
-                        MyDb.BaglanMIROLIA.Open();
-                        MyDb.komut = new SqlCeCommand("SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES where TABLE_NAME='SUBSIPAR'", MyDb.BaglanMIROLIA);
+                        MyDb.BaglanMBT.Open();
+                        MyDb.komut = new SqlCeCommand("SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES where TABLE_NAME='SUBSIPAR'", MyDb.BaglanMBT);
                         MyDb.dr = MyDb.komut.ExecuteReader();
                         // RDA Pull creates SUBSIPAR itself and fails if the table already exists,
                         // so any old copy is dropped first.
                         if (MyDb.dr.Read())
                         {
-                            MyDb.komut = new SqlCeCommand("DELETE FROM SUBSIPAR", MyDb.BaglanMIROLIA);
+                            MyDb.komut = new SqlCeCommand("DELETE FROM SUBSIPAR", MyDb.BaglanMBT);
                             MyDb.komut.ExecuteNonQuery();     /////tabloyu bosalt
-                            MyDb.komut = new SqlCeCommand("DROP TABLE SUBSIPAR", MyDb.BaglanMIROLIA);
+                            MyDb.komut = new SqlCeCommand("DROP TABLE SUBSIPAR", MyDb.BaglanMBT);
                             MyDb.komut.ExecuteNonQuery();
                         }
                         MyDb.dr.Close();
-                        MyDb.BaglanMIROLIA.Close();
+                        MyDb.BaglanMBT.Close();
 
                         // The server URL comes from the login form. The pulled rows land in the
                         // local database file on the SD card.
                         MyDb.rda.InternetUrl = frmGiris.sscesa;
-                        MyDb.rda.LocalConnectionString = "Data Source=\\SD CARD\\DB\\MIROLIASabit.sdf";
+                        MyDb.rda.LocalConnectionString = "Data Source=\\SD CARD\\DB\\MBTSabit.sdf";
                         string Komut = "";
                         if (Seri != "")
                         {
@@ -670,18 +670,18 @@ namespace Norvelia
                             MyDb.rda.Pull("SUBSIPAR", Komut, frmGiris.uzakBaglanti, RdaTrackOption.TrackingOff, "Hata");
                         }
 
-                       MyDb.BaglanMIROLIA.Open();
+                       MyDb.BaglanMBT.Open();
                         // This query also returns TMIKTAR, which the grid style shows as the
                         // delivered quantity. The queries in Load and Sil leave that column out.
-                        MyDb.adp = new SqlCeDataAdapter("SELECT SUBSIPAR.sto_isim AS STOKADI,SUBSIPAR.ssip_stok_kod AS STOKKODU,SUBSIPAR.ssip_miktar AS MIKTAR,SUBSIPAR.ssip_teslim_miktar AS TMIKTAR,SUBSIPAR.ssip_teslim_tarih AS TARIH,SUBSIPAR.ssip_girdepo AS DEPO1,SUBSIPAR.ssip_cikdepo AS DEPO2 FROM SUBSIPAR", MyDb.BaglanMIROLIA);
+                        MyDb.adp = new SqlCeDataAdapter("SELECT SUBSIPAR.sto_isim AS STOKADI,SUBSIPAR.ssip_stok_kod AS STOKKODU,SUBSIPAR.ssip_miktar AS MIKTAR,SUBSIPAR.ssip_teslim_miktar AS TMIKTAR,SUBSIPAR.ssip_teslim_tarih AS TARIH,SUBSIPAR.ssip_girdepo AS DEPO1,SUBSIPAR.ssip_cikdepo AS DEPO2 FROM SUBSIPAR", MyDb.BaglanMBT);
                         DataSet dsx = new DataSet();
                         MyDb.adp.Fill(dsx, "SUBSIPAR");
                         DgUrun.DataSource = dsx.Tables[0];
-                        MyDb.BaglanMIROLIA.Close();
+                        MyDb.BaglanMBT.Close();
                     }
                     else    ///offline ise
                     {
-                        MyDb.BaglanMIROLIA.Open();
+                        MyDb.BaglanMBT.Open();
                         string Sorgu = "";
                         if (Seri != "")
                         {
@@ -693,11 +693,11 @@ namespace Norvelia
                             // joins it with the local STOK table instead of the server's STOKLAR.
                             Sorgu = "Select STOK.sto_isim,SUBSIPAR.ssip_tarih,SUBSIPAR.ssip_teslim_tarih,SUBSIPAR.ssip_evrakno_seri,SUBSIPAR.ssip_evrakno_sira,SUBSIPAR.ssip_satirno,SUBSIPAR.ssip_belge_tarih,SUBSIPAR.ssip_stok_kod,SUBSIPAR.ssip_miktar,SUBSIPAR.ssip_teslim_miktar,SUBSIPAR.ssip_girdepo,SUBSIPAR.ssip_cikdepo FROM SUBSIPAR,STOK WHERE STOK.sto_kod=SUBSIPAR.ssip_stok_kod AND SUBSIPAR.ssip_teslim_tarih>='" + Tarih + "' AND ssip_girdepo=" + DEPO1 + " AND ssip_cikdepo=" + DEPO2 + " AND (SUBSIPAR.ssip_miktar>SUBSIPAR.ssip_teslim_miktar)";
                         }
-                        MyDb.adp = new SqlCeDataAdapter(Sorgu, MyDb.BaglanMIROLIA);
+                        MyDb.adp = new SqlCeDataAdapter(Sorgu, MyDb.BaglanMBT);
                         DataSet dsx = new DataSet();
                         MyDb.adp.Fill(dsx);
                         DgUrun.DataSource = dsx.Tables[0];
-                        MyDb.BaglanMIROLIA.Close();
+                        MyDb.BaglanMBT.Close();
                     }
                     this.Text = "|::NORVELIA::|> " + this.KayitSayisi("SUBSIPAR").ToString() + " Adet";
 
@@ -705,8 +705,8 @@ namespace Norvelia
                 catch (SqlCeException Herkodu)
                 {
                     if (!MyDb.dr.IsClosed) MyDb.dr.Close();
-                    if (MyDb.BaglanMIROLIA.State.ToString() == "Open")
-                        MyDb.BaglanMIROLIA.Close();
+                    if (MyDb.BaglanMBT.State.ToString() == "Open")
+                        MyDb.BaglanMBT.Close();
                     MessageBox.Show("HATA KODU : " + Herkodu.Message.ToString() + Herkodu.NativeError.ToString(), " NORVELIA ");
                 }
             }
@@ -777,8 +777,8 @@ namespace Norvelia
                         }
                     }
                     int Barkodtipi = 0;
-                    MyDb.BaglanMIROLIA.Open();
-                    MyDb.komut = new SqlCeCommand("SELECT STOK.sto_kod,STOK.sto_isim,STOK.bar_kodu,STOK.sto_fiat1_tutar,STOK.sto_birim1_ad,STOK.sto_birim1_katsayi,STOK.sto_birim2_ad,STOK.sto_birim2_katsayi,STOK.sto_birim3_ad,STOK.sto_birim3_katsayi,STOK.sto_birim4_ad,STOK.sto_birim4_katsayi,STOK.bar_barkodtipi FROM STOK WHERE STOK.sto_kod = @stokkodu", MyDb.BaglanMIROLIA);
+                    MyDb.BaglanMBT.Open();
+                    MyDb.komut = new SqlCeCommand("SELECT STOK.sto_kod,STOK.sto_isim,STOK.bar_kodu,STOK.sto_fiat1_tutar,STOK.sto_birim1_ad,STOK.sto_birim1_katsayi,STOK.sto_birim2_ad,STOK.sto_birim2_katsayi,STOK.sto_birim3_ad,STOK.sto_birim3_katsayi,STOK.sto_birim4_ad,STOK.sto_birim4_katsayi,STOK.bar_barkodtipi FROM STOK WHERE STOK.sto_kod = @stokkodu", MyDb.BaglanMBT);
                     // The stock code is passed as a parameter, so no quoting of the cell text is
                     // needed.
                     MyDb.komut.Parameters.Add(new SqlCeParameter("@stokkodu", STOKKODU));
@@ -822,13 +822,13 @@ namespace Norvelia
                         MessageBox.Show("DIKKAT!\nKayitli Urun Bilgisi Bulunamadi: ", "NORVELIA", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                     }
                     MyDb.dr.Close();
-                    MyDb.BaglanMIROLIA.Close();
+                    MyDb.BaglanMBT.Close();
                 }
                 catch (SqlCeException Herkodu)
                 {
                     if (!MyDb.dr.IsClosed) MyDb.dr.Close();
-                    if (MyDb.BaglanMIROLIA.State.ToString() == "Open")
-                        MyDb.BaglanMIROLIA.Close();
+                    if (MyDb.BaglanMBT.State.ToString() == "Open")
+                        MyDb.BaglanMBT.Close();
                     MessageBox.Show("HATA KODU : " + Herkodu.Message.ToString() + Herkodu.NativeError.ToString(), " NORVELIA ");
                 }
             }
@@ -840,26 +840,26 @@ namespace Norvelia
             {
                 // The connection is opened before the question is asked. The grid is reloaded even
                 // when the user chooses Cancel.
-                MyDb.BaglanMIROLIA.Open();
+                MyDb.BaglanMBT.Open();
                 if (MessageBox.Show("DIKKAT!\nSEVKIYAT Tablosu Silinecektir.\nIslemi Onayliyor musunuz?",
                                 "NORVELIA", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk,
                                 MessageBoxDefaultButton.Button1).ToString() == "OK")
                 {
                     // This removes every row of the local table, and only after OK.
-                    MyDb.komut = new SqlCeCommand("DELETE FROM SUBSIPAR", MyDb.BaglanMIROLIA);
+                    MyDb.komut = new SqlCeCommand("DELETE FROM SUBSIPAR", MyDb.BaglanMBT);
                     MyDb.komut.ExecuteNonQuery();
                 }
-                MyDb.adp = new SqlCeDataAdapter("SELECT SUBSIPAR.sto_isim AS STOKADI,SUBSIPAR.ssip_stok_kod AS STOKKODU,SUBSIPAR.ssip_miktar AS MIKTAR,SUBSIPAR.ssip_teslim_tarih AS TARIH,SUBSIPAR.ssip_girdepo AS DEPO1,SUBSIPAR.ssip_cikdepo AS DEPO2 FROM SUBSIPAR", MyDb.BaglanMIROLIA);
+                MyDb.adp = new SqlCeDataAdapter("SELECT SUBSIPAR.sto_isim AS STOKADI,SUBSIPAR.ssip_stok_kod AS STOKKODU,SUBSIPAR.ssip_miktar AS MIKTAR,SUBSIPAR.ssip_teslim_tarih AS TARIH,SUBSIPAR.ssip_girdepo AS DEPO1,SUBSIPAR.ssip_cikdepo AS DEPO2 FROM SUBSIPAR", MyDb.BaglanMBT);
                 DataSet dsx = new DataSet();
                 MyDb.adp.Fill(dsx, "SUBSIPAR");
                 DgUrun.DataSource = dsx.Tables[0];
-                MyDb.BaglanMIROLIA.Close();
+                MyDb.BaglanMBT.Close();
                 this.Text = "|::NORVELIA::|> " + this.KayitSayisi("SUBSIPAR").ToString() + " Adet";
             }
             catch (SqlCeException Herkodu)
             {
-                if (MyDb.BaglanMIROLIA.State.ToString() == "Open")
-                    MyDb.BaglanMIROLIA.Close();
+                if (MyDb.BaglanMBT.State.ToString() == "Open")
+                    MyDb.BaglanMBT.Close();
                 MessageBox.Show("HATA KODU : " + Herkodu.Message.ToString() + Herkodu.NativeError.ToString(), " NORVELIA ");
             }
 
@@ -888,22 +888,22 @@ namespace Norvelia
             int Sayi = 0;
             try
             {
-                MyDbSayac.BaglanMIROLIA.Open();
+                MyDbSayac.BaglanMBT.Open();
                 // The table name is joined into the SQL text directly, so callers pass only fixed
                 // table names.
-                MyDbSayac.komut = new SqlCeCommand("SELECT COUNT(*) AS SAYI FROM " + TabloAdi, MyDbSayac.BaglanMIROLIA);
+                MyDbSayac.komut = new SqlCeCommand("SELECT COUNT(*) AS SAYI FROM " + TabloAdi, MyDbSayac.BaglanMBT);
                 MyDbSayac.dr = MyDbSayac.komut.ExecuteReader();
                 if (MyDbSayac.dr.Read())
                 {
                     Sayi = Convert.ToInt32(MyDbSayac.dr["SAYI"]);
                 }
                 MyDbSayac.dr.Close();
-                MyDbSayac.BaglanMIROLIA.Close();
+                MyDbSayac.BaglanMBT.Close();
             }
             catch (SqlCeException Herkodu)
             {
                 if (!MyDbSayac.dr.IsClosed) MyDbSayac.dr.Close();
-                if (MyDbSayac.BaglanMIROLIA2.State.ToString() == "Open") MyDbSayac.BaglanMIROLIA2.Close();
+                if (MyDbSayac.BaglanMBT2.State.ToString() == "Open") MyDbSayac.BaglanMBT2.Close();
                 MessageBox.Show("HATA KODU : " + Herkodu.Message.ToString() + Herkodu.NativeError.ToString(), " NORVELIA ");
             }
             return Sayi;

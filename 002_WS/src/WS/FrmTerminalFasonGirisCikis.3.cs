@@ -613,8 +613,6 @@ public partial class FrmTerminalFasonGirisCikis : System.Windows.Forms.Form
             }
         }
 
-        private System.ComponentModel.IContainer components = null;
-
     }
 
 }

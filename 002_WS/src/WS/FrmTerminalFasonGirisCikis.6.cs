@@ -455,7 +455,7 @@ namespace WS
                     // The line number is taken from the service before posting, using the same
                     // series, sequence, type and kind as the movement.
                     int evrakSatirNo = ws.StokHarEvrakSatirNo(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre,
-                        txtEvrakSeri.Text, evrakSeriNo, tip, cins, this.gelenEvrakTip, this.gelenNormalIade);
+                        txtEvrakSeri.Text, evrakSeriNo, tip, cins, gelenEvrakTip, gelenNormalIade);
 
 					string plasiyerkodu = secilenPlasiyerKodu;
 					string carikodu = txtMusteriKodu.Text;
@@ -493,7 +493,7 @@ namespace WS
 						plasiyerkodu , carikodu , bagliOlaniStokKodu , fiyat , miktar , 1 , tutar , iskonto1 , iskonto2 ,
 						iskonto3 , iskonto4 , iskonto5 , iskonto6 , KdvOranı , kdv , aciklama , ozelKodu , islemYapilanDepoNo , dovizCinsi , sorumlulukMerkezi , 
 						BirimSetiFaktoru , sipTip , bagliOlaniPartiKodu , bagliOlaniLotNo , gelenDisTicaretTuru , altHesap,MbtTakipNoAna,guid,
-                        tip, cins, this.gelenEvrakTip, this.gelenNormalIade , (int)Terminal_StokHareketlerineGirilecekOzelKodlar.IsEmri , 
+                        tip, cins, gelenEvrakTip, gelenNormalIade , (int)Terminal_StokHareketlerineGirilecekOzelKodlar.IsEmri , 
 						"" , "" , 0 , txtIsEmriNo.Text , projeKodu);
 
                     string recId = response[2];

@@ -2,24 +2,13 @@
 
 
 using System.Windows.Forms;
-using DalreTix;
-using WS.Data.Models;
 using System.IO.Ports;
-using WS.Data;
-using WS.Data.Settings;
-using WS.Data.Models.Param;
-using WS.SerialPort;
-using WS.Data.UserTypes;
-using WS.Localization;
 using System.Web.Services.Description;
-using WS.Data.Reports;
 using System.Windows.Forms.VisualStyles;
 
 using System.ComponentModel;
 namespace WS
 {
-    using IndexUst = AppSettings.IndexFasonGirisCikisUst;
-    using IndexAlt = AppSettings.IndexFasonGirisCikisAlt;
 
     public partial class FrmTerminalFasonGirisCikis : Form
     {

@@ -3,8 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using WS.WSOtomasyon; //Wsotomasyon dan sonra "WebService" diye bir isim kullan.
-using WS.Yardimci_Sinif;
-using WS.Terminal_Siniflar;
 
 namespace WS
 {

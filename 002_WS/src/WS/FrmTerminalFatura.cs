@@ -10,7 +10,6 @@ namespace WS
 {
     public partial class FrmTerminalFatura : Form
     {
-        private System.ComponentModel.IContainer components = null;
         private WSOtomasyon.WebService ws = new WSOtomasyon.WebService();
         public int evrakKilitlimi = 0,sto_detay_takip=0,
         islemYapilanDepoNo=0;

@@ -609,7 +609,7 @@ namespace WS
             // this order when adding a screen.
             depo.IListDepoListesiYukle("STOKGOR");
 
-            frmTerminalStokGor stok = new frmTerminalStokGor();
+            frmTerminalStokGorBT stok = new frmTerminalStokGorBT();
             // Show is modeless, so the menu stays usable and the stock screen can be opened more
             // than once. Handlers that use ShowDialog block the menu until their screen closes.
             stok.Show();
@@ -619,7 +619,7 @@ namespace WS
         {
             depo.IListDepoListesiYukle("SAYIM");
 
-            frmTerminalDepoSayim saym = new frmTerminalDepoSayim();
+            frmTerminalSayimETicaret saym = new frmTerminalSayimETicaret();
             saym.Show();
         }
 

@@ -37,14 +37,14 @@ namespace WS
             depo.IListDepoListesiYukle("SIPARISSEVK");
             // siparisToplama is set false before the start form is created, and it is static like
             // the fields below.
-            WS.Eticaret.frmTerminalEticaretSiparisBaslangicBarkodlu.siparisToplama = false;
-            WS.Eticaret.frmTerminalEticaretSiparisBaslangicBarkodlu.sip_tip = 0;
-            WS.Eticaret.frmTerminalEticaretSiparisBaslangicBarkodlu.sip_cins = 0; //enum SatisAlisSiparis
-            WS.Eticaret.frmTerminalEticaretSiparisBaslangicBarkodlu.sth_tip = 1;
-            WS.Eticaret.frmTerminalEticaretSiparisBaslangicBarkodlu.sth_cins = 1;//enum SatisAlisIrsaliyeTip 0 Satis 1 Alis
-            WS.Eticaret.frmTerminalEticaretSiparisBaslangicBarkodlu.sth_normalIade = 0;
-            WS.Eticaret.frmTerminalEticaretSiparisBaslangicBarkodlu.sth_evrakTip = 1;//enum IrsaliyeTipi Satis Irsaliyesi
-            WS.Eticaret.frmTerminalEticaretSiparisBaslangicBarkodlu ag = new WS.Eticaret.frmTerminalEticaretSiparisBaslangicBarkodlu();
+            frmTerminalEticaretSiparisBaslangic.siparisToplama = false;
+            frmTerminalEticaretSiparisBaslangic.sip_tip = 0;
+            frmTerminalEticaretSiparisBaslangic.sip_cins = 0; //enum SatisAlisSiparis
+            frmTerminalEticaretSiparisBaslangic.sth_tip = 1;
+            frmTerminalEticaretSiparisBaslangic.sth_cins = 1;//enum SatisAlisIrsaliyeTip 0 Satis 1 Alis
+            frmTerminalEticaretSiparisBaslangic.sth_normalIade = 0;
+            frmTerminalEticaretSiparisBaslangic.sth_evrakTip = 1;//enum IrsaliyeTipi Satis Irsaliyesi
+            frmTerminalEticaretSiparisBaslangic ag = new frmTerminalEticaretSiparisBaslangic();
             ag.ShowDialog();
         }
         #endregion

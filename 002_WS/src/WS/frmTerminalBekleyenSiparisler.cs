@@ -760,6 +760,11 @@ namespace WS
             InitializeComponent();
         }
 
+        public frmTerminalBekleyenSiparisler(Form hangiForm)
+            : this(hangiForm, null, null, null, null, null, null)
+        {
+        }
+
         private void cmbDepoGonderecek_SelectedIndexChanged_1(object sender, EventArgs e)
         {
         }

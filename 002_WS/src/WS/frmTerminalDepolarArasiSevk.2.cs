@@ -9,13 +9,6 @@ namespace WS
 {
     public partial class frmTerminalDepolarArasiSevk : System.Windows.Forms.Form
     {
-        public static string evrakTipi = "";
-        public static string girisCikisTipi = "";
-        public static bool DEPOSEVKUNIQUEETIKETOKUTMAZORUNLU = false;
-        public static float birim1Cevrim = 0;
-        public static float birim2Cevrim = 0;
-        public static float birim3Cevrim = 0;
-        public static float birim4Cevrim = 0;
 
 
         private void StokBilgileriniYukle(string Tipi, string StokKoduYadaBarkodu)

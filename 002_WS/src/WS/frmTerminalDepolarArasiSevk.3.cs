@@ -6,20 +6,6 @@ namespace WS
 {
     public partial class frmTerminalDepolarArasiSevk : System.Windows.Forms.Form
     {
-        #region Değişkenler
-
-        #region cevrim_form_degiskenleri
-        /// <summary>
-        /// Shared by every instance of this form, so any open transfer screen sees and resets the
-        /// same unit conversion factors.
-        /// </summary>
-        public static float birim1Cevrim = 0;
-        public static float birim2Cevrim = 0;
-        public static float birim3Cevrim = 0;
-        public static float birim4Cevrim = 0;
-        #endregion
-        #endregion
-
         #region EvrakBaslangicDegerleri()
         /// <summary>
         /// Resets the entry fields for the next transfer line. Unit factors and the unit list are

@@ -125,10 +125,6 @@ namespace WS
         private ColumnHeader columnHeader5BarkodTek;
         private Button btnPaletEkle;
         private intTextBox txtPaletMiktari;
-        public static int gelenTip;
-        public static int gelenCins;
-        public static int gelenEvrakTip;
-        public static int gelenNormalIade;
 
         WSOtomasyon.WebService ws = new WSOtomasyon.WebService();
         public int sto_detay_takip = 0;

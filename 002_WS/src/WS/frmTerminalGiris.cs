@@ -160,7 +160,7 @@ namespace WS
             if (!File.Exists(kurulumPath))
             {
                 TextWriter mYazici = new StreamWriter(kurulumPath);
-                mYazici.WriteLine("http://192.168.1.25/WSOtomasyonV16V2/WebService.asmx");
+                mYazici.WriteLine("http://127.0.0.1/WSOtomasyonV16V2/WebService.asmx");
                 mYazici.WriteLine("1");
                 mYazici.WriteLine("DalreTix Otomasyonu");
                 mYazici.WriteLine("1. SATIR LOKAL URL WEB SERVIS");
@@ -745,8 +745,13 @@ namespace WS
         }
 
         public static int firma_no = 0;
-        public static string kurulumPath = string.Concat(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase), "\\norvelia.ini");
-        public static string terminalDosyasi = string.Concat(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase), "\\terminal.ini");
+        public static string kurulumPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "norvelia.ini");
+        public static string terminalDosyasi = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "terminal.ini");
+        public static string dbKlasorYolu = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar;
+        public static string connectionStringCEAna = "";
+        public static string connectionStringCESirket = "";
+        public static string sqlConnectionString = "";
+        public static string SSCESA35URL = "";
         public static string terminalNo = "";
         public static string programAdi = "DalreTix Otomasyonu";
         public static string kullaniciAdi = "";

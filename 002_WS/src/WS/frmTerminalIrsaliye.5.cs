@@ -98,7 +98,7 @@ namespace WS
             {
                 int sonNo = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo);
                 txtEvrakSira.Text = sonNo.ToString();
-                EvrakDetayYukle(this.gelenTip, this.gelenCins);
+                EvrakDetayYukle(gelenTip, gelenCins);
             }
 
             // With dynamic storage on, an address is required even for serial-tracked products
@@ -744,7 +744,7 @@ namespace WS
 
             // satirDetay holds [0] the saved movement's sequence number, [1] the document line
             // number and [2] the line content. A line number of "-1" means the save failed.
-            string[] satirDetay = ws.StokHarKaydet(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, uEvrakSıraNo, dtEvrakTarihi.Value, evrBelgeNosu, evrakSatirNo, dtEvrakTarihi.Value, carText, uMusteriKodu, uStokKodu, uFiyat, uMiktar, uEvaluated, uTutar, uIsk1, uIsk2, uIsk3, uIsk4, uIsk5, uIsk6, uKdvOranı, uKdvTutarı, aciklama1, uAciklama2, islemYapilanDepoNo, uCariDovizCinsi, uSorumlulukMerkezi, uEvaluated, uSpecode, uPartiKodu, uLotNo, gelenDisTicaretTuru, uParitiAdi, this.MbtTakipNoAna, MbtTakipNo, this.tip, this.cins, this.gelenEvrakTip, this.gelenNormalIade, 16, "", "", 0, txtProjeKodu.Text);
+            string[] satirDetay = ws.StokHarKaydet(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, uEvrakSıraNo, dtEvrakTarihi.Value, evrBelgeNosu, evrakSatirNo, dtEvrakTarihi.Value, carText, uMusteriKodu, uStokKodu, uFiyat, uMiktar, uEvaluated, uTutar, uIsk1, uIsk2, uIsk3, uIsk4, uIsk5, uIsk6, uKdvOranı, uKdvTutarı, aciklama1, uAciklama2, islemYapilanDepoNo, uCariDovizCinsi, uSorumlulukMerkezi, uEvaluated, uSpecode, uPartiKodu, uLotNo, gelenDisTicaretTuru, uParitiAdi, this.MbtTakipNoAna, MbtTakipNo, this.tip, this.cins, gelenEvrakTip, gelenNormalIade, 16, "", "", 0, txtProjeKodu.Text);
 
             /*
              * SatirDetay;
@@ -783,14 +783,14 @@ namespace WS
                             {
                             // Each placement failure only shows a warning. The stock movement has
                             // already been saved and is not rolled back.
-                            if (!ws.AdresYerlesimKaydet(islemTerminalNo, islemKullaniciAdi, txtEvrakSeri.Text, uEvrakSıraNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, uStokKodu, uPartiKodu, uLotNo, uParitiAdi, uMiktar, satirDetay[1], satirDetay[0], uAdresKodu, uBarkod, this.MbtTakipNoAna, MbtTakipNo, this.evrakTipi, this.girisCikisTipi, this.normalIade, 1, evrakKoliNo, this.uniqueEtiketBarkodu))
+                            if (!ws.AdresYerlesimKaydet(islemTerminalNo, islemKullaniciAdi, txtEvrakSeri.Text, uEvrakSıraNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, uStokKodu, uPartiKodu, uLotNo, uParitiAdi, uMiktar, satirDetay[1], satirDetay[0], uAdresKodu, uBarkod, this.MbtTakipNoAna, MbtTakipNo, evrakTipi, girisCikisTipi, normalIade, 1, evrakKoliNo, this.uniqueEtiketBarkodu))
                             {
                                 MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                             }
                         }
                         else
                         {
-                            if (!ws.AdresYerlesimKaydetWithProject(islemTerminalNo, islemKullaniciAdi, txtEvrakSeri.Text, uEvrakSıraNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, uStokKodu, uPartiKodu, uLotNo, uParitiAdi, uMiktar, satirDetay[1], satirDetay[0], uAdresKodu, uBarkod, this.MbtTakipNoAna, MbtTakipNo, this.evrakTipi, this.girisCikisTipi, this.normalIade, 1, evrakKoliNo, this.uniqueEtiketBarkodu,projeKodu))
+                            if (!ws.AdresYerlesimKaydetWithProject(islemTerminalNo, islemKullaniciAdi, txtEvrakSeri.Text, uEvrakSıraNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, uStokKodu, uPartiKodu, uLotNo, uParitiAdi, uMiktar, satirDetay[1], satirDetay[0], uAdresKodu, uBarkod, this.MbtTakipNoAna, MbtTakipNo, evrakTipi, girisCikisTipi, normalIade, 1, evrakKoliNo, this.uniqueEtiketBarkodu,projeKodu))
                             {
                                 MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                             }
@@ -818,14 +818,14 @@ namespace WS
                             }
                             if (projeKodu == "")
                             {
-                            if (!ws.AdresYerlesimKaydet(islemTerminalNo, islemKullaniciAdi, txtEvrakSeri.Text, uEvrakSıraNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, uStokKodu, uPartiKodu, uLotNo, seriNo, 1, satirDetay[1], satirDetay[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, uBarkod, this.MbtTakipNoAna, MbtTakipNo, this.evrakTipi, this.girisCikisTipi, this.normalIade, 1, evrakKoliNo, this.uniqueEtiketBarkodu))
+                            if (!ws.AdresYerlesimKaydet(islemTerminalNo, islemKullaniciAdi, txtEvrakSeri.Text, uEvrakSıraNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, uStokKodu, uPartiKodu, uLotNo, seriNo, 1, satirDetay[1], satirDetay[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, uBarkod, this.MbtTakipNoAna, MbtTakipNo, evrakTipi, girisCikisTipi, normalIade, 1, evrakKoliNo, this.uniqueEtiketBarkodu))
                             {
                                 MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                             }
                         }
                         else
                         {
-                            if (!ws.AdresYerlesimKaydetWithProject(islemTerminalNo, islemKullaniciAdi, txtEvrakSeri.Text, uEvrakSıraNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, uStokKodu, uPartiKodu, uLotNo, seriNo, 1, satirDetay[1], satirDetay[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, uBarkod, this.MbtTakipNoAna, MbtTakipNo, this.evrakTipi, this.girisCikisTipi, this.normalIade, 1, evrakKoliNo, this.uniqueEtiketBarkodu,projeKodu))
+                            if (!ws.AdresYerlesimKaydetWithProject(islemTerminalNo, islemKullaniciAdi, txtEvrakSeri.Text, uEvrakSıraNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, uStokKodu, uPartiKodu, uLotNo, seriNo, 1, satirDetay[1], satirDetay[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, uBarkod, this.MbtTakipNoAna, MbtTakipNo, evrakTipi, girisCikisTipi, normalIade, 1, evrakKoliNo, this.uniqueEtiketBarkodu,projeKodu))
                             {
                                 MessageBox.Show("Projeli Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                             }

@@ -10,12 +10,6 @@ namespace WS
 {
     public partial class frmTerminalIrsaliyeGaranti : Form
     {
-        #region Değişkenler
-        public static string evrakTipi;
-        public static string girisCikisTipi;
-        public static string stokKdvOrani;
-        #endregion
-
         private void StokBilgileriniYukle(string Tipi, string StokKoduYadaBarkodu)
         {
             if (!Terminal_Islemler.WebServisBaglantiTesti())

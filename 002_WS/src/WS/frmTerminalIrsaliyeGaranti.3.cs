@@ -8,13 +8,6 @@ namespace WS
 {
     public partial class frmTerminalIrsaliyeGaranti : System.Windows.Forms.Form
     {
-        public static int gelenEvrakTip;
-        public static int gelenNormalIade;
-        public static int gelenDisTicaretTuru;
-        public static string evrakTipi;
-        public static string normalIade;
-        public static string girisCikisTipi;
-        public static string stokKdvOrani;
 
         /// <summary>
         /// Resets per-line state before the next scan. When dinamikDepoAktif is set, the shelf

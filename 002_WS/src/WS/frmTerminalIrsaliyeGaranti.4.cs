@@ -213,8 +213,8 @@ namespace WS
                                 if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
                                 {
                                     frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
-                                    frmTerminalSeriTopluGirisi frmTerminalSeriTopluGirisi = new frmTerminalSeriTopluGirisi();
-                                    frmTerminalSeriTopluGirisi.ShowDialog();
+                                    frmTerminalSeriTopluGirisi _frmTerminalSeriTopluGirisi = new frmTerminalSeriTopluGirisi();
+                                    _frmTerminalSeriTopluGirisi.ShowDialog();
                                 }
                                 if (Terminal_SeriListesi.okutulanMiktar == 0)
                                 {

@@ -7,7 +7,6 @@ namespace WS
 
     public partial class frmTerminalIrsaliyeGaranti : Form
     {
-        public static int gelenEvrakTip;
 
         /// <summary>
         /// Fills the salesperson list as "code;full name" items and preselects the one whose code

@@ -137,19 +137,12 @@ namespace WS
         private Label label24;
         private Button btnIslemSayfasinaGec;
         private Label label25;
-        private System.ComponentModel.IContainer components = null;
 
         WS.WSOtomasyon.WebService ws = new WebService();
         public int evrakKilitlimi = 0;
         public int sto_detay_takip = 0;
         public int islemYapilanDepoNo = 0;
         public float cevrim = 1;
-        public static int gelenTip;
-        public static int gelenCins;
-        public static int gelenEvrakTip;
-        public static int gelenNormalIade;
-        public static string girisCikisTipi;
-        public static string garantiMusteriTipi;
         public bool stokBulundumu = false;
         public bool yeniEvrakmi = true;
         public int tip = 0;
@@ -172,8 +165,6 @@ namespace WS
         private string secilenDetayTakip="0";
         public string secilenPartiKodu = "";
         public string secilenLotNo = "";
-        public static string sth_evrakno_seri;
-        public static string sth_evrakno_sira;
         public string cari_temsilci_kodu = "";
         private string secilenMusteriKodu = "";
         private string secilenAdresNo = "0";

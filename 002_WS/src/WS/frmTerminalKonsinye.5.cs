@@ -457,7 +457,7 @@ namespace WS
                 siradaki = ws.StokHarEvrakSatirNo(
                         frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre,
                         txtEvrakSeri.Text, sira,
-                        this.tip, this.cins, this.gelenEvrakTip, this.gelenNormalIade);
+                        this.tip, this.cins, gelenEvrakTip, gelenNormalIade);
 
                 string carikod, plasiyerKodu, sorumlulukMerkezi;
                 double fiyat, tutar, iskonto1, iskonto2, iskonto3, iskonto4, iskonto5, iskonto6, kdvOrani, kdvTutari;
@@ -474,7 +474,7 @@ namespace WS
                 iskonto4 = 0;
                 iskonto5 = 0;
                 iskonto6 = 0;
-                kdvOrani = ws.kdvOraniOku(this.stokKdvOrani);
+                kdvOrani = ws.kdvOraniOku(stokKdvOrani);
                 kdvTutari = tutar * kdvOrani / 100;
                 aciklama1 = "";
                 aciklama2 = "";
@@ -581,7 +581,7 @@ namespace WS
                     carikod, stokKodu, fiyat, stokMiktari, 1, tutar, iskonto1, iskonto2, iskonto3, iskonto4,
                     iskonto5, iskonto6, kdvOrani, kdvTutari, aciklama1, aciklama2,
                     islemYapilanDepoNo, birim, sorumlulukMerkezi, durum, kisitlamaGrubu,
-                    partiKodu, lot, this.gelenDisTicaretTuru, lotNo, MbtTakipNoAna, StokHareketNebimGuid,
+                    partiKodu, lot, gelenDisTicaretTuru, lotNo, MbtTakipNoAna, StokHareketNebimGuid,
                     tip, cins, gelenEvrakTip, gelenNormalIade,16,"","",0,txtProjeKodu.Text
                     );
 

@@ -122,13 +122,6 @@ namespace WS
 
     #region Adres Yerleşimi
     //-Adres Yerleşimi Fonksiyonları
-    string secilenStokKodu = "";
-    string secilenMiktar = "";
-    string secilenPartiKodu = "";
-    string secilenLotNo = "";
-    string secilenSatirNo = "0";
-    string secilenSatirID = "0";
-    string secilenGuid = "";
 
     private static string SqlMetni (object deger){
       string metin = Convert.ToString (deger);

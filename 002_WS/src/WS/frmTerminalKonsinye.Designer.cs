@@ -123,6 +123,8 @@ namespace WS
         private System.Windows.Forms.TextBox txtProjeKodu;
         private System.Windows.Forms.Label label22;
 
+        private System.ComponentModel.IContainer components = null;
+
         /// <summary> 
         /// Clean up any resources being used.
         /// </summary>

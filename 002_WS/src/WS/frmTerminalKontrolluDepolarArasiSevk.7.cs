@@ -260,7 +260,7 @@ namespace WS
                 string zpLBilgisi = cmbYazicilar.Items[cmbYazicilar.SelectedIndex].ToString();
                 string labelTipi = cmbEtiketTipi.Items[cmbEtiketTipi.SelectedIndex].ToString();
 
-                string cevap = ws.SevkiyatEtiketiKaydet(frmTerminalGiris.terminalNo, frmTerminalGiris.kullaniciAdi, gelenEvrakSeri, Int32.Parse(gelenEvrakSira), dtEvrakTarihi.Value, dtEvrakTarihi.Value, dtEvrakTarihi.Value, txtEvrakSeri.Text, Int32.Parse(txtEvrakSira.Text), 1, labelTipi, zpLBilgisi, 1);
+                bool cevap = ws.SevkiyatEtiketiKaydet(frmTerminalGiris.terminalNo, frmTerminalGiris.kullaniciAdi, gelenEvrakSeri, Int32.Parse(gelenEvrakSira), dtEvrakTarihi.Value, dtEvrakTarihi.Value, dtEvrakTarihi.Value, txtEvrakSeri.Text, Int32.Parse(txtEvrakSira.Text), 1, labelTipi, zpLBilgisi, 1);
 
                 MessageBox.Show("Yazıcıya Gönderildi");
             }

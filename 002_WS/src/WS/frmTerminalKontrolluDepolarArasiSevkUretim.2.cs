@@ -13,7 +13,6 @@ namespace WS
     {
         #region Durum Alanları
 
-        public static string evrakTipi;
         public static string girisCikisTipi;
 
         #endregion

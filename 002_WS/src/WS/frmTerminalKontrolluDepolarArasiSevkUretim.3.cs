@@ -21,7 +21,6 @@ namespace WS
         public static int gelenEvrakTip;
         public static int gelenNormalIade;
         public static int gelenDisTicaretTuru;
-        public static string evrakTipi;
         public static string normalIade;
 
         #endregion
@@ -586,7 +585,6 @@ namespace WS
                             evrIskontoTutari6,
                             evrMasrafTutari1,
                             evrMasrafTutari2,
-                            evrMasrafTutari3,
                             evrDepartmanNo,
                             evrAciklama,
                             islemYapilacakHedefDepo,

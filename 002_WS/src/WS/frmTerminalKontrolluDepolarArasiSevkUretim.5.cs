@@ -4,22 +4,12 @@ using System.CodeDom;
 using System.CodeDom.Compiler;
 using Microsoft.CSharp;
 using System.Xml.Serialization;
-using WS.listeClasslar;
 
 namespace WS
 {
     public partial class frmTerminalKontrolluDepolarArasiSevkUretim : Form
     {
-    public static int gelenTip;
-    public static int gelenCins;
-    public static int gelenEvrakTip;
-    public static int gelenNormalIade;
     public static string evrakTipi = "";
-
-    private static string SqlMetin(string deger)
-    {
-      return deger == null ? "" : deger.Replace("'", "''");
-    }
 
     private void btnDinamikDepodaGosterKontrol_Click(object sender, EventArgs e)
     {

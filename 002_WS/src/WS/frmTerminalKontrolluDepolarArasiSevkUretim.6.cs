@@ -3,15 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Data.SqlClient;
-using TordevelCommon;
-using RENVATORCommon;
-using OpenNETCF.IoC;
-using OpenNETCF.WindowsCE.Notification;
-using Brubeck2.Printing;
-using Printing = Brubeck2.Printing;
-using MasterData = Brubeck2.MasterData;
 
-using DataLogic;
 using System.Drawing.Printing;
 using Microsoft.WindowsCE.Forms;
 

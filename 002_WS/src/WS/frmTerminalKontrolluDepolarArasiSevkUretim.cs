@@ -127,9 +127,6 @@ namespace WS
         private System.Windows.Forms.ColumnHeader columnHeadeBarkodTek;
         WSOtomasyon.WebService ws = new WSOtomasyon.WebService();
 
-        public static String gelenIsEmriNo;
-        public static String gelenHedefDepo;
-        public static String gelenKaynakDepo;
         public static int gelenTip;
         public static int gelenCins;
         public int sto_detay_takip = 0;
@@ -138,8 +135,6 @@ namespace WS
         public float cevrim = 1;
         public bool stokBulundumu = false;
         public bool yeniEvrakmi = true;
-        public static int gelenEvrakTip;
-        public static int gelenNormalIade;
 
 
 

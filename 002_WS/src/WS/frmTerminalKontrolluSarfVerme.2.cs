@@ -16,20 +16,6 @@ namespace WS
         private bool fifoVarmi;
         private string fifoTipi;
 
-        /// <summary>
-        /// Set by the caller before the form opens. It must hold an integer depot number, because
-        /// every lookup parses it.
-        /// </summary>
-        public static string gelenKaynakDepo;
-
-        /// <summary>
-        /// evrakTipi and girisCikisTipi identify the document, together with series and number,
-        /// when checking whether a unique label was already scanned.
-        /// </summary>
-        public static string evrakTipi;
-
-        public static string girisCikisTipi;
-
         private void StokBilgileriniYukle(string Tipi, string StokKoduYadaBarkodu)
         {
             // No lookup runs without the web service, because every step below calls it.

@@ -6,26 +6,6 @@ namespace WS
 {
     public partial class frmTerminalKontrolluSarfVerme : Form
     {
-        #region ÜRTETİM DEĞERLER
-        public static string gelenIsEmriNo;
-        public static string gelenKaynakDepo;
-        public static string gelenProjeKodu;
-
-        #endregion
-        #region DEĞİŞKENLER
-
-        public static string gelenSorumlulukMerkezi;
-        public static int gelenTip;
-        public static int gelenCins;
-        public static int gelenEvrakTip;
-
-        public static int gelenNormalIade;
-        public static int gelenDisTicaretTuru;
-        public static string evrakTipi;
-        public static string normalIade;
-        public static string girisCikisTipi;
-
-        #endregion
 
         /// <summary>
         /// Validates the current line, blocks negative stock and over-issue against the work order,

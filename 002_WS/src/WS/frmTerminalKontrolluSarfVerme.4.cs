@@ -8,13 +8,6 @@ namespace WS
 {
     public partial class frmTerminalKontrolluSarfVerme : Form
     {
-        public static string gelenIsEmriNo;
-        public static string gelenKaynakDepo;
-        public static int gelenTip;
-        public static int gelenCins;
-        public static int gelenEvrakTip;
-        public static string evrakTipi;
-
         private static string SqlMetni(string deger)
         {
             return deger == null ? null : deger.Replace("'", "''");

@@ -7,13 +7,6 @@ namespace WS
 {
     public partial class frmTerminalKontrolluSarfVerme : System.Windows.Forms.Form
     {
-        public static string gelenIsEmriNo = "";
-        public static int gelenTip = 0;
-        public static int gelenCins = 0;
-        public static int gelenEvrakTip = 0;
-        public      static int gelenNormalIade = 0;
-        public static string evrakTipi = "0";
-
         private static string SqlMetin(string deger)
         {
             return deger == null ? null : deger.Replace("'", "''");

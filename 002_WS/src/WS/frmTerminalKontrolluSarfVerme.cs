@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Data;
-using VALVOLIN;
 
 namespace WS
 {
@@ -155,18 +154,6 @@ namespace WS
         string etiketDepoNo = "0";
         string etiketAdresKodu = "";
         string etiketAdrestekiMiktar = "0";
-
-        public static string gelenIsEmriNo;
-        public static string gelenKaynakDepo;
-        public static int gelenTip = 0;
-        public static int gelenCins = 0;
-        public static int gelenEvrakTip = 0;
-        public static int gelenNormalIade = 0;
-
-
-
-        bool fifoVarmi = false;
-        string fifoTipi = "";
 
         public frmTerminalKontrolluSarfVerme()
         {

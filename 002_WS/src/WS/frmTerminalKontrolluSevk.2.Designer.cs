@@ -1023,7 +1023,7 @@ namespace WS
                                                         gelenBirimFiyat * gelenDovizKuru, gelenMiktar, piyasakodu, gelenTutar * gelenDovizKuru, gelenIsk1Tutar * gelenDovizKuru, gelenIsk2Tutar * gelenDovizKuru,
                                                         gelenIsk3Tutar * gelenDovizKuru, gelenIsk4Tutar * gelenDovizKuru, gelenIsk5Tutar * gelenDovizKuru, gelenIsk6Tutar * gelenDovizKuru,
                                                         gelenKdvOrani, gelenKdvTutar * gelenDovizKuru, gelenIsk1Formul, gelenIsk2Formul, islemYapilanDepoNo, islemYapilanDepoNo, gelenGirisDovizTipi, gelenIscilikDovizTipi, gelenSorumMerkezi,
-                                                        gelenOzelIscilikKodu, gelenSipUID, gelenStokHarUID, gelenPartiKodu, gelenLotNo, gelenDisTicaretTuru, gelenKonsinyeKodu, MiroliaTakipNoAna,
+                                                        gelenOzelIscilikKodu, gelenSipUID, gelenStokHarUID, gelenPartiKodu, gelenLotNo, gelenDisTicaretTuru, gelenKonsinyeKodu, MbtTakipNoAna,
                                                         gelenStokHarGuid, gelen_sth_tip, gelen_sth_cins, gelenEvrakTip, gelenNormalIade, 16);
                                 }
                                 else
@@ -1034,7 +1034,7 @@ namespace WS
                                                        gelenBirimFiyat * gelenDovizKuru, gelenMiktar, piyasakodu, gelenTutar * gelenDovizKuru, gelenIsk1Tutar * gelenDovizKuru, gelenIsk2Tutar * gelenDovizKuru,
                                                        gelenIsk3Tutar * gelenDovizKuru, gelenIsk4Tutar * gelenDovizKuru, gelenIsk5Tutar * gelenDovizKuru, gelenIsk6Tutar * gelenDovizKuru,
                                                        gelenKdvOrani, gelenKdvTutar * gelenDovizKuru, gelenIsk1Formul, gelenIsk2Formul, islemYapilanDepoNo, islemYapilanDepoNo, gelenGirisDovizTipi, gelenIscilikDovizTipi, gelenSorumMerkezi,
-                                                       gelenOzelIscilikKodu, gelenSipUID, gelenStokHarUID, gelenPartiKodu, gelenLotNo, gelenDisTicaretTuru, gelenKonsinyeKodu, MiroliaTakipNoAna,
+                                                       gelenOzelIscilikKodu, gelenSipUID, gelenStokHarUID, gelenPartiKodu, gelenLotNo, gelenDisTicaretTuru, gelenKonsinyeKodu, MbtTakipNoAna,
                                                        gelenStokHarGuid, gelen_sth_tip, gelen_sth_cins, gelenEvrakTip, gelenNormalIade, 16,"",gelenProjeKodu);
                                 }
 
@@ -1095,14 +1095,14 @@ namespace WS
                                         {
                                             if (gelenProjeKodu == "")
                                             {
-                                                if (!ws.AdresYerlesimKaydetKolili(gelenKulKod, gelenPerKod, txtEvrakSeri.Text, gelenEvrakSiraNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, gelenStokKodu, gelenPartiKodu, gelenLotNo, gelenKonsinyeKodu, gelenMiktar, gelenStHarKaydet[1], gelenStHarKaydet[0], gelenAdresKodu, gelenMaliyetHesaplanacakBarkod, MiroliaTakipNoAna, gelenStokHarGuid, evrakTipi, girisCikisTipi, normalIade, 1, gelenKolino, uniqueEtiketBarkodu, txtKoliAdi.Text))
+                                                if (!ws.AdresYerlesimKaydetKolili(gelenKulKod, gelenPerKod, txtEvrakSeri.Text, gelenEvrakSiraNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, gelenStokKodu, gelenPartiKodu, gelenLotNo, gelenKonsinyeKodu, gelenMiktar, gelenStHarKaydet[1], gelenStHarKaydet[0], gelenAdresKodu, gelenMaliyetHesaplanacakBarkod, MbtTakipNoAna, gelenStokHarGuid, evrakTipi, girisCikisTipi, normalIade, 1, gelenKolino, uniqueEtiketBarkodu, txtKoliAdi.Text))
                                                 {
                                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                                 }
                                             }
                                             else
                                             {
-                                                if (!ws.AdresYerlesimKaydetWithProjectKolili(gelenKulKod, gelenPerKod, txtEvrakSeri.Text, gelenEvrakSiraNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, gelenStokKodu, gelenPartiKodu, gelenLotNo, gelenKonsinyeKodu, gelenMiktar, gelenStHarKaydet[1], gelenStHarKaydet[0], gelenAdresKodu, gelenMaliyetHesaplanacakBarkod, MiroliaTakipNoAna, gelenStokHarGuid, evrakTipi, girisCikisTipi, normalIade, 1, gelenKolino, uniqueEtiketBarkodu,gelenProjeKodu, txtKoliAdi.Text))
+                                                if (!ws.AdresYerlesimKaydetWithProjectKolili(gelenKulKod, gelenPerKod, txtEvrakSeri.Text, gelenEvrakSiraNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, gelenStokKodu, gelenPartiKodu, gelenLotNo, gelenKonsinyeKodu, gelenMiktar, gelenStHarKaydet[1], gelenStHarKaydet[0], gelenAdresKodu, gelenMaliyetHesaplanacakBarkod, MbtTakipNoAna, gelenStokHarGuid, evrakTipi, girisCikisTipi, normalIade, 1, gelenKolino, uniqueEtiketBarkodu,gelenProjeKodu, txtKoliAdi.Text))
                                                 {
                                                     MessageBox.Show("Projeli Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                                 }
@@ -1126,14 +1126,14 @@ namespace WS
                                                 }
                                                 if (gelenProjeKodu == "")
                                                 {
-                                                    if (!ws.AdresYerlesimKaydetKolili(gelenKulKod, gelenPerKod, txtEvrakSeri.Text, gelenEvrakSiraNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, gelenStokKodu, gelenPartiKodu, gelenLotNo, gelenSeriNumarasi, 1, gelenStHarKaydet[1], gelenStHarKaydet[0], Terminal_SeriListesi.okutulanSeriler[dongu].adresKodu, gelenMaliyetHesaplanacakBarkod, MiroliaTakipNoAna, gelenStokHarGuid, evrakTipi, girisCikisTipi, normalIade, 1, gelenKolino, uniqueEtiketBarkodu, txtKoliAdi.Text))
+                                                    if (!ws.AdresYerlesimKaydetKolili(gelenKulKod, gelenPerKod, txtEvrakSeri.Text, gelenEvrakSiraNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, gelenStokKodu, gelenPartiKodu, gelenLotNo, gelenSeriNumarasi, 1, gelenStHarKaydet[1], gelenStHarKaydet[0], Terminal_SeriListesi.okutulanSeriler[dongu].adresKodu, gelenMaliyetHesaplanacakBarkod, MbtTakipNoAna, gelenStokHarGuid, evrakTipi, girisCikisTipi, normalIade, 1, gelenKolino, uniqueEtiketBarkodu, txtKoliAdi.Text))
                                                     {
                                                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                                     }
                                                 }
                                                 else
                                                 {
-                                                    if (!ws.AdresYerlesimKaydetWithProjectKolili(gelenKulKod, gelenPerKod, txtEvrakSeri.Text, gelenEvrakSiraNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, gelenStokKodu, gelenPartiKodu, gelenLotNo, gelenSeriNumarasi, 1, gelenStHarKaydet[1], gelenStHarKaydet[0], Terminal_SeriListesi.okutulanSeriler[dongu].adresKodu, gelenMaliyetHesaplanacakBarkod, MiroliaTakipNoAna, gelenStokHarGuid,  evrakTipi, girisCikisTipi, normalIade, 1, gelenKolino, uniqueEtiketBarkodu,gelenProjeKodu, txtKoliAdi.Text))
+                                                    if (!ws.AdresYerlesimKaydetWithProjectKolili(gelenKulKod, gelenPerKod, txtEvrakSeri.Text, gelenEvrakSiraNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, gelenStokKodu, gelenPartiKodu, gelenLotNo, gelenSeriNumarasi, 1, gelenStHarKaydet[1], gelenStHarKaydet[0], Terminal_SeriListesi.okutulanSeriler[dongu].adresKodu, gelenMaliyetHesaplanacakBarkod, MbtTakipNoAna, gelenStokHarGuid,  evrakTipi, girisCikisTipi, normalIade, 1, gelenKolino, uniqueEtiketBarkodu,gelenProjeKodu, txtKoliAdi.Text))
                                                     {
                                                         MessageBox.Show("Projeli Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                                     }

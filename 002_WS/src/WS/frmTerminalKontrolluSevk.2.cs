@@ -9,8 +9,6 @@ namespace WS
 {
     public partial class frmTerminalKontrolluSevk : Form
     {
-        private System.ComponentModel.IContainer components = null;
-
         WSOtomasyon.WebService ws = new WSOtomasyon.WebService();
 
         public int sto_detay_takip=0;

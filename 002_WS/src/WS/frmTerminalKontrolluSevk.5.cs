@@ -6,24 +6,6 @@ namespace WS
 {
     public partial class frmTerminalKontrolluSevk : Form
     {
-        private TextBox txtStokKodu;
-        private TextBox txtBarkod;
-        private TextBox txtStokAdi;
-        private TextBox txtPartiKodu;
-        private intTextBox txtLotNo;
-        private TextBox txtAdresKodu;
-        private txtFloatTextBox txtMiktar;
-        private intTextBox txtKoliNo;
-        private ComboBox cmbBirim;
-        private TextBox txtUreticiKodu;
-        public int sto_detay_takip;
-        public float cevrim;
-        public bool stokBulundumu;
-        private bool uniqueEtiketMi;
-        public static int islemYapilanDepoNo;
-        public static string girisCikisTipi;
-        public static bool siparisToplama;
-
         /// <summary>
         /// Resets the entry fields for a new document and focuses the first field to scan, the
         /// address field when the dynamic depot is active, otherwise the barcode field.

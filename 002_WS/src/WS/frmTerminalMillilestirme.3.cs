@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using WS.WSOtomasyon;
-using WS.Data;
 
 using WS.DinamikDepo;
 

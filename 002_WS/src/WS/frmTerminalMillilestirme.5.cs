@@ -97,11 +97,6 @@ namespace WS
             }
         }
 
-        private static string SqlMetni(string deger) {
-            if (deger == null) return "";
-            return deger.Replace("'", "''");
-        }
-
         private static string SqlSayi(string deger) {
             if (deger == null || deger == "") return "0";
             for (int i = 0; i < deger.Length; i++)

@@ -24,11 +24,6 @@ namespace WS
         public static float birim4Cevrim = 0;
         #endregion
 
-        private static string SqlMetni(string deger)
-        {
-            return deger == null ? "" : deger.Replace("'", "''");
-        }
-
         private void btnDinamikDepodaGosterArama_Click(object sender, EventArgs e)
         {
             btnDinamikDepodaGosterArama.Visible = false;

@@ -11,16 +11,6 @@ namespace WS
 {
     public partial class frmTerminalSiparisToplama : Form
     {
-        #region DEGISKENLER...
-        public static int islemYapilanDepoNo = 0;
-        public static string gelenEvrakSeri;
-        public static string gelenEvrakSira;
-        public static string evrakTipi;
-        public static string girisCikisTipi;
-
-        public static bool SIPARISTOPLAMAUNIQUEETIKETOKUTMAZORUNLU = false;
-        #endregion
-
         #region StokBilgileriniYukle....
         private void StokBilgileriniYukle(string Tipi, string StokKoduYadaBarkodu)
         {

@@ -10,9 +10,6 @@ namespace WS
 {
     public partial class frmTerminalSiparisToplama : System.Windows.Forms.Form 
     {
-        public static int islemYapilanDepoNo = 0;
-        public static bool SIPARISTOPLAMAUNIQUEETIKETOKUTMAZORUNLU = false;
-
         private static string SqlTirnak(string deger)
         {
             if (deger == null)

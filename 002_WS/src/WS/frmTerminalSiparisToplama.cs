@@ -129,16 +129,6 @@ namespace WS
         private IContainer components = null;
 
         WS.WSOtomasyon.WebService ws = new WS.WSOtomasyon.WebService();
-        public static int islemYapilanDepoNo;
-        public static int gelenTip;
-        public static int gelenCins;
-        public static string gelenEvrakSeri;
-        public static string gelenEvrakSira;
-        public static string gelenMusteriKodu;
-        public static int gelen_sip_tip;
-        public static int gelen_sip_cins;
-        public static string ParcaliSevkiyatKodu;
-        public static string girisCikisTipi;
         public int sto_detay_takip = 0;
         public float cevrim = 1;
         public bool stokBulundumu = false;

@@ -40,7 +40,6 @@ namespace WS
         private string secilenDetayTakip = "0";
         public string secilenPartiKodu = "";
         public string secilenLotNo = "";
-        private System.ComponentModel.IContainer components = null;
 
         public frmTerminalStokVirman()
         {

@@ -530,7 +530,7 @@ namespace WS
                     txtEvrakSeri.Text, evrSira, dtEvrakTarihi.Value, spe, spe_kontrol1, dtEvrakTarihi.Value, projeKod, sipAC, stkKod, birim, evrMik,
                     1, brutTutar, iskontoTutar1, iskontoTutar2, iskontoTutar3, iskontoTutar4, iskontoTutar5, iskontoTutar6, promosyonTutar,
                     masrafTutar, masAciklama, alisFiyTipi, islemYapilanDepoNo, paraBirimi, fiyatRef, ispromosyon, hareketTipi, parKod, parLot,
-                    gelenDisTicaretTuru, serNo, MiroliaTakipNoAna, UnqStrHarGuid, 0, cins,
+                    gelenDisTicaretTuru, serNo, MbtTakipNoAna, UnqStrHarGuid, 0, cins,
                     gelenEvrakTip, gelenNormalIade, 16, "", "", 0, txtarAciklama);
             }
             else
@@ -554,7 +554,7 @@ namespace WS
                     txtEvrakSeri.Text, evrSira, dtEvrakTarihi.Value, spe, satirNo, dtEvrakTarihi.Value, projeKod, sipAC, stkKod2, birim, evrMik2,
                     1, brutTutar, iskontoTutar1, iskontoTutar2, iskontoTutar3, iskontoTutar4, iskontoTutar5, iskontoTutar6, promosyonTutar,
                     masrafTutar, masAciklama, alisFiyTipi, islemYapilanDepoNo, paraBirimi, fiyatRef, ispromosyon, hareketTipi, parKod2, parLot2,
-                    gelenDisTicaretTuru, serNo2, MiroliaTakipNoAna, UnqStrHarGuid, 1, cins, gelenEvrakTip,
+                    gelenDisTicaretTuru, serNo2, MbtTakipNoAna, UnqStrHarGuid, 1, cins, gelenEvrakTip,
                     gelenNormalIade, 16, "", "", 0, txtarAciklama);
 
                 if (tamamPalet && uniqueEtiketMi)
@@ -604,7 +604,7 @@ namespace WS
                                     RetSonuc[0],
                                     adrKod,
                                     barkod,
-                                    MiroliaTakipNoAna,
+                                    MbtTakipNoAna,
                                     UnqStrHarGuid,
                                     evrakTipi,
                                     "C",
@@ -632,7 +632,7 @@ namespace WS
                                     RetSonuc2[0],
                                     adrKod,
                                     barkod2,
-                                    MiroliaTakipNoAna,
+                                    MbtTakipNoAna,
                                     UnqStrHarGuid,
                                     evrakTipi,
                                     "G",
@@ -676,7 +676,7 @@ namespace WS
                                     RetSonuc[0],
                                     txtAdresKodu.Text,
                                     barkod,
-                                    MiroliaTakipNoAna,
+                                    MbtTakipNoAna,
                                     UnqStrHarGuid,
                                     evrakTipi,
                                     "G",
@@ -716,7 +716,7 @@ namespace WS
                                                   RetSonuc2[0],
                                                   txtAdresKodu2.Text,
                                                   barkod2,
-                                                  MiroliaTakipNoAna,
+                                                  MbtTakipNoAna,
                                                   UnqStrHarGuid,
                                                   evrakTipi,
                                                   "C",

@@ -8,8 +8,6 @@ namespace WS
 {
     public partial class frmTerminalStokVirmanReceteli : Form
     {
-        private System.ComponentModel.IContainer components = null;
-
         WSOtomasyon.WebService ws = new WSOtomasyon.WebService();
 
         public int sto_detay_takip = 0;

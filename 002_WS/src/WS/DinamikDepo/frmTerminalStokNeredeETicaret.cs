@@ -739,7 +739,7 @@ namespace WS.DinamikDepo
             this.panel1 = new System.Windows.Forms.Panel();
             this.lblDepodakiMiktar = new System.Windows.Forms.Label();
             this.txtBedenAdi = new System.Windows.Forms.TextBox();
-            this.txtBedenNumarasi = new WS.DinamikDepo.intTextBox();
+            this.txtBedenNumarasi = new WS.intTextBox();
             this.txtModelKodu = new System.Windows.Forms.TextBox();
             this.txtBedenKodu = new System.Windows.Forms.TextBox();
             this.label7 = new System.Windows.Forms.Label();
@@ -771,7 +771,7 @@ namespace WS.DinamikDepo
             this.txtDinamikDepoStokKodu = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.btnKaydet = new System.Windows.Forms.Button();
-            this.txtDuzeltmeMiktari = new WS.DinamikDepo.txtFloatTextBox();
+            this.txtDuzeltmeMiktari = new WS.txtFloatTextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.panel1.SuspendLayout();
             this.tabControl1.SuspendLayout();

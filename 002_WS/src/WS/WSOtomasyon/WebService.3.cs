@@ -8,10 +8,6 @@ namespace WS.WSOtomasyon {
     using System.ComponentModel;
     using System.Xml.Serialization;
 
-    /// <remarks/>
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="WebServiceSoap", Namespace="http://tempuri.org/")]
     public partial class WebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>

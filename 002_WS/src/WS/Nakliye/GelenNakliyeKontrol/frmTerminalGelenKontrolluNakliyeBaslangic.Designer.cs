@@ -33,7 +33,7 @@ namespace WS.Nakliye.GelenNakliyeKontrol
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.txtEvrakSira = new WS.Nakliye.intTextBox();
+            this.txtEvrakSira = new WS.intTextBox();
             this.txtEvrakSeri = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.btnEvrakMasterSec = new System.Windows.Forms.Button();
@@ -66,9 +66,9 @@ namespace WS.Nakliye.GelenNakliyeKontrol
             this.pictureKapat = new System.Windows.Forms.PictureBox();
             this.btnSecveDevamEt = new System.Windows.Forms.Button();
             this.btnNakliyeKaydet = new System.Windows.Forms.Button();
-            this.txtNakliyeTeslimMiktar = new WS.Nakliye.txtFloatTextBox();
+            this.txtNakliyeTeslimMiktar = new WS.txtFloatTextBox();
             this.label6 = new System.Windows.Forms.Label();
-            this.txtNakliyeGelenMiktar = new WS.Nakliye.txtFloatTextBox();
+            this.txtNakliyeGelenMiktar = new WS.txtFloatTextBox();
             this.label7 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.inputPanel = new Microsoft.WindowsCE.Forms.InputPanel(this.components);
@@ -479,12 +479,12 @@ namespace WS.Nakliye.GelenNakliyeKontrol
         private System.Windows.Forms.ColumnHeader columnHeader3;
         private System.Windows.Forms.ColumnHeader columnHeaderTeslimMiktar;
         private System.Windows.Forms.Panel panel2;
-        private WS.Nakliye.intTextBox txtEvrakSira;
+        private WS.intTextBox txtEvrakSira;
         private System.Windows.Forms.TextBox txtEvrakSeri;
         private System.Windows.Forms.Label label2;
-        private WS.Nakliye.txtFloatTextBox txtNakliyeTeslimMiktar;
+        private WS.txtFloatTextBox txtNakliyeTeslimMiktar;
         private System.Windows.Forms.Label label6;
-        private WS.Nakliye.txtFloatTextBox txtNakliyeGelenMiktar;
+        private WS.txtFloatTextBox txtNakliyeGelenMiktar;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.ColumnHeader columnHeaderNakliyeDeposu;
         private System.Windows.Forms.ColumnHeader columnHeaderNakliyeDurumu;

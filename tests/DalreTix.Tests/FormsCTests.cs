@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using WS;
+using Xunit;
+
+namespace DalreTix.Tests
+{
+    // Screens of group C, opened behind the login (its statics set) the way the menu or the parent screen opens them.
+    // The service is unreachable here: a closed port on this machine.
+    [Collection("Ekranlar")]
+    public class FormsCTests
+    {
+        const string KapaliServis = "http://127.0.0.1:9/WSOtomasyonV16V2/WebService.asmx";
+        static frmTerminalAnaMenu menu;
+
+        static void Yetkiler(int deger)
+        {
+            foreach (FieldInfo f in typeof(Terminal_KullaniciYetkileri).GetFields(BindingFlags.Public | BindingFlags.Static))
+                if (f.FieldType == typeof(int)) f.SetValue(null, deger);
+        }
+
+        // Runs ac while a timer closes every window that opens (message boxes first); returns the type names seen.
+        static List<string> Ac(Action ac)
+        {
+            frmTerminalGiris.WebServisUrl = KapaliServis;
+            if (menu == null) menu = new frmTerminalAnaMenu();
+            var gorulen = new List<string>();
+            var t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                Form[] acik = Application.OpenForms.Cast<Form>().Where(f => f != menu).ToArray();
+                foreach (Form f in acik) gorulen.Add(f.GetType().Name);
+                Form[] mesaj = acik.Where(f => f.GetType().FullName.Contains("MessageBox")).ToArray();
+                foreach (Form f in mesaj.Length > 0 ? mesaj : acik) f.Close();
+            };
+            t.Start();
+            try
+            {
+                ac();
+                for (int i = 0; i < 40 && Application.OpenForms.Cast<Form>().Any(f => f != menu); i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+            }
+            finally { t.Stop(); t.Dispose(); }
+            return gorulen.Distinct().ToList();
+        }
+
+        static void Tikla(string dugme)
+        {
+            typeof(frmTerminalAnaMenu).GetMethod(dugme, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(menu, new object[] { menu, EventArgs.Empty });
+        }
+
+        // Each screen is built (resources, wiring), finds no service, says so and closes.
+        [Theory]
+        [InlineData("btnDepoGiris_Click", "frmTerminalDepoGirisCikis")]
+        [InlineData("btnDepolarArasiKontrolluDepoSevk_Click", "frmTerminalKontrolluSevkiyatBaslangic")]
+        [InlineData("btnKontrolluMalGirisi_Click", "frmTerminalKontrolluSiparisBaslangic")]
+        [InlineData("btnUretim_Click", "frmTerminalUretim")]
+        [InlineData("btnEtiketStandart_Click", "frmTerminalEtiketStandart")]
+        [InlineData("btnYeniStok_Click", "frmTerminalYeniStok")]
+        [InlineData("btnEticaretSiparisToplama_Click", "frmTerminalEticaretSiparisBaslangic")]
+        [InlineData("btnEticaretSayim_Click", "frmTerminalSayimETicaret")]
+        [InlineData("btnEticaretDepolarArasiNakliye_Click", "frmTerminalDepolarArasiNakliyeETicaret")]
+        [InlineData("btnBekleyenSiparisler_Click", "frmTerminalBekleyenSiparisler")]
+        [InlineData("btnToptanSatisFaturasi_Click", "FrmTerminalFatura")]
+        [InlineData("btnStokRezervasyon_Click", "frmTerminalStokRezervasyonListesi")]
+        [InlineData("btnPaletTanimlama_Click", "frmTerminalPaletListesi")]
+        [InlineData("btnGarantiCikis_Click", "frmTerminalIrsaliyeGaranti")]
+        public void MenudenAcilanEkranServisYoksaKapanir(string dugme, string ekran)
+        {
+            Yetkiler(1);
+            List<string> gorulen = Ac(() => Tikla(dugme));
+            Assert.Contains(ekran, gorulen);
+            Assert.Contains("MessageBoxForm", gorulen);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == ekran);
+        }
+
+        // Screens that other screens open, created as their parent creates them.
+        [Theory]
+        [InlineData("frmTerminalKontrolluDepolarArasiSevk")]
+        [InlineData("frmTerminalKontrolluDepolarArasiSevkUretim")]
+        [InlineData("frmTerminalKontrolluDepolarArasiNakliye")]
+        [InlineData("frmTerminalKontrolluSevkETicaret")]
+        [InlineData("frmTerminalPaletTanimlama")]
+        [InlineData("frmTerminalSeriTopluGirisi")]
+        [InlineData("frmTerminalSiparisNeredeToplu")]
+        public void AltEkranServisYoksaKapanir(string ekran)
+        {
+            Type tip = typeof(frmTerminalGiris).Assembly.GetType("WS." + ekran);
+            List<string> gorulen = Ac(() => ((Form)Activator.CreateInstance(tip)).ShowDialog());
+            Assert.Contains(ekran, gorulen);
+            Assert.Contains("MessageBoxForm", gorulen);
+        }
+
+        // The supplier lot screen refuses to work while its parameter is off.
+        [Fact]
+        public void TedarikciPartiLotParametreKapaliysaKapanir()
+        {
+            frmTerminalGiris.TEDARIKCIPARTILOTGIRILSIN = false;
+            var form = new frmTerminalTedarikciPartiLot();
+            List<string> gorulen = Ac(() => form.ShowDialog());
+            Assert.Contains("MessageBoxForm", gorulen);
+            Assert.True(form.IsDisposed || !form.Visible);
+        }
+
+        // Without its right the menu refuses the screen and opens nothing.
+        [Theory]
+        [InlineData("btnToptanSatisFaturasi_Click")]
+        [InlineData("btnTahsilat_Click")]
+        [InlineData("btnPaletTanimlama_Click")]
+        [InlineData("btnStokRezervasyon_Click")]
+        public void YetkisizKullaniciyaEkranAcilmaz(string dugme)
+        {
+            Yetkiler(0);
+            List<string> gorulen = Ac(() => Tikla(dugme));
+            Assert.Equal(new[] { "MessageBoxForm" }, gorulen);
+        }
+
+        // Tahsilat and Yukleme Bilgileri read the service in Load with no check first: here only their building is tried.
+        [Fact]
+        public void TahsilatVeYuklemeBilgileriKurulur()
+        {
+            using (var tahsilat = new frmTerminalTahsilat())
+            using (var yukleme = new frmTerminalYuklemeBilgileri(0, 1, 1, 0, "A", "1", DateTime.Today, "C"))
+            {
+                Assert.NotEmpty(tahsilat.Controls.Cast<Control>());
+                Assert.NotEmpty(yukleme.Controls.Cast<Control>());
+            }
+        }
+    }
+}
