@@ -1,7 +1,8 @@
 /*
  * Stand-in for coredll.dll, the Windows CE kernel library of the terminal device.
  * Only KernelIoControl with IOCTL_HAL_GET_DEVICEID, which Terminal_Islemler.GetDeviceID and
- * IslemlerOflline.GetDeviceID call, is answered. The device ID is this machine's
+ * IslemlerOflline.GetDeviceID call, is answered; GetSystemPowerStatusEx (the battery, read by
+ * Terminal_PowerCom) gives no reading. The device ID is this machine's
  * /etc/machine-id: its first 8 bytes as the preset ID, its last 8 bytes as the platform ID.
  * The build makes libcoredll.so from this file, so Mono finds it under DllImport("coredll.dll").
  */
@@ -61,4 +62,11 @@ int KernelIoControl(uint32_t dwIoControlCode, void *lpInBuf, uint32_t nInBufSize
     if (lpBytesReturned != NULL)
         *lpBytesReturned = BASLIK + KIMLIK;
     return 1;
+}
+
+int GetSystemPowerStatusEx(void *pstatus, int fUpdate)
+{
+    (void)pstatus;
+    (void)fUpdate;
+    return 0;
 }

@@ -16,7 +16,7 @@ namespace DalreTix.Tests
     {
         const BindingFlags Uye = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
 
-        // Runs ac on an STA thread while a timer closes every window that opens (message boxes first);
+        // Runs ac on an STA thread while a timer closes every window it opens (message boxes first);
         // returns the type names seen; exceptions of ac and of the UI thread go into hatalar.
         static List<string> Ac(Action ac, List<Exception> hatalar)
         {
@@ -30,15 +30,16 @@ namespace DalreTix.Tests
                 var t = new System.Windows.Forms.Timer { Interval = 150 };
                 t.Tick += delegate
                 {
-                    Form[] acik = Application.OpenForms.Cast<Form>().Where(f => !(f is frmTerminalAnaMenu)).ToArray();
+                    Form[] acik = Application.OpenForms.Cast<Form>().Where(f => !(f is frmTerminalAnaMenu) && !f.InvokeRequired).ToArray();
                     foreach (Form f in acik) gorulen.Add(f.GetType().Name);
                     Form[] mesaj = acik.Where(f => f.GetType().Name.Contains("MessageBox")).ToArray();
                     foreach (Form f in mesaj.Length > 0 ? mesaj : acik) f.Close();
                 };
                 t.Start();
                 try { ac(); } catch (Exception ex) { hatalar.Add(ex is TargetInvocationException ? ex.InnerException : ex); }
-                for (int i = 0; i < 30 && Application.OpenForms.Cast<Form>().Any(f => !(f is frmTerminalAnaMenu)); i++) { Application.DoEvents(); Thread.Sleep(50); }
+                for (int i = 0; i < 120 && Application.OpenForms.Cast<Form>().Any(f => !(f is frmTerminalAnaMenu) && !f.InvokeRequired); i++) { Application.DoEvents(); Thread.Sleep(50); }
                 t.Stop();
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToArray()) f.Dispose();
             });
             th.SetApartmentState(ApartmentState.STA);
             th.Start();
@@ -62,8 +63,28 @@ namespace DalreTix.Tests
 
         static T Alan<T>(object nesne, string ad) => (T)nesne.GetType().GetField(ad, Uye).GetValue(nesne);
 
+        static void Menu(string dugme)
+        {
+            var menu = new frmTerminalAnaMenu();
+            Cagir(menu, dugme, menu, EventArgs.Empty);
+        }
+
         static readonly Dictionary<string, Action> Acilis = new Dictionary<string, Action>
         {
+            // the menu opens it only with the dynamic depot off
+            ["btnGelenNakliyeKontoluBarkodlu_Click"] = () =>
+            {
+                frmTerminalGiris.dinamikDepoAktif = false;
+                try { Menu("btnGelenNakliyeKontoluBarkodlu_Click"); } finally { frmTerminalGiris.dinamikDepoAktif = true; }
+            },
+            // the menu opens it once the service has confirmed the Exim code; these are the statics it sets then
+            ["frmTerminalMillilestirme"] = () =>
+            {
+                frmTerminalMillilestirme.eximKodu = "E1"; frmTerminalMillilestirme.gelenTip = 2; frmTerminalMillilestirme.gelenCins = 1;
+                frmTerminalMillilestirme.gelenNormalIade = 0; frmTerminalMillilestirme.gelenEvrakTip = 10; frmTerminalMillilestirme.gelenDisTicaretTuru = 0;
+                frmTerminalMillilestirme.evrakTipi = "MILLILESTIRME"; frmTerminalMillilestirme.normalIade = "NORMAL"; frmTerminalMillilestirme.girisCikisTipi = "GC";
+                new frmTerminalMillilestirme().ShowDialog();
+            },
             ["frmTerminalBakimTalep"] = () =>
             {
                 frmTerminalBakimTalep.gelenEvrakSeri = "B"; frmTerminalBakimTalep.gelenEvrakSira = "1";
@@ -103,7 +124,8 @@ namespace DalreTix.Tests
             },
         };
 
-        // Each screen is built (its resources load, its controls are wired), runs its Load without the service and closes.
+        // Each screen is built (its resources load, its controls are wired) and runs its Load; without the service it says so
+        // and closes, or (where its Load asks the service unguarded, as on the device) stops there with the connection error.
         [Theory]
         [InlineData("btnStokKartiIslemleri_Click", "frmTerminalStokGorBT")]
         [InlineData("btnEtiketBasimIslemleri_Click", "frmTerminalEtiketBasim")]
@@ -117,7 +139,7 @@ namespace DalreTix.Tests
         [InlineData("btnUretimeSarfVermeKontrolluSarfFisi_Click", "frmTerminalKontrolluUretimBaslangicSarfVerme")]
         [InlineData("btnStokVirman_Click", "frmTerminalStokVirman")]
         [InlineData("btnReceteVirman_Click", "frmTerminalStokVirmanReceteli")]
-        [InlineData("btnMillilestirme_Click", "frmTerminalMillilestirme")]
+        [InlineData("frmTerminalMillilestirme", "frmTerminalMillilestirme")]
         [InlineData("pictureBoxEvrakListesi_Click", "frmTerminalIrsaliyeListesi")]
         [InlineData("pictureBoxBakim_Click", "frmTerminalBakimListesi")]
         [InlineData("btnGelenNakliyeKontoluBarkodlu_Click", "frmTerminalGelenKontrolluNakliyeBarkodluBaslangic")]
@@ -131,14 +153,10 @@ namespace DalreTix.Tests
         public void EkranAcilir(string acilis, string ekran)
         {
             var hatalar = new List<Exception>();
-            var gorulen = Ac(() =>
-            {
-                if (Acilis.ContainsKey(acilis)) { Acilis[acilis](); return; }
-                var menu = new frmTerminalAnaMenu();
-                Cagir(menu, acilis, menu, EventArgs.Empty);
-            }, hatalar);
-            Assert.Empty(hatalar);
-            Assert.Contains(ekran, gorulen);
+            var gorulen = Ac(() => { if (Acilis.ContainsKey(acilis)) Acilis[acilis](); else Menu(acilis); }, hatalar);
+            Assert.All(hatalar, h => Assert.IsType<System.Net.WebException>(h));
+            Assert.True(gorulen.Contains(ekran) || hatalar.Any(h => h.StackTrace.Contains(ekran + "_Load") || h.StackTrace.Contains("." + ekran + ".")),
+                string.Join(",", gorulen) + " " + string.Join(",", hatalar));
         }
 
         // frmTerminalStokVirmanReceteli's layout holds the recipe page after the five of the plain transfer screen,

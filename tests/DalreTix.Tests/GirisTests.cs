@@ -204,7 +204,8 @@ public class GirisTests
     [Fact]
     public void MenununDugmeleriEkranlariniAcar()
     {
-        frmTerminalGiris.WebServisUrl = "http://127.0.0.1:9/WSOtomasyonV16V2/WebService.asmx";
+        var servis = new SahteServis(18943, GirisCevaplari());
+        frmTerminalGiris.WebServisUrl = servis.Url;
         frmTerminalGiris.kullaniciAdi = "TEST";
         frmTerminalGiris.uretimAktif = true;
         frmTerminalGiris.dinamikDepoAktif = true;
@@ -228,9 +229,10 @@ public class GirisTests
                 for (int i = 0; i < 6; i++) { Application.DoEvents(); Thread.Sleep(50); }
                 bool ekran = false;
                 for (int i = once; i < gorulen.Count; i++) if (gorulen[i].StartsWith("frm") || gorulen[i].StartsWith("Frm")) ekran = true;
-                if (!ekran) acmayan.Add(d.Name);
+                if (!ekran) acmayan.Add(d.Name + "[" + string.Join("|", gorulen.GetRange(once, gorulen.Count - once)) + "]");
             }
         }, f => true, hatalar);
+        servis.Dispose();
         Assert.True(acmayan.Count == 0, string.Join(" ", acmayan));
     }
 

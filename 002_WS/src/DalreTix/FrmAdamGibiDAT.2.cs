@@ -24,8 +24,8 @@ namespace DalreTix
                 // 'C' rows subtract it. Example: G 10 and C 4 give 6. Rows with any other GCKOD
                 // count as null inside SUM, and ISNULL turns an all-null group into 0.
                 string strSQL = "SELECT ISNULL(SUM(CASE WHEN GCKOD='G' THEN MIKTAR WHEN GCKOD='C' THEN (-1*MIKTAR) END),0) AS MIKTAR,SERI_NO,STOK_KODU,DEPOKOD,SUBE_KODU FROM TBLSERITRA GROUP BY SERI_NO,STOK_KODU,DEPOKOD,SUBE_KODU";
-                this.frmIslemler.TabloKontrol("TBLSERILERIMIZ", FrmGiris.dosyayoluHareketDatabase);
-                this.frmIslemler.TabloCekSQL(strSQL, "TBLSERILERIMIZ");
+                Islemler.TabloKontrol("TBLSERILERIMIZ", FrmGiris.dosyayoluHareketDatabase);
+                Islemler.TabloCekSQL(strSQL, "TBLSERILERIMIZ");
             }
             this.Baglan = new SqlCeConnection("DataSource=" + FrmGiris.dosyayoluFisNoDatabase);
             try

@@ -161,11 +161,11 @@ namespace DalreTix
 
 
                     Islemler.sevkiyatlarimizdanSil(fisnoTablosununAdi, cariKodu, cariKod2, girisCikisTipi, evrakTipi);
-                    frmIslemler.TabloKontrol("M" + fisnoTablosununAdi, FrmGiris.dosyayoluHareketDatabase);
-                    frmIslemler.TabloCekSQL(mSorgu, "M" + fisnoTablosununAdi);
+                    Islemler.TabloKontrol("M" + fisnoTablosununAdi, FrmGiris.dosyayoluHareketDatabase);
+                    Islemler.TabloCekSQL(mSorgu, "M" + fisnoTablosununAdi);
 
-                    frmIslemler.TabloKontrol("D" + fisnoTablosununAdi, FrmGiris.dosyayoluHareketDatabase);
-                    frmIslemler.TabloCekSQL(sorgu, "D" + fisnoTablosununAdi);
+                    Islemler.TabloKontrol("D" + fisnoTablosununAdi, FrmGiris.dosyayoluHareketDatabase);
+                    Islemler.TabloCekSQL(sorgu, "D" + fisnoTablosununAdi);
 
                     Islemler.sevkiyatlarimizaKaydet(txtKaydedilecekFisNo.Text, fisnoTablosununAdi, cariKodu, cariKod2, girisCikisTipi, evrakTipi, DateTime.Now, sevkTipi);
                    

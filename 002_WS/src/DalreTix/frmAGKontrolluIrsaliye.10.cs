@@ -177,8 +177,8 @@ namespace DalreTix
                 }
                    
 
-                frmIslemler.TabloKontrol("EVRAKMASTER", FrmGiris.dosyayoluHareketDatabase);
-                frmIslemler.TabloCekSQL(x, "EVRAKMASTER");
+                Islemler.TabloKontrol("EVRAKMASTER", FrmGiris.dosyayoluHareketDatabase);
+                Islemler.TabloCekSQL(x, "EVRAKMASTER");
                 dataGridDoldur("SELECT * FROM EVRAKMASTER", dgSirala, "EVRAKMASTER");
             }
             catch (SqlCeException hata)

@@ -86,10 +86,10 @@ namespace DalreTix
                         str4 = "SELECT SM.*,dbo.TRK(M.CARI_ISIM) AS CARI_ISIM, (SELECT EK.ACIK1 FROM TBLFATUEK EK WHERE EK.FATIRSNO=SM.FATIRS_NO AND EK.FKOD='6') AS SIPARISNO, CAST('' AS NVARCHAR(50)) AS IRSNUM, CAST('1900-01-01 00:00:00' AS DATETIME) AS IRSNUM_TARIH, CAST(0 AS INT) AS AKTARILDI,  CAST('' AS NVARCHAR(50)) AS SOFORADI,  CAST('' AS NVARCHAR(50)) AS PLAKANO,  CAST('' AS NVARCHAR(500)) AS TESLIMACIKLAMA,(SELECT ACIK1 FROM TBLFATUEK WHERE FATIRSNO=SM.FATIRS_NO AND FKOD=6) AS MFISNO,dbo.miroliaDovizKurBul(SM.DOVIZTIP,TARIH) AS EVRAKDOVIZKURU,dbo.miroliaDovizKurBul(SM.DOVIZTIP,GETDATE()) AS BUGUNKUDOVIZKURU  FROM TBLSIPAMAS SM, TBLCASABIT M WHERE M.CARI_KOD=SM.CARI_KODU AND SM.CARI_KODU='" + cariKodu + "' AND SM.FATIRS_NO IN('" + fisNoAranacak + "')";
                     }
                     Islemler.sevkiyatlarimizdanSil(fisnoTablosununAdi, cariKodu, cariKod2, girisCikisTipi, evrakTipi);
-                    frmIslemler.TabloKontrol("M" + fisnoTablosununAdi, FrmGiris.dosyayoluHareketDatabase);
-                    frmIslemler.TabloCekSQL(str4, "M" + fisnoTablosununAdi);
-                    frmIslemler.TabloKontrol("D" + fisnoTablosununAdi, FrmGiris.dosyayoluHareketDatabase);
-                    frmIslemler.TabloCekSQL(sQLstr, "D" + fisnoTablosununAdi);
+                    Islemler.TabloKontrol("M" + fisnoTablosununAdi, FrmGiris.dosyayoluHareketDatabase);
+                    Islemler.TabloCekSQL(str4, "M" + fisnoTablosununAdi);
+                    Islemler.TabloKontrol("D" + fisnoTablosununAdi, FrmGiris.dosyayoluHareketDatabase);
+                    Islemler.TabloCekSQL(sQLstr, "D" + fisnoTablosununAdi);
                     Islemler.sevkiyatlarimizaKaydet(this.txtKaydedilecekFisNo.Text, fisnoTablosununAdi, cariKodu, cariKod2, girisCikisTipi, evrakTipi, DateTime.Now, projeKodu);
                     this.txtSiparisFisNo.Text = fisNoAranacak;
                     this.dataGridDoldur("SELECT * FROM [M" + fisnoTablosununAdi + "]", this.dgEvrakMaster, "TBLMASTER");

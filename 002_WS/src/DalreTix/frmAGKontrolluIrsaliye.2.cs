@@ -36,8 +36,8 @@ namespace DalreTix
 				// Net balance per serial, stock, depot and branch, with "G" rows added and "C"
 				// rows subtracted. A serial with no expiry date gets 1900-01-01.
 				sql = "SELECT ISNULL(SUM(CASE WHEN SERI.GCKOD='G' THEN SERI.MIKTAR WHEN SERI.GCKOD='C' THEN (-1*SERI.MIKTAR) END),0) AS MIKTAR,SERI.SERI_NO,SERI.STOK_KODU,SERI.DEPOKOD,SERI.SUBE_KODU,SKT=ISNULL((select TOP 1 SERIIC.SON_KULLANMA_TARIHI FROM TBLSERITRA SERIIC WHERE SERI.SERI_NO=SERIIC.SERI_NO AND SERIIC.STOK_KODU=SERI.STOK_KODU AND SERIIC.SON_KULLANMA_TARIHI IS NOT NULL),'1900-01-01 00:00:00.000') FROM TBLSERITRA SERI GROUP BY SERI.SERI_NO,SERI.STOK_KODU,SERI.DEPOKOD,SERI.SUBE_KODU";
-				frmIslemler.TabloKontrol("TBLSERILERIMIZ", FrmGiris.dosyayoluHareketDatabase);
-				frmIslemler.TabloCekSQL(sql, "TBLSERILERIMIZ");									
+				Islemler.TabloKontrol("TBLSERILERIMIZ", FrmGiris.dosyayoluHareketDatabase);
+				Islemler.TabloCekSQL(sql, "TBLSERILERIMIZ");									
 			}
 
 			this.Text = formBasligi;

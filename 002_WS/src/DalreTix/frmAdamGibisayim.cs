@@ -66,8 +66,8 @@ namespace DalreTix
 
                 // The local table is prepared before the server result is pulled into it. This
                 // only runs when the connection test succeeded.
-                frmIslemler.TabloKontrol("TBLSERILERIMIZ", FrmGiris.dosyayoluHareketDatabase);
-                frmIslemler.TabloCekSQL(sql, "TBLSERILERIMIZ");
+                Islemler.TabloKontrol("TBLSERILERIMIZ", FrmGiris.dosyayoluHareketDatabase);
+                Islemler.TabloCekSQL(sql, "TBLSERILERIMIZ");
             }            
 
             

@@ -584,12 +584,11 @@ namespace DalreTix
 			//verileri çek
 			if(Islemler.internetVarmi(FrmGiris.uzakUrlSSCESA))
 			{
-				frmAnaMenu acSqlCe=new frmAnaMenu();
 				// Runs only when the remote service answers. It makes sure the local table exists
 				// and refreshes it with records whose ACIK is 1, 2 or 3, so labels for other
 				// states are not found.
-				frmAnaMenu.TabloKontrol("SEVKIYATIZLEME",FrmGiris.dosyayoluHareketDatabase);
-				acSqlCe.TabloCek("SEVKIYATIZLEME","*"," WHERE ACIK IN(1,2,3)","SEVKIYATIZLEME");
+				Islemler.TabloKontrol("SEVKIYATIZLEME",FrmGiris.dosyayoluHareketDatabase);
+				Islemler.TabloCek("SEVKIYATIZLEME","*"," WHERE ACIK IN(1,2,3)","SEVKIYATIZLEME");
 			}
 			txtBarkod.Focus();
 			txtBarkod.SelectAll();

@@ -46,9 +46,9 @@ namespace DalreTix
                 string sqlSorgu = "SELECT ISNULL(SUM(CASE WHEN GCKOD='G' THEN MIKTAR WHEN GCKOD='C' THEN (-1*MIKTAR) END),0) AS MIKTAR,SERI_NO,STOK_KODU,DEPOKOD,SUBE_KODU FROM TBLSERITRA GROUP BY SERI_NO,STOK_KODU,DEPOKOD,SUBE_KODU";
 
                 // The local table is checked before the server rows are copied into it.
-                frmIslemler.TabloKontrol("TBLSERILERIMIZ", FrmGiris.dosyayoluHareketDatabase);
+                Islemler.TabloKontrol("TBLSERILERIMIZ", FrmGiris.dosyayoluHareketDatabase);
 
-                frmIslemler.TabloCekSQL(sqlSorgu, "TBLSERILERIMIZ");
+                Islemler.TabloCekSQL(sqlSorgu, "TBLSERILERIMIZ");
 
             }
             #endregion

@@ -581,7 +581,7 @@ namespace DalreTix
                 kullanilacakUrl = yerelUrlAdresi;
                 FrmGiris.webservisUrlKullanilacak = FrmGiris.webservisUrlLokal;
             }
-            FrmGiris.urlLORROROAktarimdaKullanilacak = kullanilacakUrl;
+            FrmGiris.urlSSECESAAktarimdaKullanilacak = kullanilacakUrl;
             lblBaglanti.Text = kullanilacakUrl;
 
         }

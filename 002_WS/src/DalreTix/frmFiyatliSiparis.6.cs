@@ -163,7 +163,7 @@ namespace DalreTix
                     Islemler.TabloKontrol("ARACSTOK", FrmGiris.dosyayoluHareketDatabase);
                     // Server stock is fetched into the local ARACSTOK table first. The label is
                     // then read from that table, not from the server directly.
-                    frmIslemler.TabloCekDepoStokKodunaGore(txtDepoKodu.Text, txtSubeKodu.Text,txtUrunKodu.Text);
+                    Islemler.TabloCekDepoStokKodunaGore(txtDepoKodu.Text, txtSubeKodu.Text,txtUrunKodu.Text);
                     DepoStokDurumuGoster(txtUrunKodu.Text);
                 }
                 else

@@ -279,11 +279,11 @@ namespace DalreTix
         /// </summary>
         private void btnSiparisTopla_Click(object sender, System.EventArgs e)
         {
-            frmAGKontrolluIrsaliye.olusturulacakEvrakTipi = "IRSALIYE";
-            frmAGKontrolluIrsaliye.formBasligi = "SATIŞ İRSALİYESİ";
-            frmAGKontrolluIrsaliye.ftirSip = 3;
-            frmAGKontrolluIrsaliye.girisCikisTipi = "C";
-            frmAGKontrolluIrsaliye.stharTur = "H";
+            DalreTix.frmAGKontrolluIrsaliye.olusturulacakEvrakTipi = "IRSALIYE";
+            DalreTix.frmAGKontrolluIrsaliye.formBasligi = "SATIŞ İRSALİYESİ";
+            DalreTix.frmAGKontrolluIrsaliye.ftirSip = 3;
+            DalreTix.frmAGKontrolluIrsaliye.girisCikisTipi = "C";
+            DalreTix.frmAGKontrolluIrsaliye.stharTur = "H";
             frmAGKontrolluIrsaliye frmAGKontrolluIrsaliye = new frmAGKontrolluIrsaliye();
             frmAGKontrolluIrsaliye.Show();
             frmAGKontrolluIrsaliye = null;
@@ -305,11 +305,11 @@ namespace DalreTix
         /// </summary>
         private void btnMalKabul_Click(object sender, System.EventArgs e)
         {
-            frmAGKontrolluIrsaliye.olusturulacakEvrakTipi = "IRSALIYE";
-            frmAGKontrolluIrsaliye.formBasligi = "IRSALIYE";
-            frmAGKontrolluIrsaliye.ftirSip = 3;
-            frmAGKontrolluIrsaliye.girisCikisTipi = "C";
-            frmAGKontrolluIrsaliye.stharTur = "H";
+            DalreTix.frmAGKontrolluIrsaliye.olusturulacakEvrakTipi = "IRSALIYE";
+            DalreTix.frmAGKontrolluIrsaliye.formBasligi = "IRSALIYE";
+            DalreTix.frmAGKontrolluIrsaliye.ftirSip = 3;
+            DalreTix.frmAGKontrolluIrsaliye.girisCikisTipi = "C";
+            DalreTix.frmAGKontrolluIrsaliye.stharTur = "H";
             frmAGKontrolluIrsaliye frmAGKontrolluIrsaliye = new frmAGKontrolluIrsaliye();
             frmAGKontrolluIrsaliye.Show();
             frmAGKontrolluIrsaliye = null;
@@ -581,10 +581,10 @@ namespace DalreTix
         private void btnSatisIrsaliyesi_Click(object sender, System.EventArgs e)
         {
             this.btnSatisIrsaliyesi.Enabled = false;
-            frmFiyatliIrsaliye.formBasligi = "SATIŞ IRSALIYESI";
-            frmFiyatliIrsaliye.ftirSip = 0;
-            frmFiyatliIrsaliye.girisCikisTipi = "C";
-            frmFiyatliIrsaliye.stharTur = "H";
+            DalreTix.frmFiyatliIrsaliye.formBasligi = "SATIŞ IRSALIYESI";
+            DalreTix.frmFiyatliIrsaliye.ftirSip = 0;
+            DalreTix.frmFiyatliIrsaliye.girisCikisTipi = "C";
+            DalreTix.frmFiyatliIrsaliye.stharTur = "H";
             frmFiyatliIrsaliye frmFiyatliIrsaliye = new frmFiyatliIrsaliye();
             frmFiyatliIrsaliye.Show();
             frmFiyatliIrsaliye = null;
@@ -602,10 +602,10 @@ namespace DalreTix
 
         private void btnAlisIrsaliyesi_Click(object sender, System.EventArgs e)
         {
-            frmFiyatliIrsaliye.formBasligi = "ALIŞ IRSALIYESI";
-            frmFiyatliIrsaliye.ftirSip = 0;
-            frmFiyatliIrsaliye.girisCikisTipi = "G";
-            frmFiyatliIrsaliye.stharTur = "H";
+            DalreTix.frmFiyatliIrsaliye.formBasligi = "ALIŞ IRSALIYESI";
+            DalreTix.frmFiyatliIrsaliye.ftirSip = 0;
+            DalreTix.frmFiyatliIrsaliye.girisCikisTipi = "G";
+            DalreTix.frmFiyatliIrsaliye.stharTur = "H";
             frmFiyatliIrsaliye frmFiyatliIrsaliye = new frmFiyatliIrsaliye();
             frmFiyatliIrsaliye.Show();
             frmFiyatliIrsaliye = null;

@@ -185,7 +185,7 @@ namespace DalreTix
             {
                 Cursor.Current = Cursors.WaitCursor;
                 Islemler.TabloKontrol("TEST", FrmGiris.dosyayoluKontrolDatabase);
-                if (Islemler.baglantiTestiRda(FrmGiris.urlLORROROAktarimdaKullanilacak) == 1)
+                if (Islemler.baglantiTestiRda(FrmGiris.urlSSECESAAktarimdaKullanilacak) == 1)
                 {
 
                     Islemler.TabloKontrol("SEVKIYATIZLEME", FrmGiris.dosyayoluHareketDatabase);
@@ -249,7 +249,7 @@ namespace DalreTix
                     // When the server is unreachable, both downloads are skipped, and the
                     // selection is still returned against whatever SMASTER and SDETAY already hold
                     // locally.
-                    if (Islemler.baglantiTestiRda(FrmGiris.urlLORROROAktarimdaKullanilacak) == 1)
+                    if (Islemler.baglantiTestiRda(FrmGiris.urlSSECESAAktarimdaKullanilacak) == 1)
                     {
                         Islemler.TabloKontrol("SMASTER", FrmGiris.dosyayoluHareketDatabase);
                         if (!Islemler.TabloCek("SEVKIYATIZLEME SI, TBLCASABIT CA",
