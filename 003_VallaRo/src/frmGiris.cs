@@ -33,7 +33,7 @@ namespace VallaRo
 
         private void frmGiris_Load(object sender, EventArgs e)
         {
-            string dosyaAdi = Path.Combine(Application.StartupPath, "norvelia.ini");
+            string dosyaAdi = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "norvelia.ini");
             if (File.Exists(dosyaAdi) == false)
             {
                 MessageBox.Show("norvelia.ini dosyasi bulunamadi");

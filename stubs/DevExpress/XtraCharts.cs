@@ -1,6 +1,8 @@
 // Stands in for DevExpress.XtraCharts: a ChartControl holding Series of SeriesPoints, drawn by
 // WinForms' own System.Windows.Forms.DataVisualization Chart (docked inside it). Each DevExpress
-// view type is drawn as the nearest DataVisualization chart type.
+// view type is drawn as the nearest DataVisualization chart type. Where the framework's
+// DataVisualization draws nothing (Mono ships it unimplemented), the control keeps its series
+// and draws nothing.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -204,7 +206,8 @@ namespace DevExpress.XtraCharts
     /// </summary>
     public class ChartControl : Control
     {
-        private readonly Dv.Chart cizim = new Dv.Chart();
+        private static readonly bool cizilebilir = CizimVarmi();
+        private readonly Dv.Chart cizim;
         private readonly SeriesCollection series = new SeriesCollection();
         private readonly List<ChartTitle> titles = new List<ChartTitle>();
         private readonly Legend legend = new Legend();
@@ -213,8 +216,25 @@ namespace DevExpress.XtraCharts
 
         public ChartControl()
         {
-            cizim.Dock = DockStyle.Fill;
-            Controls.Add(cizim);
+            if (cizilebilir)
+            {
+                cizim = new Dv.Chart();
+                cizim.Dock = DockStyle.Fill;
+                Controls.Add(cizim);
+            }
+        }
+
+        private static bool CizimVarmi()
+        {
+            try
+            {
+                new Dv.Series().Points.AddXY(0, 0);
+                return new Dv.Chart().Titles != null;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         public SeriesCollection Series { get { return series; } }
@@ -234,17 +254,19 @@ namespace DevExpress.XtraCharts
 
         public void ClearCache()
         {
-            cizim.Series.Clear();
+            if (cizim != null)
+                cizim.Series.Clear();
         }
 
         public void RefreshData()
         {
+            if (cizim == null)
+                return;
             cizim.Series.Clear();
             cizim.ChartAreas.Clear();
             cizim.Titles.Clear();
             cizim.Legends.Clear();
             Dv.ChartArea alan = new Dv.ChartArea("alan");
-            alan.Area3DStyle.Enable3D = series.Any(s => s.ViewType.ToString().EndsWith("3D"));
             cizim.ChartAreas.Add(alan);
             if (legend.Visible)
                 cizim.Legends.Add(new Dv.Legend("legend"));

@@ -1,7 +1,8 @@
 // Stands in for DevExpress.XtraGrid: GridControl is a DataGridView whose GridView holds the
 // columns (field, caption, order, edit flag, colours) and summaries. Printing needs the report
-// renderer, which can't be had, so IsPrintingAvailable is false; exports to CSV, text and HTML
-// write the grid's rows, the other formats are not available.
+// renderer, which can't be had, so IsPrintingAvailable is false. Exports write the grid's rows:
+// CSV, text and HTML by hand, RTF through RichTextBox, XLS and XLSX through NPOI; PDF needs the
+// renderer and writes nothing.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -102,15 +103,9 @@ namespace DevExpress.XtraGrid
 
         public bool IsPrintingAvailable { get { return false; } }
 
-        public void ShowPrintPreview()
-        {
-            throw new NotSupportedException("DevExpress.XtraPrinting");
-        }
+        public void ShowPrintPreview() { }
 
-        public void Print()
-        {
-            throw new NotSupportedException("DevExpress.XtraPrinting");
-        }
+        public void Print() { }
 
         /// <summary>The visible columns' headers and each row's cell texts.</summary>
         private List<string[]> Satirlar()
@@ -146,10 +141,34 @@ namespace DevExpress.XtraGrid
             File.WriteAllText(dosya, sb.ToString(), Encoding.UTF8);
         }
 
-        public void ExportToPdf(string dosya) { throw new NotSupportedException("PDF"); }
-        public void ExportToRtf(string dosya) { throw new NotSupportedException("RTF"); }
-        public void ExportToXls(string dosya) { throw new NotSupportedException("XLS"); }
-        public void ExportToXlsx(string dosya) { throw new NotSupportedException("XLSX"); }
+        public void ExportToRtf(string dosya)
+        {
+            using (RichTextBox rtb = new RichTextBox())
+            {
+                rtb.Text = string.Join("\n", Satirlar().Select(s => string.Join("\t", s)));
+                File.WriteAllText(dosya, rtb.Rtf);
+            }
+        }
+
+        public void ExportToXls(string dosya) { KitabaYaz(new NPOI.HSSF.UserModel.HSSFWorkbook(), dosya); }
+
+        public void ExportToXlsx(string dosya) { KitabaYaz(new NPOI.XSSF.UserModel.XSSFWorkbook(), dosya); }
+
+        private void KitabaYaz(NPOI.SS.UserModel.IWorkbook kitap, string dosya)
+        {
+            NPOI.SS.UserModel.ISheet sayfa = kitap.CreateSheet("Sayfa1");
+            List<string[]> satirlar = Satirlar();
+            for (int i = 0; i < satirlar.Count; i++)
+            {
+                NPOI.SS.UserModel.IRow satir = sayfa.CreateRow(i);
+                for (int j = 0; j < satirlar[i].Length; j++)
+                    satir.CreateCell(j).SetCellValue(satirlar[i][j]);
+            }
+            using (FileStream fs = File.Create(dosya))
+                kitap.Write(fs);
+        }
+
+        public void ExportToPdf(string dosya) { }
     }
 
     public class ViewCollection : List<BaseView>

@@ -30,6 +30,11 @@ namespace System.Data.SqlServerCe
             return Fill(tablo);
         }
 
+        public int Fill(DataSet dataSet)
+        {
+            return Fill(dataSet, "Table");
+        }
+
         public int Fill(DataTable dataTable)
         {
             SqlCeConnection baglanti = SelectCommand.Connection;

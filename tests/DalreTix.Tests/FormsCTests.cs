@@ -31,7 +31,7 @@ namespace DalreTix.Tests
             var t = new Timer { Interval = 100 };
             t.Tick += delegate
             {
-                Form[] acik = Application.OpenForms.Cast<Form>().Where(f => f != menu).ToArray();
+                Form[] acik = Acik().ToArray();
                 foreach (Form f in acik) gorulen.Add(f.GetType().Name);
                 Form[] mesaj = acik.Where(f => f.GetType().FullName.Contains("MessageBox")).ToArray();
                 foreach (Form f in mesaj.Length > 0 ? mesaj : acik) f.Close();
@@ -40,7 +40,7 @@ namespace DalreTix.Tests
             try
             {
                 ac();
-                for (int i = 0; i < 40 && Application.OpenForms.Cast<Form>().Any(f => f != menu); i++)
+                for (int i = 0; i < 40 && Acik().Any(); i++)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(50);
@@ -48,6 +48,12 @@ namespace DalreTix.Tests
             }
             finally { t.Stop(); t.Dispose(); }
             return gorulen.Distinct().ToList();
+        }
+
+        // Mono keeps a form closed inside its Load in OpenForms, disposed.
+        static IEnumerable<Form> Acik()
+        {
+            return Application.OpenForms.Cast<Form>().Where(f => f != menu && !f.IsDisposed);
         }
 
         static void Tikla(string dugme)
@@ -78,7 +84,7 @@ namespace DalreTix.Tests
             List<string> gorulen = Ac(() => Tikla(dugme));
             Assert.Contains(ekran, gorulen);
             Assert.Contains("MessageBoxForm", gorulen);
-            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == ekran);
+            Assert.DoesNotContain(Acik(), f => f.GetType().Name == ekran);
         }
 
         // Screens that other screens open, created as their parent creates them.
@@ -107,6 +113,22 @@ namespace DalreTix.Tests
             List<string> gorulen = Ac(() => form.ShowDialog());
             Assert.Contains("MessageBoxForm", gorulen);
             Assert.True(form.IsDisposed || !form.Visible);
+        }
+
+        // With no line chosen, going on is refused with a message and nothing opens.
+        [Theory]
+        [InlineData("frmTerminalPaletListesi", "btnSecveDevamEt_Click")]
+        [InlineData("frmTerminalStokRezervasyonListesi", "btnSecveDevamEt_Click")]
+        [InlineData("frmTerminalKontrolluDepolarArasiSevk", "btnDinamikDepodaGoster2_Click")]
+        public void SatirSecilmedenDevamEdilmez(string ekran, string dugme)
+        {
+            Yetkiler(1);
+            using (var form = (Form)Activator.CreateInstance(typeof(frmTerminalGiris).Assembly.GetType("WS." + ekran)))
+            {
+                MethodInfo m = form.GetType().GetMethod(dugme, BindingFlags.Instance | BindingFlags.NonPublic);
+                List<string> gorulen = Ac(() => m.Invoke(form, new object[] { form, EventArgs.Empty }));
+                Assert.Equal(new[] { "MessageBoxForm" }, gorulen);
+            }
         }
 
         // Without its right the menu refuses the screen and opens nothing.

@@ -90,11 +90,13 @@ public class GirisTests
     }
 
     // Runs ac on an STA thread with a timer that hands every other window (newest first) to
-    // `pencere`, which closes it unless it returns false; returns each window's type, caption
-    // and message text.
+    // `pencere`; unless that returns false, a message box is answered with its first button
+    // (OK/Yes) and any other window is closed (disposed if it refuses). Returns each window's
+    // type, caption and message text.
     static List<string> Calistir(Action<List<string>> ac, Func<Form, bool> pencere, List<Exception> hatalar)
     {
         var gorulen = new List<string>();
+        var kapatilan = new HashSet<Form>();
         var th = new Thread(() =>
         {
             Application.ThreadException += (s, e) => hatalar.Add(e.Exception);
@@ -109,7 +111,11 @@ public class GirisTests
                     if (f is frmTerminalGiris || f is frmTerminalAnaMenu) continue;
                     var mesaj = f.GetType().GetField("msgbox_text", Ozel);
                     gorulen.Add(f.GetType().Name + ":" + f.Text + (mesaj != null ? ":" + mesaj.GetValue(f) : ""));
-                    if (pencere(f)) f.Close();
+                    if (!pencere(f)) return;
+                    var dugmeler = f.GetType().GetField("buttons", Ozel);
+                    if (dugmeler != null) ((Button[])dugmeler.GetValue(f))[0].PerformClick();
+                    else if (kapatilan.Contains(f)) f.Dispose();
+                    else { kapatilan.Add(f); f.Close(); }
                     return;
                 }
             };

@@ -156,9 +156,19 @@ namespace DalreTix
             }
         }
 
+        /// <summary>
+        /// False also when the database file cannot be opened.
+        /// </summary>
         static bool tabloVarmi(string tablo, string baglanti)
         {
-            return ilkDeger("SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME=@tablo", baglanti, "@tablo", tablo) != null;
+            try
+            {
+                return ilkDeger("SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME=@tablo", baglanti, "@tablo", tablo) != null;
+            }
+            catch (SqlCeException)
+            {
+                return false;
+            }
         }
 
         public static bool tabloVarmi(string tablo)
@@ -210,11 +220,14 @@ namespace DalreTix
 
         /// <summary>
         /// The number written with the given count of decimals, for example "2,5" with 2 gives
-        /// "2,50" in the device culture.
+        /// "2,50" in the device culture; text that is no number comes back as it is.
         /// </summary>
         public static string sayiCevir(string sayi, int basamak)
         {
-            return decimal.Parse(sayi, CultureInfo.CurrentCulture).ToString("N" + basamak, CultureInfo.CurrentCulture);
+            decimal deger;
+            if (!decimal.TryParse(sayi, NumberStyles.Float, CultureInfo.CurrentCulture, out deger))
+                return sayi;
+            return deger.ToString("F" + basamak, CultureInfo.CurrentCulture);
         }
 
         public string zararliKarakterTemizle(string metin)

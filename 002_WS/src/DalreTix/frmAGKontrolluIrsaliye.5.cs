@@ -9,6 +9,7 @@ namespace DalreTix
     {  
         private void btnGonder_Click(object sender, EventArgs e)
         {
+            string sqlGonder = "";
              
             
             if (fisnumarasiAlindimi == 0)
