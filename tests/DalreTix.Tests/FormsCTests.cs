@@ -11,15 +11,24 @@ namespace DalreTix.Tests
     // Screens of group C, opened behind the login (its statics set) the way the menu or the parent screen opens them.
     // The service is unreachable here: a closed port on this machine.
     [Collection("Ekranlar")]
-    public class FormsCTests
+    public class FormsCTests : IDisposable
     {
         const string KapaliServis = "http://127.0.0.1:9/WSOtomasyonV16V2/WebService.asmx";
+        static readonly FieldInfo[] yetkiler = typeof(Terminal_KullaniciYetkileri).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(int)).ToArray();
+        readonly object[] eskiYetkiler = yetkiler.Select(f => f.GetValue(null)).ToArray();
+        readonly string eskiUrl = frmTerminalGiris.WebServisUrl;
         static frmTerminalAnaMenu menu;
+
+        // The statics these tests set go back as they were for the other test classes.
+        public void Dispose()
+        {
+            for (int i = 0; i < yetkiler.Length; i++) yetkiler[i].SetValue(null, eskiYetkiler[i]);
+            frmTerminalGiris.WebServisUrl = eskiUrl;
+        }
 
         static void Yetkiler(int deger)
         {
-            foreach (FieldInfo f in typeof(Terminal_KullaniciYetkileri).GetFields(BindingFlags.Public | BindingFlags.Static))
-                if (f.FieldType == typeof(int)) f.SetValue(null, deger);
+            foreach (FieldInfo f in yetkiler) f.SetValue(null, deger);
         }
 
         // Runs ac while a timer closes every window that opens (message boxes first); returns the type names seen.
@@ -50,10 +59,10 @@ namespace DalreTix.Tests
             return gorulen.Distinct().ToList();
         }
 
-        // Mono keeps a form closed inside its Load in OpenForms, disposed.
+        // Mono keeps a form closed inside its Load in OpenForms, disposed; forms of other threads are not ours.
         static IEnumerable<Form> Acik()
         {
-            return Application.OpenForms.Cast<Form>().Where(f => f != menu && !f.IsDisposed);
+            return Application.OpenForms.Cast<Form>().Where(f => f != menu && !f.IsDisposed && !f.InvokeRequired);
         }
 
         static void Tikla(string dugme)
