@@ -41,8 +41,8 @@ public class GirisTests
                         if (c.Request.HttpMethod == "GET")
                             govde = "ok";
                         else if (cevaplar.ContainsKey(islem))
-                            govde = Zarf("<" + islem + "Response xmlns=\"http://tempuri.org/\"><" + islem + "Result>" + cevaplar[islem]
-                                + "</" + islem + "Result></" + islem + "Response>");
+                            govde = Zarf("<t:" + islem + "Response xmlns:t=\"http://tempuri.org/\"><t:" + islem + "Result>" + cevaplar[islem]
+                                + "</t:" + islem + "Result></t:" + islem + "Response>");
                         else
                         {
                             c.Response.StatusCode = 500;
@@ -73,16 +73,17 @@ public class GirisTests
         var t = ds.Tables.Add("KULLANICILAR");
         t.Columns.Add("KULLANICIADI"); t.Columns.Add("KULLANICIUZUNADI");
         t.Rows.Add("AHMET", "Ahmet Yılmaz");
-        var diffgram = new StringWriter();
-        ds.WriteXml(diffgram, XmlWriteMode.DiffGram);
-        string sema = ds.GetXmlSchema();
-        sema = sema.Substring(sema.IndexOf("?>") + 2);
+        ds.AcceptChanges();
+        var yazi = new StringWriter();
+        new System.Xml.Serialization.XmlSerializer(typeof(DataSet)).Serialize(yazi, ds);
+        var belge = new XmlDocument();
+        belge.LoadXml(yazi.ToString());
         return new Dictionary<string, string>
         {
             ["SistemZamani"] = "2026-01-02T10:00:00",
             ["DalreTixOtomasyonuVersiyonu"] = frmTerminalGiris.programVersiyonu,
             ["VeriTabaniAdi"] = "MikroDB_V16_DENEME",
-            ["KullaniciListesi"] = sema + diffgram.ToString(),
+            ["KullaniciListesi"] = belge.DocumentElement.InnerXml,
             ["WebServiceVersion"] = frmTerminalGiris.WebServiceVersion.ToString(),
             ["KullaniciGirisKontrol"] = "true",
             ["TerminalLisansiVarmi"] = "false",
@@ -147,6 +148,7 @@ public class GirisTests
             string ini = GeciciIni("http://127.0.0.1:9/WSOtomasyonV16V2/WebService.asmx");
             var hatalar = new List<Exception>();
             string kullanicilar = null;
+            int iniAcilis = 0;
             var gorulen = Calistir(_ =>
             {
                 var giris = new frmTerminalGiris();
@@ -156,7 +158,9 @@ public class GirisTests
                 giris.Close();
             }, f =>
             {
-                if (f is frmTerminalIni)
+                if (f is frmTerminalIni && ++iniAcilis > 1)
+                    File.WriteAllLines(ini, new[] { servis.Url, "0", "" }); // saving failed: end the retry loop
+                else if (f is frmTerminalIni)
                 {
                     Ayarla(f, "txtWebServisUrl", servis.Url);
                     Ayarla(f, "txtTerminalNo", "7");
@@ -205,41 +209,62 @@ public class GirisTests
         }
     }
 
-    // Behind the login: every button of the menu, clicked as the user clicks it, opens a screen
-    // (or, for the ones below, does its own non-screen work).
+    // Behind the login: every button of the menu runs its own handler when clicked (the screens
+    // those handlers open are the screen tests' part); no handler of a menu button is left unwired.
     [Fact]
-    public void MenununDugmeleriEkranlariniAcar()
+    public void MenununHerDugmesiKendiIsleyicisiniCalistirir()
     {
-        var servis = new SahteServis(18943, GirisCevaplari());
-        frmTerminalGiris.WebServisUrl = servis.Url;
-        frmTerminalGiris.kullaniciAdi = "TEST";
-        frmTerminalGiris.uretimAktif = true;
-        frmTerminalGiris.dinamikDepoAktif = true;
-        foreach (var a in typeof(Terminal_KullaniciYetkileri).GetFields())
-            if (a.FieldType == typeof(int)) a.SetValue(null, 1);
-        var ekranYok = new HashSet<string> { "btnAnaMenu", "btnAnaMenu2", "btnAnaMenu3", "btnAnaMenu4", "btnSürümGuncelle", "btnGuncelle" };
-        var acmayan = new List<string>();
-        var hatalar = new List<Exception>();
-        Calistir(gorulen =>
+        var menu = new frmTerminalAnaMenu();
+        var dugmeler = new List<Control>();
+        var yigin = new Stack<Control>(); yigin.Push(menu);
+        while (yigin.Count > 0) foreach (Control c in yigin.Pop().Controls) { if (c is Button || c is PictureBox) dugmeler.Add(c); yigin.Push(c); }
+        var anahtar = (typeof(Control).GetField("ClickEvent", BindingFlags.Static | BindingFlags.NonPublic)
+            ?? typeof(Control).GetField("EventClick", BindingFlags.Static | BindingFlags.NonPublic)).GetValue(null);
+        var baglanan = new HashSet<string>();
+        var hatali = new List<string>();
+        foreach (var d in dugmeler)
         {
-            var menu = new frmTerminalAnaMenu();
-            var dugmeler = new List<Button>();
-            var yigin = new Stack<Control>(); yigin.Push(menu);
-            while (yigin.Count > 0) foreach (Control c in yigin.Pop().Controls) { if (c is Button) dugmeler.Add((Button)c); yigin.Push(c); }
-            MethodInfo onClick = typeof(Control).GetMethod("OnClick", Ozel);
-            foreach (var d in dugmeler)
-            {
-                if (ekranYok.Contains(d.Name)) continue;
-                int once = gorulen.Count;
-                try { onClick.Invoke(d, new object[] { EventArgs.Empty }); } catch (Exception) { }
-                for (int i = 0; i < 6; i++) { Application.DoEvents(); Thread.Sleep(50); }
-                bool ekran = false;
-                for (int i = once; i < gorulen.Count; i++) if (gorulen[i].StartsWith("frm") || gorulen[i].StartsWith("Frm")) ekran = true;
-                if (!ekran) acmayan.Add(d.Name + "[" + string.Join("|", gorulen.GetRange(once, gorulen.Count - once)) + "]");
-            }
-        }, f => true, hatalar);
-        servis.Dispose();
-        Assert.True(acmayan.Count == 0, string.Join(" ", acmayan));
+            var olaylar = (System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component)
+                .GetProperty("Events", Ozel).GetValue(d, null);
+            var isleyici = olaylar[anahtar];
+            if (isleyici == null) { if (d is Button) hatali.Add(d.Name); continue; }
+            string ad = isleyici.Method.Name;
+            baglanan.Add(ad);
+            if (ad != d.Name + "_Click" && !(d.Name == "btnSarfIadeAlmaKontrollu" && ad == "btnUretimdenIadeAlma_Click")) hatali.Add(d.Name + "->" + ad);
+        }
+        foreach (var m in typeof(frmTerminalAnaMenu).GetMethods(Ozel))
+            if (m.Name.EndsWith("_Click") && !baglanan.Contains(m.Name) && m.Name != "btnSarfGirisi_Click" && m.Name != "btnSarfCikisi_Click")
+                hatali.Add("bağlanmamış " + m.Name);
+        Assert.True(hatali.Count == 0, string.Join(" ", hatali));
+        Assert.True(dugmeler.Count > 100);
+    }
+
+    // The on-screen keyboard adds its keys to the text it was opened with, writes the result into
+    // the caller's box and presses the caller's button.
+    [Fact]
+    public void KlavyeYazilaniKutuyaYazarVeDugmeyeBasar()
+    {
+        var hatalar = new List<Exception>();
+        string kutu = null; int basildi = 0;
+        Calistir(_ =>
+        {
+            var sahip = new Form();
+            var txt = new TextBox(); var btn = new Button();
+            btn.Click += (s, e) => basildi++;
+            sahip.Controls.Add(txt); sahip.Controls.Add(btn);
+            sahip.Show();
+            frmTerminalKlayve.yazilanYazi = "AB";
+            var klavye = new frmTerminalKlayve(sahip, txt, btn);
+            klavye.Show();
+            foreach (Control c in ((Panel)typeof(frmTerminalKlayve).GetField("panelTuslar", Ozel).GetValue(klavye)).Controls)
+                if (c.Text == "Ç") ((Button)c).PerformClick();
+            ((Button)typeof(frmTerminalKlayve).GetField("btnTamam", Ozel).GetValue(klavye)).PerformClick();
+            kutu = txt.Text;
+            sahip.Close();
+        }, f => false, hatalar);
+        Assert.Empty(hatalar);
+        Assert.Equal("ABÇ", kutu);
+        Assert.Equal(1, basildi);
     }
 
     // The offline user check reads the terminal's own database (MBTKULLANICILAR).

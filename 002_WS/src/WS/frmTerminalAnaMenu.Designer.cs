@@ -1316,7 +1316,7 @@ namespace WS
             // pictureBoxEticaret
             // 
             this.pictureBoxEticaret.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxEticaret.Image")));
-            this.pictureBoxEticaret.Location = new System.Drawing.Point(16, 4);
+            this.pictureBoxEticaret.Location = new System.Drawing.Point(12, 4);
             this.pictureBoxEticaret.Name = "pictureBoxEticaret";
             this.pictureBoxEticaret.Size = new System.Drawing.Size(48, 44);
             this.pictureBoxEticaret.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -1325,16 +1325,16 @@ namespace WS
             // label1
             // 
             this.label1.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
-            this.label1.Location = new System.Drawing.Point(8, 49);
+            this.label1.Location = new System.Drawing.Point(4, 49);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(66, 16);
+            this.label1.Size = new System.Drawing.Size(64, 16);
             this.label1.Text = "E-Ticaret";
             this.label1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
             // pictureBoxStok
             // 
             this.pictureBoxStok.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxStok.Image")));
-            this.pictureBoxStok.Location = new System.Drawing.Point(90, 4);
+            this.pictureBoxStok.Location = new System.Drawing.Point(82, 4);
             this.pictureBoxStok.Name = "pictureBoxStok";
             this.pictureBoxStok.Size = new System.Drawing.Size(48, 44);
             this.pictureBoxStok.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -1343,16 +1343,16 @@ namespace WS
             // label2
             // 
             this.label2.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
-            this.label2.Location = new System.Drawing.Point(82, 49);
+            this.label2.Location = new System.Drawing.Point(74, 49);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(66, 16);
+            this.label2.Size = new System.Drawing.Size(64, 16);
             this.label2.Text = "Stok";
             this.label2.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
             // pictureBoxDepo
             // 
             this.pictureBoxDepo.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxDepo.Image")));
-            this.pictureBoxDepo.Location = new System.Drawing.Point(164, 4);
+            this.pictureBoxDepo.Location = new System.Drawing.Point(152, 4);
             this.pictureBoxDepo.Name = "pictureBoxDepo";
             this.pictureBoxDepo.Size = new System.Drawing.Size(48, 44);
             this.pictureBoxDepo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -1361,16 +1361,16 @@ namespace WS
             // label3
             // 
             this.label3.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
-            this.label3.Location = new System.Drawing.Point(156, 49);
+            this.label3.Location = new System.Drawing.Point(144, 49);
             this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(66, 16);
+            this.label3.Size = new System.Drawing.Size(64, 16);
             this.label3.Text = "Depo";
             this.label3.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
             // pictureBoxGiris
             // 
             this.pictureBoxGiris.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxGiris.Image")));
-            this.pictureBoxGiris.Location = new System.Drawing.Point(16, 70);
+            this.pictureBoxGiris.Location = new System.Drawing.Point(12, 70);
             this.pictureBoxGiris.Name = "pictureBoxGiris";
             this.pictureBoxGiris.Size = new System.Drawing.Size(48, 44);
             this.pictureBoxGiris.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -1379,16 +1379,16 @@ namespace WS
             // label4
             // 
             this.label4.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
-            this.label4.Location = new System.Drawing.Point(8, 115);
+            this.label4.Location = new System.Drawing.Point(4, 115);
             this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(66, 16);
+            this.label4.Size = new System.Drawing.Size(64, 16);
             this.label4.Text = "Giriş";
             this.label4.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
             // pictureBoxCikis
             // 
             this.pictureBoxCikis.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxCikis.Image")));
-            this.pictureBoxCikis.Location = new System.Drawing.Point(90, 70);
+            this.pictureBoxCikis.Location = new System.Drawing.Point(82, 70);
             this.pictureBoxCikis.Name = "pictureBoxCikis";
             this.pictureBoxCikis.Size = new System.Drawing.Size(48, 44);
             this.pictureBoxCikis.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -1397,16 +1397,16 @@ namespace WS
             // label5
             // 
             this.label5.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
-            this.label5.Location = new System.Drawing.Point(82, 115);
+            this.label5.Location = new System.Drawing.Point(74, 115);
             this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(66, 16);
+            this.label5.Size = new System.Drawing.Size(64, 16);
             this.label5.Text = "Çıkış";
             this.label5.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
             // pictureBoxSiparis
             // 
             this.pictureBoxSiparis.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxSiparis.Image")));
-            this.pictureBoxSiparis.Location = new System.Drawing.Point(164, 70);
+            this.pictureBoxSiparis.Location = new System.Drawing.Point(152, 70);
             this.pictureBoxSiparis.Name = "pictureBoxSiparis";
             this.pictureBoxSiparis.Size = new System.Drawing.Size(48, 44);
             this.pictureBoxSiparis.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -1415,16 +1415,16 @@ namespace WS
             // label6
             // 
             this.label6.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
-            this.label6.Location = new System.Drawing.Point(156, 115);
+            this.label6.Location = new System.Drawing.Point(144, 115);
             this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(66, 16);
+            this.label6.Size = new System.Drawing.Size(64, 16);
             this.label6.Text = "Sipariş";
             this.label6.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
             // pictureBoxUretim
             // 
             this.pictureBoxUretim.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxUretim.Image")));
-            this.pictureBoxUretim.Location = new System.Drawing.Point(16, 136);
+            this.pictureBoxUretim.Location = new System.Drawing.Point(12, 136);
             this.pictureBoxUretim.Name = "pictureBoxUretim";
             this.pictureBoxUretim.Size = new System.Drawing.Size(48, 44);
             this.pictureBoxUretim.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -1433,16 +1433,16 @@ namespace WS
             // label7
             // 
             this.label7.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
-            this.label7.Location = new System.Drawing.Point(8, 181);
+            this.label7.Location = new System.Drawing.Point(4, 181);
             this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(66, 16);
+            this.label7.Size = new System.Drawing.Size(64, 16);
             this.label7.Text = "Üretim";
             this.label7.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
             // pictureBoxFason
             // 
             this.pictureBoxFason.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxFason.Image")));
-            this.pictureBoxFason.Location = new System.Drawing.Point(90, 136);
+            this.pictureBoxFason.Location = new System.Drawing.Point(82, 136);
             this.pictureBoxFason.Name = "pictureBoxFason";
             this.pictureBoxFason.Size = new System.Drawing.Size(48, 44);
             this.pictureBoxFason.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -1451,16 +1451,16 @@ namespace WS
             // label9
             // 
             this.label9.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
-            this.label9.Location = new System.Drawing.Point(82, 181);
+            this.label9.Location = new System.Drawing.Point(74, 181);
             this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(66, 16);
+            this.label9.Size = new System.Drawing.Size(64, 16);
             this.label9.Text = "Fason";
             this.label9.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
             // pictureBoxFatura
             // 
             this.pictureBoxFatura.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxFatura.Image")));
-            this.pictureBoxFatura.Location = new System.Drawing.Point(164, 136);
+            this.pictureBoxFatura.Location = new System.Drawing.Point(152, 136);
             this.pictureBoxFatura.Name = "pictureBoxFatura";
             this.pictureBoxFatura.Size = new System.Drawing.Size(48, 44);
             this.pictureBoxFatura.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -1469,16 +1469,16 @@ namespace WS
             // label12
             // 
             this.label12.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
-            this.label12.Location = new System.Drawing.Point(156, 181);
+            this.label12.Location = new System.Drawing.Point(144, 181);
             this.label12.Name = "label12";
-            this.label12.Size = new System.Drawing.Size(66, 16);
+            this.label12.Size = new System.Drawing.Size(64, 16);
             this.label12.Text = "Fatura";
             this.label12.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
             // pictureBoxEvrakListesi
             // 
             this.pictureBoxEvrakListesi.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxEvrakListesi.Image")));
-            this.pictureBoxEvrakListesi.Location = new System.Drawing.Point(16, 202);
+            this.pictureBoxEvrakListesi.Location = new System.Drawing.Point(12, 202);
             this.pictureBoxEvrakListesi.Name = "pictureBoxEvrakListesi";
             this.pictureBoxEvrakListesi.Size = new System.Drawing.Size(48, 44);
             this.pictureBoxEvrakListesi.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -1487,16 +1487,16 @@ namespace WS
             // label10
             // 
             this.label10.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
-            this.label10.Location = new System.Drawing.Point(8, 247);
+            this.label10.Location = new System.Drawing.Point(4, 247);
             this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(66, 16);
+            this.label10.Size = new System.Drawing.Size(64, 16);
             this.label10.Text = "Evrak Listesi";
             this.label10.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
             // pictureBoxBakim
             // 
             this.pictureBoxBakim.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxBakim.Image")));
-            this.pictureBoxBakim.Location = new System.Drawing.Point(90, 202);
+            this.pictureBoxBakim.Location = new System.Drawing.Point(82, 202);
             this.pictureBoxBakim.Name = "pictureBoxBakim";
             this.pictureBoxBakim.Size = new System.Drawing.Size(48, 44);
             this.pictureBoxBakim.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -1505,9 +1505,9 @@ namespace WS
             // label11
             // 
             this.label11.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
-            this.label11.Location = new System.Drawing.Point(82, 247);
+            this.label11.Location = new System.Drawing.Point(74, 247);
             this.label11.Name = "label11";
-            this.label11.Size = new System.Drawing.Size(66, 16);
+            this.label11.Size = new System.Drawing.Size(64, 16);
             this.label11.Text = "Bakım";
             this.label11.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
