@@ -160,7 +160,7 @@ namespace WS
             if (!File.Exists(kurulumPath))
             {
                 TextWriter mYazici = new StreamWriter(kurulumPath);
-                mYazici.WriteLine("http://127.0.0.1:8080/WSOtomasyonV16V2/WebService.asmx");
+                mYazici.WriteLine("http://192.168.1.25/WSOtomasyonV16V2/WebService.asmx");
                 mYazici.WriteLine("1");
                 mYazici.WriteLine("DalreTix Otomasyonu");
                 mYazici.WriteLine("1. SATIR LOKAL URL WEB SERVIS");
