@@ -6,21 +6,6 @@ namespace WS
 {
     public partial class frmTerminalDepolarArasiSevk : Form
     {
-        #region Formdan Alinan Degerler
-        public static int gelenTip;
-        public static int gelenCins;
-        public static int gelenEvrakTip;
-        public static int gelenNormalIade;
-        public static int gelenDisTicaretTuru;
-        public static string evrakTipi;
-        public static string normalIade;
-        public static string girisCikisTipi;
-        public static bool DEPOSEVKUNIQUEETIKETOKUTMAZORUNLU = false; // Hedef depoya palet giriş yaparken unique etiket okutmak zorunlu mu?
-        public static float birim1Cevrim;
-        public static float birim2Cevrim;
-        public static float birim3Cevrim;
-        public static float birim4Cevrim; 
-        #endregion
 
         #region Olaylar
         private void btnSecVeDevamEtAdres_Click_1(object sender, EventArgs e)
