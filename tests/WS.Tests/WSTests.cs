@@ -54,17 +54,6 @@ namespace WS.Tests
         }
     }
 
-    // The terminal's proxy method (002_WS/src/WS/WSOtomasyon/WebService.2.cs), as it sends the call.
-    [System.Web.Services.WebServiceBinding(Name = "WebServiceSoap", Namespace = "http://tempuri.org/")]
-    public class TerminalProxy : SoapHttpClientProtocol
-    {
-        [SoapDocumentMethod("http://tempuri.org/StokHarKaydetIrsaliyeVeDAT", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
-        public string[] StokHarKaydetIrsaliyeVeDAT(string kullaniciAdi, string sifre, string sth_evrakno_seri, int sth_evrakno_sira, DateTime sth_tarih, string sth_belgeno, int sth_satirno, DateTime sth_belge_tarih, string sth_plasiyer_kodu, string sth_cari_kodu, string sth_stok_kod, double sth_b_fiyat, double sth_miktar, int sth_birim_pntr, double sth_tutar, double sth_iskonto1, double sth_iskonto2, double sth_iskonto3, double sth_iskonto4, double sth_iskonto5, double sth_iskonto6, double sth_vergi_pntr, double sth_vergi, string sth_aciklama, string sth_aciklama2, int sth_giris_depo_no, int sth_cikis_depo_no, string sth_doviz_kodu, int sth_stok_doviz_cinsi, string sth_stok_sormerk, int sth_adres_no, string sip_Guid, string ssip_Guid, string sth_parti_kodu, int sth_lot_no, int sth_disticaret_turu, string ChHar_SeriNo, string MbtTakipNoAna, string MbtTakipNoDetay, int sth_tip, int sth_cins, int sth_evraktip, int sth_normal_iade, int sth_fileid)
-        {
-            return (string[])Invoke("StokHarKaydetIrsaliyeVeDAT", new object[] { kullaniciAdi, sifre, sth_evrakno_seri, sth_evrakno_sira, sth_tarih, sth_belgeno, sth_satirno, sth_belge_tarih, sth_plasiyer_kodu, sth_cari_kodu, sth_stok_kod, sth_b_fiyat, sth_miktar, sth_birim_pntr, sth_tutar, sth_iskonto1, sth_iskonto2, sth_iskonto3, sth_iskonto4, sth_iskonto5, sth_iskonto6, sth_vergi_pntr, sth_vergi, sth_aciklama, sth_aciklama2, sth_giris_depo_no, sth_cikis_depo_no, sth_doviz_kodu, sth_stok_doviz_cinsi, sth_stok_sormerk, sth_adres_no, sip_Guid, ssip_Guid, sth_parti_kodu, sth_lot_no, sth_disticaret_turu, ChHar_SeriNo, MbtTakipNoAna, MbtTakipNoDetay, sth_tip, sth_cins, sth_evraktip, sth_normal_iade, sth_fileid })[0];
-        }
-    }
-
     public class WebServiceTests : IClassFixture<Sunucu>
     {
         readonly Sunucu sunucu;
@@ -83,7 +72,7 @@ namespace WS.Tests
         [Fact]
         public void StokHarKaydetAnswersMinusOneWhenTheDatabaseIsUnreachable()
         {
-            TerminalProxy ws = new TerminalProxy { Url = sunucu.Adres + "WebService.asmx" };
+            var ws = new WS.WSOtomasyon.WebService { Url = sunucu.Adres + "WebService.asmx" };
             string[] sonuc = ws.StokHarKaydetIrsaliyeVeDAT("kullanici", "sifre", "A", 1, DateTime.Today, "", 0, DateTime.Today, "", "C1", "S1", 10, 2, 1, 20, 0, 0, 0, 0, 0, 0, 18, 3.6, "", "", 1, 1, "0", 0, "", 0, "0", "0", "", 0, 0, "", "", Guid.NewGuid().ToString(), 1, 0, 1, 0, 16);
             Assert.Equal(new[] { "-1", "-1" }, sonuc);
         }
