@@ -40,7 +40,7 @@ namespace DevExpress.XtraGrid
             {
                 GridView view = mainView as GridView;
                 if (view != null && e.RowIndex >= 0 && e.ColumnIndex >= 0)
-                    view.HucreDegisti(e.RowIndex, Columns[e.ColumnIndex].DataPropertyName);
+                    view.HucreDegisti(Columns[e.ColumnIndex].DataPropertyName);
             };
         }
 
@@ -258,15 +258,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class CellValueChangedEventArgs : EventArgs
     {
-        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
+        public CellValueChangedEventArgs(GridColumn column)
         {
-            RowHandle = rowHandle;
             Column = column;
-            Value = value;
         }
-        public int RowHandle { get; private set; }
         public GridColumn Column { get; private set; }
-        public object Value { get; private set; }
     }
 
     public abstract class BaseView : Component, ISupportInitialize
@@ -345,13 +341,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                 columns.Add(new GridColumn { FieldName = dc.ColumnName, Caption = dc.ColumnName, Name = "col" + dc.ColumnName, VisibleIndex = dc.Ordinal });
         }
 
-        internal void HucreDegisti(int satir, string alan)
+        internal void HucreDegisti(string alan)
         {
             if (CellValueChanged != null)
-            {
-                GridColumn kolon = columns[alan];
-                CellValueChanged(this, new CellValueChangedEventArgs(satir, kolon, GetRowCellValue(satir, kolon)));
-            }
+                CellValueChanged(this, new CellValueChangedEventArgs(columns[alan]));
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stands in for DevExpress.XtraReports, a report designer and printing renderer that can't be
-// had: a plain stand-in. A report keeps its layout path, data and controls; designing and
+// had: a plain stand-in. A report keeps its data and controls; designing and
 // printing draw nothing.
 using System;
 using System.ComponentModel;
@@ -31,9 +31,8 @@ namespace DevExpress.XtraReports.UI
         public object DataSource { get; set; }
         public string DisplayName { get; set; }
         public string Name { get; set; }
-        public string LayoutDosyasi { get; private set; }
 
-        public void LoadLayout(string fileName) { LayoutDosyasi = fileName; }
+        public void LoadLayout(string fileName) { }
         public void Print(string printerName) { }
         public void ShowDesigner() { }
         public void ShowDesigner(DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel, DevExpress.XtraReports.UserDesigner.DesignDockPanelType hiddenPanels) { }

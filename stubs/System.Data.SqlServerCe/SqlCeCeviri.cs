@@ -20,7 +20,7 @@ namespace System.Data.SqlServerCe
         static readonly Regex IsNull = new Regex(@"\bISNULL\s*\(", B);
         static readonly Regex Tablolar = new Regex(@"\bINFORMATION_SCHEMA\.TABLES\b", B);
         static readonly Regex Kolonlar = new Regex(@"\bINFORMATION_SCHEMA\.COLUMNS\b", B);
-        static readonly Regex Top = new Regex(@"\bSELECT(\s+DISTINCT)?\s+TOP\s*(?:\(\s*(\d+)\s*\)|(\d+))", B);
+        static readonly Regex Top = new Regex(@"\bSELECT\s+TOP\s*(?:\(\s*(\d+)\s*\)|(\d+))", B);
         static readonly Regex Select = new Regex(@"\bSELECT\s+(DISTINCT\s+)?", B);
         // T-SQL's "SELECT name = expression" gives the column a name.
         static readonly Regex TakmaAd = new Regex("^(\\s*)([A-Za-z_]\\w*|\u0001\\d+\u0002)\\s*=(?!=)\\s*(.*?)(\\s*)$", B | RegexOptions.Singleline);
@@ -65,7 +65,7 @@ namespace System.Data.SqlServerCe
 
         static bool Birlesim(string s, int i)
         {
-            return Kelime(s, i, "UNION") || Kelime(s, i, "EXCEPT") || Kelime(s, i, "INTERSECT");
+            return Kelime(s, i, "UNION");
         }
 
         /// <summary>
@@ -102,10 +102,10 @@ namespace System.Data.SqlServerCe
             Match m;
             while ((m = Top.Match(s)).Success)
             {
-                string n = m.Groups[2].Success ? m.Groups[2].Value : m.Groups[3].Value;
+                string n = m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Value;
                 bool birlesik;
                 int son = SorguSonu(s, m.Index, out birlesik);
-                string govde = "SELECT" + m.Groups[1].Value + s.Substring(m.Index + m.Length, son - m.Index - m.Length);
+                string govde = "SELECT" + s.Substring(m.Index + m.Length, son - m.Index - m.Length);
                 string bosluk = govde.Substring(govde.TrimEnd().Length);
                 govde = govde.TrimEnd() + " LIMIT " + n;
                 if (birlesik)

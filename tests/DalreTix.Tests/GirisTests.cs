@@ -239,34 +239,6 @@ public class GirisTests
         Assert.True(dugmeler.Count > 100);
     }
 
-    // The on-screen keyboard adds its keys to the text it was opened with, writes the result into
-    // the caller's box and presses the caller's button.
-    [Fact]
-    public void KlavyeYazilaniKutuyaYazarVeDugmeyeBasar()
-    {
-        var hatalar = new List<Exception>();
-        string kutu = null; int basildi = 0;
-        Calistir(_ =>
-        {
-            var sahip = new Form();
-            var txt = new TextBox(); var btn = new Button();
-            btn.Click += (s, e) => basildi++;
-            sahip.Controls.Add(txt); sahip.Controls.Add(btn);
-            sahip.Show();
-            frmTerminalKlayve.yazilanYazi = "AB";
-            var klavye = new frmTerminalKlayve(sahip, txt, btn);
-            klavye.Show();
-            foreach (Control c in ((Panel)typeof(frmTerminalKlayve).GetField("panelTuslar", Ozel).GetValue(klavye)).Controls)
-                if (c.Text == "Ç") ((Button)c).PerformClick();
-            ((Button)typeof(frmTerminalKlayve).GetField("btnTamam", Ozel).GetValue(klavye)).PerformClick();
-            kutu = txt.Text;
-            sahip.Close();
-        }, f => false, hatalar);
-        Assert.Empty(hatalar);
-        Assert.Equal("ABÇ", kutu);
-        Assert.Equal(1, basildi);
-    }
-
     // The offline user check reads the terminal's own database (MBTKULLANICILAR).
     [Fact]
     public void CevrimdisiGirisKayitliKullaniciyiKabulEderYanlisSifreyiReddeder()

@@ -1,6 +1,6 @@
-// Stand-in for the vendor ImageButton control of the Windows CE toolkit (a button showing an
-// image above a caption), used by frmAdreslemeGiris and frmSevkiyatIslemleri: a button with the
-// image on top and the caption below.
+// The older version's image button (DalreTix.ImageButton), which no file holds, written from its
+// callers frmAdreslemeGiris and frmSevkiyatIslemleri: a button with the image on top and the
+// caption below.
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -12,7 +12,6 @@ namespace DalreTix
 {
     public class frmRehberMusteri : Form
     {
-        public Form frm2;
         public TextBox txtKod;
         public static int donusTipi = 0;
         private TextBox txtAra = new TextBox();
@@ -22,7 +21,6 @@ namespace DalreTix
 
         public frmRehberMusteri(Form frm, TextBox txt, int tip)
         {
-            frm2 = frm;
             txtKod = txt;
             donusTipi = tip;
             this.Text = "Cariler";

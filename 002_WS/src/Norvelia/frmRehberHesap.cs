@@ -9,14 +9,12 @@ namespace Norvelia
 {
     public class frmRehberHesap : Form
     {
-        private Form frm2;
         private TextBox txtHedef;
         private TextBox txtIslem = new TextBox();
         private Button btnTamam = new Button();
 
         public frmRehberHesap(Form frm, TextBox txt)
         {
-            frm2 = frm;
             txtHedef = txt;
             this.Text = "HESAP";
             txtIslem.SetBounds(4, 4, 160, 20);

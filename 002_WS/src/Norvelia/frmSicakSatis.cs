@@ -6,11 +6,8 @@ namespace Norvelia
 {
     public class frmSicakSatis : Form
     {
-        public string cariKod;
-
         public frmSicakSatis(string carikod)
         {
-            cariKod = carikod;
             this.Text = "SICAK SATIŞ " + carikod;
         }
     }
