@@ -483,7 +483,7 @@ namespace VallaRo
             // 
             // panel1
             // 
-            this.panel1.Location = new System.Drawing.Point(0, 24);
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel1.Size = new System.Drawing.Size(1200, 64);
             this.panel1.Name = "panel1";
             // 
@@ -594,7 +594,7 @@ namespace VallaRo
             // 
             // tabControl1
             // 
-            this.tabControl1.Location = new System.Drawing.Point(0, 90);
+            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl1.Size = new System.Drawing.Size(1200, 610);
             this.tabControl1.Name = "tabControl1";
             // 
@@ -1502,9 +1502,9 @@ namespace VallaRo
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1200, 700);
-            this.Controls.Add(this.menuStrip1);
-            this.Controls.Add(this.panel1);
             this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.menuStrip1);
             this.Name = "frmAna";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "VallaRo";

@@ -34,7 +34,10 @@ namespace VallaRo
             + "MODULKODU NVARCHAR(50) NULL,IZIN INT NULL)";
         public const string SAYIMLAR = "CREATE TABLE MBTSAYIMLAR (ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,TERMINALNO NVARCHAR(10) NULL,KULLANICIADI NVARCHAR(25) NULL,"
             + "EVRAKSERI NVARCHAR(20) NULL,EVRAKSIRA INT NULL,TARIH DATETIME NULL,DEPONO INT NULL,STOKKODU NVARCHAR(50) NULL,PARTIKODU NVARCHAR(50) NULL,"
-            + "LOTNO INT NULL,SERINUMARASI NVARCHAR(100) NULL,MIKTAR FLOAT NULL,ADRESKODU NVARCHAR(50) NULL,AKTIF INT NULL)";
+            + "LOTNO INT NULL,SERINUMARASI NVARCHAR(100) NULL,MIKTAR FLOAT NULL,ADRESKODU NVARCHAR(50) NULL,AKTIF INT NULL,"
+            + "KAYITZAMANI DATETIME NULL,GUNCELLEMEZAMANI DATETIME NULL,SIRANO INT NULL,BAGLISATIRID INT NULL,OKUTULANBARKOD NVARCHAR(500) NULL,"
+            + "TAKIPNOANA NVARCHAR(100) NULL,TAKIPNO NVARCHAR(100) NULL,EVRAKTIPI NVARCHAR(50) NULL,GIRISCIKISTIPI NVARCHAR(3) NULL,"
+            + "NORMALIADE NVARCHAR(10) NULL,ONAY INT NULL,BARKODTEK INT NULL,PALETNO INT NULL)";
         public const string ADRESKODLARI = "CREATE TABLE MBTADRESKODLARI (ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,DEPONO NVARCHAR(25) NULL,"
             + "ADRESKODU NVARCHAR(50) NULL,EN FLOAT NULL,BOY FLOAT NULL,YUKSEKLIK FLOAT NULL,MAKSIMUMAGIRLIK FLOAT NULL,STOKKODU NVARCHAR(50) NULL)";
         public const string ETIKETLER = "CREATE TABLE MBTETIKETLER (ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,TERMINALNO NVARCHAR(10) NULL,DEPONO INT NULL,"
@@ -49,7 +52,7 @@ namespace VallaRo
             + "GUNCELLEMEZAMANI DATETIME NULL,DEPONO INT NULL,STOKKODU NVARCHAR(50) NULL,PARTIKODU NVARCHAR(50) NULL,LOTNO INT NULL,"
             + "SERINUMARASI NVARCHAR(100) NULL,MIKTAR FLOAT NULL,SIRANO INT NULL,BAGLISATIRID INT NULL,ADRESKODU NVARCHAR(50) NULL,"
             + "OKUTULANBARKOD NVARCHAR(500) NULL,TAKIPNOANA NVARCHAR(100) NULL,TAKIPNO NVARCHAR(100) NULL,EVRAKTIPI NVARCHAR(50) NULL,"
-            + "GIRISCIKISTIPI NVARCHAR(3) NULL,NORMALIADE NVARCHAR(10) NULL,AKTIF INT NULL,KOLINO INT NULL)";
+            + "GIRISCIKISTIPI NVARCHAR(3) NULL,NORMALIADE NVARCHAR(10) NULL,AKTIF INT NULL,KOLINO INT NULL,AKTARILDI INT NULL,BARKODTEK INT NULL)";
         // Active placements at an address: entries (G) count up, exits (C) down.
         public const string ADRESTEKIMIKTAR = "CREATE FUNCTION dbo.mbt_adrestekiMiktar (@stokKodu NVARCHAR(50),@depoNo INT,@adresKodu NVARCHAR(50)) RETURNS FLOAT AS BEGIN "
             + "RETURN (SELECT ISNULL(SUM(CASE WHEN GIRISCIKISTIPI='C' THEN -MIKTAR ELSE MIKTAR END),0) FROM MBTADRESYERLESIM "
@@ -65,7 +68,8 @@ namespace VallaRo
             + "WHERE AKTIF=1 AND STOKKODU=@stokKodu AND SERINUMARASI=@seriNumarasi AND DEPONO=@depoNo AND ADRESKODU=@adresKodu) END";
         // Each saves one STOK_HAREKETLERI line from the values the web service passes
         // (WebService.StokHarKaydetIrsaliyeVeDAT); the line's type comes with sth_tip, sth_cins
-        // and sth_evraktip.
+        // and sth_evraktip. The line's MBTEVRAKTAKIP row is written with it, and that row's ID
+        // goes back in @KeyFieldValue, which the service reads as a tracking ID.
         private const string STOKHAREKETIKAYDET = "@sth_belgeno NVARCHAR(50),@sth_evrakno_seri NVARCHAR(50),@sth_evrakno_sira INT,@sth_tarih DATETIME"
             + ",@sth_satirno INT,@sth_belge_tarih DATETIME,@sth_plasiyer_kodu NVARCHAR(50)"
             + ",@sth_cari_kodu NVARCHAR(50),@sth_stok_kod NVARCHAR(50),@sth_b_fiyat FLOAT,@sth_miktar FLOAT"
@@ -78,20 +82,22 @@ namespace VallaRo
             + ",@MbtTakipNoAna NVARCHAR(50),@MbtTakipNoDetay NVARCHAR(50),@sth_tip INT,@sth_cins INT"
             + ",@sth_evraktip INT,@sth_normal_iade INT,@sth_fileid INT,@KeyFieldValue INT OUTPUT"
             + ",@LineNumber INT OUTPUT  "
-            + "AS BEGIN INSERT INTO STOK_HAREKETLERI (sth_Guid,sth_belgeno,sth_evrakno_seri,sth_evrakno_sira"
+            + "AS BEGIN DECLARE @sth_Guid UNIQUEIDENTIFIER SET @sth_Guid=NEWID() INSERT INTO STOK_HAREKETLERI (sth_Guid,sth_belgeno,sth_evrakno_seri,sth_evrakno_sira"
             + ",sth_tarih,sth_satirno,sth_belge_tarih,sth_plasiyer_kodu,sth_cari_kodu,sth_stok_kod,sth_b_fiyat"
             + ",sth_miktar,sth_birim_pntr,sth_tutar,sth_iskonto1,sth_iskonto2,sth_iskonto3,sth_iskonto4"
             + ",sth_iskonto5,sth_iskonto6,sth_vergi_pntr,sth_vergi,sth_aciklama,sth_aciklama2,sth_giris_depo_no"
             + ",sth_cikis_depo_no,sth_doviz_kodu,sth_stok_doviz_cinsi,sth_stok_sormerk,sth_adres_no,sth_parti_kodu"
             + ",sth_lot_no,sth_disticaret_turu,sth_tip,sth_cins,sth_evraktip,sth_normal_iade,sth_fileid"
-            + ",sth_sip_uid) VALUES (NEWID(),@sth_belgeno,@sth_evrakno_seri,@sth_evrakno_sira,@sth_tarih"
+            + ",sth_sip_uid) VALUES (@sth_Guid,@sth_belgeno,@sth_evrakno_seri,@sth_evrakno_sira,@sth_tarih"
             + ",@sth_satirno,@sth_belge_tarih,@sth_plasiyer_kodu,@sth_cari_kodu,@sth_stok_kod,@sth_b_fiyat"
             + ",@sth_miktar,@sth_birim_pntr,@sth_tutar,@sth_iskonto1,@sth_iskonto2,@sth_iskonto3,@sth_iskonto4"
             + ",@sth_iskonto5,@sth_iskonto6,@sth_vergi_pntr,@sth_vergi,@sth_aciklama,@sth_aciklama2"
             + ",@sth_giris_depo_no,@sth_cikis_depo_no,@sth_doviz_kodu,@sth_stok_doviz_cinsi,@sth_stok_sormerk"
             + ",@sth_adres_no,@sth_parti_kodu,@sth_lot_no,@sth_disticaret_turu,@sth_tip,@sth_cins,@sth_evraktip"
             + ",@sth_normal_iade,@sth_fileid,CASE WHEN @sip_Guid IN (''"
-            + ",'0') THEN NULL ELSE @sip_Guid END) SET @KeyFieldValue=CAST(SCOPE_IDENTITY() AS INT) SET @LineNumber=@sth_satirno END";
+            + ",'0') THEN NULL ELSE @sip_Guid END) INSERT INTO MBTEVRAKTAKIP (TABLOADI,BAGLISATIRID,MIKROGUID,EVRAKSERI,EVRAKSIRA,CINS,TIP"
+            + ",EVRAKTIP,NORMALIADE,SATIRNO) VALUES ('STOK_HAREKETLERI',0,@sth_Guid,@sth_evrakno_seri,@sth_evrakno_sira,@sth_cins,@sth_tip"
+            + ",@sth_evraktip,@sth_normal_iade,@sth_satirno) SET @KeyFieldValue=CAST(SCOPE_IDENTITY() AS INT) SET @LineNumber=@sth_satirno END";
         public const string sp_MBT_SaveWareHouseTransfer = "CREATE PROCEDURE dbo.sp_MBT_SaveWareHouseTransfer " + STOKHAREKETIKAYDET;
         public const string sp_MBT_SaveOrder = "CREATE PROCEDURE dbo.sp_MBT_SaveOrder " + STOKHAREKETIKAYDET;
         public const string sp_MBT_SaveInvoice = "CREATE PROCEDURE dbo.sp_MBT_SaveInvoice " + STOKHAREKETIKAYDET;

@@ -94,7 +94,7 @@ namespace WS
             {
                 con.Open();
                 SqlCommand cmd = new SqlCommand("SELECT " + alan + " AS DEGER FROM CARI_HESAPLAR WITH (NOLOCK) WHERE cari_kod=@cariKod", con);
-                cmd.Parameters.AddWithValue("@cariKod", cariKod ?? "");
+                cmd.Parameters.AddWithValue("@cariKod", cariKod);
                 SqlDataReader dr = cmd.ExecuteReader();
                 if (dr.Read() && dr["DEGER"].ToString() != "")
                 {
@@ -119,7 +119,7 @@ namespace WS
             {
                 con.Open();
                 SqlCommand cmd = new SqlCommand("SELECT sto_toptan_vergi FROM STOKLAR WITH (NOLOCK) WHERE sto_kod=@stokKod", con);
-                cmd.Parameters.AddWithValue("@stokKod", stokKod ?? "");
+                cmd.Parameters.AddWithValue("@stokKod", stokKod);
                 SqlDataReader dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
@@ -143,7 +143,7 @@ namespace WS
             {
                 con.Open();
                 SqlCommand cmd = new SqlCommand("SELECT TOP 1 pl_Guid FROM PARTILOT WITH (NOLOCK) WHERE pl_partikodu=@partiKodu AND pl_lotno=@lotNo", con);
-                cmd.Parameters.AddWithValue("@partiKodu", partiKodu ?? "");
+                cmd.Parameters.AddWithValue("@partiKodu", partiKodu);
                 cmd.Parameters.AddWithValue("@lotNo", lotNo);
                 SqlDataReader dr = cmd.ExecuteReader();
                 if (dr.Read())
@@ -168,8 +168,8 @@ namespace WS
             {
                 con.Open();
                 SqlCommand cmd = new SqlCommand("INSERT INTO PARTILOT (pl_Guid, pl_stokkodu, pl_partikodu, pl_lotno) VALUES (NEWID(), @stokKodu, @partiKodu, @lotNo)", con);
-                cmd.Parameters.AddWithValue("@stokKodu", stokKodu ?? "");
-                cmd.Parameters.AddWithValue("@partiKodu", partiKodu ?? "");
+                cmd.Parameters.AddWithValue("@stokKodu", stokKodu);
+                cmd.Parameters.AddWithValue("@partiKodu", partiKodu);
                 cmd.Parameters.AddWithValue("@lotNo", lotNo);
                 cmd.ExecuteNonQuery();
                 con.Close();
@@ -198,10 +198,10 @@ namespace WS
                     + (sipGuid == null ? "" : " AND sth_sip_uid=@sipGuid");
                 SqlCommand cmd = new SqlCommand(sqlCommand, con);
                 cmd.Parameters.AddWithValue("@evraktip", evraktip);
-                cmd.Parameters.AddWithValue("@seri", seri ?? "");
+                cmd.Parameters.AddWithValue("@seri", seri);
                 cmd.Parameters.AddWithValue("@sira", sira);
-                cmd.Parameters.AddWithValue("@parti", parti ?? "");
-                cmd.Parameters.AddWithValue("@stok", stok ?? "");
+                cmd.Parameters.AddWithValue("@parti", parti);
+                cmd.Parameters.AddWithValue("@stok", stok);
                 cmd.Parameters.AddWithValue("@satirno", satirno);
                 cmd.Parameters.AddWithValue("@cikisDepo", cikisDepo);
                 cmd.Parameters.AddWithValue("@lot", lot);
@@ -230,8 +230,8 @@ namespace WS
             {
                 con.Open();
                 SqlCommand cmd = new SqlCommand("INSERT INTO STOK_HAREKETLERI_EK (sthek_Guid, sthek_related_uid, sthek_subesip_uid) VALUES (NEWID(), @guid, @ssipGuid)", con);
-                cmd.Parameters.AddWithValue("@guid", guid ?? "");
-                cmd.Parameters.AddWithValue("@ssipGuid", ssipGuid ?? "");
+                cmd.Parameters.AddWithValue("@guid", guid);
+                cmd.Parameters.AddWithValue("@ssipGuid", ssipGuid);
                 cmd.ExecuteNonQuery();
                 con.Close();
             }
@@ -250,7 +250,7 @@ namespace WS
             {
                 con.Open();
                 SqlCommand cmd = new SqlCommand("SELECT sth_satirno FROM STOK_HAREKETLERI WITH (NOLOCK) WHERE sth_Guid=@sthGuid", con);
-                cmd.Parameters.AddWithValue("@sthGuid", sthGuid ?? "");
+                cmd.Parameters.AddWithValue("@sthGuid", sthGuid);
                 SqlDataReader dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {

@@ -334,10 +334,7 @@ namespace WS
                 dongu_bitti[1] = stokHarekettenSatirNoBul(varmi);
             }
 
-            // Delivered quantities rise by the new quantity alone, sth_miktar, on both paths,
-            // and only when the line was saved.
-            if (dongu_bitti[0] != -1)
-            {
+            // Delivered quantities rise by the new quantity alone, sth_miktar, on both paths.
             SqlConnection baglanti_vt5 = new SqlConnection(connectionStringOku());
             baglanti_vt5.Open();
             SqlCommand updateSiparisler = new SqlCommand();
@@ -361,7 +358,6 @@ namespace WS
                 stokHareketleriEkKaydet(varmi, ssip_Guid);
             }
             baglanti_vt5.Close();
-            }
             // This undoes the changes made at the start of the method, in reverse order.
             sqlCalistir(kullaniciAdi, sifre, "ENABLE TRIGGER mye_STOK_HAREKETLERI_Trigger ON STOK_HAREKETLERI;");
             sqlCalistir(kullaniciAdi, sifre, "ALTER INDEX NDX_SIPARISLER_OZET_01 ON SIPARISLER_OZET  ENABLE;");

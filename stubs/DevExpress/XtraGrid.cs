@@ -146,7 +146,12 @@ namespace DevExpress.XtraGrid
             using (RichTextBox rtb = new RichTextBox())
             {
                 rtb.Text = string.Join("\n", Satirlar().Select(s => string.Join("\t", s)));
-                File.WriteAllText(dosya, rtb.Rtf);
+                // Mono's RichTextBox writes a character above 255 as \' and its hex code (U+015F as \'15F),
+                // which RTF does not know; RTF's own form for it is \uN? (N signed 16-bit).
+                string rtf = rtb.Rtf;
+                foreach (char c in rtb.Text.Where(k => k > 255).Distinct().OrderByDescending(k => k))
+                    rtf = rtf.Replace("\\'" + ((int)c).ToString("X"), "\\u" + (short)c + "?");
+                File.WriteAllText(dosya, rtf);
             }
         }
 

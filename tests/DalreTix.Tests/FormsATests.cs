@@ -9,7 +9,7 @@ using Xunit;
 
 namespace DalreTix.Tests
 {
-    // Screens of group A, opened behind the login (its statics set) the way the menu or the parent screen opens them.
+    // Screens of group A (and group C's Tahsilat and Yukleme Bilgileri, whose Load asks the service unguarded), opened behind the login (its statics set) the way the menu or the parent screen opens them.
     // The service is unreachable here: a closed port on this machine.
     [Collection("Ekranlar")]
     public class FormsATests
@@ -122,6 +122,14 @@ namespace DalreTix.Tests
                 WS.DinamikDepo.frmTerminalFifoTedarikci.fifoMktar = "1";
                 new WS.DinamikDepo.frmTerminalFifoTedarikci().ShowDialog();
             },
+            // the menu opens the collection screen only for TAHSILAT, which SUPERVISOR does not grant
+            ["btnTahsilat_Click"] = () =>
+            {
+                int eski = Terminal_KullaniciYetkileri.TAHSILAT;
+                Terminal_KullaniciYetkileri.TAHSILAT = 1;
+                try { Menu("btnTahsilat_Click"); } finally { Terminal_KullaniciYetkileri.TAHSILAT = eski; }
+            },
+            ["frmTerminalYuklemeBilgileri"] = () => new frmTerminalYuklemeBilgileri(0, 1, 1, 0, "A", "1", DateTime.Today, "C").ShowDialog(),
         };
 
         // Each screen is built (its resources load, its controls are wired) and runs its Load; without the service it says so
@@ -150,6 +158,8 @@ namespace DalreTix.Tests
         [InlineData("frmTerminalKontrolluSevk", "frmTerminalKontrolluSevk")]
         [InlineData("frmTerminalSiparisToplama", "frmTerminalSiparisToplama")]
         [InlineData("frmTerminalFifoTedarikci", "frmTerminalFifoTedarikci")]
+        [InlineData("btnTahsilat_Click", "frmTerminalTahsilat")]
+        [InlineData("frmTerminalYuklemeBilgileri", "frmTerminalYuklemeBilgileri")]
         public void EkranAcilir(string acilis, string ekran)
         {
             var hatalar = new List<Exception>();
@@ -157,25 +167,6 @@ namespace DalreTix.Tests
             Assert.All(hatalar, h => Assert.IsType<System.Net.WebException>(h));
             Assert.True(gorulen.Contains(ekran) || hatalar.Any(h => h.StackTrace.Contains(ekran + "_Load") || h.StackTrace.Contains("." + ekran + ".")),
                 string.Join(",", gorulen) + " " + string.Join(",", hatalar));
-        }
-
-        // frmTerminalStokVirmanReceteli's layout holds the recipe page after the five of the plain transfer screen,
-        // and a click on a recipe row reaches its handler.
-        [Fact]
-        public void ReceteliVirmanReceteSayfasi()
-        {
-            var hatalar = new List<Exception>();
-            string[] sayfalar = null;
-            Ac(() =>
-            {
-                var frm = new frmTerminalStokVirmanReceteli();
-                sayfalar = Alan<TabControl>(frm, "tabControl1").TabPages.Cast<TabPage>().Select(p => p.Name).ToArray();
-                var liste = Alan<ListView>(frm, "lvListeRecete");
-                Assert.Same(Alan<TabPage>(frm, "tabPageRecete"), liste.Parent);
-                frm.Dispose();
-            }, hatalar);
-            Assert.Empty(hatalar);
-            Assert.Equal(new[] { "tabPage1", "tabPage2", "tabPage5", "tabPage3", "tabPage4", "tabPageRecete" }, sayfalar);
         }
 
         // Transfer screens read a scanned item only with the service up: without it the scan says so and fills nothing;

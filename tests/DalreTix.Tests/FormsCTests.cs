@@ -152,17 +152,5 @@ namespace DalreTix.Tests
             List<string> gorulen = Ac(() => Tikla(dugme));
             Assert.Equal(new[] { "MessageBoxForm" }, gorulen);
         }
-
-        // Tahsilat and Yukleme Bilgileri read the service in Load with no check first: here only their building is tried.
-        [Fact]
-        public void TahsilatVeYuklemeBilgileriKurulur()
-        {
-            using (var tahsilat = new frmTerminalTahsilat())
-            using (var yukleme = new frmTerminalYuklemeBilgileri(0, 1, 1, 0, "A", "1", DateTime.Today, "C"))
-            {
-                Assert.NotEmpty(tahsilat.Controls.Cast<Control>());
-                Assert.NotEmpty(yukleme.Controls.Cast<Control>());
-            }
-        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -78,6 +79,37 @@ namespace VallaRo.Tests
                 Assert.Contains("Sistem Numaraları güncellenecektir. Bu işlem Çok uzun sürebilir Devam etmek istiyor musunuz?", Ekran.Mesajlar);
                 Assert.Contains("Norvelia DashBoard Uygulaması sisteminizde bulunamamıştır.", Ekran.Mesajlar);
             }, typeof(frmKurulum));
+        }
+
+        [Fact]
+        public void RtfAktarimiTurkceBasligiKorur()
+        {
+            string dosya = Path.Combine(Path.GetTempPath(), "VallaRo.Tests.rtf");
+            File.Delete(dosya);
+            Ekran.Calistir(() =>
+            {
+                frmAna ana = AnaPencere(0);
+                Ekran.Alan<DevExpress.XtraGrid.Columns.GridColumn>(ana, "gridColumnUnvan").Caption = "Iğdır Şubesi Ünvanı";
+                // The shipments tab lays its columns out even when its query fails.
+                Ekran.Alan<TabControl>(ana, "tabControl1").SelectedIndex = 3;
+                // Mono's save dialog: the file's name goes in its name box, then Save.
+                System.Windows.Forms.Timer kaydet = new System.Windows.Forms.Timer { Interval = 100 };
+                kaydet.Tick += delegate
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Text == "Save As");
+                    if (dialog == null) return;
+                    kaydet.Stop();
+                    dialog.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = dosya;
+                    dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                };
+                kaydet.Start();
+                Ekran.Alan<Button>(ana, "btnRTF").PerformClick();
+                using (RichTextBox okunan = new RichTextBox())
+                {
+                    okunan.Rtf = File.ReadAllText(dosya);
+                    Assert.Equal("Sipariş No\tSipariş Tarihi\tFatura No\tFatura Tarihi\tMüşteri Kodu\tIğdır Şubesi Ünvanı", okunan.Text.Split('\n')[0]);
+                }
+            });
         }
 
         [Fact]

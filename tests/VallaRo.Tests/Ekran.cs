@@ -17,8 +17,9 @@ namespace VallaRo.Tests
     /// </summary>
     static class Ekran
     {
-        // The database the tests reach: nothing listens on port 1 of 127.0.0.1.
-        public const string UlasilamayanVeritabani = "server=127.0.0.1,1;database=SIRKET;uid=sa;pwd=;Connect Timeout=2";
+        // The database the tests reach: nothing listens on port 1 of 127.0.0.1. The database is the
+        // fourth part, where frmKurulum reads it.
+        public const string UlasilamayanVeritabani = "server=127.0.0.1,1;uid=sa;pwd=;database=SIRKET;Connect Timeout=2";
 
         public static List<string> Mesajlar = new List<string>();
         public static List<Type> KapatilanDialoglar = new List<Type>();

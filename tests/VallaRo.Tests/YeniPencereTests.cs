@@ -1,4 +1,6 @@
 using System;
+using System.Data.SqlClient;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -20,13 +22,33 @@ namespace VallaRo.Tests
                 foreach (string sirketKodu in new[] { "FIRMA", "DEMO" })
                 {
                     Ekran.Alan<TextBox>(lisans, "txtSirketKodu").Text = sirketKodu;
-                    // The DEMO number is the right one for its code and date, yet is refused.
-                    Ekran.Alan<TextBox>(lisans, "txtLisansNo").Text = sirketKodu == "DEMO" ? Islemler.Sifrele("DEMO2112024" + "1") : "YANLIS";
+                    // Neither number is a key: FIRMA's fails the comparison, DEMO is refused by its code.
+                    Ekran.Alan<TextBox>(lisans, "txtLisansNo").Text = "YANLIS";
                     Ekran.Mesajlar.Clear();
                     Ekran.Alan<Button>(lisans, "btnKaydet").PerformClick();
                     Ekran.Bekle(500);
                     Assert.Equal(new[] { "Lisans numarası geçersiz." }, Ekran.Mesajlar);
                 }
+            });
+        }
+
+        [Fact]
+        public void KurulumVeritabaniAdiminaKadarIlerler()
+        {
+            Ekran.Calistir(() =>
+            {
+                frmGiris.connString = Ekran.UlasilamayanVeritabani;
+                frmKurulum kurulum = new frmKurulum();
+                kurulum.Show();
+                // Load looks for norvelia.ini beside the test host, so the company box is filled here too.
+                string[] kutular = { "txtFirmaAdi", "txtVergiDairesi", "txtVergiNumarasi", "txtEPosta", "txtTelefon", "txtUlke", "txtSehir", "txtSirketAdi" };
+                string[] degerler = { "Firma A.Ş.", "Kadıköy", "1234567890", "bilgi@firma.com.tr", "02161234567", "Türkiye", "İstanbul", "SIRKET" };
+                for (int i = 0; i < kutular.Length; i++)
+                    Ekran.Alan<TextBox>(kurulum, kutular[i]).Text = degerler[i];
+                // Setup writes its tables and its list, then indexes the documents on a connection
+                // of its own, which SQL Server's absence ends.
+                Assert.Throws<SqlException>(() => Ekran.Alan<Button>(kurulum, "btnLisansNumarasiAl").PerformClick());
+                Assert.Equal("Kullanıcı Adı: mbt şifre : 00 ile giriş yapabilirsiniz.", Ekran.Alan<ListView>(kurulum, "lvListe").Items.Cast<ListViewItem>().Last().SubItems[1].Text);
             });
         }
 

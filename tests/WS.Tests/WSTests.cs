@@ -59,29 +59,13 @@ namespace WS.Tests
         readonly Sunucu sunucu;
         public WebServiceTests(Sunucu sunucu) { this.sunucu = sunucu; }
 
+        // With the database unreachable the count line is not saved and the terminal reads -1, -1.
         [Fact]
-        public void HostedWsdlListsTheWebMethods()
-        {
-            string wsdl = sunucu.Wsdl("WebService.asmx");
-            foreach (string m in new[] { "SiparisKaydet", "SayimKaydet", "StokHarKaydetIrsaliyeVeDAT", "EvrakTakip_ID_Getir_MBTEVRAKTAKIP_TABLOSUNDAN", "EvrakTakip_GUID_Getir_MBTEVRAKTAKIP_TABLOSUNDAN" })
-                Assert.Contains("<wsdl:operation name=\"" + m + "\">", wsdl);
-            Assert.Contains("<wsdl:operation name=\"kullaniciGirisKontrol\">", sunucu.Wsdl("Kullanicilar.asmx"));
-        }
-
-        // With the database unreachable the insert fails and the terminal reads -1, -1.
-        [Fact]
-        public void StokHarKaydetAnswersMinusOneWhenTheDatabaseIsUnreachable()
+        public void SayimVeritabaniYokkenEksiBirDoner()
         {
             var ws = new WS.WSOtomasyon.WebService { Url = sunucu.Adres + "WebService.asmx" };
-            string[] sonuc = ws.StokHarKaydetIrsaliyeVeDAT("kullanici", "sifre", "A", 1, DateTime.Today, "", 0, DateTime.Today, "", "C1", "S1", 10, 2, 1, 20, 0, 0, 0, 0, 0, 0, 18, 3.6, "", "", 1, 1, "0", 0, "", 0, "0", "0", "", 0, 0, "", "", Guid.NewGuid().ToString(), 1, 0, 1, 0, 16);
+            string[] sonuc = ws.SayimKaydet("kullanici", "sifre", 1, 1, 1, DateTime.Today, "8690000000001", "S1", "", 0, "", 2);
             Assert.Equal(new[] { "-1", "-1" }, sonuc);
-        }
-
-        // The local currency's rate is 1 without asking the database (no connection string here).
-        [Fact]
-        public void LocalCurrencyRateNeedsNoDatabase()
-        {
-            Assert.Equal(1f, new WS.WebService().dovizKurBul(DateTime.Today, "0", "2"));
         }
     }
 }

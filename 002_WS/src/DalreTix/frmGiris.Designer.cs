@@ -341,7 +341,7 @@ namespace DalreTix
         private System.Windows.Forms.Label lblBaslik;
         private System.Windows.Forms.PictureBox pictureBoxUstLogo;
         private System.Windows.Forms.Label lblMesaj;
-		private WS.WSOtomasyon.WebService ws = new WS.WSOtomasyon.WebService();
+		private WSOtomasyon.WebService ws = new DalreTix.WSOtomasyon.WebService();
         public static int firma_no = 0;
         public static string kurulumPath = System.IO.Path.GetDirectoryName(
            System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase) + @"\norvelia.ini";

@@ -1,5 +1,7 @@
 using System.Windows.Forms;
+using DalreTix.Classes;
 using Microsoft.WindowsCE.Forms;
+using ALppComP;
 
 namespace DalreTix
 {

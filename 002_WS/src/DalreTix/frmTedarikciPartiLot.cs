@@ -1,6 +1,6 @@
 using System;using System.Drawing;using System.Windows.Forms;
 namespace DalreTix{public class frmTedarikciPartiLot:Form{private Panel panel1;private System.Windows.Forms.Label label1;private TextBox txtTedarikciPartiLotu;
-private Button btnKapat;private Button btnKaydet;private WS.WSOtomasyon.WebService ws=new WS.WSOtomasyon.WebService();private System.ComponentModel.IContainer components=null;public frmTedarikciPartiLot(){InitializeComponent();}
+private Button btnKapat;private Button btnKaydet;private WSOtomasyon.WebService ws=new WSOtomasyon.WebService();private System.ComponentModel.IContainer components=null;public frmTedarikciPartiLot(){InitializeComponent();}
 public static string gelenStokKodu="";public static string gelenPartiKodu="";public static string gelenLotNo="";public static string gelenMusteriKodu="";
 private static string SqlMetin(string deger){return deger==null?"":deger.Replace("'","''");}
 private void frmTedarikciPartiLot_Load(object sender, EventArgs e){ws.Url=frmGiris.WebServisUrl;

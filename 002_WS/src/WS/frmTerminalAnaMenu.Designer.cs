@@ -1233,7 +1233,7 @@ namespace WS
             this.btnMusteriyeGarantidenGeriGonderme.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnMusteriyeGarantidenGeriGonderme.Location = new System.Drawing.Point(8, 105);
             this.btnMusteriyeGarantidenGeriGonderme.Name = "btnMusteriyeGarantidenGeriGonderme";
-            this.btnMusteriyeGarantidenGeriGonderme.Size = new System.Drawing.Size(198, 30);
+            this.btnMusteriyeGarantidenGeriGonderme.Size = new System.Drawing.Size(198, 40);
             this.btnMusteriyeGarantidenGeriGonderme.TabIndex = 3;
             this.btnMusteriyeGarantidenGeriGonderme.Text = "Müşteriye Garantiden Geri Gönderme";
             this.btnMusteriyeGarantidenGeriGonderme.Click += new System.EventHandler(this.btnMusteriyeGarantidenGeriGonderme_Click);

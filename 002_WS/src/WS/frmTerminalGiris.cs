@@ -745,8 +745,8 @@ namespace WS
         }
 
         public static int firma_no = 0;
-        public static string kurulumPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "norvelia.ini");
-        public static string terminalDosyasi = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "terminal.ini");
+        public static string kurulumPath = string.Concat(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "\\norvelia.ini");
+        public static string terminalDosyasi = string.Concat(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "\\terminal.ini");
         public static string dbKlasorYolu = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar;
         public static string connectionStringCEAna = "";
         public static string connectionStringCESirket = "";
