@@ -250,6 +250,11 @@ namespace Guncelleme
                     MessageBox.Show("En güncel versiyonu kullanıyorsunuz. Güncellemeleri kontrol ettiğiniz için teşekkür ederiz.", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
+            catch (Exception ex)
+            {
+                lblDurumBilgisi.Text = "Güncelleme sırasında hata oluştu";
+                MessageBox.Show(ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             finally
             {
                 if (program != null)

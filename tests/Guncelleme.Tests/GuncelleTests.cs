@@ -14,9 +14,10 @@ public class GuncelleTests
     static readonly string exe = Path.Combine(dizin, "DalreTix.exe");
     static readonly string yedek = Path.Combine(dizin, "Yedek");
 
-    // Clicks "Versiyon Kontrol" with the update server serving `sunucudaki` (null: no server),
-    // answers every MessageBox with Yes and returns their captions and the status line.
-    static (List<string> kutular, string durum) Kontrol(byte[] sunucudaki)
+    // Clicks "Versiyon Kontrol" with the update server serving `sunucudaki` (null: no server; with
+    // `indirmeHatasi` the download itself answers 500), answers every MessageBox with Yes and returns
+    // their captions, the status line and whether the button is enabled again.
+    static (List<string> kutular, string durum, bool dugmeAcik) Kontrol(byte[] sunucudaki, bool indirmeHatasi = false)
     {
         HttpListener dinleyici = null;
         if (sunucudaki != null)
@@ -31,6 +32,7 @@ public class GuncelleTests
                     while (true)
                     {
                         var c = dinleyici.GetContext();
+                        if (indirmeHatasi && c.Request.Url.AbsolutePath.EndsWith(".exe")) { c.Response.StatusCode = 500; c.Response.Close(); continue; }
                         c.Response.ContentLength64 = sunucudaki.Length;
                         c.Response.OutputStream.Write(sunucudaki, 0, sunucudaki.Length);
                         c.Response.Close();
@@ -41,6 +43,7 @@ public class GuncelleTests
         }
         var kutular = new List<string>();
         string durum = null;
+        bool dugmeAcik = false;
         var t = new Thread(() =>
         {
             var form = new frmGuncelle();
@@ -56,6 +59,7 @@ public class GuncelleTests
                 typeof(frmGuncelle).GetMethod("btnKontrol_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(form, new object[] { form, EventArgs.Empty });
                 durum = ((Label)form.Controls["lblDurumBilgisi"]).Text;
+                dugmeAcik = form.Controls["btnKontrol"].Enabled;
                 zamanlayici.Stop();
                 form.Close();
             };
@@ -65,7 +69,7 @@ public class GuncelleTests
         t.Start();
         t.Join();
         dinleyici?.Close();
-        return (kutular, durum);
+        return (kutular, durum, dugmeAcik);
     }
 
     static void Temizle()
@@ -81,7 +85,7 @@ public class GuncelleTests
         File.WriteAllBytes(exe, new byte[] { 1, 2, 3 });
         var yeni = new byte[5000];
         new Random(1).NextBytes(yeni);
-        var (kutular, durum) = Kontrol(yeni);
+        var (kutular, durum, _) = Kontrol(yeni);
         Assert.Equal(new[] { "Soru", "Bilgi" }, kutular);
         Assert.Equal("Güncelleme tamamlandı", durum);
         Assert.Equal(yeni, File.ReadAllBytes(exe));
@@ -94,7 +98,7 @@ public class GuncelleTests
     {
         Temizle();
         File.WriteAllBytes(exe, new byte[] { 1, 2, 3 });
-        var (kutular, durum) = Kontrol(new byte[] { 7, 8, 9 });
+        var (kutular, durum, _) = Kontrol(new byte[] { 7, 8, 9 });
         Assert.Equal("Versiyon güncel", durum);
         Assert.Equal(new[] { "Bilgi" }, kutular);
         Assert.False(Directory.Exists(yedek));
@@ -105,9 +109,22 @@ public class GuncelleTests
     public void BaglantiYoksaMesajVerirHicbirSeyYazmaz()
     {
         Temizle();
-        var (kutular, durum) = Kontrol(null);
+        var (kutular, durum, _) = Kontrol(null);
         Assert.Equal("İnternet bağlantınız mevcut değil!!", durum);
         Assert.Empty(kutular);
         Assert.False(File.Exists(exe));
+    }
+
+    [Fact]
+    public void IndirmeHataVerirseMesajVerirDugmeAcilir()
+    {
+        Temizle();
+        File.WriteAllBytes(exe, new byte[] { 1, 2, 3 });
+        var (kutular, durum, dugmeAcik) = Kontrol(new byte[] { 7 }, indirmeHatasi: true);
+        Assert.Equal("Güncelleme sırasında hata oluştu", durum);
+        Assert.Equal(new[] { "Hata" }, kutular);
+        Assert.True(dugmeAcik);
+        Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(exe));
+        Temizle();
     }
 }
