@@ -40,9 +40,10 @@ namespace DalreTix.BussinessObject
                         }
                         else
                         {
-                            // The update uses the ID carried by tabloIrsaliyeUst, not the one just
-                            // looked up. The caller's object must already hold the stored row's
-                            // ID, otherwise Rows.Find in Save gets the wrong key.
+                            // The update uses the ID carried by tabloIrsaliyeUst, which is first
+                            // set to the stored row's ID just looked up, so Rows.Find in Save
+                            // gets the right key.
+                            tabloIrsaliyeUst.ID = tabloIrsaliyeUstObjectLocal.ID;
                             tabloIrsaliyeUstObject.Save(tabloIrsaliyeUst, NetsisEnum.EvrakIslemTuru.Guncelle);
                         }
                     }
@@ -63,8 +64,9 @@ namespace DalreTix.BussinessObject
                     }
                     else
                     {
-                        // As with the header, the update goes through tabloIrsaliye.ID, so that
-                        // object must carry the existing row's ID for the update to find its row.
+                        // As with the header, the update goes through tabloIrsaliye.ID, so the
+                        // existing row's ID is copied into that object for the update to find its row.
+                        tabloIrsaliye.ID = tabloIrsaliyeObjectLocal.ID;
                         tabloIrsaliyeObject.Save(tabloIrsaliye, NetsisEnum.EvrakIslemTuru.Guncelle);
                     }
                 }
@@ -87,8 +89,9 @@ namespace DalreTix.BussinessObject
                     }
                     else
                     {
-                        // The update again relies on partinolar.ID matching the stored row found
-                        // by the lookup above.
+                        // The update again relies on partinolar.ID, which is set to the stored
+                        // row found by the lookup above.
+                        partinolar.ID = partinolarObjectLocal.ID;
                         partinolarObject.Save(partinolar, NetsisEnum.EvrakIslemTuru.Guncelle);
                     }
                 }
