@@ -359,8 +359,8 @@ namespace DalreTix
         }
 
         /// <summary>
-        /// Target-side branch filter. Whether the filter is applied, and which query text is used,
-        /// depends on subeKodu, while the parameter value comes from subeKodu2.
+        /// Target-side branch filter. Whether the filter is applied, which query text is used, and
+        /// the parameter value all come from subeKodu2.
         /// </summary>
         private void depolarSube2()
         {
@@ -369,7 +369,7 @@ namespace DalreTix
             {
                 this.Baglan.Open();
                 string SQLsorgu = "";
-                if (subeKodu == "")
+                if (subeKodu2 == "")
                 {
                     SQLsorgu = "SELECT * FROM TBLSTOKDP ORDER BY DEPO_ISMI ASC";
                 }
@@ -378,7 +378,7 @@ namespace DalreTix
                     SQLsorgu = "SELECT * FROM TBLSTOKDP WHERE SUBE_KODU=@subeKodu ORDER BY DEPO_ISMI ASC";
                 }
                 SqlCeCommand komut = new SqlCeCommand(SQLsorgu, this.Baglan);
-                if (subeKodu != "")
+                if (subeKodu2 != "")
                 {
                     komut.Parameters.AddWithValue("@subeKodu", subeKodu2);
                 }
