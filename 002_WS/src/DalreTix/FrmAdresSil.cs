@@ -156,7 +156,10 @@ namespace DalreTix
         if (dr.Read())
         {
           bulunanStokKodu = dr["STOK_KODU"].ToString();
-          secilenBirimNo = int.Parse(dr["I_YEDEK1"].ToString());
+          if (dr["I_YEDEK1"].ToString() != "")
+          {
+            secilenBirimNo = int.Parse(dr["I_YEDEK1"].ToString());
+          }
         }
         dr.Close();
         if (bulunanStokKodu == "")
@@ -188,7 +191,7 @@ namespace DalreTix
           pay2 = decimal.Parse(myReader["PAY2"].ToString());
           // With PAY2 = 1 and PAYDA2 = 24, cevrimDegeri = 1/24 ≈ 0.0417. btnSil passes this as the
           // divisor argument.
-          cevrimDegeri =pay2/payda2;
+          cevrimDegeri = payda2 != 0 ? pay2/payda2 : 0;
           // Unit 1 is the base unit (factor 1). Units 2 and 3 use the inverse of their ratio, so
           // PAY_1 = 1 and PAYDA_1 = 12 gives a factor of 12. Any other unit number leaves
           // cevrimMiktar as it was.
@@ -384,7 +387,15 @@ namespace DalreTix
       {
         // The quantity must parse as a float under the current culture. This happens before the
         // checks below run.
-        Miktar = float.Parse(txtMiktar.Text);
+        try
+        {
+          Miktar = float.Parse(txtMiktar.Text);
+        }
+        catch (FormatException)
+        {
+          txtMiktar.Focus();
+          return;
+        }
       }
       // Dates are matched as short-date strings, so they only match rows stored in the same format
       // under the device's current culture.
@@ -474,9 +485,9 @@ namespace DalreTix
         MyConnection.Open();
         
         guncelMiktar = adresKontrol(adresKodu, stokKodu, partiNo, uretimTarihi, birimKodu,yerlestirmeTarihi,girisCikisTipi,tipi);
-        // The new quantity is the stored one minus the entered one: 10 stored and 3 entered gives
-        // 7. Only the stored amount is checked, so entering 12 against 10 writes -2.
-        toplamMiktar = guncelMiktar - miktar;
+        // The new quantity is the stored one minus the entered one in base units: 10 stored and 3
+        // entered in unit 1 gives 7. Only the stored amount is checked, so entering 12 against 10 writes -2.
+        toplamMiktar = guncelMiktar - miktar * (float)cevrimMiktar;
       
         // A stored quantity of zero or less, or a failed lookup (which reads as 0), shows the
         // message instead of updating.
