@@ -40,7 +40,17 @@ namespace DalreTix
             x.Url = FrmGiris.webservisUrlKullanilacak;
             // This check runs before the connection test and the confirmation, so a note already
             // on the server is refused before anything is changed.
-            if (x.NetsisIRSALIYEKaydiVarmi(FrmGiris.webServisIcinConnectionString, txtFisNo.Text, FTIRSIP))
+            bool kayitVar;
+            try
+            {
+                kayitVar = x.NetsisIRSALIYEKaydiVarmi(FrmGiris.webServisIcinConnectionString, txtFisNo.Text, FTIRSIP);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("SUNUCUYA BAGLANTI KURULAMIYOR\nBAGLANTINIZI KONROL EDINIZ");
+                return;
+            }
+            if (kayitVar)
             {
                 MessageBox.Show(txtFisNo.Text + " Numarali Fis Netsiste kayıtlıdır.\nNumarayı kontrol ediniz.");
                 return;
@@ -245,6 +255,11 @@ namespace DalreTix
                 catch (SqlCeException ex)
                 {
                     MessageBox.Show(ex.Message.ToString() + ex.NativeError.ToString());
+                    evrakAktarildimi = 0;
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message.ToString());
                     evrakAktarildimi = 0;
                 }
                 finally
