@@ -374,7 +374,7 @@ namespace DalreTix
                 a1.Show();
                 a1 = null;
             }
-            else if (txtKullaniciAdi.Text.ToUpper() == "1" && txtSifre.Text == "00")
+            else if (txtKullaniciAdi.Text.ToUpper() == terminalID.ToUpper() && txtSifre.Text == sifre)
             {
                 lblmsj.Visible = true;
                 lblmsj.Text = txtKullaniciAdi.Text +" Kullanicisi \n sisteme girmistir\n" + DateTime.Now.ToLocalTime();               
