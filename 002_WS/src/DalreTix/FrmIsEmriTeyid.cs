@@ -130,6 +130,14 @@ namespace DalreTix
         {
             tabControl1.SelectedIndex = 1;
 
+            // A line chosen for a previous order must not carry over to the newly listed lines.
+            secilenSiraNo = "";
+            secilenStokKodu = "";
+            secilenSeriNo = "";
+            btnIslem.Enabled = false;
+            lblStokKodu.Text = "Henüz seçim yapılmadı";
+            lblSeri.Text = "Henüz seçim yapılmadı";
+
             IsEmriDetay();
             txtSeriNumarasi.Focus();
         }
@@ -144,28 +152,35 @@ namespace DalreTix
             // number.
             if (secilenIsEmriNo == "") return;
 
-            DataSet ds = new DataSet();
-            ds = ws.IsEmriSeriDetay(FrmGiris.webServisIcinConnectionString, secilenIsEmriNo);
-
-            DataTable dt = ds.Tables[0];
-
-            lvListeEvrak.Items.Clear();
-
-            if (dt == null) return;
-
-            for (int i = 0; i < dt.Rows.Count; i++)
+            try
             {
-                DataRow dr = dt.Rows[i];
-                if (dr.RowState != DataRowState.Deleted)
-                {
-                    ListViewItem lvi = new ListViewItem(dr["SIRA_NO"].ToString());
-                    lvi.SubItems.Add(dr["STOK_KODU"].ToString());
-                    lvi.SubItems.Add(dr["STOK_ADI"].ToString());
-                    lvi.SubItems.Add(dr["MIKTAR"].ToString());
-                    lvi.SubItems.Add(dr["SERI_NO"].ToString());
+                DataSet ds = new DataSet();
+                ds = ws.IsEmriSeriDetay(FrmGiris.webServisIcinConnectionString, secilenIsEmriNo);
 
-                    lvListeEvrak.Items.Add(lvi);
+                DataTable dt = ds.Tables[0];
+
+                lvListeEvrak.Items.Clear();
+
+                if (dt == null) return;
+
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    DataRow dr = dt.Rows[i];
+                    if (dr.RowState != DataRowState.Deleted)
+                    {
+                        ListViewItem lvi = new ListViewItem(dr["SIRA_NO"].ToString());
+                        lvi.SubItems.Add(dr["STOK_KODU"].ToString());
+                        lvi.SubItems.Add(dr["STOK_ADI"].ToString());
+                        lvi.SubItems.Add(dr["MIKTAR"].ToString());
+                        lvi.SubItems.Add(dr["SERI_NO"].ToString());
+
+                        lvListeEvrak.Items.Add(lvi);
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Servis :" + FrmGiris.webservisUrlKullanilacak + " \nHata : " + ex.Message);
             }
         }
 
@@ -248,12 +263,23 @@ namespace DalreTix
 
                     // The serial must first belong to the selected line's stock code before it is
                     // compared or replaced.
-                    bool SeriKontroluData = ws.SeriStogamiAit(FrmGiris.webServisIcinConnectionString, secilenStokKodu, seriNo);
+                    bool SeriKontroluData;
+                    try
+                    {
+                        SeriKontroluData = ws.SeriStogamiAit(FrmGiris.webServisIcinConnectionString, secilenStokKodu, seriNo);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("Servis :" + FrmGiris.webservisUrlKullanilacak + " \nHata : " + ex.Message);
+                        txtSeriNumarasi.SelectAll();
+                        txtSeriNumarasi.Focus();
+                        return;
+                    }
                     if (SeriKontroluData)
                     {
-                        // This compares the whole scanned text, not the extracted serial, with the
-                        // stored serial shown in the label.
-                        if (txtSeriNumarasi.Text == lblSeri.Text)
+                        // This compares the extracted serial with the stored serial shown in the
+                        // label.
+                        if (seriNo == lblSeri.Text)
                         {
                             MessageBox.Show("Okutulan Ürün DOĞRULANMIŞTIR. Yeni bir satır seçebilirsiniz.");
                             txtSeriNumarasi.SelectAll();
