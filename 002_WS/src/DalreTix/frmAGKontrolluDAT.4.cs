@@ -17,18 +17,6 @@ public partial class frmAGKontrolluDAT : Form
       {
         BarkodTanima barkodTanima = new BarkodTanima();
         barkodTanima = barkodTanima.BarkodTahminEt(txtBarkod.Text);
-        // On dispatch the expiry comes from the stored batch and is locked. On receipt it comes
-        // from the barcode and stays editable.
-        if (!(girisCikisTipi == "G"))
-        {
-          txtSKT.Text = string.Format("{0:yyyy-MM-dd}", (object)Islemler.PartininSonKullanmaTarihi(txtUrunKodu.Text, txtSeriNo.Text, txtDepoKodu.Text, txtSubeKodu.Text));
-          txtSKT.ReadOnly = true;
-        }
-        else
-        {
-          txtSKT.Text = string.Format("{0:yyyy-MM-dd}", barkodTanima.SonKullanmaTarihi);
-          txtSKT.ReadOnly = false;
-        }
         if (barkodTanima.StokKodu != null)
         {
           bulunanStokKodu = barkodTanima.StokKodu;
@@ -49,6 +37,18 @@ public partial class frmAGKontrolluDAT : Form
         else
         {
           SeriNumarasiBilgiKontrolCikisIcin(text);
+        }
+        // On dispatch the expiry comes from the stored batch and is locked. On receipt it comes
+        // from the barcode and stays editable.
+        if (!(girisCikisTipi == "G"))
+        {
+          txtSKT.Text = string.Format("{0:yyyy-MM-dd}", (object)Islemler.PartininSonKullanmaTarihi(txtUrunKodu.Text, txtSeriNo.Text, txtDepoKodu.Text, txtSubeKodu.Text));
+          txtSKT.ReadOnly = true;
+        }
+        else
+        {
+          txtSKT.Text = string.Format("{0:yyyy-MM-dd}", barkodTanima.SonKullanmaTarihi);
+          txtSKT.ReadOnly = false;
         }
         // bulunanStokKodu stays empty when neither the barcode nor the serial lookup found a
         // product.
@@ -246,18 +246,18 @@ public partial class frmAGKontrolluDAT : Form
     double num6 = 0.0;
     double num7 = 0.0;
     double num8 = 0.0;
-    num2 -= num2 * isk1 / 100.0;
     num3 = num2 * isk1 / 100.0;
-    num2 -= num2 * isk2 / 100.0;
+    num2 -= num3;
     num4 = num2 * isk2 / 100.0;
-    num2 -= num2 * isk3 / 100.0;
+    num2 -= num4;
     num5 = num2 * isk3 / 100.0;
-    num2 -= num2 * isk4 / 100.0;
+    num2 -= num5;
     num6 = num2 * isk4 / 100.0;
-    num2 -= num2 * isk5 / 100.0;
+    num2 -= num6;
     num7 = num2 * isk5 / 100.0;
-    num2 -= num2 * isk6 / 100.0;
+    num2 -= num7;
     num8 = num2 * isk6 / 100.0;
+    num2 -= num8;
     double num9 = num2 * kdvOrani / 100.0;
     double num10 = num2 + num9;
     return new double[10] { num, num2, num9, num10, num3, num4, num5, num6, num7, num8 };
@@ -307,6 +307,7 @@ public partial class frmAGKontrolluDAT : Form
           if (num > 9)
           {
             num = 1;
+            txtEtiketMiktari.Text = "1";
           }
         }
         if (girisCikisTipi == "G")
@@ -389,7 +390,7 @@ public partial class frmAGKontrolluDAT : Form
           int tAKIPID = 0;
           // Every row sent in this run carries the same TAKIPID, so they can be activated together
           // afterwards.
-          tAKIPID = DateTime.Today.Year + DateTime.Today.Month + DateTime.Today.Day + DateTime.Now.Hour + DateTime.Now.Second;
+          tAKIPID = (int)((DateTime.Now.Ticks / TimeSpan.TicksPerSecond) % int.MaxValue);
           sqlCeConnection.Open();
           SqlCeCommand sqlCeCommand = new SqlCeCommand("Select * FROM MBTETIKET", sqlCeConnection);
           rda = new SqlCeRemoteDataAccess();
@@ -472,6 +473,7 @@ public partial class frmAGKontrolluDAT : Form
         sqlCeCommand.Parameters.AddWithValue("@stokAdi", txtUrunAdi.Text);
         sqlCeCommand.ExecuteNonQuery();
         sqlCeDataReader.Close();
+        sqlCeConnection.Close();
         // The label count is reset so the next add does not repeat these labels.
         txtEtiketMiktari.Text = "0";
       }
