@@ -84,9 +84,11 @@ namespace DalreTix
                 oku1.Close();
                 baglan.Close();
             }
-            catch
+            catch (Exception hata)
             {
                 baglan.Close();
+                MessageBox.Show(hata.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                return;
             }
             txtBarkod.Text = "";
             txtMiktar.Text = "1";
@@ -116,6 +118,7 @@ namespace DalreTix
                 sorgu1 = new SqlCeCommand("Select * FROM [D" + fisnoTablosununAdi + "] WHERE STOK_KODU=@stokKodu AND MIKTAR2<>STHAR_GCMIK ORDER BY STHAR_GCMIK DESC", baglan);
                 sorgu1.Parameters.Add(new SqlCeParameter("@stokKodu", stokKodu));
                 oku1 = sorgu1.ExecuteReader();
+                bool eklendi = false;
                 while (oku1.Read())
                 {
                     aracaYuklenenMiktar = Double.Parse(oku1["MIKTAR2"].ToString());
@@ -137,6 +140,10 @@ namespace DalreTix
                     }
                     if (miktar <= 0)
                     {
+                        if (eklendi)
+                        {
+                            break;
+                        }
                         oku1.Close();
                         baglan.Close();
                         txtMiktar.SelectAll();
@@ -162,10 +169,10 @@ namespace DalreTix
                     if (stokBilgisi(txtUrunKodu.Text, "SERI_BAK")=="E" && girisCikisTipi=="C")
                     {
                        double aktarilmayanMiktar= aktarilmamisStokMiktari(txtUrunKodu.Text,txtSeriNo.Text);
-                       double geciciMiktar = girisCikisTipi == "C" ? -1 * double.Parse(String.Format("{0:0.0000}",txtMiktar.Text)) : double.Parse(String.Format("{0:0.0000}", txtMiktar.Text));
+                       double geciciMiktar = girisCikisTipi == "C" ? -1 * miktar : miktar;
                        try {
                            float miktar2 = Islemler.depodakiSeriMiktarStokNetsis(txtUrunKodu.Text, txtDepoKodu.Text, txtSubeKodu.Text, txtSeriNo.Text, baglantiVarmi, girisCikisTipi);
-                           if (miktar2 + aktarilmayanMiktar+geciciMiktar <= -0.05f)
+                           if (miktar2 - aktarilmayanMiktar+geciciMiktar <= -0.05f)
                            {
                                tamam = false;
                                MessageBox.Show("Girmiş olduğunuz seri numası bu depoda " + String.Format("{0:0.000}", miktar2) + " kadar olduğu için bakiye yetersiz!", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
@@ -274,6 +281,7 @@ namespace DalreTix
                         Islemler.sorguCalistir(partiInsert, baglanti, "", "", false);
                         string partiGuncelle = "UPDATE TBLSERILERIMIZ SET MIKTAR=(MIKTAR-" + string.Format("{0:0.00}", miktar).Replace(",", ".") + ") WHERE STOK_KODU='" + tirnakKacir(oku1["STOK_KODU"].ToString()) + "' AND SERI_NO='" + tirnakKacir(txtSeriNo.Text) + "'";
                         Islemler.sorguCalistir(partiGuncelle, baglanti, "", "", false);
+                        eklendi = true;
 
                     }
                     else
@@ -289,10 +297,16 @@ namespace DalreTix
                 }
                 oku1.Close();
                 baglan.Close();
+                if (islemMiktar > 0)
+                {
+                    MessageBox.Show("Eklenemeyen Miktar: " + islemMiktar.ToString() + "\n" + "Stok yetersiz. Lütfen geçerli bir miktar giriniz.", "HATALI SEVKIYAT", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                }
             }
-            catch
+            catch (Exception hata)
             {
                 baglan.Close();
+                MessageBox.Show(hata.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                return;
             }
             txtBarkod.Text = "";
             txtMiktar.Text = "1";
