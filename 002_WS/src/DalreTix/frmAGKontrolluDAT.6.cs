@@ -34,14 +34,18 @@ namespace DalreTix
                 connCls = new SqlCeConnection("DataSource=" + FrmGiris.dosyayoluHareketDatabase);
                 connCls.Open();
                 // The first lookup is the barcode table, which also gives the unit number in
-                // I_YEDEK1. If there is no row, secilenBirimNo keeps its previous value.
+                // I_YEDEK1. If there is no row or I_YEDEK1 is empty, secilenBirimNo keeps its
+                // previous value.
                 cmd = new SqlCeCommand("SELECT STOK_KODU,I_YEDEK1 FROM TBLSTOKBAR WHERE (BARKOD=@barkod)", connCls);
                 parametreEkle(cmd, "@barkod", Data);
                 SqlCeDataReader dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
                     bulunanStokKodu = dr["STOK_KODU"].ToString();
-                    secilenBirimNo = int.Parse(dr["I_YEDEK1"].ToString());
+                    if (dr["I_YEDEK1"].ToString() != "")
+                    {
+                        secilenBirimNo = int.Parse(dr["I_YEDEK1"].ToString());
+                    }
                 }
                 dr.Close();
                 if (bulunanStokKodu == "")
@@ -71,9 +75,8 @@ namespace DalreTix
                     pay1 = decimal.Parse(dr3["PAY_1"].ToString());
                     payda2 = decimal.Parse(dr3["PAYDA2"].ToString());                    
                     pay2 = decimal.Parse(dr3["PAY2"].ToString());
-                    // A PAYDA2 of 0 throws here and is swallowed by the catch below, leaving the
-                    // fields set so far unchanged.
-                    cevrimDegeri=pay2/payda2;
+                    // A PAYDA2 of 0 means there is no second unit, so the neutral factor 1 is used.
+                    cevrimDegeri = payda2 != 0 ? pay2 / payda2 : 1;
                     // Unit 1 is the base unit; 2 and 3 use the first and second ratio. Any other
                     // number leaves cevrimMiktar at its previous value.
                     if (secilenBirimNo==1)
@@ -164,7 +167,16 @@ namespace DalreTix
             if (e.KeyChar == '\r')
             {
                 // Enter adds the line only for a non-empty, non-zero quantity.
-                if ((txtMiktar.Text != "") && (double.Parse(txtMiktar.Text) != 0))
+                double girilenMiktar;
+                try
+                {
+                    girilenMiktar = double.Parse(txtMiktar.Text);
+                }
+                catch
+                {
+                    girilenMiktar = 0;
+                }
+                if ((txtMiktar.Text != "") && (girilenMiktar != 0))
                 {
                     txtMiktar.BackColor = Color.White;
                     btnEkle_Click(sender, e);
@@ -226,7 +238,7 @@ namespace DalreTix
         }
         private bool ustBilgiKontrol()
         {
-            bool kontrol = false;
+            bool kontrol = true;
             string gecicifisno;
             if (txtSiparisFisNo.Text == "")
             {
@@ -246,8 +258,7 @@ namespace DalreTix
                     gecicifisno = "000000000000000" + txtSiparisFisNo.Text;
                     gecicifisno = Islemler.sagdanOku(gecicifisno, 15);
                     txtSiparisFisNo.Text = gecicifisno;
-                    // kontrol becomes true only in this branch, so a number already 15 characters
-                    // long returns false and the caller does not move focus or fill the list.
+                    // kontrol stays true here; only the customer check below can make it false.
                     kontrol = true;
                 }
                 if (txtCariKodu.Text == "")
