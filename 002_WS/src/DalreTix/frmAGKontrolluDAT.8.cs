@@ -83,7 +83,7 @@ namespace DalreTix
 
                         if (txtFisNoAramaSiparis.Text != "")
                         {
-                            sorgu = "SELECT ROW_NUMBER() OVER(ORDER BY STOK_KODU ASC) AS ID,'" + txtFisNoAramaSiparis.Text +
+                            sorgu = "SELECT ROW_NUMBER() OVER(ORDER BY STOK_KODU ASC) AS ID,'" + txtFisNoAramaSiparis.Text.Replace("'", "''") +
                                 "' FISNO, FISNO AS STHAR_SIPNUM, CAST('' AS NVARCHAR(50)) AS STHAR_IRSNUM, CAST('1900-01-01 00:00:00' AS DATETIME) AS STHAR_IRSNUM_TARIH, CAST(0 AS INT) AS PALETNO, SUBE_KODU, DEPO_KODU,'2' AS TIPI,PROJE_KODU, KOSULKODU, (SELECT EK.ACIK1 FROM TBLFATUEK EK WHERE EK.FATIRSNO=D.FISNO AND EK.FKOD='4') AS SIPARISNO," +
                                 "STHAR_CARIKOD,STHAR_CARIKOD AS CARI_KOD2,STOK_KODU, (SELECT S.BARKOD1 FROM TBLSTSABIT S WHERE S.STOK_KODU=D.STOK_KODU) AS BARKOD,(SELECT dbo.TRK(S.STOK_ADI) FROM TBLSTSABIT S WHERE S.STOK_KODU=D.STOK_KODU) AS STOK_ADI,STHAR_GCKOD,SUM(STHAR_GCMIK) AS STHAR_GCMIK, CAST(0 AS DECIMAL(18,8)) AS MIKTAR2,CEVRIM," +
                                 "CAST(0 AS DECIMAL(18,8)) AS STHAR_NF,CAST(0 AS DECIMAL(18,8)) AS  STHAR_BF, CAST(0 AS DECIMAL(18,8)) AS STHAR_SATISK,CAST(0 AS DECIMAL(18,8)) AS  STHAR_SATISK2," +
@@ -122,7 +122,7 @@ namespace DalreTix
                     else if (rdFatura.Checked == true)
                     {
                         sorgu = "Select TBLEVRAK.FISNO,TBLEVRAK.STHAR_CARIKOD,TBLEVRAK.STOK_KODU,TBLSTSABIT.STOK_ADI,SUM(STHAR_GCMIK) AS STHAR_GCMIK,CEVRIM,TBLEVRAK.STHAR_NF,TBLEVRAK.STHAR_BF,TBLEVRAK.STHAR_KDV from TBLSTHAR TBLEVRAK,TBLSTSABIT,TBLCASABIT WHERE TBLEVRAK.STHAR_CARIKOD=TBLCASABIT.CARI_KOD AND TBLSTSABIT.STOK_KODU=TBLEVRAK.STOK_KODU AND STHAR_BGTIP='J' AND STHAR_GCKOD='"
-                    + girisCikisTipi + "'  AND TBLEVRAK.STHAR_CARIKOD='" + txtCariKodu.Text + "' AND TBLEVRAK.FISNO IN('" + fisNoAranacak + "')  GROUP BY TBLEVRAK.STOK_KODU,TBLEVRAK.CEVRIM,TBLSTSABIT.STOK_ADI,TBLEVRAK.FISNO,TBLEVRAK.STHAR_CARIKOD,TBLEVRAK.STHAR_NF,TBLEVRAK.STHAR_BF,TBLEVRAK.STHAR_KDV ORDER BY TBLEVRAK.FISNO DESC";
+                    + girisCikisTipi + "'  AND TBLEVRAK.STHAR_CARIKOD='" + txtCariKodu.Text.Replace("'", "''") + "' AND TBLEVRAK.FISNO IN('" + fisNoAranacak + "')  GROUP BY TBLEVRAK.STOK_KODU,TBLEVRAK.CEVRIM,TBLSTSABIT.STOK_ADI,TBLEVRAK.FISNO,TBLEVRAK.STHAR_CARIKOD,TBLEVRAK.STHAR_NF,TBLEVRAK.STHAR_BF,TBLEVRAK.STHAR_KDV ORDER BY TBLEVRAK.FISNO DESC";
                     }
                     else if (rdSiparis.Checked == true)
                     {
@@ -186,8 +186,11 @@ namespace DalreTix
                     kdvDahil = Islemler.tablodanOku("KDV_DAHILMI", "M" + fisnoTablosununAdi, "");
 
                 }
-                catch
+                catch (Exception ex)
                 {
+                    Cursor.Current = Cursors.Default;
+                    MessageBox.Show(ex.Message);
+                    return;
                 }
 
 
@@ -310,7 +313,7 @@ namespace DalreTix
                     Islemler.sorguCalistir("UPDATE [D" + fisnoTablosununAdi + "] SET STHAR_IRSNUM='" + txtKaydedilecekFisNo.Text + "', STHAR_IRSNUM_TARIH='" + string.Format("{0:yyyy-MM-dd}", DateTime.Now) + "', SOFORADI='', PLAKANO='', TESLIMACIKLAMA='',KAMYONPLAKA='' WHERE FISNO IN('" + fisNoAranacak + "') AND CARI_KOD2='" + cariKod2 + "' AND STHAR_CARIKOD='" + cariKodu + "'", "Data Source=" + FrmGiris.dosyayoluHareketDatabase, "", "", false);
 
                     //PARTINO TABLOSUNU GUNCELLE
-                    Islemler.sorguCalistir("UPDATE PARTINOLAR SET FISNO='" + txtKaydedilecekFisNo.Text + "' WHERE FISNO='" + txtSiparisFisNo.Text + "'", "Data Source=" + FrmGiris.dosyayoluHareketDatabase, "", "", false);
+                    Islemler.sorguCalistir("UPDATE PARTINOLAR SET FISNO='" + txtKaydedilecekFisNo.Text + "' WHERE FISNO IN('" + txtSiparisFisNo.Text + "')", "Data Source=" + FrmGiris.dosyayoluHareketDatabase, "", "", false);
 
                     fisnumarasiAlindimi = 1;
                     evrakKaydedildimi = 0;
