@@ -185,7 +185,7 @@ namespace DalreTix
                 try
                 {
                     con1.Open();
-                    SqlCeCommand cmd1 = new SqlCeCommand("SELECT DISTINCT(PALETNO) AS PALETNO,FISNO FROM PALETETIKET WHERE FISNO IN('" + fisListesi + "') AND MIKTAR>0 AND PALETNO<>0", con1);
+                    SqlCeCommand cmd1 = new SqlCeCommand("SELECT PALETNO,MIN(FISNO) AS FISNO FROM PALETETIKET WHERE FISNO IN('" + fisListesi + "') AND MIKTAR>0 AND PALETNO<>0 GROUP BY PALETNO", con1);
                     SqlCeDataReader dr1 = cmd1.ExecuteReader();
                     while (dr1.Read())
                     {
