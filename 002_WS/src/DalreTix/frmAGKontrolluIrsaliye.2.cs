@@ -274,10 +274,10 @@ namespace DalreTix
                     elStokKodu = drs["STOK_KODU"].ToString();
                     bulunanStokKodu = elStokKodu;
                     int birimsayis = 1;
-                    // The open quantity is summed over every line of this stock code in the note
-                    // table, whatever its FISNO or AKTARILDI value. SUM returns NULL when nothing
+                    // The open quantity is summed over the lines of this stock code in the note
+                    // table that are not yet sent. SUM returns NULL when nothing
                     // matches, which degerBosIse turns into "0".
-                    cmd = new System.Data.SqlServerCe.SqlCeCommand("SELECT SUM(MIKTAR2) AS MIKTAR2,SUM(STHAR_GCMIK) AS STHAR_GCMIK  FROM [D" + fisnoTablosununAdi + "] WHERE (STOK_KODU=@stokKodu)", connCls);
+                    cmd = new System.Data.SqlServerCe.SqlCeCommand("SELECT SUM(MIKTAR2) AS MIKTAR2,SUM(STHAR_GCMIK) AS STHAR_GCMIK  FROM [D" + fisnoTablosununAdi + "] WHERE (STOK_KODU=@stokKodu) AND AKTARILDI=0", connCls);
                     cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@stokKodu", elStokKodu));
                     System.Data.SqlServerCe.SqlCeDataReader dr2 = cmd.ExecuteReader();
                     if (dr2.Read())
@@ -319,8 +319,8 @@ namespace DalreTix
                         txtUrunKodu.Text = dr["STOK_KODU"].ToString();
                         txtUrunAdi.Text = dr["STOK_ADI"].ToString();                        
                         // Outgoing notes ("C") use the sales rate, all others the purchase rate.
-                        ithKdv = decimal.Parse(dr["ALIS_KDV_KODU"].ToString());
-                        satKdv = decimal.Parse(dr["KDV_ORANI"].ToString());                        
+                        ithKdv = decimal.Parse(degerBosIse(dr["ALIS_KDV_KODU"].ToString(), "0"));
+                        satKdv = decimal.Parse(degerBosIse(dr["KDV_ORANI"].ToString(), "0"));                        
                         if (girisCikisTipi == "C")
                         {
                             varKdv = satKdv;
