@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlServerCe;
+using System.Globalization;
 using TorbeLix;
 using System.Web.Services;
 using DalreTix.MBTWebService;
@@ -295,7 +296,7 @@ namespace DalreTix
                         while (reader68.Read())
                         {
                             string insertAdresYerlestirme = "INSERT INTO ZZZ_ADRESYERLESIM(ADRESKODU,STOKKODU,PARTINO,URETIMTARIHI,BIRIMKODU,PAY,PAYDA,YERLESTIRMETARIHI,MIKTAR,GIRISCIKISTIPI,TIPI,TERMINALID,SUBEKODU,DEPOKODU)" +
-                                                "VALUES('" + SqlMetni(reader68["ADRESKODU"]) + "','" + SqlMetni(reader68["STOKKODU"]) + "','" + SqlMetni(reader68["PARTINO"]) + "','" + SqlMetni(reader68["URETIMTARIHI"]) + "','" + SqlMetni(reader68["BIRIMKODU"]) + "'," + reader68["PAY"].ToString() + "," + reader68["PAYDA"].ToString() + ",'" + SqlMetni(reader68["YERLESTIRMETARIHI"]) + "'," + reader68["MIKTAR"].ToString() + ",'" + SqlMetni(reader68["GIRISCIKISTIPI"]) + "','" + SqlMetni(reader68["TIPI"]) + "','" + SqlMetni(reader68["TERMINALID"]) + "','" + SqlMetni(reader68["SUBEKODU"]) + "','" + SqlMetni(reader68["DEPOKODU"]) + "')";
+                                                "VALUES('" + SqlMetni(reader68["ADRESKODU"]) + "','" + SqlMetni(reader68["STOKKODU"]) + "','" + SqlMetni(reader68["PARTINO"]) + "','" + SqlMetni(reader68["URETIMTARIHI"]) + "','" + SqlMetni(reader68["BIRIMKODU"]) + "'," + Convert.ToString(reader68["PAY"], CultureInfo.InvariantCulture) + "," + Convert.ToString(reader68["PAYDA"], CultureInfo.InvariantCulture) + ",'" + SqlMetni(reader68["YERLESTIRMETARIHI"]) + "'," + Convert.ToString(reader68["MIKTAR"], CultureInfo.InvariantCulture) + ",'" + SqlMetni(reader68["GIRISCIKISTIPI"]) + "','" + SqlMetni(reader68["TIPI"]) + "','" + SqlMetni(reader68["TERMINALID"]) + "','" + SqlMetni(reader68["SUBEKODU"]) + "','" + SqlMetni(reader68["DEPOKODU"]) + "')";
 
                             RemoteSayim.SubmitSql(insertAdresYerlestirme, connectionString69);
 
@@ -439,7 +440,7 @@ namespace DalreTix
             {
                 string insertPartinolar = "INSERT INTO ZZZ_PARTINOLAR (SATIRID, STOKKODU, BARKOD, PALETNO, BIRIMKODU, MIKTAR, PAY, PAYDA, FISNO, PARTINO, AKTARILDI, SKT,URETIMTARIHI) VALUES ('" +
                                         SqlMetni(reader69["SATIRID"]) + "', '" + SqlMetni(reader69["STOKKODU"]) + "', '" + SqlMetni(reader69["BARKOD"]) + "', '" + SqlMetni(reader69["PALETNO"]) + "', '" +
-                                        SqlMetni(reader69["BIRIMKODU"]) + "', '" + SqlMetni(reader69["MIKTAR"]) + "', '" + SqlMetni(reader69["PAY"]) + "', '" + SqlMetni(reader69["PAYDA"]) + "', '" +
+                                        SqlMetni(reader69["BIRIMKODU"]) + "', '" + SqlMetni(Convert.ToString(reader69["MIKTAR"], CultureInfo.InvariantCulture)) + "', '" + SqlMetni(Convert.ToString(reader69["PAY"], CultureInfo.InvariantCulture)) + "', '" + SqlMetni(Convert.ToString(reader69["PAYDA"], CultureInfo.InvariantCulture)) + "', '" +
                                         SqlMetni(reader69["FISNO"]) + "', '" + SqlMetni(reader69["PARTINO"]) + "', 0, '" + SqlMetni(reader69["SON_KULLANMA_TARIHI"]) + "', '" + SqlMetni(reader69["URETIMTARIHI"]) + "')";
 
                 int denemeSayisi = 0;
