@@ -51,7 +51,7 @@ namespace DalreTix
 
         private void TransferIrsaliyeUst(SqlCeConnection conn, string uzakBaglanti, Service1 ws)
         {
-            SqlCeCommand myCommand = new SqlCeCommand("SELECT * FROM [M" + fisnoTablosununAdi + "]", conn);
+            SqlCeCommand myCommand = new SqlCeCommand("SELECT * FROM [M" + fisnoTablosununAdi + "] WHERE AKTARILDI=0", conn);
             SqlCeDataReader myReader = myCommand.ExecuteReader();
             while (myReader.Read())
             {
