@@ -134,8 +134,11 @@ namespace DalreTix
                                 dongu++;
                             }
                         }
-                        cmd = new SqlCeCommand("UPDATE PARTINOLAR SET AKTARILDI=1 WHERE ID=" + drFisNo["ID"].ToString(), connCls);
-                        cmd.ExecuteNonQuery();
+                        if (dongu <= 10)
+                        {
+                            cmd = new SqlCeCommand("UPDATE PARTINOLAR SET AKTARILDI=1 WHERE ID=" + drFisNo["ID"].ToString(), connCls);
+                            cmd.ExecuteNonQuery();
+                        }
                     }
                     cmd = new SqlCeCommand("Select * FROM [D" + (fisnoTablosununAdi) + "]  WHERE AKTARILDI=0 AND MIKTAR2>0", connCls);
                     string dovtip = Islemler.tablodanOku("DOVIZTIP", "M"+fisnoTablosununAdi, " WHERE FATIRS_NO='" + fisnoTablosununAdi + "'");
@@ -151,10 +154,10 @@ namespace DalreTix
                         if (olusturulacakEvrakTipi == "IRSALIYE" && girisCikisTipi=="C")
                             sqlGonder = "INSERT INTO ZZZ_TABLOIRSALIYE (SUBE_KODU,STOK_KODU,STOK_ADI,DEPO_KODU,CEVRIM,MIKTAR,TARIH,ACIKLAMA,FIYAT,KDV_ORANI,BEDELSIZ,GIRISCIKISTIPI,TIPI,KDV_DAHIL,AKTARILDI,BARKOD,CARI_KODU,FISNO,STHAR_SATISK,STHAR_SATISK2,STHAR_SATISK3,STHAR_BF,KDV,GENELTOPLAM,CARI_KOD2,PROJE_KODU, PLASIYERKODU, KOSULKODU,STHAR_SIPNUM, ACIKLAMA1, TERMINALID, SIRANO,SIPARISSIRANO,KAMYONRAPORKODU,KAMYONPLAKA,DOVTIP) VALUES ("
                                 + dr["SUBE_KODU"].ToString() + ",'"
-                                + dr["STOK_KODU"].ToString() + "','"
-                                + dr["STOK_ADI"].ToString() + "',"
+                                + dr["STOK_KODU"].ToString().Replace("'", "''") + "','"
+                                + dr["STOK_ADI"].ToString().Replace("'", "''") + "',"
                                 + dr["DEPO_KODU"].ToString() + ","
-                                + String.Format("{0:0.00}", dr["CEVRIM"]) + ","
+                                + String.Format("{0:0.00}", dr["CEVRIM"]).Replace(",", ".") + ","
                                 + String.Format("{0:0.00}", dr["MIKTAR2"]).Replace(",", ".") + ",'"
                                 + String.Format("{0:yyyy-MM-dd HH:mm:ss}", dtpTarih.Value) + "','"
                                 + dr["STHAR_CARIKOD"].ToString() + "',"
@@ -202,10 +205,10 @@ namespace DalreTix
                         else
                             sqlGonder = "INSERT INTO ZZZ_TABLOIRSALIYE (SUBE_KODU,STOK_KODU,STOK_ADI,DEPO_KODU,CEVRIM,MIKTAR,TARIH,ACIKLAMA,FIYAT,KDV_ORANI,BEDELSIZ,GIRISCIKISTIPI,TIPI,KDV_DAHIL,AKTARILDI,BARKOD,CARI_KODU,FISNO,STHAR_SATISK,STHAR_SATISK2,STHAR_SATISK3,STHAR_BF,KDV,GENELTOPLAM,CARI_KOD2,PROJE_KODU, PLASIYERKODU, KOSULKODU,STHAR_SIPNUM, ACIKLAMA1, TERMINALID, SIRANO,SIPARISSIRANO,KAMYONRAPORKODU,KAMYONPLAKA,DOVTIP) VALUES ("
                                 + dr["SUBE_KODU"].ToString() + ",'"
-                                + dr["STOK_KODU"].ToString() + "','"
-                                + dr["STOK_ADI"].ToString() + "',"
+                                + dr["STOK_KODU"].ToString().Replace("'", "''") + "','"
+                                + dr["STOK_ADI"].ToString().Replace("'", "''") + "',"
                                 + dr["DEPO_KODU"].ToString() + ","
-                                + String.Format("{0:0.00}", dr["CEVRIM"]) + ","
+                                + String.Format("{0:0.00}", dr["CEVRIM"]).Replace(",", ".") + ","
                                 + String.Format("{0:0.00}", dr["MIKTAR2"]).Replace(",", ".") + ",'"
                                 + String.Format("{0:yyyy-MM-dd HH:mm:ss}", dtpTarih.Value) + "','"
                                 + dr["STHAR_CARIKOD"].ToString() + "',"
@@ -261,8 +264,11 @@ namespace DalreTix
                         }
 
                         siraNo++;
-                        cmd = new SqlCeCommand("UPDATE [D" + (fisnoTablosununAdi) + "] SET AKTARILDI=1 WHERE ID=" + dr["ID"].ToString(), connCls);
-                        cmd.ExecuteNonQuery();
+                        if (dongu <= 10)
+                        {
+                            cmd = new SqlCeCommand("UPDATE [D" + (fisnoTablosununAdi) + "] SET AKTARILDI=1 WHERE ID=" + dr["ID"].ToString(), connCls);
+                            cmd.ExecuteNonQuery();
+                        }
 
                     }
                     cmd = new SqlCeCommand("UPDATE SEVKIYATLARIMIZ SET IRSALIYENO=@irsaliyeno WHERE FISNO=@fisno", connCls);
@@ -362,9 +368,14 @@ namespace DalreTix
             {
                 MessageBox.Show(SQLhata.Message.ToString() + SQLhata.NativeError.ToString());
             }
+            catch (Exception hata)
+            {
+                MessageBox.Show(hata.Message);
+            }
             finally
             {
-                connCls.Close();
+                if (connCls != null)
+                    connCls.Close();
             }
 
                     btnGonder.Enabled= true;
@@ -380,7 +391,6 @@ namespace DalreTix
                         this.Close();
                     }
                     baglantiVarmi = 0;
-                    evrakAktarildimi = 1;
                 }
                 else
                 {
