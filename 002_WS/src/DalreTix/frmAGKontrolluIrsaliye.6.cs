@@ -86,7 +86,7 @@ namespace DalreTix
                                 + string.Format("{0:yyyy-MM-dd}",dr["TARIH"]) + "'," + sayisalDeger(dr["DEPO_KODU"]) + ",'"
                                 + dr["STHAR_CARIKOD"].ToString().Replace("'", "''") + "'," +
                                 "'4','H','I'," + sira + ",'" + dr["CARI_KOD2"].ToString().Replace("'", "''") + "'," +
-                                "1,'" + string.Format("{0:yyyy-MM-dd}",DateTime.Now) + "'," + sayisalDeger(dr["SUBE_KODU"]) + ",'A','','',0,'" + string.Format("{0:yyyy-MM-dd}",dtpTarih.Value) + "'," +
+                                "1,'" + string.Format("{0:yyyy-MM-dd}",DateTime.Now) + "'," + sayisalDeger(dr["SUBE_KODU"]) + ",'','','A',0,'" + string.Format("{0:yyyy-MM-dd}",dtpTarih.Value) + "'," +
                                 sayisalDeger(dr["STHAR_BF"]) + "," +
                                 sayisalDeger(dr["STHAR_KDV"]) + ",'ALIS IRSALIYESI'," +
                                 sayisalDeger(dr["BEDELSIZ"]) + ")";
@@ -115,17 +115,16 @@ namespace DalreTix
 
                     if (girisCikisTipi == "C")
                     {
-                        // The header dates use the device's short date format, while the lines
-                        // above use yyyy-MM-dd.
+                        // The header dates use yyyy-MM-dd, like the lines above.
                         sqlINLineClss = "INSERT INTO ZZZ_TBLFATUIRS (SUBE_KODU,FTIRSIP,FATIRS_NO,CARI_KODU,TARIH,TIPI,KDV_DAHILMI,FATKALEM_ADEDI,YEDEK,C_YEDEK6,D_YEDEK10,KAYITTARIHI,GELSUBE_KODU,GITSUBE_KODU,ONAYTIPI,ONAYNUM,ISLETME_KODU,SIPARIS_TEST,EVRAKTIPI) VALUES (" +
-                              sayisalDeger(txtSubeKodu.Text) + ",'3','" + fno + "','" + txtCariKodu.Text.Replace("'", "''") + "','" + DateTime.Now.ToShortDateString() + "',"
-                              + sayisalDeger(tipi) + ",'" + kdvDahil.ToString().Replace("'", "''") + "'," + sira + ",'','','" + DateTime.Now.ToShortDateString() + "','" + DateTime.Now.ToShortDateString() + "',0,0,'A',0,1,'" + DateTime.Now.ToShortDateString() + "','SATIS IRSALIYESI')";
+                              sayisalDeger(txtSubeKodu.Text) + ",'3','" + fno + "','" + txtCariKodu.Text.Replace("'", "''") + "','" + string.Format("{0:yyyy-MM-dd}", DateTime.Now) + "',"
+                              + sayisalDeger(tipi) + ",'" + kdvDahil.ToString().Replace("'", "''") + "'," + sira + ",'','','" + string.Format("{0:yyyy-MM-dd}", DateTime.Now) + "','" + string.Format("{0:yyyy-MM-dd}", DateTime.Now) + "',0,0,'A',0,1,'" + string.Format("{0:yyyy-MM-dd}", DateTime.Now) + "','SATIS IRSALIYESI')";
                     }
                     else
                     {
                         sqlINLineClss = "INSERT INTO ZZZ_TBLFATUIRS (SUBE_KODU,FTIRSIP,FATIRS_NO,CARI_KODU,TARIH,TIPI,KDV_DAHILMI,FATKALEM_ADEDI,YEDEK,C_YEDEK6,D_YEDEK10,KAYITTARIHI,GELSUBE_KODU,GITSUBE_KODU,ONAYTIPI,ONAYNUM,ISLETME_KODU,SIPARIS_TEST,EVRAKTIPI) VALUES (" +
-                              sayisalDeger(txtSubeKodu.Text) + ",'4','" + fno + "','" + txtCariKodu.Text.Replace("'", "''") + "','" + DateTime.Now.ToShortDateString() + "',2,'"
-                              + tipi.ToString().Replace("'", "''") + "'," + sira + ",'','','" + DateTime.Now.ToShortDateString() + "','" + DateTime.Now.ToShortDateString() + "',0,0,'A',0,1,'" + DateTime.Now.ToShortDateString() + "','ALIS IRSALIYESI')";
+                              sayisalDeger(txtSubeKodu.Text) + ",'4','" + fno + "','" + txtCariKodu.Text.Replace("'", "''") + "','" + string.Format("{0:yyyy-MM-dd}", DateTime.Now) + "',"
+                              + sayisalDeger(tipi) + ",'" + kdvDahil.ToString().Replace("'", "''") + "'," + sira + ",'','','" + string.Format("{0:yyyy-MM-dd}", DateTime.Now) + "','" + string.Format("{0:yyyy-MM-dd}", DateTime.Now) + "',0,0,'A',0,1,'" + string.Format("{0:yyyy-MM-dd}", DateTime.Now) + "','ALIS IRSALIYESI')";
                     }
                     // The header is sent after all lines, with FATKALEM_ADEDI set to the final
                     // sira. If no line matched, it is still sent with 0 lines.
@@ -236,9 +235,8 @@ namespace DalreTix
                 }
                 else
                 {
-                    // This uses the product, batch, depot and branch fields as they are before
-                    // this scan fills them in below.
-                    txtSKT.Text = string.Format("{0:yyyy-MM-dd}", Islemler.PartininSonKullanmaTarihi(txtUrunKodu.Text, txtSeriNo.Text, txtDepoKodu.Text, txtSubeKodu.Text));
+                    // The expiry date is looked up below, once this scan has filled in the
+                    // product and batch fields.
                     txtSKT.ReadOnly = true;
                 }
                 
@@ -263,6 +261,8 @@ namespace DalreTix
                         SeriNumarasiBilgiKontrolCikisIcin(barkod);
 
                 }
+                if (girisCikisTipi != "G")
+                    txtSKT.Text = string.Format("{0:yyyy-MM-dd}", Islemler.PartininSonKullanmaTarihi(txtUrunKodu.Text, txtSeriNo.Text, txtDepoKodu.Text, txtSubeKodu.Text));
                 if (bulunanStokKodu != "")
                 {
                     // For serial-tracked items in this direction, a scan with a batch number in
@@ -586,7 +586,7 @@ namespace DalreTix
                 double depodakiMiktari = ser.depodakiMiktarStokNetsis(FrmGiris.webServisIcinConnectionString, txtUrunKodu.Text,
                     int.Parse(txtDepoKodu.Text), int.Parse(txtSubeKodu.Text));
 
-                if (girisCikisTipi == "C" && depodakiMiktari < double.Parse(txtMiktar.Text))
+                if (girisCikisTipi == "C" && depodakiMiktari < double.Parse(txtMiktar.Text) * double.Parse(cevrimMiktar.ToString()))
                 {
                     MessageBox.Show("Depo Stok Bazında Negatife düşemez!");
                 }
@@ -600,7 +600,7 @@ namespace DalreTix
                         // server 10, pending 8, entering 3 gives 11 > 10, so it is rejected.
                         double okutulupKaydedilmemisMiktarSeri = aktarilmamisStokMiktari(txtUrunKodu.Text, txtSeriNo.Text);
                         
-                        if (depodakiInternettekiSeriMiktari < (double.Parse(txtMiktar.Text) + okutulupKaydedilmemisMiktarSeri) )
+                        if (depodakiInternettekiSeriMiktari < (double.Parse(txtMiktar.Text) * double.Parse(cevrimMiktar.ToString()) + okutulupKaydedilmemisMiktarSeri) )
                         {
                             MessageBox.Show("Girmiş olduğunuz seri Depoda Negatife düşürülemez.");
                             return;
