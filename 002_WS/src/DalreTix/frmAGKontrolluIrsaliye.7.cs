@@ -24,7 +24,7 @@ namespace DalreTix
                     if (MessageBox.Show("DIKKAT! \nETIKET LISTESI VERI TABANINA(NORVELIA) AKTARILACAKTIR.\nISLEMI ONAYLIYOR MUSUNUZ?", "NORVELIA", MessageBoxButtons.OKCancel, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1).ToString() == DialogResult.OK.ToString())
                     {
                         int i = 0;
-                        i = DateTime.Today.Year + DateTime.Today.Month + DateTime.Today.Day + DateTime.Now.Hour + DateTime.Now.Second;
+                        i = (int)((DateTime.Now.Ticks / TimeSpan.TicksPerSecond) % int.MaxValue);
                         con.Open();
                         string com;
                         SqlCeCommand cmd = new SqlCeCommand("Select * FROM MBTETIKET", con);
@@ -108,6 +108,7 @@ namespace DalreTix
                     cmd.Parameters.AddWithValue("@stokAdi", txtUrunAdi.Text);
                     cmd.ExecuteNonQuery();
                     dr.Close();
+                    con.Close();
                     txtEtiketMiktari.Text = "0";
                 }
                 else
@@ -204,9 +205,10 @@ namespace DalreTix
                 dr.Close();
                 con.Close();
             }
-            catch
+            catch (Exception hata)
             {
                 con.Close();
+                MessageBox.Show("HATA KODU : " + hata.Message.ToString(), " NORVELIA ");
             }
             
             txtBarkod.Text = "";
