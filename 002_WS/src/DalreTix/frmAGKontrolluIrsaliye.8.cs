@@ -40,15 +40,15 @@ namespace DalreTix {
                         yazilacakMiktar = islemMiktar;
                         islemMiktar = islemMiktar - yazilacakMiktar;
                     }
-                    // Once the amount is used up, the next open line gets 0 and the method returns
-                    // here. This return, like the other early returns, skips the field reset at
-                    // the end of the method.
+                    // Once the amount is used up, the next open line gets 0 and the loop ends
+                    // here, so the field reset at the end of the method runs. The other early
+                    // returns skip that reset.
                     if (yazilacakMiktar <= 0) {
                         drGetStok.Close();
                         connGetStok.Close();
                         txtMiktar.SelectAll();
                         txtMiktar.Focus();
-                        return;
+                        break;
                     }
                     // Totals are recalculated on the line's new cumulative loaded quantity, not on
                     // this pass's share. Indexes 1 to 3 feed ARATOPLAM, KDVTOPLAMI and
@@ -66,14 +66,14 @@ namespace DalreTix {
                     // SERI_BAK "E". They run again for every open line the amount is spread over.
                     if (stokBilgisi(txtUrunKodu.Text, "SERI_BAK") == "E" && girisCikisTipi == "C") {
                         double net = aktarilmamisStokMiktari(txtUrunKodu.Text, txtSeriNo.Text);
-                        double giden = (girisCikisTipi == "C") ? -1 * Double.Parse(string.Format("{0:0.0000}", txtMiktar.Text)) : Double.Parse(string.Format("{0:0.0000}", txtMiktar.Text));
+                        double giden = (girisCikisTipi == "C") ? -1 * yazilacakMiktar : yazilacakMiktar;
                         try {
                             float miktar = Islemler.depodakiSeriMiktarStokNetsis(txtUrunKodu.Text, txtDepoKodu.Text, txtSubeKodu.Text, txtSeriNo.Text, baglantiVarmi, girisCikisTipi);
-                            // Depot batch quantity plus unsubmitted PARTINOLAR quantity minus the
-                            // entered quantity must not drop to -0.05 or below, so small rounding
-                            // deficits pass. Example: 10 + 2 - 12 = 0 passes, while 10 + 2 - 12.1
-                            // = -0.1 blocks.
-                            if (miktar + net + giden <= -.05f) {
+                            // Depot batch quantity minus unsubmitted PARTINOLAR quantity minus this
+                            // line's share (base units) must not drop to -0.05 or below, so small
+                            // rounding deficits pass. Example: 14 - 2 - 12 = 0 passes, while
+                            // 14 - 2 - 12.1 = -0.1 blocks.
+                            if (miktar - net + giden <= -.05f) {
                                 sevkiyataEkle = false;
                                 MessageBox.Show("Girmiş olduğunuz seri numası bu depoda " + String.Format("{0:0.000}", miktar) + " kadar olduğu için bakiye yetersiz!", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                                 drGetStok.Close();
@@ -188,11 +188,16 @@ namespace DalreTix {
                 }
                 drGetStok.Close();
                 connGetStok.Close();
-            } catch {
+                if (islemMiktar > 0) {
+                    MessageBox.Show("Eklenemeyen Miktar: " + islemMiktar.ToString() + "\nStok yetersiz. Lütfen geçerli bir miktar giriniz.", "HATALI SEVKIYAT", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                }
+            } catch (Exception ex) {
                 connGetStok.Close();
+                MessageBox.Show("Ürün eklenirken hata oluştu: " + ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                return;
             }
-            // The reset is reached only when the reader runs out of open lines or an exception is
-            // caught.
+            // The reset is reached when the reader runs out of open lines or the amount is used
+            // up.
             txtBarkod.Text = "";
             txtMiktar.Text = "1";
             txtEtiketMiktari.Text = "0";
@@ -279,10 +284,12 @@ namespace DalreTix {
                 cmd.Parameters.AddWithValue("@veri", Data);
                 SqlCeDataReader dr = cmd.ExecuteReader();
                 if (dr.Read()) {
-                    // secilenBirimNo is set only on a TBLSTOKBAR hit. When the code is found
-                    // through TBLSTSABIT alone, it keeps the value from the previous scan.
+                    // secilenBirimNo is set only on a TBLSTOKBAR hit with a non-empty I_YEDEK1.
+                    // Otherwise it keeps the value from the previous scan.
                     bulunanStokKodu = dr["STOK_KODU"].ToString();
-                    secilenBirimNo = int.Parse(dr["I_YEDEK1"].ToString());
+                    if (dr["I_YEDEK1"].ToString() != "") {
+                        secilenBirimNo = int.Parse(dr["I_YEDEK1"].ToString());
+                    }
                 }
                 dr.Close();
 
@@ -308,9 +315,10 @@ namespace DalreTix {
                     pay1 = Decimal.Parse(dr1["PAY_1"].ToString());
                     payda2 = Decimal.Parse(dr1["PAYDA2"].ToString());
                     pay2 = Decimal.Parse(dr1["PAY2"].ToString());
-                    // A zero divisor here or below throws DivideByZeroException, which the outer
-                    // catch absorbs after closing the connection.
-                    cevrimDegeri = pay2 / payda2;
+                    // A zero second divisor gives 1 here. A zero divisor below throws
+                    // DivideByZeroException, which the outer catch absorbs after closing the
+                    // connection.
+                    cevrimDegeri = (payda2 != 0) ? pay2 / payda2 : 1;
                     // cevrimMiktar is the base-unit amount of one scanned unit. Example: PAY_1 1
                     // and PAYDA_1 12 give 12 for unit 2. Unit numbers other than 1 to 3 keep the
                     // previous value.
@@ -387,7 +395,13 @@ namespace DalreTix {
         private void txtMiktar_KeyPress(object sender, KeyPressEventArgs e) {
             if (e.KeyChar == 13) {
                 // Empty or zero quantities are ignored, so Enter does not add an empty line.
-                if (txtMiktar.Text != "" && Double.Parse(txtMiktar.Text) != 0) {
+                double girilenMiktar;
+                try {
+                    girilenMiktar = Double.Parse(txtMiktar.Text);
+                } catch {
+                    girilenMiktar = 0;
+                }
+                if (txtMiktar.Text != "" && girilenMiktar != 0) {
                     txtMiktar.BackColor = Color.White;
                     btnEkle_Click(sender, e);
                 }
@@ -444,7 +458,7 @@ namespace DalreTix {
             }
         }
         private bool ustBilgiKontrol() {
-            bool donecek = false;
+            bool donecek = true;
             if (txtSiparisFisNo.Text == "") {
                 tabControl1.SelectedIndex = 3;
                 MessageBox.Show("Fişno Boş Olamaz");
