@@ -159,7 +159,7 @@ namespace DalreTix
                     int nusatir;
                     nusatir = this.dgSayim.CurrentCell.RowNumber;
                     string stokKodu;
-                    stokKodu = dgSayim[nusatir, 3].ToString();
+                    stokKodu = dgSayim[nusatir, 2].ToString();
                     // This deletes every unsent line of that stock on the slip, not only the
                     // highlighted row.
                     komut = new SqlCeCommand("DELETE  FROM TABLODAT WHERE STOK_KODU=@stokKodu AND FISNO=@fisNo AND AKTARILDI=0", Baglan);
@@ -278,6 +278,16 @@ namespace DalreTix
             {
                 Baglan.Close();
                 MessageBox.Show(sq.Message.ToString() + sq.NativeError.ToString());
+            }
+            catch (FormatException fe)
+            {
+                Baglan.Close();
+                MessageBox.Show(fe.Message.ToString());
+            }
+            catch (DivideByZeroException de)
+            {
+                Baglan.Close();
+                MessageBox.Show(de.Message.ToString());
             }
 
         }
