@@ -386,11 +386,18 @@ namespace DalreTix
 					// the screen.
 					string[]carpilmisBarkod= barkod.Split('X');
 					// The shipment number is taken only from the first label after a reset; later
-					// labels are checked against it, so their own part 0 is not compared.
+					// labels must carry the same part 0 or they are turned away.
 					if(okutulacakEvrakSeriSira=="")
 					{
 						okutulacakEvrakSeriSira=carpilmisBarkod[0];
 						
+					}
+					else if(carpilmisBarkod[0]!=okutulacakEvrakSeriSira)
+					{
+						MessageBox.Show("Bu koli okutulan sevkiyata ait değil","Uyarı", MessageBoxButtons.OK,MessageBoxIcon.Information,MessageBoxDefaultButton.Button1);
+						txtBarkod.Text="";
+						txtBarkod.Focus();
+						return;
 					}
 					SqlCeConnection baglantiCe=new SqlCeConnection("Data Source="+FrmGiris.dosyayoluHareketDatabase);
 					string selectCe="SELECT * FROM SEVKIYATIZLEME WHERE FISNO=@FISNO";
@@ -570,12 +577,13 @@ namespace DalreTix
 					Islemler.sorguCalistir("UPDATE [M"+okutulacakEvrakSeriSira.Replace("]","]]")+"] SET SOFORADI='"+sqlMetin(txtTeslimAlan.Text)+"', PLAKANO='"+sqlMetin(txtAracPlaka.Text)+"', TESLIMACIKLAMA='"+sqlMetin(txtAciklama.Text)+"' WHERE FATIRS_NO='"+sqlMetin(okutulacakEvrakSeriSira)+"' AND CARI_KODU='"+sqlMetin(cariKodu)+"' AND CARI_KOD2='"+sqlMetin(cariKod2)+"'", "Data Source="+FrmGiris.dosyayoluHareketDatabase,"","",false);
 					Islemler.sorguCalistir("UPDATE [D"+okutulacakEvrakSeriSira.Replace("]","]]")+"] SET SOFORADI='"+sqlMetin(txtTeslimAlan.Text)+"', PLAKANO='"+sqlMetin(txtAracPlaka.Text)+"', TESLIMACIKLAMA='"+sqlMetin(txtAciklama.Text)+"' WHERE FISNO='"+sqlMetin(okutulacakEvrakSeriSira)+"' AND STHAR_CARIKOD='"+sqlMetin(cariKodu)+"' AND CARI_KOD2='"+sqlMetin(cariKod2)+"'", "Data Source="+FrmGiris.dosyayoluHareketDatabase,"","",false);
 					
-					// Only the count, label and button are reset here. The scanned list and
-					// shipment number stay until temizle runs.
+					// The count, label, button, scanned list and shipment number are reset here.
 					btnYuklemeTamam.Visible=false;
 					tabControl1.SelectedIndex=0;
 					koliSayisi=0;
 					lblUnvan.Text="";
+					lvListeKontrol.Items.Clear();
+					okutulacakEvrakSeriSira="";
 			}
 		}
 
