@@ -39,8 +39,8 @@ namespace DalreTix
 			this.txtBarkod.Text = barkod;
 			if (e.KeyCode == Keys.Return)
 			{
-				// The count is not reset after recognition, so only the first or the fourth Enter
-				// can trigger it.
+				// The count is reset after recognition, so only the first or the fourth Enter
+				// of each code can trigger it.
 				this.gelenEnterSayisi++;
 			}
 			// A 38-character code is recognised on the fourth Enter. Any other length is
@@ -48,12 +48,23 @@ namespace DalreTix
 			if (this.gelenEnterSayisi == 4 && this.txtBarkod.Text.Length == 38)
 			{
 				this.TahminEt(this.txtBarkod.Text);
+				this.gelenEnterSayisi = 0;
 			}
 			else if (this.gelenEnterSayisi == 1 && !this.txtBarkod.Text.Contains("11") && !this.txtBarkod.Text.Contains("17") && this.txtBarkod.Text.Length != 38)
 			{
 				this.TahminEt(this.txtBarkod.Text);
+				this.gelenEnterSayisi = 0;
 			}
-			this.lblMiktar.Text = this.gelenEnterSayisi.ToString();
+			else
+			{
+				this.lblMiktar.Text = this.gelenEnterSayisi.ToString();
+				// A code not recognised by the fourth Enter is given up, so the next scan starts
+				// counting again.
+				if (this.gelenEnterSayisi >= 4)
+				{
+					this.gelenEnterSayisi = 0;
+				}
+			}
 		}
 
 		private void TahminEt(string barkod)
