@@ -146,13 +146,13 @@ namespace DalreTix
             #endregion
             Sablonlar();
             Yazicilar();
-            // This overrides any project selection made in projeKoduListele or kontrolFisno, and
-            // it throws if the list has fewer than two items.
-            cmbProjeKodu.SelectedIndex = 1;
+            // This applies only when projeKoduListele and kontrolFisno selected no project and
+            // the list has at least two items.
+            if (cmbProjeKodu.Text == "" && cmbProjeKodu.Items.Count > 1) cmbProjeKodu.SelectedIndex = 1;
 
-            // The currency is forced to EUR after kontrolFisno has chosen a currency from the
-            // saved note's DOVTIP.
-            cmbDovizTipi.Text = "EUR";
+            // The currency defaults to EUR unless kontrolFisno has locked it to the saved note's
+            // DOVTIP.
+            if (cmbDovizTipi.Enabled) cmbDovizTipi.Text = "EUR";
             #region Yarim Evrak Kontrol
             if (lvListeYarim.Items.Count > 0)
             {
