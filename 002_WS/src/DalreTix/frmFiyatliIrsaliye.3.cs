@@ -115,18 +115,15 @@ namespace DalreTix
                                 (cmbBirim.SelectedIndex + 1) + "'," +
                                 libKur.ToString().Replace(",", ".") + ",'" +
                                 cmbBirim.Text + "','" +
-                                sayimTarihi + "','" +
-                                txtCariKodu.Text + "','" +
+                                sayimTarihi + "',@aciklama,'" +
                                 txtUrunAdi.Text.Replace("'", " ") + "'," +
                                 stokFiyatBilgileri[0].ToString().Replace(",", ".") + "," +
                                 stokFiyatBilgileri[12].ToString().Replace(",", ".") + "," +
                                 1 + ",'" +
                                 girisCikisTipi + "','" +
                                 cmbTipi.Text.ToString().Substring(0, 1) + "','" +
-                                cmbKdvDahil.Text + "',0,'" +
-                                Data + "','" +
-                                txtFisNo.Text + "','" +
-                                txtCariKodu.Text + "'," +
+                                cmbKdvDahil.Text + "',0,@barkod,'" +
+                                txtFisNo.Text + "',@cariKodu," +
                                 stokFiyatBilgileri[6].ToString().Replace(",", ".") + "," +
                                 stokFiyatBilgileri[8].ToString().Replace(",", ".") + "," +
                                 stokFiyatBilgileri[10].ToString().Replace(",", ".") + "," +
@@ -135,11 +132,8 @@ namespace DalreTix
                                 stokFiyatBilgileri[9].ToString().Replace(",", ".") + "," +
                                 stokFiyatBilgileri[11].ToString().Replace(",", ".") + "," +
                                 stokFiyatBilgileri[13].ToString().Replace(",", ".") + "," +
-                                stokFiyatBilgileri[2].ToString().Replace(",", ".") + ",'" +
-                                txtCariKodu2.Text + "','" +
-                                txtSatirAciklama.Text + "','" +
-                                cmbProjeKodu.Text + "','" +
-                                txtSeriNo.Text + "','','','" +
+                                stokFiyatBilgileri[2].ToString().Replace(",", ".") + ",@cariKod2,@aciklama1,'" +
+                                cmbProjeKodu.Text + "',@seriNo,'','','" +
                                 siraNo + "','" +
                                 dovTipi + "','" +
                             plasiyerKodu + "')";
@@ -155,18 +149,15 @@ namespace DalreTix
                                 (cmbBirim.SelectedIndex + 1) + "'," +
                                 libKur.ToString().Replace(",", ".") + ",'" +
                                 cmbBirim.Text + "','" +
-                                sayimTarihi + "','" +
-                                txtCariKodu.Text + "','" +
+                                sayimTarihi + "',@aciklama,'" +
                                 txtUrunAdi.Text.Replace("'", " ") + "'," +
                                 stokFiyatBilgileri[0].ToString().Replace(",", ".") + "," +
                                 stokFiyatBilgileri[12].ToString().Replace(",", ".") + "," +
                                 0 + ",'" +
                                 girisCikisTipi + "','" +
                                 cmbTipi.Text.ToString().Substring(0, 1) + "','" +
-                                cmbKdvDahil.Text + "',0,'" +
-                                Data + "','" +
-                                txtFisNo.Text + "','" +
-                                txtCariKodu.Text + "'," +
+                                cmbKdvDahil.Text + "',0,@barkod,'" +
+                                txtFisNo.Text + "',@cariKodu," +
                                 stokFiyatBilgileri[6].ToString().Replace(",", ".") + "," +
                                 stokFiyatBilgileri[8].ToString().Replace(",", ".") + "," +
                                 stokFiyatBilgileri[10].ToString().Replace(",", ".") + "," +
@@ -175,16 +166,20 @@ namespace DalreTix
                                 stokFiyatBilgileri[9].ToString().Replace(",", ".") + "," +
                                 stokFiyatBilgileri[11].ToString().Replace(",", ".") + "," +
                                 stokFiyatBilgileri[13].ToString().Replace(",", ".") + "," +
-                                stokFiyatBilgileri[2].ToString().Replace(",", ".") + ",'" +
-                                txtCariKodu2.Text + "','" +
-                                txtSatirAciklama.Text + "','" +
-                                cmbProjeKodu.Text + "','" +
-                                txtSeriNo.Text + "','','','" +
+                                stokFiyatBilgileri[2].ToString().Replace(",", ".") + ",@cariKod2,@aciklama1,'" +
+                                cmbProjeKodu.Text + "',@seriNo,'','','" +
                                 siraNo + "','" +
                                 dovTipi + "','" +
                             plasiyerKodu + "')";
                         }
+                        komut.Parameters.AddWithValue("@aciklama", txtCariKodu.Text);
+                        komut.Parameters.AddWithValue("@barkod", Data ?? "");
+                        komut.Parameters.AddWithValue("@cariKodu", txtCariKodu.Text);
+                        komut.Parameters.AddWithValue("@cariKod2", txtCariKodu2.Text);
+                        komut.Parameters.AddWithValue("@aciklama1", txtSatirAciklama.Text);
+                        komut.Parameters.AddWithValue("@seriNo", txtSeriNo.Text);
                         komut.ExecuteNonQuery();
+                        komut.Parameters.Clear();
                     } // drchk.read() ana if parantezimiz
                     else
                     {
@@ -196,18 +191,15 @@ namespace DalreTix
                                 (cmbBirim.SelectedIndex + 1) + "'," +
                                 libKur.ToString().Replace(",", ".") + ",'" +
                                 cmbBirim.Text + "','" +
-                                sayimTarihi + "','" +
-                                txtCariKodu.Text + "','" +
+                                sayimTarihi + "',@aciklama,'" +
                                 txtUrunAdi.Text.Replace("'", " ") + "'," +
                                 stokFiyatBilgileri[0].ToString().Replace(",", ".") + "," +
                                 stokFiyatBilgileri[12].ToString().Replace(",", ".") + "," +
-                                0 + ",'" +
+                                (chkBedelsiz.Checked ? 1 : 0) + ",'" +
                                 girisCikisTipi + "','" +
                                 cmbTipi.Text.ToString().Substring(0, 1) + "','" +
-                                cmbKdvDahil.Text + "',0,'" +
-                                Data + "','" +
-                                txtFisNo.Text + "','" +
-                                txtCariKodu.Text + "'," +
+                                cmbKdvDahil.Text + "',0,@barkod,'" +
+                                txtFisNo.Text + "',@cariKodu," +
                                 stokFiyatBilgileri[6].ToString().Replace(",", ".") + "," +
                                 stokFiyatBilgileri[8].ToString().Replace(",", ".") + "," +
                                 stokFiyatBilgileri[10].ToString().Replace(",", ".") + "," +
@@ -216,16 +208,20 @@ namespace DalreTix
                                 stokFiyatBilgileri[9].ToString().Replace(",", ".") + "," +
                                 stokFiyatBilgileri[11].ToString().Replace(",", ".") + "," +
                                 stokFiyatBilgileri[13].ToString().Replace(",", ".") + "," +
-                                stokFiyatBilgileri[2].ToString().Replace(",", ".") + ",'" +
-                                txtCariKodu2.Text + "','" +
-                                txtSatirAciklama.Text + "','" +
-                                cmbProjeKodu.Text + "','" +
-                                txtSeriNo.Text + "','','','" +
+                                stokFiyatBilgileri[2].ToString().Replace(",", ".") + ",@cariKod2,@aciklama1,'" +
+                                cmbProjeKodu.Text + "',@seriNo,'','','" +
                                 siraNo + "','" +
                                 dovTipi + "','" +
                             plasiyerKodu + "')";
+                        komut.Parameters.AddWithValue("@aciklama", txtCariKodu.Text);
+                        komut.Parameters.AddWithValue("@barkod", Data ?? "");
+                        komut.Parameters.AddWithValue("@cariKodu", txtCariKodu.Text);
+                        komut.Parameters.AddWithValue("@cariKod2", txtCariKodu2.Text);
+                        komut.Parameters.AddWithValue("@aciklama1", txtSatirAciklama.Text);
+                        komut.Parameters.AddWithValue("@seriNo", txtSeriNo.Text);
 
                         komut.ExecuteNonQuery();
+                        komut.Parameters.Clear();
                     }
 
                     //KOLÝ ÝSE BU BÖLÜME GÝRÝYOR DEVAM EDÝYORUZ BURADA 
@@ -259,7 +255,7 @@ namespace DalreTix
                         {
                             BaglanBilesenOku.Open();
                             //STOK KODU BÝLEÞEN KOLÝ ÝLE ÇARPIYORUZ OLABÝLECEK SQL HATASININ ÖNÜNE GEÇÝYORUZ 
-                            SqlCeCommand cmdbilesendus = new System.Data.SqlServerCe.SqlCeCommand("UPDATE TABLOIRSALIYE SET L_YEDEK9='-1', MIKTAR2=" + anaStokMik + ", MIKTAR=0 WHERE ID='" + anaStokId + "'", BaglanBilesenOku);
+                            SqlCeCommand cmdbilesendus = new System.Data.SqlServerCe.SqlCeCommand("UPDATE TABLOIRSALIYE SET L_YEDEK9='-1', MIKTAR2=" + anaStokMik.ToString().Replace(",", ".") + ", MIKTAR=0 WHERE ID='" + anaStokId + "'", BaglanBilesenOku);
                             cmdbilesendus.ExecuteNonQuery();
                             SqlCeCommand cmdBilesenOku = new System.Data.SqlServerCe.SqlCeCommand("SELECT BILESENSTOK_KODU, MIKTAR FROM TBLSTOKKOLI WHERE KOLISTOK_KODU=@koliStokKodu", BaglanBilesenOku);
                             cmdBilesenOku.Parameters.AddWithValue("@koliStokKodu", bilesenNotOkundu);
@@ -280,7 +276,7 @@ namespace DalreTix
                                                                     txtSubeKodu.Text + ",'" +
                                                                     drBilesen["BILESENSTOK_KODU"].ToString() + "'," +
                                                                     txtDepoKodu.Text + ",'1'/*ANA BİRİMİNDEN DÜŞÜLECEK O YÜZDEN ÇEVRİMİ 1 OLDU*/," +
-                                                                    float.Parse(drBilesen["MIKTAR"].ToString()) * anaStokMik + ",'" +
+                                                                    (float.Parse(drBilesen["MIKTAR"].ToString()) * anaStokMik).ToString().Replace(",", ".") + ",'" +
                                                                     stokBilgisi(drBilesen["BILESENSTOK_KODU"].ToString(), "OLCU_BR1") + "','" +
                                                                     (sayimTarihi) + "','" +
                                                                     txtCariKodu.Text + "','" +
@@ -302,7 +298,7 @@ namespace DalreTix
                                                                         0 + "," +
                                                                         0 + "," +
                                                                         0 + "," +
-                                                                        (stokFiyatBilgileri[2] * float.Parse(stokKoli(bilesenNotOkundu, drBilesen["BILESENSTOK_KODU"].ToString(), "ORAN"))) + ",'" +
+                                                                        (stokFiyatBilgileri[2] * float.Parse(stokKoli(bilesenNotOkundu, drBilesen["BILESENSTOK_KODU"].ToString(), "ORAN"))).ToString().Replace(",", ".") + ",'" +
                                                                     txtCariKodu2.Text + "','" +
                                                                     "KARMA KOLI" + "','" +
                                                                     cmbProjeKodu.Text + "','" +
@@ -338,7 +334,7 @@ namespace DalreTix
                                                                     txtSubeKodu.Text + ",'" +
                                                                     drBilesen["BILESENSTOK_KODU"].ToString() + "'," +
                                                                     txtDepoKodu.Text + ",'1'/*ANA BİRİMİNDEN DÜŞÜLECEK O YÜZDEN ÇEVRİMİ 1 OLDU*/," +
-                                                                    float.Parse(drBilesen["MIKTAR"].ToString()) * anaStokMik + ",'" +
+                                                                    (float.Parse(drBilesen["MIKTAR"].ToString()) * anaStokMik).ToString().Replace(",", ".") + ",'" +
                                                                      stokBilgisi(drBilesen["BILESENSTOK_KODU"].ToString(), "OLCU_BR1") + "','" +
                                                                      (sayimTarihi) + "','" +
                                                                      txtCariKodu.Text + "','" +
