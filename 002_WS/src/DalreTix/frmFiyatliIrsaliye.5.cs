@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Data;
 using DalreTix.MBTWebService;
 using System.Data.SqlServerCe;
+using System.Globalization;
 
 
 namespace DalreTix
@@ -214,7 +215,7 @@ namespace DalreTix
                 + "', SATIRTOPLAMI='" + string.Format("{0:0.0000}", stokFiyatBilgileri[2])
                 + "', KDV_ORANI='" + string.Format("{0:0.0000}", stokFiyatBilgileri[12])
                 + "', KDVTOPLAMI='" + string.Format("{0:0.0000}", stokFiyatBilgileri[13])
-                + "', MIKTAR=" + toplamsatirmiktari
+                + "', MIKTAR=" + toplamsatirmiktari.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", BIRIMKODU=@BIRIMKODU"
                 + ",STHAR_SATISK='" + string.Format("{0:0.0000}", stokFiyatBilgileri[6])
                 + "', ISKONTO1TOPLAMI='" + string.Format("{0:0.0000}", stokFiyatBilgileri[7])
@@ -253,8 +254,10 @@ namespace DalreTix
                     float satirtoplami = float.Parse(reader["FIYAT"].ToString()) * satircarpan;
 
                     komut = new SqlCeCommand("UPDATE TABLOIRSALIYE SET SATIRTOPLAMI='" + string.Format("{0:0.0000}", satirtoplami)
-                                                                   + "', MIKTAR=" + string.Format("{0:0.0000}", satircarpan)
-                                            + " WHERE L_YEDEK9='" + duzenleSatirID + "' AND AKTARILDI=0", Baglan);
+                                                                   + "', MIKTAR=" + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.0000}", satircarpan)
+                                            + " WHERE L_YEDEK9='" + duzenleSatirID + "' AND STOK_KODU=@STOK_KODU AND AKTARILDI=0", Baglan);
+                    komut.Parameters.AddWithValue("@STOK_KODU", reader["BILESENSTOK_KODU"].ToString());
+                    komut.ExecuteNonQuery();
 
                 }
 
@@ -289,6 +292,11 @@ namespace DalreTix
             catch (SqlCeException sqlhata)
             {
                 MessageBox.Show(sqlhata.Message.ToString() + sqlhata.NativeError.ToString());
+            }
+            catch (FormatException hata)
+            {
+                MessageBox.Show(hata.Message);
+                return;
             }
             finally
             {
@@ -355,8 +363,8 @@ namespace DalreTix
                     // PAY, PAYDA and MIKTAR are inserted unquoted as numbers; the other columns go
                     // through sqlMetni inside quotes.
                     detayquery = "INSERT INTO ZZZ_ADRESYERLESIM(ADRESKODU,STOKKODU,PARTINO,URETIMTARIHI,BIRIMKODU,PAY,PAYDA,YERLESTIRMETARIHI,MIKTAR,GIRISCIKISTIPI,TIPI,TERMINALID,SUBEKODU,DEPOKODU)VALUES('" + sqlMetni(read4["ADRESKODU"]) + "','" + sqlMetni(read4["STOKKODU"]) + "','" + sqlMetni(read4["PARTINO"]) + "','" +
-                                                                        sqlMetni(read4["URETIMTARIHI"]) + "','" + sqlMetni(read4["BIRIMKODU"]) + "'," + read4["PAY"].ToString() + "," +
-                                                                        read4["PAYDA"].ToString() + ",'" + sqlMetni(read4["YERLESTIRMETARIHI"]) + "'," + read4["MIKTAR"].ToString() + ",'" +
+                                                                        sqlMetni(read4["URETIMTARIHI"]) + "','" + sqlMetni(read4["BIRIMKODU"]) + "'," + Convert.ToString(read4["PAY"], CultureInfo.InvariantCulture) + "," +
+                                                                        Convert.ToString(read4["PAYDA"], CultureInfo.InvariantCulture) + ",'" + sqlMetni(read4["YERLESTIRMETARIHI"]) + "'," + Convert.ToString(read4["MIKTAR"], CultureInfo.InvariantCulture) + ",'" +
                                                                          sqlMetni(read4["GIRISCIKISTIPI"]) + "','" + sqlMetni(read4["TIPI"]) + "','" + sqlMetni(read4["TERMINALID"]) + "','" +
                                                                          sqlMetni(read4["SUBEKODU"]) + "','" + sqlMetni(read4["DEPOKODU"]) + "')";
                     // SubmitSql runs the INSERT on the server identified by ConStrSirket; if it
