@@ -115,7 +115,7 @@ namespace DalreTix
                     else
                     {
                         VALUESLER = "INSERT INTO ZZZ_TBLFATUIRS (SUBE_KODU,FTIRSIP,FATIRS_NO,CARI_KODU,TARIH,TIPI,KDV_DAHILMI,FATKALEM_ADEDI,YEDEK,C_YEDEK6,D_YEDEK10,KAYITTARIHI,GELSUBE_KODU,GITSUBE_KODU,ONAYTIPI,ONAYNUM,ISLETME_KODU,SIPARIS_TEST,EVRAKTIPI,DOVTIP) " +
-                        "VALUES (" + sqlDeger(txtSubeKodu.Text) + ",'4'," + sqlDeger(fisnosql) + "," + sqlDeger(txtCariKodu.Text) + ",'" + System.DateTime.Now.ToShortDateString() + "',2," + sqlDeger(cmbTipi.Text.ToString().Substring(0,1)) + "," + kalemsayisi.ToString() + ",'','','" + System.DateTime.Now.ToShortDateString() + "','" + System.DateTime.Now.ToShortDateString() + "',0,0,'A',0,1,'" + System.DateTime.Now.ToShortDateString() + "','ALIS IRSALIYESI'," + sqlDeger(DOVTIP) + ")"; 
+                        "VALUES (" + sqlDeger(txtSubeKodu.Text) + ",'4'," + sqlDeger(fisnosql) + "," + sqlDeger(txtCariKodu.Text) + ",'" + System.DateTime.Now.ToShortDateString() + "'," + sqlDeger(cmbTipi.Text.ToString().Substring(0,1)) + "," + sqlDeger(cmbKdvDahil.Text) + "," + kalemsayisi.ToString() + ",'','','" + System.DateTime.Now.ToShortDateString() + "','" + System.DateTime.Now.ToShortDateString() + "',0,0,'A',0,1,'" + System.DateTime.Now.ToShortDateString() + "','ALIS IRSALIYESI'," + sqlDeger(DOVTIP) + ")"; 
 
                     }
                     rda.SubmitSql(VALUESLER, sqlCounnect);
