@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlServerCe;
+using System.Globalization;
 
 namespace DalreTix
 {
@@ -44,6 +45,7 @@ namespace DalreTix
             }
 
             bulunanStokKodu = "";
+            secilenBirimNo = 1;
             Baglan = new SqlCeConnection("DataSource=" + FrmGiris.dosyayoluHareketDatabase);
             try
             {
@@ -56,7 +58,10 @@ namespace DalreTix
                 {
 
                     bulunanStokKodu = oku["STOK_KODU"].ToString();
-                    secilenBirimNo = int.Parse(oku["I_YEDEK1"].ToString());
+                    if (oku["I_YEDEK1"].ToString() != "")
+                    {
+                        secilenBirimNo = int.Parse(oku["I_YEDEK1"].ToString());
+                    }
                 }
                 oku.Close();
                 // When no entry exists in the barcode table, the scanned text is matched against
@@ -88,17 +93,15 @@ namespace DalreTix
                     pay1 = decimal.Parse(oku2["PAY_1"].ToString());
                     payda2 = decimal.Parse(oku2["PAYDA2"].ToString());
                     pay2 = decimal.Parse(oku2["PAY2"].ToString());
-                    // pay2 / payda2 throws DivideByZeroException when PAYDA2 is 0; the outer catch
-                    // then only closes the connection, leaving fields partly filled.
-                    cevrimDegeri = pay2 / payda2;
+                    // cevrimDegeri stays 0 when PAYDA2 is 0, meaning no second unit is defined.
+                    cevrimDegeri = (payda2 == 0) ? 0 : pay2 / payda2;
 
                     cmbBirim.Items.Clear();
                     cmbBirim.Items.Add(oku2["OLCU_BR1"].ToString());
                     cmbBirim.Items.Add(oku2["OLCU_BR2"].ToString());
                     cmbBirim.Items.Add(oku2["OLCU_BR3"].ToString());
 
-                    // secilenBirimNo keeps its earlier value when the barcode table had no row, so
-                    // the unit picked for the previous scan can carry over to this one.
+                    // secilenBirimNo is 1 when the barcode table had no row for this scan.
                     if (secilenBirimNo == 1)
                     {
                         cevrimMiktar = 1;
@@ -235,8 +238,23 @@ namespace DalreTix
                 oku2.Close();
                 Baglan.Close();
             }
-            catch
+            catch (Exception hata)
             {
+                bulunanStokKodu = "";
+                bulunanStokAdi = "";
+                txtUrunKodu.Text = "";
+                txtUrunAdi.Text = "";
+                payda1 = 0;
+                pay1 = 0;
+                payda2 = 0;
+                pay2 = 0;
+                cevrimDegeri = 0;
+                cevrimMiktar = 0;
+                txtBarkod.BackColor = Color.Red;
+                txtMiktar.BackColor = Color.White;
+                txtBarkod.Text = "";
+                txtBarkod.Focus();
+                MessageBox.Show("Stok bilgisi alınamadı!\n" + "Detay: " + hata.Message, "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                 Baglan.Close();
             }
 
@@ -293,7 +311,10 @@ namespace DalreTix
                 {
 
                     bulunanStokKodu = oku["STOK_KODU"].ToString();
-                    secilenBirimNo = int.Parse(oku["I_YEDEK1"].ToString());
+                    if (oku["I_YEDEK1"].ToString() != "")
+                    {
+                        secilenBirimNo = int.Parse(oku["I_YEDEK1"].ToString());
+                    }
                 }
                 oku.Close();
                 if (bulunanStokKodu == "")
@@ -473,8 +494,18 @@ namespace DalreTix
         private void btnRehberDepo_Click(object sender, EventArgs e)
         {
 
-            // Throws when the branch code box is empty or not a number.
-            frmRehberDepo rehber = new frmRehberDepo(this, txtDepoKodu, 0, int.Parse(txtSubeKodu.Text));
+            // An empty or non-numeric branch code sends the user back to the branch code box.
+            int subeKodu;
+            try
+            {
+                subeKodu = int.Parse(txtSubeKodu.Text);
+            }
+            catch (FormatException)
+            {
+                txtSubeKodu.Focus();
+                return;
+            }
+            frmRehberDepo rehber = new frmRehberDepo(this, txtDepoKodu, 0, subeKodu);
             rehber.Show();
             rehber = null;
         }
@@ -618,11 +649,11 @@ namespace DalreTix
             try
             {
                 // Commas are turned into dots before parsing so either decimal separator typed on
-                // the device parses the same way; parsing still follows the current culture, and
+                // the device parses the same way; parsing uses the invariant culture, and
                 // any parse failure drops into the empty catch with no fields changed.
-                fBaseFiyat = float.Parse(txtFiyat.Text.Replace(",", "."));
-                fFiyat = float.Parse(cmbFiyat.Text.Replace(",", "."));
-                fMiktar = float.Parse(txtMiktar.Text.Replace(",", "."));
+                fBaseFiyat = float.Parse(txtFiyat.Text.Replace(",", "."), CultureInfo.InvariantCulture);
+                fFiyat = float.Parse(cmbFiyat.Text.Replace(",", "."), CultureInfo.InvariantCulture);
+                fMiktar = float.Parse(txtMiktar.Text.Replace(",", "."), CultureInfo.InvariantCulture);
 
                 if (fBaseFiyat != fFiyat)
                 {
@@ -646,7 +677,7 @@ namespace DalreTix
 
                 if (txtKdv.Text != "" && txtKdv.Text != "0" && txtKdv.Text != "NaN" && txtKdv.Text != "-Infinity")
                 {
-                    fKdv = float.Parse(txtKdv.Text.Replace(",", "."));
+                    fKdv = float.Parse(txtKdv.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -659,13 +690,14 @@ namespace DalreTix
                     if (cmbKdvDahil.Text == "E")
                     {
                         // With a VAT-inclusive price list the VAT is stripped from the entered
-                        // price. Example: 118 at 18% gives 118 / 1.18 = 100. Both branches of
-                        // cmbKdvDahil do the same thing.
+                        // and list prices. Example: 118 at 18% gives 118 / 1.18 = 100. A price
+                        // marked as VAT-exclusive is kept as entered.
                         fAlisFiyatiKdvDahil = fBaseFiyat / (1f + fKdv / 100f);
+                        fFiyat = fFiyat / (1f + fKdv / 100f);
                     }
                     else
                     {
-                        fAlisFiyatiKdvDahil = fBaseFiyat / (1f + fKdv / 100f);
+                        fAlisFiyatiKdvDahil = fBaseFiyat;
                     }
 
 
@@ -674,14 +706,18 @@ namespace DalreTix
                 {
                     fAlisFiyatiKdvDahil = fBaseFiyat;
                 }
-                // From here on both base and list price hold the net figure, so the discount
-                // derived above is not applied again through the price difference.
+                // From here on base price holds the entered figure and list price the list
+                // figure, so the discount derived above brings the list price down to the
+                // entered one. A zero list price takes the entered price.
                 fBaseFiyat = fAlisFiyatiKdvDahil;
-                fFiyat = fAlisFiyatiKdvDahil;
+                if (fFiyat == 0)
+                {
+                    fFiyat = fAlisFiyatiKdvDahil;
+                }
 
                 if (txtIskonto.Text != "" && txtIskonto.Text != "0" && txtIskonto.Text != "NaN" && txtIskonto.Text != "-Infinity")
                 {
-                    fIskonto = float.Parse(txtIskonto.Text.Replace(",", "."));
+                    fIskonto = float.Parse(txtIskonto.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -690,7 +726,7 @@ namespace DalreTix
 
                 if (txtIskonto2.Text != "" && txtIskonto2.Text != "0" && txtIskonto2.Text != "NaN" && txtIskonto2.Text != "-Infinity")
                 {
-                    fIskonto2 = float.Parse(txtIskonto2.Text.Replace(",", "."));
+                    fIskonto2 = float.Parse(txtIskonto2.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -699,7 +735,7 @@ namespace DalreTix
 
                 if (txtIskonto3.Text != "" && txtIskonto3.Text != "0" && txtIskonto3.Text != "NaN" && txtIskonto3.Text != "-Infinity")
                 {
-                    fIskonto3 = float.Parse(txtIskonto3.Text.Replace(",", "."));
+                    fIskonto3 = float.Parse(txtIskonto3.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                 }
                 else
                 {
