@@ -60,10 +60,6 @@ namespace DalreTix
 						// 10, 5 and 2 a tax of 180 becomes 150.822.
 						kdvYye=kdvYye*(100-yy)/100;kdvYye=kdvYye*(100-yy1)/100;kdvYye=kdvYye*(100-yy2)/100;
 
-						// Scales the stored tax total by the share of the subtotal that survived
-						// the discounts; if the subtotal is zero this divides by zero and the
-						// float result becomes NaN or infinity rather than throwing.
-						genelKDVToplam=genelKDVToplam*(c/esasTutar);
 						txtFaturaIndirimi.Text=String.Format("{0:0.0000}",genelFaturaIndirimiToplami);
 
 						txtAraToplam.Text=String.Format("{0:0.0000}",c);
