@@ -314,8 +314,8 @@ namespace DalreTix
                     kdvOrani = decimal.Parse(reader["KDV_ORANI"].ToString());
                     decimal kdvGoster = new decimal(0);
                     // Parsing and writing back txtKdv normalizes the shown VAT value. A
-                    // non-numeric value throws FormatException, which the SqlCeException handler
-                    // does not catch.
+                    // non-numeric value throws FormatException, which the handler below shows
+                    // before the entry fields are reset.
                     kdvGoster = decimal.Parse(txtKdv.Text);
                     txtKdv.Text = kdvGoster.ToString();
                     urunFiyat = float.Parse(txtIskontoluFiyat.Text);
@@ -348,7 +348,7 @@ namespace DalreTix
                         else
                         {
                             stokKodu = reader["STOK_KODU"].ToString();
-                            komut.CommandText = "INSERT INTO TABLOSIPARIS (SUBE_KODU,STOK_KODU,DEPO_KODU,CEVRIM,MIKTAR,TARIH,ACIKLAMA,STOK_ADI,FIYAT,KDV_ORANI,BEDELSIZ,GIRISCIKISTIPI,TIPI,KDV_DAHIL,AKTARILDI,BARKOD,FISNO,CARI_KODU,STHAR_SATISK,STHAR_SATISK2,STHAR_SATISK3,STHAR_BF,ISKONTO1TOPLAMI,ISKONTO2TOPLAMI,ISKONTO3TOPLAMI,KDVTOPLAMI,SATIRTOPLAMI,CARI_KOD2,PROJE_KODU) VALUES (@SUBE_KODU,@STOK_KODU,@DEPO_KODU,2,@MIKTAR,@TARIH,@ACIKLAMA,@STOK_ADI,@FIYAT,@KDV_ORANI,1,@GIRISCIKISTIPI,@TIPI,@KDV_DAHIL,0,@BARKOD,@FISNO,@CARI_KODU,@STHAR_SATISK,@STHAR_SATISK2,@STHAR_SATISK3,@STHAR_BF,@ISKONTO1TOPLAMI,@ISKONTO2TOPLAMI,@ISKONTO3TOPLAMI,@KDVTOPLAMI,@SATIRTOPLAMI,@CARI_KOD2,@PROJE_KODU)";
+                            komut.CommandText = "INSERT INTO TABLOSIPARIS (SUBE_KODU,STOK_KODU,DEPO_KODU,CEVRIM,MIKTAR,TARIH,ACIKLAMA,STOK_ADI,FIYAT,KDV_ORANI,BEDELSIZ,GIRISCIKISTIPI,TIPI,KDV_DAHIL,AKTARILDI,BARKOD,FISNO,CARI_KODU,STHAR_SATISK,STHAR_SATISK2,STHAR_SATISK3,STHAR_BF,ISKONTO1TOPLAMI,ISKONTO2TOPLAMI,ISKONTO3TOPLAMI,KDVTOPLAMI,SATIRTOPLAMI,CARI_KOD2,PROJE_KODU) VALUES (@SUBE_KODU,@STOK_KODU,@DEPO_KODU,2,@MIKTAR,@TARIH,@ACIKLAMA,@STOK_ADI,@FIYAT,@KDV_ORANI,0,@GIRISCIKISTIPI,@TIPI,@KDV_DAHIL,0,@BARKOD,@FISNO,@CARI_KODU,@STHAR_SATISK,@STHAR_SATISK2,@STHAR_SATISK3,@STHAR_BF,@ISKONTO1TOPLAMI,@ISKONTO2TOPLAMI,@ISKONTO3TOPLAMI,@KDVTOPLAMI,@SATIRTOPLAMI,@CARI_KOD2,@PROJE_KODU)";
                             siparisParametreleriniEkle(stokKodu, Data, girilenMiktar, urunFiyat, kdvGoster, girilenSubeKodu);
                         }
                         komut.ExecuteNonQuery();
@@ -394,6 +394,10 @@ namespace DalreTix
             catch (SqlCeException ex)
             {
                 MessageBox.Show(ex.Message.ToString() + ex.NativeError.ToString());
+            }
+            catch (FormatException ex)
+            {
+                MessageBox.Show(ex.Message.ToString());
             }
             finally
             {
