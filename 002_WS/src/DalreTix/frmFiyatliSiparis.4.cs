@@ -46,7 +46,7 @@ namespace DalreTix
                             string veriAktarimSatir = "INSERT INTO ZZZ_TABLOSIPARIS (SUBE_KODU,STOK_KODU,DEPO_KODU,CEVRIM,MIKTAR,TARIH,ACIKLAMA,FIYAT,KDV_ORANI,BEDELSIZ,GIRISCIKISTIPI,TIPI,KDV_DAHIL,AKTARILDI,BARKOD,CARI_KODU,FISNO,STHAR_SATISK,STHAR_SATISK2,STHAR_SATISK3,STHAR_BF,KDV,GENELTOPLAM,CARI_KOD2,PROJE_KODU)" +
                                                       " VALUES (" + read["SUBE_KODU"] + ",'" + SqlMetin(read["STOK_KODU"]) + "'," + read["DEPO_KODU"] + "," + read["CEVRIM"] + "," +
                                                        read["MIKTAR"].ToString().Replace(",", ".") + ",'" + DateTime.Parse((read["TARIH"]).ToString()).ToShortDateString() + "','" + SqlMetin(read["CARI_KODU"]) + "'," + read["FIYAT"].ToString().Replace(",", ".") + "," +
-                                                       read["KDV_ORANI"].ToString().Replace(",", ".") + ",1,'" + SqlMetin(read["GIRISCIKISTIPI"]) + "','" + SqlMetin(read["TIPI"].ToString().Substring(0, 1)) + "','" + SqlMetin(read["KDV_DAHIL"]) + "',0,'" + SqlMetin(read["BARKOD"]) + "','" + SqlMetin(read["CARI_KODU"]) + "','" + SqlMetin(read["FISNO"]) + "'," +
+                                                       read["KDV_ORANI"].ToString().Replace(",", ".") + "," + read["BEDELSIZ"].ToString() + ",'" + SqlMetin(read["GIRISCIKISTIPI"]) + "','" + SqlMetin(read["TIPI"].ToString().Substring(0, 1)) + "','" + SqlMetin(read["KDV_DAHIL"]) + "',0,'" + SqlMetin(read["BARKOD"]) + "','" + SqlMetin(read["CARI_KODU"]) + "','" + SqlMetin(read["FISNO"]) + "'," +
                                                        read["STHAR_SATISK"].ToString().Replace(",", ".") + "," +
                                                        read["STHAR_SATISK2"].ToString().Replace(",", ".") + "," +
                                                        read["STHAR_SATISK3"].ToString().Replace(",", ".") + "," +
@@ -202,7 +202,7 @@ namespace DalreTix
                     {
                         string veriAktarimFatIrs =
                              "INSERT INTO ZZZ_TBLFATUIRS (SUBE_KODU,FTIRSIP,FATIRS_NO,CARI_KODU,TARIH,TIPI,KDV_DAHILMI,FATKALEM_ADEDI,YEDEK,C_YEDEK6,D_YEDEK10,KAYITTARIHI,GELSUBE_KODU,GITSUBE_KODU,ONAYTIPI,ONAYNUM,ISLETME_KODU,SIPARIS_TEST,EVRAKTIPI)" +
-                             " VALUES ('" + SqlMetin(txtSubeKodu.Text) + "','4'" + ",'" + SqlMetin(fisNoAktar) + "'" + ",'" + SqlMetin(txtCariKodu.Text) + "'" + ",'" + DateTime.Now.ToShortDateString() + "',2,'" + SqlMetin(cmbTipi.Text.Substring(0, 1)) + "'," +
+                             " VALUES ('" + SqlMetin(txtSubeKodu.Text) + "','4'" + ",'" + SqlMetin(fisNoAktar) + "'" + ",'" + SqlMetin(txtCariKodu.Text) + "'" + ",'" + DateTime.Now.ToShortDateString() + "'," + cmbTipi.Text.Substring(0, 1) + ",'" + SqlMetin(cmbKdvDahil.Text) + "'," +
                              satir + ",'','','" + DateTime.Now.ToShortDateString() + "','" + DateTime.Now.ToShortDateString() +
                              "',0,0,'A',0,1,'" + DateTime.Now.ToShortDateString() + "','SATICI SIPARISI')";
                         rda.SubmitSql(veriAktarimFatIrs, tabloAdi);
