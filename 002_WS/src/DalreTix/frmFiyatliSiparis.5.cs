@@ -13,16 +13,18 @@ namespace DalreTix
 	/// <summary>
 	/// Looks up a product by barcode or stock code and loads its name, unit conversion, the four
 	/// price levels and the VAT rate for the current direction. On no match it clears every product
-	/// field, turns the barcode box red and returns focus there. Any exception only closes the
-	/// connection, so a failed lookup leaves the fields as they were.
+	/// field, turns the barcode box red and returns focus there. Any exception closes the
+	/// connection, clears the product fields and shows the error.
 	/// </summary>
 	private void stokBilgi(String Data)
         {
             try
             {
                 // Reset first so the check after the first query can tell whether the barcode
-                // table found anything.
+                // table found anything. A lookup that does not go through the barcode table uses
+                // the base unit.
                 bulunanStokKodu = "";
+                secilenBirimNo = 1;
                 Baglan = new System.Data.SqlServerCe.SqlCeConnection("DataSource=" + FrmGiris.dosyayoluHareketDatabase);
                 Baglan.Open();
                 komut = new System.Data.SqlServerCe.SqlCeCommand("SELECT STOK_KODU,I_YEDEK1  FROM TBLSTOKBAR WHERE (BARKOD=@barkod)", Baglan);
@@ -32,9 +34,12 @@ namespace DalreTix
                 {
                     bulunanStokKodu = exec["STOK_KODU"].ToString();
                     // I_YEDEK1 holds the unit number of the scanned barcode (1, 2 or 3) and picks
-                    // the conversion below. If the barcode table has no match, the value from the
-                    // previous lookup stays in place.
-                    secilenBirimNo = Int32.Parse(exec["I_YEDEK1"].ToString());
+                    // the conversion below. If the barcode table has no match, the base unit set
+                    // above stays in place.
+                    if (exec["I_YEDEK1"].ToString() != "")
+                    {
+                        secilenBirimNo = Int32.Parse(exec["I_YEDEK1"].ToString());
+                    }
                 }
                 exec.Close();
                 // When the barcode table has no row, the same input is tried against the three
@@ -67,9 +72,8 @@ namespace DalreTix
                     pay1 = decimal.Parse(reader["PAY_1"].ToString());
                     payda2 = decimal.Parse(reader["PAYDA2"].ToString());
                     pay2 = decimal.Parse(reader["PAY2"].ToString());
-                    // A zero PAYDA2 makes decimal division throw here. The catch then swallows it
-                    // and leaves the form half filled.
-                    cevrimDegeri = pay2 / payda2;
+                    // cevrimDegeri stays 0 when PAYDA2 is 0, meaning no second unit is defined.
+                    cevrimDegeri = (payda2 == 0) ? 0 : pay2 / payda2;
 
                     // Unit 1 is the base unit, so the factor is 1. Units 2 and 3 invert their
                     // ratios. For example PAY_1 = 1 and PAYDA_1 = 12 gives a factor of 12. Any
@@ -150,9 +154,16 @@ namespace DalreTix
                 reader.Close();
                 Baglan.Close();
             }
-            catch
+            catch (Exception hata)
             {
                 Baglan.Close();
+                bulunanStokKodu = "";
+                bulunanStokAdi = "";
+                txtUrunKodu.Text = "";
+                txtUrunAdi.Text = "";
+                payda1 = 0; pay1 = 0; payda2 = 0; pay2 = 0; cevrimDegeri = 0; cevrimMiktar = 0;
+                cmbFiyat.Items.Clear();
+                MessageBox.Show(hata.Message);
             }
         }
 	private void txtMiktar_KeyPress(Object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -274,8 +285,8 @@ namespace DalreTix
 	/// <summary>
 	/// Works out the discounted unit price, line total and line VAT from the selected price, the
 	/// quantity and three cascading discounts. If the condition below is false, it instead derives
-	/// the first discount back from a typed discounted price. Parse failures are swallowed, and the
-	/// add button then stays as it was.
+	/// the first discount back from a typed discounted price. Parse failures are shown, and the
+	/// add button is hidden until a calculation succeeds.
 	/// </summary>
 	private void btnFytHesapla_Click(object sender, System.EventArgs e)
         {
@@ -347,8 +358,11 @@ namespace DalreTix
                 // The add button appears even after the zero-price warning path.
                 btnEkle.Visible = true;
             }
-            catch
-            { }
+            catch (Exception hata)
+            {
+                btnEkle.Visible = false;
+                MessageBox.Show(hata.Message);
+            }
         }
 	private void txtIskonto_KeyPress(Object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
@@ -441,11 +455,8 @@ namespace DalreTix
                         kdvGeneliskontoToplam = (kdvGeneliskontoToplam * (100 - Isk1)) / 100;
                         kdvGeneliskontoToplam = (kdvGeneliskontoToplam * (100 - Isk2)) / 100;
                         kdvGeneliskontoToplam = (kdvGeneliskontoToplam * (100 - Isk3)) / 100;
-                        // This scales the stored VAT total down in place, so each press applies
-                        // the discounts again to an amount already reduced.
-                        genelKDVToplam = genelKDVToplam * (katIsk3 / uFYT);
 
-                        txtFaturaIndirimi.Text = katIsk3.ToString();
+                        txtFaturaIndirimi.Text = genelFaturaIndirimiToplami.ToString();
                         txtKdvToplami.Text = kdvGeneliskontoToplam.ToString();
 
                         geneliskontoToplam = 0;
@@ -486,8 +497,8 @@ namespace DalreTix
         }
 	/// <summary>
 	/// Writes the order header for the current slip number. An existing number is updated, a new
-	/// one is inserted with the date, second account and project code. Only SqlCe errors are shown.
-	/// Others propagate to the caller after the connection is closed.
+	/// one is inserted with the date, second account and project code. SqlCe errors are shown with
+	/// their native code, other errors with their message, and the connection is closed either way.
 	/// </summary>
 	private void evrakKaydet()
 	{
@@ -560,6 +571,10 @@ namespace DalreTix
         catch (SqlCeException hata)
         {
             MessageBox.Show("" + hata.Message.ToString() + hata.NativeError.ToString());
+        }
+        catch (Exception hata)
+        {
+            MessageBox.Show(hata.Message);
         }
         finally
         {
