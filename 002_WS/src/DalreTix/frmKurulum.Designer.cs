@@ -100,7 +100,13 @@ namespace DalreTix
             {
                 MessageBox.Show("Ana Sistem Kurulmamış. Kurulum yapamazsınız....");
             }
-            txtSirketAdi.Text = ws.veriTabaniAdi();
+            if (WS.IslemlerOflline.WebServisBaglantiTesti())
+                txtSirketAdi.Text = ws.veriTabaniAdi();
+            else
+            {
+                MessageBox.Show("Sisteme Bağlantı kurulamıyor....");
+                return;
+            }
             // exe nin çalıştığı kalsörü buluyoruz.
             string dizin = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
 
