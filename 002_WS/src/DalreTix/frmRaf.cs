@@ -707,7 +707,7 @@ namespace DalreTix
             SqlCeConnection cn = new SqlCeConnection("DataSource=" + FrmGiris.dosyayoluHareketDatabase);
             try
             {
-                if (txtStokKodu.Text != "" && IsNumeric(txtMiktar.Text))
+                if (txtStokKodu.Text != "" && txtMiktar.Text != "" && txtMiktar.Text.IndexOf('.') < 0 && IsNumeric(txtMiktar.Text))
                 {
                     int terminal = Int32.Parse(FrmGiris.terminalID);
                     int miktari = Int32.Parse(txtMiktar.Text);
@@ -757,7 +757,7 @@ namespace DalreTix
                     if (MessageBox.Show("DIKKAT! \nETIKET LISTESI VERI TABANINA(NORVELIA) AKTARILACAKTIR.\nISLEMI ONAYLIYOR MUSUNUZ?", "NORVELIA", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1).ToString() == "OK")
                     {
                         int takipID = 0;
-                        takipID = System.DateTime.Today.Year + System.DateTime.Today.Month + System.DateTime.Today.Day + System.DateTime.Now.Hour + System.DateTime.Now.Second;
+                        takipID = (int)((DateTime.Now.Ticks / TimeSpan.TicksPerSecond) % int.MaxValue);
                         cn.Open();
                         SqlCeCommand komut1 = new SqlCeCommand("Select * FROM MBTETIKET", cn);
                         rda = new System.Data.SqlServerCe.SqlCeRemoteDataAccess();
