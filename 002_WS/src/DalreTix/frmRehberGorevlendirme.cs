@@ -206,7 +206,7 @@ namespace DalreTix
             using (System.Data.SqlServerCe.SqlCeConnection baglanti = new System.Data.SqlServerCe.SqlCeConnection("Data Source=" + FrmGiris.dosyayoluHareketDatabase))
             {
                 string strSQL = System.String.Format("SELECT * FROM SEVKIYATIZLEME WHERE ACIK={0} AND HAZIRLAYACAKTERMINAL={1}",
-                                                                            (int)0,1);
+                                                                            (int)0,FrmGiris.terminalID);
                 try
                 {
 
@@ -215,6 +215,7 @@ namespace DalreTix
                     System.Data.SqlServerCe.SqlCeDataAdapter adap = new System.Data.SqlServerCe.SqlCeDataAdapter(strSQL, baglanti);
                     // Fills the form-level DataSet, which lives as long as the form, so the grid
                     // binds to the same SEVKIYATIZLEME table on every click.
+                    ds.Clear();
                     adap.Fill(ds, "SEVKIYATIZLEME");
 
                     dgGorevListesi.DataSource = ds.Tables["SEVKIYATIZLEME"];
