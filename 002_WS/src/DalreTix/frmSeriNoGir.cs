@@ -85,9 +85,20 @@ namespace DalreTix
                 DalreTix.MBTWebService.Service1 servis = new DalreTix.MBTWebService.Service1();
                 servis.Url = FrmGiris.webservisUrlKullanilacak;
 
-                // This is a synchronous web call. If it throws, the exception leaves this handler
-                // and the dialog stays open.
-                float depoStokMiktar = servis.depodakiSeriMiktarStokNetsis(FrmGiris.webServisIcinConnectionString, urunKodu, depoKodu, subeKodu, txtSeriNo.Text);
+                // This is a synchronous web call. If it throws, the user is told and the dialog
+                // stays open.
+                float depoStokMiktar;
+                try
+                {
+                    depoStokMiktar = servis.depodakiSeriMiktarStokNetsis(FrmGiris.webServisIcinConnectionString, urunKodu, depoKodu, subeKodu, txtSeriNo.Text);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Sunucuya bağlanılamadı!\n" + ex.Message, "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                    txtSeriNo.SelectAll();
+                    txtSeriNo.Focus();
+                    return;
+                }
 
 
                 // Accepted if server stock plus unsent local net covers the need, with 0.05 of
