@@ -478,12 +478,10 @@ namespace DalreTix
                     SqlCeDataReader dr2 = komut.ExecuteReader();
                     while (dr2.Read())
                     {
-                        // The quantity is rounded to three decimals and then parsed as an int, so
-                        // only whole values load: 5.000 rounds to "5.000", which int.Parse rejects
-                        // with a FormatException, not a SqlCeException, so the catch below does
-                        // not handle it.
+                        // The quantity is rounded to three decimals and then converted to an int,
+                        // so a value such as 5.000 loads as 5 and any fractional part is dropped.
                         decimal adetyuvarla = decimal.Round(decimal.Parse(dr1[1].ToString()), 3);
-                        int adetsayi = int.Parse(adetyuvarla.ToString());
+                        int adetsayi = decimal.ToInt32(adetyuvarla);
 
                         komut.CommandText = "INSERT INTO TABLOKONTROL (ADI,KOD,BARKOD,ADET) VALUES (@adi,@kod,@barkod,@adet)";
                         // The same command object is reused for the insert, so the stock-code

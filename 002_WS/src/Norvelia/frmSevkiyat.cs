@@ -627,6 +627,11 @@ namespace Norvelia
                     // cmbDepo1 and cmbDepo3 hold dep_no values in the same order as the depot
                     // names in cmbDepo and cmbDepo2, so one index selects both. cmbDepo is the
                     // incoming (giris) depot and cmbDepo2 is the outgoing (cikis) one.
+                    if (cmbDepo1.SelectedIndex < 0 || cmbDepo3.SelectedIndex < 0)
+                    {
+                        MessageBox.Show("Veri Girisi Yapilmamis", "NORVELIA", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                        return;
+                    }
                     int DEPO1 = Convert.ToInt32(cmbDepo1.Items[cmbDepo1.SelectedIndex].ToString());//giris 
                     int DEPO2 = Convert.ToInt32(cmbDepo3.Items[cmbDepo3.SelectedIndex].ToString()); //cikis
 
