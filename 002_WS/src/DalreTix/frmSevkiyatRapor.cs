@@ -186,6 +186,9 @@ namespace DalreTix
 			
 			dgRapor.SelectionBackColor = System.Drawing.Color.Coral;
 	
+			DataTable tablo = dgRapor.DataSource as DataTable;
+			if (tablo == null || tablo.Rows.Count == 0)
+				return;
 			int x=dgRapor.CurrentCell.RowNumber;
 			string sonuc=dgRapor[x,0].ToString();
 			MessageBox.Show(sonuc, "RAPOR",MessageBoxButtons.OK ,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1);
