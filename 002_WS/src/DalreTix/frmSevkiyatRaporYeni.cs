@@ -194,12 +194,25 @@ namespace DalreTix
 				}
 				MessageBox.Show("HATA KODU : " + ex.Message + ex.NativeError.ToString(), " NORVELIA ");
 			}
+			catch (FormatException ex2)
+			{
+				if (this.Baglan.State.ToString() == "Open")
+				{
+					this.Baglan.Close();
+				}
+				MessageBox.Show("HATA KODU : " + ex2.Message, " NORVELIA ");
+			}
 		}
 
 		private void dgRapor_Click(object sender, EventArgs e)
 		{
 			this.dgRapor.SelectionBackColor = Color.Coral;
 			int currentRowIndex = this.dgRapor.CurrentCell.RowNumber;
+			DataTable tablo = this.dgRapor.DataSource as DataTable;
+			if (tablo == null || currentRowIndex < 0 || currentRowIndex >= tablo.Rows.Count)
+			{
+				return;
+			}
 			// The message box shows the whole line, which the narrow grid may cut off.
 			string text = this.dgRapor[currentRowIndex, 0].ToString();
 			MessageBox.Show(text, "RAPOR", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
