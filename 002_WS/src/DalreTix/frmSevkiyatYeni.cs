@@ -1,6 +1,7 @@
 namespace DalreTix
 {
     using System;
+    using System.Collections;
     using System.Data;
     using System.Data.SqlServerCe;
     using System.Drawing;
@@ -439,11 +440,11 @@ namespace DalreTix
                     while (drDepo1.Read())
                     {
                         // Converts the document quantity into barcode units as PAY2 * MIKTAR /
-                        // PAYDA2. For example, PAY2 = 1, MIKTAR = 24 and PAYDA2 = 12 give 2. The
-                        // result must be a whole number for int.Parse to accept its text.
+                        // PAYDA2. For example, PAY2 = 1, MIKTAR = 24 and PAYDA2 = 12 give 2. Any
+                        // fractional part is dropped.
                         Say = decimal.Parse(drDepo1["PAY2"].ToString()) * decimal.Parse(drx["MIKTAR"].ToString()) / decimal.Parse(drDepo1["PAYDA2"].ToString());
 
-                        Sayi = int.Parse(Say.ToString());
+                        Sayi = decimal.ToInt32(Say);
                         SqlCeCommand lkomut = new SqlCeCommand("Select * FROM TABLOKONTROL WHERE BARKOD=@BARKOD", Baglan);
                         lkomut.Parameters.Add(new SqlCeParameter("@BARKOD", drDepo1["BARKOD1"].ToString()));
                         dr = lkomut.ExecuteReader();
@@ -736,7 +737,9 @@ namespace DalreTix
                     rda.SubmitSql(SQLSTR, sDestinationConnectionString);
                     // Joins scanned items to document lines on stock code. The order by INCKEYNO
                     // keeps the lines in their original document order.
-                    komut = new SqlCeCommand("SELECT TABLOKONTROLARAC.ADET,TBLSEVKTRA.BELGENO,TBLSEVKTRA.SUBE_KODU,TBLSEVKTRA.C_YEDEK2,TBLSEVKTRA.STOKKODU,TBLSEVKTRA.SIRA,TBLSEVKTRA.TESCARI,TBLSEVKTRA.MALFISK,TBLSEVKTRA.ACIK1,TBLSEVKTRA.DEPO FROM TBLSEVKTRA,TABLOKONTROLARAC WHERE TBLSEVKTRA.STOKKODU=TABLOKONTROLARAC.KOD ORDER BY TBLSEVKTRA.INCKEYNO ASC", Baglan);
+                    komut = new SqlCeCommand("SELECT TABLOKONTROLARAC.ADET,TBLSEVKTRA.BELGENO,TBLSEVKTRA.SUBE_KODU,TBLSEVKTRA.C_YEDEK2,TBLSEVKTRA.STOKKODU,TBLSEVKTRA.SIRA,TBLSEVKTRA.TESCARI,TBLSEVKTRA.MALFISK,TBLSEVKTRA.ACIK1,TBLSEVKTRA.DEPO,TBLSEVKTRA.MIKTAR FROM TBLSEVKTRA,TABLOKONTROLARAC WHERE TBLSEVKTRA.STOKKODU=TABLOKONTROLARAC.KOD ORDER BY TBLSEVKTRA.INCKEYNO ASC", Baglan);
+                    // Scanned units already assigned to earlier document lines, per stock code.
+                    Hashtable verilen = new Hashtable();
                     SqlCeDataReader drxx;
                     drxx = komut.ExecuteReader();
                     while (drxx.Read())
@@ -749,7 +752,17 @@ namespace DalreTix
                         // This is the reverse of the conversion at fetch time: PAYDA2 * ADET /
                         // PAY2. For example, 2 scanned units with PAYDA2 = 12 and PAY2 = 1 give
                         // 24.
-                        adet = decimal.Parse((decimal.Parse(dr1xx["PAYDA2"].ToString()) * decimal.Parse(drxx["ADET"].ToString()) / decimal.Parse(dr1xx["PAY2"].ToString())).ToString());
+                        // The scanned count is shared across document lines of the same stock code
+                        // in order, each line taking at most its own quantity in barcode units.
+                        decimal onceki = verilen[drxx["STOKKODU"].ToString()] == null ? 0 : (decimal)verilen[drxx["STOKKODU"].ToString()];
+                        decimal kalan = decimal.Parse(drxx["ADET"].ToString()) - onceki;
+                        decimal satir = decimal.Parse(dr1xx["PAY2"].ToString()) * decimal.Parse(drxx["MIKTAR"].ToString()) / decimal.Parse(dr1xx["PAYDA2"].ToString());
+                        if (satir < kalan)
+                            kalan = satir;
+                        if (kalan < 0)
+                            kalan = 0;
+                        verilen[drxx["STOKKODU"].ToString()] = onceki + kalan;
+                        adet = decimal.Parse((decimal.Parse(dr1xx["PAYDA2"].ToString()) * kalan / decimal.Parse(dr1xx["PAY2"].ToString())).ToString());
                         // SIRA is written to both SIRA and SIPKONT. Text values have quotes
                         // doubled, and numbers go through SayiMetni so they use '.' as the decimal
                         // separator.
@@ -758,7 +771,7 @@ namespace DalreTix
                                    SayiMetni(drxx["SUBE_KODU"]) +
                                    ",3,'" + drxx["C_YEDEK2"].ToString().Replace("'", "''") + "','" + drxx["STOKKODU"].ToString().Replace("'", "''")
                                    + "','" + drxx["BELGENO"].ToString().Replace("'", "''") + "'," + SayiMetni(drxx["SIRA"]) + "," + SayiMetni(drxx["SIRA"]) + ",'" +
-                                   drxx["TESCARI"].ToString().Replace("'", "''") + "'," + adet + "," + SayiMetni(drxx["MALFISK"]) + ",'" + drxx["ACIK1"].ToString().Replace("'", "''") + "'," + SayiMetni(drxx["DEPO"]) + ")";
+                                   drxx["TESCARI"].ToString().Replace("'", "''") + "'," + SayiMetni(adet) + "," + SayiMetni(drxx["MALFISK"]) + ",'" + drxx["ACIK1"].ToString().Replace("'", "''") + "'," + SayiMetni(drxx["DEPO"]) + ")";
 
                         rda.SubmitSql(Yuklenme, sDestinationConnectionString);
 
