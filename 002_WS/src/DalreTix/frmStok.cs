@@ -5,6 +5,7 @@ using System.Data.SqlServerCe;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Data;
+using System.Globalization;
  
 namespace DalreTix
 {
@@ -1016,41 +1017,41 @@ namespace DalreTix
                     }
                     try
                     {
-                        int say = kacTaneVarBarkod(barkod);
+                        int say = kacTaneVarBarkod(stokBarkod);
                         if (say == 0)
                         {
                             cumle = "INSERT INTO STOK (STOKKODU,STOKADI,BARKOD,FIYAT,TIPI,AKTARILDI,KDVORANI,BIRIM,KATEGORIKODU,BIRIM2,BIRIM3,BARKOD2,BARKOD3,PAY_1,PAYDA_1,PAY2,PAYDA2,BARKOD4,RAFYERI) VALUES(@STOKKODU,@STOKADI,@BARKOD," +
-                            float.Parse(txtFiyat.Text.Replace(",", ".")) + ",@TIPI," + frmStok.AKTARILDI + "," +
-                            txtKdv.Text.Replace(",", ".") + ",@BIRIM,@KATEGORIKODU,@BIRIM2,@BIRIM3,@BARKOD2,@BARKOD3," +
-                            txtPay2.Text.Replace(",", ".") + "," +
-                            txtPayda2.Text.Replace(",", ".") + "," +
-                            txtPay3.Text.Replace(",", ".") + "," +
-                            txtPayda3.Text.Replace(",", ".") + ",@BARKOD4,@RAFYERI)";
+                            "@FIYAT,@TIPI," + frmStok.AKTARILDI + "," +
+                            "@KDVORANI,@BIRIM,@KATEGORIKODU,@BIRIM2,@BIRIM3,@BARKOD2,@BARKOD3," +
+                            "@PAY_1," +
+                            "@PAYDA_1," +
+                            "@PAY2," +
+                            "@PAYDA2,@BARKOD4,@RAFYERI)";
                             kayitBarkod = (stokBarkod).Replace(",", ".");
                         }
                         else
                         {
                             if (say > 0)
                             {
-                                cumle = "UPDATE STOK SET FIYAT=" + float.Parse(txtFiyat.Text) +
-                                    ",STOKKODU=@STOKKODU,STOKADI=@STOKADI,KDVORANI=" + txtKdv.Text.Replace(",", ".") +
+                                cumle = "UPDATE STOK SET FIYAT=@FIYAT" +
+                                    ",STOKKODU=@STOKKODU,STOKADI=@STOKADI,KDVORANI=@KDVORANI" +
                                     ",BIRIM=@BIRIM,KATEGORIKODU=@KATEGORIKODU,AKTARILDI=" + frmStok.AKTARILDI +
-                                    ",BIRIM2=@BIRIM2,BIRIM3=@BIRIM3,BARKOD2=@BARKOD2,BARKOD3=@BARKOD3,PAY_1=" + txtPay2.Text +
-                                    ",PAYDA_1=" + txtPayda2.Text +
-                                    ",PAY2=" + txtPay3.Text +
-                                    ",PAYDA2=" + txtPayda3.Text +
+                                    ",BIRIM2=@BIRIM2,BIRIM3=@BIRIM3,BARKOD2=@BARKOD2,BARKOD3=@BARKOD3,PAY_1=@PAY_1" +
+                                    ",PAYDA_1=@PAYDA_1" +
+                                    ",PAY2=@PAY2" +
+                                    ",PAYDA2=@PAYDA2" +
                                     ",BARKOD4=@BARKOD4,RAFYERI=@RAFYERI WHERE TIPI=@TIPI AND BARKOD=@BARKOD";
                                 kayitBarkod = stokBarkod;
                             }
                             else
                             {
                                 cumle = "INSERT INTO STOK (STOKKODU,STOKADI,BARKOD,FIYAT,TIPI,AKTARILDI,KDVORANI,BIRIM,KATEGORIKODU,BIRIM2,BIRIM3,BARKOD2,BARKOD3,PAY_1,PAYDA_1,PAY2,PAYDA2,BARKOD4,RAFYERI) VALUES(@STOKKODU,@STOKADI,@BARKOD," +
-                                float.Parse(txtFiyat.Text.Replace(",", ".")) + ",@TIPI," + frmStok.AKTARILDI + "," +
-                                txtKdv.Text.Replace(",", ".") + ",@BIRIM,@KATEGORIKODU,@BIRIM2,@BIRIM3,@BARKOD2,@BARKOD3," +
-                                txtPay2.Text.Replace(",", ".") + "," +
-                                txtPayda2.Text.Replace(",", ".") + "," +
-                                txtPay3.Text.Replace(",", ".") + "," +
-                                txtPayda3.Text.Replace(",", ".") + ",@BARKOD4,@RAFYERI)";
+                                "@FIYAT,@TIPI," + frmStok.AKTARILDI + "," +
+                                "@KDVORANI,@BIRIM,@KATEGORIKODU,@BIRIM2,@BIRIM3,@BARKOD2,@BARKOD3," +
+                                "@PAY_1," +
+                                "@PAYDA_1," +
+                                "@PAY2," +
+                                "@PAYDA2,@BARKOD4,@RAFYERI)";
                                 kayitBarkod = (stokBarkod).Replace(",", ".");
                             }
                         }
@@ -1086,18 +1087,26 @@ namespace DalreTix
                                 cmt.Parameters.AddWithValue("@BARKOD3", txtBarkod3.Text);
                                 cmt.Parameters.AddWithValue("@BARKOD4", txtBarkod4.Text);
                                 cmt.Parameters.AddWithValue("@RAFYERI", txtRaf.Text);
+                                cmt.Parameters.AddWithValue("@FIYAT", float.Parse(txtFiyat.Text.Replace(",", "."), CultureInfo.InvariantCulture));
+                                cmt.Parameters.AddWithValue("@KDVORANI", float.Parse(txtKdv.Text.Replace(",", "."), CultureInfo.InvariantCulture));
+                                cmt.Parameters.AddWithValue("@PAY_1", float.Parse(txtPay2.Text.Replace(",", "."), CultureInfo.InvariantCulture));
+                                cmt.Parameters.AddWithValue("@PAYDA_1", float.Parse(txtPayda2.Text.Replace(",", "."), CultureInfo.InvariantCulture));
+                                cmt.Parameters.AddWithValue("@PAY2", float.Parse(txtPay3.Text.Replace(",", "."), CultureInfo.InvariantCulture));
+                                cmt.Parameters.AddWithValue("@PAYDA2", float.Parse(txtPayda3.Text.Replace(",", "."), CultureInfo.InvariantCulture));
                                 cmt.ExecuteNonQuery();
                                 mbt.Close();
                             }
-                            catch
+                            catch (Exception er)
                             {
                                 mbt.Close();
+                                MessageBox.Show(er.Message.ToString(), "HATA", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
                         }
                     }
-                    catch
+                    catch (Exception er)
                     {
                         mbt.Close();
+                        MessageBox.Show(er.Message.ToString(), "HATA", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
                 else
@@ -1127,6 +1136,16 @@ namespace DalreTix
             txtKdv.Text = "";
             txtBirim.Text = "";
             txtAnaGrupKodu.Text = "";
+            txtBarkod2.Text = "";
+            txtBirim2.Text = "";
+            txtPay2.Text = "1";
+            txtPayda2.Text = "1";
+            txtBarkod3.Text = "";
+            txtBirim3.Text = "";
+            txtPay3.Text = "1";
+            txtPayda3.Text = "1";
+            txtBarkod4.Text = "";
+            txtRaf.Text = "";
             txtBarkod.BackColor = Color.Yellow;
             txtBarkod.Focus();
         }
@@ -1339,9 +1358,9 @@ namespace DalreTix
                              sqlMetin(Oku1["STOKKODU"].ToString().ToUpper().Replace(",", ".")) + "','" +
                              sqlMetin(Oku1["STOKADI"].ToString().ToUpper().Replace(",", ".")) + "','" +
                              sqlMetin(Oku1["BARKOD"].ToString().Replace(",", ".")) + "'," +
-                              float.Parse(Oku1["FIYAT"].ToString().Replace(",", ".")) + ",'" +
-                              sqlMetin(tipi) + "',0," +
-                              float.Parse(Oku1["KDVORANI"].ToString().Replace(",", ".")) + ",'" +
+                              float.Parse(Oku1["FIYAT"].ToString().Replace(",", "."), CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture) + ",'" +
+                              sqlMetin(Oku1["TIPI"].ToString()) + "',0," +
+                              float.Parse(Oku1["KDVORANI"].ToString().Replace(",", "."), CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture) + ",'" +
                               sqlMetin(Oku1["BIRIM"].ToString().Replace(",", ".")) + "','" +
                               sqlMetin(Oku1["KATEGORIKODU"].ToString().Replace(",", ".")) + "','" +
                               sqlMetin(Oku1["BIRIM2"].ToString().Replace(",", ".")) + "','" +
