@@ -573,8 +573,8 @@ namespace DalreTix
 				Baglan.Open();
 				komut=new SqlCeCommand("SELECT * FROM FIS ORDER BY ID DESC",Baglan);
 				SqlCeDataReader dr=komut.ExecuteReader();
-				dr.Read();
-				long fisNo=long.Parse(dr[1].ToString());
+				long fisNo=0;
+				if(dr.Read()) fisNo=long.Parse(dr[1].ToString());
 				fisNo++;
 				komut=new SqlCeCommand("INSERT INTO FIS (FISNO) VALUES ('" + fisNo.ToString() + "')" ,Baglan);
 				komut.ExecuteNonQuery();
@@ -961,21 +961,25 @@ namespace DalreTix
 						
 
 					}
-					else
-					{
-						MessageBox.Show(Data  + " Kodlu ürün sistemde kayitli degildir. Lütfen Güncelleme yapiniz","KAYITSIZ ÜRÜN",MessageBoxButtons.OK,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1);
-						txtUrunAdi.Text="";
-						txtUrunKodu.Text="";
-						txtBarkod.Text="";
-						txtBarkod.Focus();
-					}
 				}
+				}
+				else
+				{
+					MessageBox.Show(Data  + " Kodlu ürün sistemde kayitli degildir. Lütfen Güncelleme yapiniz","KAYITSIZ ÜRÜN",MessageBoxButtons.OK,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1);
+					txtUrunAdi.Text="";
+					txtUrunKodu.Text="";
+					txtBarkod.Text="";
+					txtBarkod.Focus();
 				}
 				dr.Close();
 				
 			}
 			catch (SqlCeException ex)
 			{MessageBox.Show(ex.Message.ToString() + ex.NativeError.ToString());}
+			catch (FormatException ex)
+			{MessageBox.Show(ex.Message.ToString());}
+			catch (DivideByZeroException ex)
+			{MessageBox.Show(ex.Message.ToString());}
 			finally
 			{Baglan.Close();}
 
@@ -989,7 +993,7 @@ namespace DalreTix
 				Baglan.Open();
 	
 				int row=this.dgSayim.CurrentCell.RowNumber;
-				string StokKodu=dgSayim[row,2].ToString();
+				string StokKodu=dgSayim[row,0].ToString();
 
 				komut=new SqlCeCommand("DELETE  FROM TABLOSUBESIPARIS WHERE STOK_KODU=@StokKodu",Baglan);
 				komut.Parameters.Add(new SqlCeParameter("@StokKodu",StokKodu));
@@ -1025,7 +1029,7 @@ namespace DalreTix
 				Baglan=new SqlCeConnection("DataSource=" + FrmGiris.dosyayoluHareketDatabase);
 				Baglan.Open();
 				int row=this.dgSayim.CurrentCell.RowNumber;
-				string StokKodu=dgSayim[row,2].ToString();
+				string StokKodu=dgSayim[row,0].ToString();
 				komut=new SqlCeCommand("SELECT * FROM TABLOSUBESIPARIS WHERE STOK_KODU=@StokKodu",Baglan);
 				komut.Parameters.Add(new SqlCeParameter("@StokKodu",StokKodu));
 				SqlCeDataReader dr=komut.ExecuteReader();
@@ -1281,9 +1285,9 @@ namespace DalreTix
 					Baglan.Open();
 					komut=new SqlCeCommand("DELETE FROM TABLOSUBESIPARIS",Baglan);
 					komut.ExecuteNonQuery();
-					adp1=new SqlCeDataAdapter("SELECT ID,STOK_ADI,STOK_KODU,MIKTAR,BARKOD FROM TABLOSAYIM",Baglan);
+					adp1=new SqlCeDataAdapter("SELECT STOK_KODU,STOK_ADI,MIKTAR FROM TABLOSUBESIPARIS",Baglan);
 					DataSet ds=new DataSet();
-					adp1.Fill(ds,"TABLOSAYIM");
+					adp1.Fill(ds,"TABLOSUBESIPARIS");
 					dgSayim.DataSource=ds.Tables[0];
 					Baglan.Close();
 				}
