@@ -373,9 +373,9 @@ namespace Norvelia
                     {
                         this.dr.Close();
                     }
-                    if (this.BaglanMBT2.State.ToString() == "Open")
+                    if (this.BaglanMBTEVRAK.State.ToString() == "Open")
                     {
-                        this.BaglanMBT2.Close();
+                        this.BaglanMBTEVRAK.Close();
                     }
                     MessageBox.Show("HATA KODU : " + exception.Message.ToString() + exception.NativeError.ToString(), " NORVELIA ");
                 }
@@ -740,9 +740,9 @@ namespace Norvelia
                     {
                         this.dr.Close();
                     }
-                    if (this.BaglanMBT2.State.ToString() == "Open")
+                    if (this.BaglanMBTEVRAK.State.ToString() == "Open")
                     {
-                        this.BaglanMBT2.Close();
+                        this.BaglanMBTEVRAK.Close();
                     }
                     MessageBox.Show("HATA KODU : " + exception.Message.ToString() + exception.NativeError.ToString(), " NORVELIA ");
                 }
@@ -799,7 +799,7 @@ namespace Norvelia
             {
                 try
                 {
-                    int num = 0;
+                    float num = 0f;
                     this.BaglanMBT2.Open();
                     this.komut = new SqlCeCommand("SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES where TABLE_NAME='MBTSTOKDURUMU'", this.BaglanMBT2);
                     this.dr = this.komut.ExecuteReader();
@@ -829,10 +829,9 @@ namespace Norvelia
                     // 0.
                     if (this.dr.Read())
                     {
-                        // The value is parsed as an int, so a decimal quantity such as "12.5"
-                        // throws FormatException. That exception is outside the SqlCeException
-                        // catch.
-                        num = int.Parse(this.dr["SAYI"].ToString());
+                        // The value is converted as a float, so a decimal quantity such as 12.5
+                        // is kept. A NULL value reads as 0.
+                        num = (this.dr["SAYI"] == DBNull.Value) ? 0f : Convert.ToSingle(this.dr["SAYI"]);
                     }
                     else
                     {
