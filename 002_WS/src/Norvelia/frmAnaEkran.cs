@@ -1077,10 +1077,9 @@ namespace Norvelia
                                     "',1)";
 
                             MyDb.rda.SubmitSql(zzz, frmGiris.uzakBaglanti);
-                            // Production rows are deleted by line number. Every local row sharing
-                            // that rec_satirno is removed after the first of them is sent.
-                            MyDb.komut = new SqlCeCommand("DELETE FROM MBTURETIM WHERE rec_satirno=@satirno", MyDb.BaglanMBT2);
-                            MyDb.komut.Parameters.AddWithValue("@satirno", MyDb.dr["rec_satirno"]);
+                            // Each production row is deleted by its own ID once it is sent.
+                            MyDb.komut = new SqlCeCommand("DELETE FROM MBTURETIM WHERE ID=@ID", MyDb.BaglanMBT2);
+                            MyDb.komut.Parameters.AddWithValue("@ID", MyDb.dr["ID"]);
                             MyDb.komut.ExecuteNonQuery();
                         }
                         MyDb.dr.Close();
