@@ -318,12 +318,12 @@ namespace Norvelia
 		{
 			try
 			{
-				if(txtBarkod.Text!="" && MyDb.IsNumeric(txtMiktar.Text))
+				if(txtBarkod.Text!="" && MyDb.IsNumeric(txtMiktar.Text) && cmbDepo1.SelectedIndex>=0 && cmbDepo.SelectedIndex>=0)
 				{
 					int Sirano = frmGiris.ID;
 					int Miktar=int.Parse(txtMiktar.Text);
 					MyDb.BaglanMBT2.Open();
-					// This throws if no depot is selected, because SelectedIndex is -1.
+					// A depot is selected here, as the check above requires it.
 					int DepNo=int.Parse(cmbDepo1.Items[cmbDepo1.SelectedIndex].ToString());
 					string DepAdi=cmbDepo.Items[cmbDepo.SelectedIndex].ToString();
 					// The date is built as month/day/year without padding, so March 7th gives
@@ -395,7 +395,7 @@ namespace Norvelia
 			string KOD;
 			try
 			{		
-                if(MessageBox.Show("DIKKAT!\nEtiket Bilgisi Silinecektir.\nIslemi Onayliyor musunuz?","NORVELIA",MessageBoxButtons.OKCancel,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1).ToString()=="OK")
+                if(MessageBox.Show("DIKKAT!\nEtiket Bilgisi Silinecektir.\nIslemi Onayliyor musunuz?","NORVELIA",MessageBoxButtons.OKCancel,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1).ToString()=="OK" && DgUrun.DataSource is DataTable && ((DataTable)DgUrun.DataSource).Rows.Count>0)
 				{
 				MyDb.BaglanMBT2.Open();
 				// Every row with the barcode in the current grid row is deleted. Inserts refuse
