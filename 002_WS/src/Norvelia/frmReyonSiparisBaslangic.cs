@@ -283,6 +283,7 @@ namespace Norvelia
 
 		private void btnAra_Click(object sender, System.EventArgs e)
 		{
+			flag=0;
 			try
 			{
 				MyDb.BaglanMBT.Open();
@@ -367,6 +368,7 @@ namespace Norvelia
 		private void frmMalGirisBaslangic_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			// Enter (character 13) in the search box or on the form runs the customer search.
+			flag=0;
 			if(e.KeyChar==13)
 				btnAra_Click(sender,e);
 		}
