@@ -406,7 +406,7 @@ namespace Norvelia
             this.DgUrun.TabIndex = 0;
             this.DgUrun.TableStyles.Add(this.dataGridTableStyle1);
             this.DgUrun.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMiktar_KeyPress);
-            this.DgUrun.Click += new System.EventHandler(this.DgUrun_Click);
+            this.DgUrun.Click += new System.EventHandler(this.DgUrun_Click_1);
             // 
             // dataGridTableStyle1
             // 
