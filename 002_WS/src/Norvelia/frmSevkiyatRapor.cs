@@ -371,7 +371,7 @@ namespace Norvelia
 				}
 				catch (SqlCeException SQLHata1)
 				{
-					if (MyDb.dr.IsClosed==false)  MyDb.dr.Close();
+					if (MyDb.dr!=null && MyDb.dr.IsClosed==false)  MyDb.dr.Close();
 					if (MyDb.BaglanMBT.State.ToString()=="Open")  MyDb.BaglanMBT.Close();
 					MessageBox.Show("HATA KODU : "+SQLHata1.Message.ToString()+SQLHata1.NativeError.ToString()," NORVELIA ");
 				}
@@ -453,8 +453,8 @@ namespace Norvelia
 				}
 				catch (SqlCeException SQLHata1)
 				{
-					if (MyDb.dr2.IsClosed==false)  MyDb.dr2.Close();
-					if (MyDb.dr.IsClosed==false)  MyDb.dr.Close();
+					if (MyDb.dr2!=null && MyDb.dr2.IsClosed==false)  MyDb.dr2.Close();
+					if (MyDb.dr!=null && MyDb.dr.IsClosed==false)  MyDb.dr.Close();
 					if (MyDb.BaglanMBT2.State.ToString()=="Open")  MyDb.BaglanMBT2.Close();
 					if (MyDb.BaglanMBT.State.ToString()=="Open")  MyDb.BaglanMBT.Close();
 					MessageBox.Show("HATA KODU : "+SQLHata1.Message.ToString()+SQLHata1.NativeError.ToString()," NORVELIA ");
@@ -481,7 +481,7 @@ namespace Norvelia
 			}
 			catch (SqlCeException SQLHata)
 			{
-				if (MyDbSayac.dr.IsClosed==false)  MyDbSayac.dr.Close();
+				if (MyDbSayac.dr!=null && MyDbSayac.dr.IsClosed==false)  MyDbSayac.dr.Close();
 				if (MyDbSayac.BaglanMBT2.State.ToString()=="Open")  MyDbSayac.BaglanMBT2.Close();
 				MessageBox.Show("HATA KODU : "+SQLHata.Message.ToString()+SQLHata.NativeError.ToString()," NORVELIA ");
 			}
