@@ -223,6 +223,7 @@ namespace Norvelia
 		{
 			string StokTedarikciID="";
 			StokTedarikciID=MyDb.StokTedarikcisiKim(Data);
+			flag=0;
 
 			// An empty or "0" supplier id means no barcode match; the query below still runs and
 			// leaves the grid with no rows.
@@ -271,6 +272,7 @@ namespace Norvelia
 
 		private void btnAra_Click(object sender, System.EventArgs e)
 		{
+			flag=0;
             try
             {
                 MyDb.BaglanMBT.Open();
