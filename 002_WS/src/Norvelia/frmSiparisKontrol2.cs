@@ -708,9 +708,9 @@ namespace Norvelia
 			}
 			catch(SqlCeException kq)
 			{
-				if(MyDb.dr2.IsClosed == false)
+				if(MyDb.dr2 != null && MyDb.dr2.IsClosed == false)
 					MyDb.dr2.Close();
-				if(MyDb.dr.IsClosed == false)
+				if(MyDb.dr != null && MyDb.dr.IsClosed == false)
 					MyDb.dr.Close();
 				if(MyDb.BaglanMBT.State.ToString() == "Open")
 					MyDb.BaglanMBT.Close();
@@ -855,12 +855,14 @@ namespace Norvelia
 				this.Text = ">SIPARIS" + KayitSayisi2("SIPARIS").ToString() + " - " + KayitSayisi("MBTSIPARIS").ToString() + " Adet";
 			}catch(SqlCeException kq)
 			 {
-				if(MyDb.dr2.IsClosed == false)
+				if(MyDb.dr2 != null && MyDb.dr2.IsClosed == false)
 					MyDb.dr2.Close();
-				if(MyDb.dr.IsClosed == false)
+				if(MyDb.dr != null && MyDb.dr.IsClosed == false)
 					MyDb.dr.Close();
 				if(MyDb.BaglanMBT.State.ToString() == "Open")
 					MyDb.BaglanMBT.Close();
+				if(MyDb.BaglanMBT2.State.ToString() == "Open")
+					MyDb.BaglanMBT2.Close();
 
 				MessageBox.Show("NORVELIA : " + kq.Message.ToString()+ kq.NativeError.ToString() ,  "NORVELIA" , MessageBoxButtons.OK,MessageBoxIcon.Information,MessageBoxDefaultButton.Button1);
 			}			
