@@ -297,9 +297,9 @@ namespace Norvelia
 			}
 			catch (SqlCeException ex) 
 			{ 
-				// MyDb.dr is checked without a null test, so a failure before the first
-				// ExecuteReader would throw here.
-				if(!MyDb.dr.IsClosed)MyDb.dr.Close();
+				// MyDb.dr is checked with a null test, since a failure before the first
+				// ExecuteReader leaves it unset.
+				if(MyDb.dr!=null && !MyDb.dr.IsClosed)MyDb.dr.Close();
 				if(MyDb.BaglanMBT.State.ToString()=="Open")MyDb.BaglanMBT.Close();
 				MessageBox.Show("HATA KODU : "+ex.Message.ToString()+ex.NativeError.ToString() , " NORVELIA ");
 			}
@@ -329,14 +329,18 @@ namespace Norvelia
 			{
 				MyDb.BaglanMBT.Open();
 			
+				MyDb.BaglanMBT2.Open();
+				MyDb.komut2 = new SqlCeCommand("DELETE FROM MBTSIPARISRAPOR", MyDb.BaglanMBT2);
+				MyDb.komut2.ExecuteNonQuery();
+				MyDb.BaglanMBT2.Close();
 				MyDb.komut  = new SqlCeCommand("SELECT SIPARIS.sto_isim AS STOKADI,SIPARIS.sip_stok_kod AS STOKKODU,SIPARIS.sip_miktar AS MIKTAR,SIPARIS.sip_teslim_miktar AS TMIKTAR,SIPARIS.sip_teslim_tarih AS TARIH FROM SIPARIS", MyDb.BaglanMBT);  
 				MyDb.dr  = MyDb.komut.ExecuteReader();
 				while (MyDb.dr.Read()) 
 				{
 					
 					// float.Parse uses the device culture, so the decimal separator stored in the
-					// text must match it or a FormatException is thrown, which the SqlCeException
-					// handler does not catch.
+					// text must match it or a FormatException is thrown, which its own handler
+					// below catches.
 					miktar	= float.Parse(MyDb.dr["TMIKTAR"].ToString());
 					miktar2	= float.Parse(MyDb.dr["MIKTAR"].ToString());
 					stokadi	= MyDb.dr["STOKADI"].ToString();
@@ -396,11 +400,19 @@ namespace Norvelia
 			}		
 			catch (SqlCeException ex) 
 			{ 
-				if(!MyDb.dr2.IsClosed)MyDb.dr2.Close();
-				if(!MyDb.dr.IsClosed)MyDb.dr.Close();
+				if(MyDb.dr2!=null && !MyDb.dr2.IsClosed)MyDb.dr2.Close();
+				if(MyDb.dr!=null && !MyDb.dr.IsClosed)MyDb.dr.Close();
 				if(MyDb.BaglanMBT2.State.ToString()=="Open")MyDb.BaglanMBT2.Close();
 				if(MyDb.BaglanMBT.State.ToString()=="Open")MyDb.BaglanMBT.Close();
 				MessageBox.Show("HATA KODU : "+ex.Message.ToString()+ex.NativeError.ToString() , " NORVELIA ");
+			}
+			catch (FormatException ex) 
+			{ 
+				if(MyDb.dr2!=null && !MyDb.dr2.IsClosed)MyDb.dr2.Close();
+				if(MyDb.dr!=null && !MyDb.dr.IsClosed)MyDb.dr.Close();
+				if(MyDb.BaglanMBT2.State.ToString()=="Open")MyDb.BaglanMBT2.Close();
+				if(MyDb.BaglanMBT.State.ToString()=="Open")MyDb.BaglanMBT.Close();
+				MessageBox.Show("HATA KODU : "+ex.Message.ToString() , " NORVELIA ");
 			}
 		}
 	}
@@ -429,7 +441,7 @@ namespace Norvelia
 		}
 		catch (SqlCeException ex) 
 		{ 
-			if(!MyDbSayac.dr.IsClosed)MyDbSayac.dr.Close();
+			if(MyDbSayac.dr!=null && !MyDbSayac.dr.IsClosed)MyDbSayac.dr.Close();
 			if(MyDbSayac.BaglanMBT2.State.ToString()=="Open")MyDbSayac.BaglanMBT2.Close();
 			MessageBox.Show("HATA KODU : "+ex.Message.ToString()+ex.NativeError.ToString() , " NORVELIA ");
 		}
