@@ -355,7 +355,7 @@ namespace Norvelia
                 else
                     ayirac = ",";
 
-                eklenenStokKodlari = eklenenStokKodlari + ayirac + "'" + fireOran + "','" + orjinalUrunStokKodu + "'";
+                eklenenStokKodlari = eklenenStokKodlari + ayirac + "'" + urunStokKodu + "','" + orjinalUrunStokKodu + "'";
 
                 tabControl1.SelectedIndex = 1;
                 sorgu = "SELECT UR.rec_tuketim_kod,ST.sto_isim,UR.rec_tuketim_miktar,ST.sto_birim1_ad,UR.rec_tuketim_birim,UR.rec_satirno,UR.rec_fireyuzde, UR.rec_depono FROM URUN_RECETELERI UR, STOK_TANIMLARI ST WHERE ST.sto_kod=UR.rec_tuketim_kod AND rec_anakod='"
@@ -586,8 +586,13 @@ namespace Norvelia
             string barkod = "";
             float cokluMiktar = 0;
             barkod = txtBarkod.Text;
+            if (barkod == "")
+            {
+                txtBarkod.Focus();
+                return;
+            }
 
-            if (barkod.Substring(0, 2) == "29")
+            if (barkod.StartsWith("29"))
             {
                 cokluMiktar = float.Parse(barkod.Substring(8, barkod.Length - 8));
                 cokluMiktar = cokluMiktar / 100;
@@ -664,7 +669,7 @@ namespace Norvelia
                 while (MyDb.dr.Read())
                 {
 
-                    sorgu = "UPDATE MBTURETIM" + hatno + " SET rec_tuketim_miktar=rec_tuketim_miktar+'" + birimBasinaHarcanan(barkod, MyDb.dr["rec_orjinal_tuketim_kod"].ToString()) * float.Parse(txtBarkod.Text) + "', rec_anamiktar=rec_anamiktar+@miktar, aktif='1' WHERE "
+                    sorgu = "UPDATE MBTURETIM" + hatno + " SET rec_tuketim_miktar=rec_tuketim_miktar+'" + birimBasinaHarcanan(urunAnaKod, MyDb.dr["rec_orjinal_tuketim_kod"].ToString()) * float.Parse(txtBarkod.Text) + "', rec_anamiktar=rec_anamiktar+@miktar, aktif='1' WHERE "
                             + "rec_tuketim_kod=@tuketimkod AND rec_anakod=@anakod AND pl_partino=@partino AND pl_lotno=@lotno AND kullanimda='1'";
                     MyDb.komut = new SqlCeCommand(sorgu, MyDb.BaglanMBT2);
                     MyDb.komut.Parameters.Add(new SqlCeParameter("@miktar", txtBarkod.Text));
@@ -991,7 +996,7 @@ namespace Norvelia
         {
             string urunKod, urunat;
             int say;
-            if (dgIsEmirleri.VisibleRowCount > 0)
+            if (dgSiparisFisi.VisibleRowCount > 0)
             {
                 say = dgSiparisFisi.CurrentCell.RowNumber;
                 urunAnaKod = dgSiparisFisi[say, 0].ToString();
