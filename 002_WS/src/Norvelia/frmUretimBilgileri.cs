@@ -78,6 +78,8 @@ namespace Norvelia
                 string str;
                 DataSet dataSet;
                 this.MyDb.BaglanMBT2.Open();
+                try
+                {
                 // An RDA Pull creates its target table and fails if that table already exists
                 // locally, so any copy left from the previous lookup is removed first.
                 this.MyDb.komut = new SqlCeCommand("SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES where TABLE_NAME='" + this.tabloAdi + "'", this.MyDb.BaglanMBT2);
@@ -143,7 +145,11 @@ namespace Norvelia
                 // grid ignores the column styles.
                 this.MyDb.adp.Fill(dataSet, "URUNLISTESI");
                 this.dgUrunListesi.DataSource = dataSet.Tables[0];
+                }
+                finally
+                {
                 this.MyDb.BaglanMBT2.Close();
+                }
             }
             else
             {
