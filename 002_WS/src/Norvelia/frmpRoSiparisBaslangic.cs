@@ -276,6 +276,7 @@ namespace Norvelia
 			try
 			{				
 				// listeyi dolduruyoruz..
+                flag = 0;
                 MyDb.BaglanMBT.Open();
                 MyDb.adp = new SqlCeDataAdapter("SELECT cari_unvan1 as UNVAN,cari_kod as KOD,adr_cadde as CADDE,adr_sokak as SOKAK, adr_il as IL FROM CARI  WHERE cari_unvan1 LIKE @unvan", MyDb.BaglanMBT);
                 // The typed text becomes a prefix match: "ABC" searches LIKE 'ABC%'; empty text
@@ -321,6 +322,7 @@ namespace Norvelia
         private void frmMalGirisBaslangic_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter (13) in the text box or form runs the search.
+            flag = 0;
             if (e.KeyChar == 13) btnAra_Click(sender, e);
         }
 
