@@ -195,5 +195,25 @@ namespace DalreTix.Tests
             Assert.Equal("", stokKodu);
         }
 
+        // The quantity box's minus key flips the sign and keeps the caret in the box, also with the caret before the sign.
+        [Fact]
+        public void MiktarKutusundaEksiTusuIsaretiKaldirir()
+        {
+            var hatalar = new List<Exception>();
+            string miktar = null;
+            Ac(() =>
+            {
+                var frm = new frmTerminalStokVirman();
+                var kutu = Alan<TextBox>(frm, "txtMiktar");
+                kutu.Text = "-5";
+                kutu.SelectionStart = 0;
+                Cagir(kutu, "OnKeyPress", new KeyPressEventArgs('-'));
+                miktar = kutu.Text;
+                frm.Dispose();
+            }, hatalar);
+            Assert.Empty(hatalar);
+            Assert.Equal("5", miktar);
+        }
+
     }
 }

@@ -119,7 +119,7 @@ namespace TorbeLix
             Text = (ms.Length == 0 ? "" : ms[0]) + (ms.Length > 1 ? '.' + ms[1] : ""); 
              
             // Restores the caret's offset from the end after the rewrite.
-            SelectionStart = Text.Length - myStrLength;
+            SelectionStart = Math.Max(0, Text.Length - myStrLength);
              base.OnTextChanged(e);
         }
     }

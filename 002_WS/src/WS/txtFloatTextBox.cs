@@ -36,7 +36,7 @@ namespace WS
                     else Text = '-'.ToString();
                     // Restores the caret's distance from the end of the text, so adding or
                     // removing the leading minus does not shift the caret relative to the digits.
-                    SelectionStart = Text.Length - sL;
+                    SelectionStart = Math.Max(0, Text.Length - sL);
                 }
                 else if ('.' == e.KeyChar)
                 {
@@ -102,7 +102,7 @@ namespace WS
             Text = s.Length == 0 ? "" : s[0] + (s.Length > 1 ?
                 '.' + s[1] : "");
             // Setting Text resets the caret, so it is put back at the same distance from the end.
-            SelectionStart = Text.Length - sL;
+            SelectionStart = Math.Max(0, Text.Length - sL);
             base.OnTextChanged(e);
         }
     }
