@@ -163,7 +163,7 @@ namespace WS.DinamikDepo
                                 fifoMktar = kutuMiktari;
                                 // Only unique labels refresh fifoTarih. For a non-unique label it
                                 // keeps whatever an earlier scan or the caller left in it, so the
-                                // date test can pass on an old value.
+                                // date test below only applies to unique labels.
                                 fifoTarih = string.Format("{0:dd-MM-yyyy}", ws.BarkodTekinDepoyaSonGirisTarihi(uniqueEtiketBarkodu, fifoDepo));
                                 uniqueEtiketMi = true;
                             }
@@ -186,12 +186,13 @@ namespace WS.DinamikDepo
                             // row's date, or when both lot and batch match the oldest row. Both
                             // dates are formatted as dd-MM-yyyy, so only the day counts, not the
                             // time.
-                            if ((okutulacakTarih == fifoTarih) || ((okutulacakPartiKodu == fifoPartiKodu) && (okutulacakLotno == fifoLotNo)))
+                            if ((uniqueEtiketMi && okutulacakTarih != "" && okutulacakTarih == fifoTarih) || ((okutulacakPartiKodu == fifoPartiKodu) && (okutulacakLotno == fifoLotNo)))
                             {
-                                fifoAdresKodu = etiketAdresKodu;
+                                if (uniqueEtiketMi)
+                                    fifoAdresKodu = etiketAdresKodu;
                                 // Callers read fifoAdresKodu and fifoMktar after the form closes.
-                                // For a non-unique label this sets an empty address and quantity
-                                // "1".
+                                // For a non-unique label the address stays the oldest entry's and
+                                // the quantity is "1".
                                 fifoMktar = kutuMiktari;
                                 btnDevamEt.Text = "FIFO BASARILI";
                                 // Closing right away on success ends the screen without waiting
