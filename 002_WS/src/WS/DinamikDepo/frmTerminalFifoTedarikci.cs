@@ -133,10 +133,9 @@ namespace WS.DinamikDepo
                     {
                         partiKodu = liste[1];
                         lotNumber = liste[2];
-                        // A four-field label overwrites the expected quantity with its own value,
-                        // so the quantity check then compares that value against itself.
-                        okutulacakMiktar = liste[3];
-                        kutuMiktari = okutulacakMiktar;
+                        // A four-field label carries its own quantity, which the quantity check
+                        // compares against the expected quantity.
+                        kutuMiktari = liste[3];
                         fifoMktar = kutuMiktari;
                     }
                 }
