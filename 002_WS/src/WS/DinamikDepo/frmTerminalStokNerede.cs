@@ -674,14 +674,17 @@ namespace WS.DinamikDepo
             {
                 if (gelenDepoNo != "-1")
                 {
-                    cmbDepo.SelectedIndex = i;
-                    break;
+                    if (cmbDepo.Items[i].ToString().Split(';')[0] == gelenDepoNo)
+                    {
+                        cmbDepo.SelectedIndex = i;
+                        break;
+                    }
                 }
                 else
                 {
                     if (gelenStokKodu != "")
                     {
-                        if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                        if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                         {
                             cmbDepo.SelectedIndex = i;
                             break;
@@ -689,7 +692,7 @@ namespace WS.DinamikDepo
                     }
                     else
                     {
-                        if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                        if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                         {
                             cmbDepo.SelectedIndex = i;
                             break;
@@ -1007,7 +1010,7 @@ namespace WS.DinamikDepo
                         else if ((dr["sto_detay_takip"]).ToString() == "1")
                         {
                             txtPartiKodu.Text = "";
-                            txtLotNo.Text = "";
+                            txtLotNo.Text = "0";
                             txtPartiKodu.Enabled = true;
                             txtLotNo.Enabled = false;
                             if (Tipi == "BARKOD")
@@ -1359,8 +1362,8 @@ namespace WS.DinamikDepo
                     return;
                 }
 
-                double eskiMiktar = double.Parse(secilenMiktar.Replace(",", "."));
-                double yeniMiktar = double.Parse(txtDuzeltmeMiktari.Text);
+                double eskiMiktar = double.Parse(secilenMiktar.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                double yeniMiktar = double.Parse(txtDuzeltmeMiktari.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                 if (eskiMiktar == yeniMiktar)
                 {
                     MessageBox.Show("Eski Miktar ve Yeni Miktar Eşit olamaz.");
