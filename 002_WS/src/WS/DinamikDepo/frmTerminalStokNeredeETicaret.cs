@@ -112,18 +112,18 @@ namespace WS.DinamikDepo
                 {
                     txtStokKodu.Text = gelenStokKodu;
                 }
-                if (gelenBarkod != "")
-                {
-                    txtBarkod.Text = gelenBarkod;
-                    // A barcode passed in by the caller is looked up at once by simulating Enter.
-                    // At this point the warehouse number is still the value left from before
-                    // loading, normally "0".
-                    txtBarkod_KeyDown(sender, new KeyEventArgs(System.Windows.Forms.Keys.Enter));
-                }
                 // Loading the warehouses sets SelectedIndex, which raises SelectedIndexChanged.
                 // The active warehouse number is set there and the list refreshes before the
                 // explicit call below.
                 DepolariYukle();
+                if (gelenBarkod != "")
+                {
+                    txtBarkod.Text = gelenBarkod;
+                    // A barcode passed in by the caller is looked up at once by simulating Enter.
+                    // At this point the warehouse number has already been set by loading the
+                    // warehouses.
+                    txtBarkod_KeyDown(sender, new KeyEventArgs(System.Windows.Forms.Keys.Enter));
+                }
                 AdrestekiMiktarlariListele();
             }
         }
@@ -143,7 +143,7 @@ namespace WS.DinamikDepo
                     // The warehouse text starts with its number followed by ";", so matching
                     // number plus ";" finds the user's default warehouse. Both branches apply the
                     // same test.
-                    if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
+                    if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
                     {
                         cmbDepo.SelectedIndex = i;
                         break;
@@ -151,7 +151,7 @@ namespace WS.DinamikDepo
                 }
                 else
                 {
-                    if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
+                    if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
                     {
                         cmbDepo.SelectedIndex = i;
                         break;
@@ -597,10 +597,10 @@ namespace WS.DinamikDepo
                     return;
                 }
 
-                // The stored quantity may use a comma as the decimal mark, so it is turned into a
-                // dot first. The correction box text is parsed as it is.
-                double eskiMiktarDouble = double.Parse(secilenMiktar.Replace(",","."));
-                double yeniMiktarDouble = double.Parse(txtDuzeltmeMiktari.Text);
+                // Both quantities may use a comma as the decimal mark, so it is turned into a
+                // dot first and both are parsed the same way.
+                double eskiMiktarDouble = double.Parse(secilenMiktar.Replace(",","."), System.Globalization.CultureInfo.InvariantCulture);
+                double yeniMiktarDouble = double.Parse(txtDuzeltmeMiktari.Text.Replace(",","."), System.Globalization.CultureInfo.InvariantCulture);
                 // An equal quantity would produce a zero movement, so it is refused before any
                 // document number is taken.
                 if (eskiMiktarDouble == yeniMiktarDouble)
