@@ -440,6 +440,8 @@ namespace WS
             }
             catch
             {
+                lvListe.Items.Clear();
+                MessageBox.Show("Arama sırasında hata oluştu!");
             }
         }
 
