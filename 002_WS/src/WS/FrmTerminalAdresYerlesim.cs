@@ -158,6 +158,7 @@ namespace WS
                     {
                         double esMiktari = ws.UrunSetMiktari(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, secilenStokKodu);
                     }
+                    string geriAlKomut = "";
                     if (((girisCikisTipi == "C" && WS.frmTerminalGiris.SEVKIYATYUKLEMEEMRINDEN == true) || (girisCikisTipi == "G" && WS.frmTerminalGiris.MALKABULYUKLEMEEMRINDEN == true)))
                     {
                         string komut = "declare @sth_Guid uniqueidentifier \r\n" +
@@ -170,10 +171,14 @@ namespace WS
                         komut += " SET @miktar='" + miktar.ToString().Replace(",", ".") + "' \n";
                         
                         komut += "SELECT @sip_Guid=sth_sip_uid,@sth_parti_kodu=sth_parti_kodu,@sth_lot_no=sth_lot_no FROM STOK_HAREKETLERI WHERE sth_Guid=@sth_Guid\r\n\r\nupdate YUKLEME_KABUL_DETAY SET ykd_teslim_miktar=(ykd_teslim_miktar-@miktar) where ykd_siparis_uid=@sip_Guid and ykd_parti_kodu=@sth_parti_kodu and ykd_lot_no=@sth_lot_no";
-                        ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, komut);
+                        if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, komut) == true)
+                            geriAlKomut = komut.Replace("(ykd_teslim_miktar-@miktar)", "(ykd_teslim_miktar+@miktar)");
                     }
 
-                    if (ws.StokHarSilGuncelle(secilenSHID,miktar) == true)
+                    bool stokHarSilindi = ws.StokHarSilGuncelle(secilenSHID,miktar);
+                    if (!stokHarSilindi && geriAlKomut != "")
+                        ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, geriAlKomut);
+                    if (stokHarSilindi == true)
                     {
                         if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM MBTADRESYERLESIM WHERE TAKIPNO=N'" + SqlMetni(secilenTakipNo) + "'") == true)
                         {
