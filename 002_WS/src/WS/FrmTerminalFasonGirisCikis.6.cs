@@ -166,16 +166,21 @@ namespace WS
 						return;
 					}
 
-					// Only users with the lot-card permission or supervisors get past this point.
+					// When the lot card is missing, only users with the lot-card permission or
+					// supervisors get past this point.
 					// For everyone else the lot entry is rejected even when they decline to open
 					// the card.
-					if (Terminal_KullaniciYetkileri.PARTI_LOT_KARTI==1 || Terminal_KullaniciYetkileri.SUPERVISOR==1)
+					if (ws.partiLotKartiVarmiStokKoduKontrol(txtStokKodu.Text,txtPartiKodu.Text,int.Parse(txtLotNo.Text))==true)
+					{
+						// An existing lot card needs no permission.
+					}
+					else if (Terminal_KullaniciYetkileri.PARTI_LOT_KARTI==1 || Terminal_KullaniciYetkileri.SUPERVISOR==1)
 					{
 						if (MessageBox.Show("Girmiş olduğunuz "+txtPartiKodu.Text+"-"+txtLotNo.Text+"\nParti Lot Kartı Mikro'ya kayıtlı değildir. Parti Lot Kartının Açılmasını ister misiniz?","Dikkat",MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button2).ToString().ToUpper() == "YES")
 						{
 							// An expiry date equal to today is refused before a lot card is
 							// created with that date.
-							if (dtpSKT.Value == DateTime.Today)
+							if (dtpSKT.Value.Date == DateTime.Today)
 							{
 								MessageBox.Show("SKT Tarihi Bugün Olamaz!!!!!!");
 								dtpSKT.Focus();
@@ -202,18 +207,18 @@ namespace WS
 				else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
 				{
 					// The loop leaves when serials have been counted, or when the user cancels,
-					// which resets the document. An empty serial list returns at once.
+					// which resets the document. A serial list still empty after the entry dialog returns.
 					while (true)
 					{
-						if (Terminal_SeriListesi.okutulanSeriler.Count ==0)
-						{
-							return;
-						}
-						if(Terminal_SeriListesi.okutulanSeriler.Count ==0)
+						if(Terminal_SeriListesi.okutulanSeriler.Count ==0 || Terminal_SeriListesi.okutulanMiktar ==0)
 						{
 							frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
 							frmTerminalSeriTopluGirisi frmTerminalSeriTopluGiris = new frmTerminalSeriTopluGirisi();
 							frmTerminalSeriTopluGiris.ShowDialog();
+						}
+						if (Terminal_SeriListesi.okutulanSeriler.Count ==0)
+						{
+							return;
 						}
 						if (Terminal_SeriListesi.okutulanMiktar!=0)
 						{
@@ -333,8 +338,8 @@ namespace WS
 					}
 					else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
 					{
-						// int.Parse throws when the lot number is empty or not numeric.
-						depodaOlanPartiMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text , islemYapilanDepoNo , dtEvrakTarihi.Value, txtPartiKodu.Text , int.Parse(txtLotNo.Text));
+						// The lot number parsed above is used; an empty one counts as 0.
+						depodaOlanPartiMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text , islemYapilanDepoNo , dtEvrakTarihi.Value, txtPartiKodu.Text , bagliOlaniLotNo);
 						if(txtAdresKodu.Text.ToUpper() != "X")
 						{
 							if (miktar> depodaOlanPartiMiktari)
@@ -342,7 +347,7 @@ namespace WS
 								MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
 								return;
 							}
-							double AdrestekiMiktar = ws.AdrestekiMiktar(txtStokKodu.Text,txtPartiKodu.Text,int.Parse(txtLotNo.Text),"",islemYapilanDepoNo.ToString(),txtAdresKodu.Text);
+							double AdrestekiMiktar = ws.AdrestekiMiktar(txtStokKodu.Text,txtPartiKodu.Text,bagliOlaniLotNo,"",islemYapilanDepoNo.ToString(),txtAdresKodu.Text);
 							if (miktar> AdrestekiMiktar)
 							{
 								MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
@@ -380,7 +385,7 @@ namespace WS
 					}
 					else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
 					{
-						depodaOlanPartiMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text , islemYapilanDepoNo , dtEvrakTarihi.Value, txtPartiKodu.Text , int.Parse(txtLotNo.Text));
+						depodaOlanPartiMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text , islemYapilanDepoNo , dtEvrakTarihi.Value, txtPartiKodu.Text , bagliOlaniLotNo);
 						if(txtAdresKodu.Text.ToUpper() != "X")
 						{
 							if (miktar> depodaOlanPartiMiktari)
@@ -505,7 +510,7 @@ namespace WS
 
 					// Address placements are written only when adresYerlesimKaydet is on. The
 					// movement itself is posted either way.
-					if(frmTerminalGiris.adresYerlesimKaydet == true)
+					if(frmTerminalGiris.adresYerlesimKaydet == true || response[1] == "-1")
 					{
 						// A response[1] of "-1" means the stock movement was not posted. No
 						// address placement is written then, because each placement carries
@@ -587,11 +592,12 @@ namespace WS
 						else
 						{
 							MessageBox.Show("Sisteme Fiş Kayıt edilemedi." ,"Hata",MessageBoxButtons.OK,MessageBoxIcon.Exclamation,MessageBoxDefaultButton.Button1);
+							return;
 						}
 					}
 
 					// The form is reset and the header locked after every posting attempt,
-					// including when the movement or a placement failed to save.
+					// except when the movement failed to save; a failed placement still resets it.
 					EvrakBaslangicDegerleri();
 					EvrakUstBilgiKilitle(islemYapilanDepoNo.ToString(), dtEvrakTarihi.Value, tip, cins);
 					txtBarkod.Focus();
