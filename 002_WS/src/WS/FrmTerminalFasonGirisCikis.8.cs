@@ -228,7 +228,8 @@ namespace WS
         {
             if (secilenGuid == "") { return; }
             if (txtYeniMiktar.Text == "") { return; }
-            if (float.Parse(txtYeniMiktar.Text) == 0) { return; }
+            try { if (float.Parse(txtYeniMiktar.Text) == 0) { return; } }
+            catch (Exception) { return; }
             string sdt = ws.stokKolonOku(secilenStokKodu, "sto_detay_takip");
             if (sdt != "0")
             {
@@ -339,11 +340,12 @@ namespace WS
         private void btnYazdirEtiket_Click(object sender, EventArgs e)
         {
 
+            if (cmbYazicilar2.SelectedIndex < 0 || cmbEtiketTipi2.SelectedIndex < 0) { return; }
             string YaziciAdi = cmbYazicilar2.Items[cmbYazicilar2.SelectedIndex].ToString();
             string repDosyasi = cmbEtiketTipi2.Items[cmbEtiketTipi2.SelectedIndex].ToString();
             DateTime dt = DateTime.Today;
             bool sonuc=ws.EtiketKaydetEvraktan(frmTerminalGiris.terminalNo, frmTerminalGiris.kullaniciAdi, 0,
-             DateTime.Today, DateTime.Today, DateTime.Today, islemYapilanDepoNo, secilenStokKodu, secilenPartiKodu, int.Parse(secilenLotNo), 
+             DateTime.Today, DateTime.Today, DateTime.Today, islemYapilanDepoNo, secilenStokKodu, secilenPartiKodu, int.Parse(Terminal_Islemler.degerBosIse(secilenLotNo, "0")), 
              "", 0, int.Parse(txtEtiketMiktari.Text), lblBirimAdi.Text, ws.stokBarkodNe(secilenStokKodu), "", "", lblBirimAdi.Text, 1, repDosyasi, 
              YaziciAdi,  "", "", dt, txtEvrakSeri.Text, txtEvrakSira.Text);
             
