@@ -79,7 +79,8 @@ namespace WS
 
                     txtStokKodu.Text = StokKod;
                     txtPartiKodu.Text = PartiKod;
-                    txtLotNo.Text = "1";
+                    txtLotNo.Text = LotNo;
+                    txtAdresKodu.Text = AdresKodu;
                     txtMiktar.Text = Miktar;
                     cevrim = 1;
                     sto_detay_takip = 2;
