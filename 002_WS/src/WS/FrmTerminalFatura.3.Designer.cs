@@ -10,7 +10,8 @@ namespace WS
         private void EkleFifoHizli()
         {
 
-            if (double.Parse(txtMiktar.Text) <= 0)
+            double girilenMiktar;
+            if (!double.TryParse(txtMiktar.Text, out girilenMiktar) || girilenMiktar <= 0)
             {
                 txtMiktar.BackColor = Color.Red;
                 txtMiktar.SelectAll();
@@ -108,6 +109,7 @@ namespace WS
                 else
                 {
                     MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
                 }
 
                 EvrakBaslangicDegerleri();
