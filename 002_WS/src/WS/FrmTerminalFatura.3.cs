@@ -182,7 +182,7 @@ namespace WS
                             // A new card cannot take today as its expiry date. The user is sent
                             // back to the date picker, and the on-screen keyboard is turned off so
                             // it does not cover the picker.
-                            if (dtpSKT.Value == DateTime.Today)
+                            if (dtpSKT.Value.Date == DateTime.Today)
                             {
                                 MessageBox.Show("SKT Tarihi Bugün Olamaz!!!!!!");
                                 dtpSKT.Focus();
@@ -206,19 +206,19 @@ namespace WS
             }
             else if (sto_detay_takip == 3)
             {
-                // Serial-tracked items need at least one scanned serial. With an empty list the
-                // method returns at once.
+                // Serial-tracked items need at least one scanned serial. If the list is still
+                // empty after the entry dialog, the method returns.
                 while (true)
                 {
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                    {
-                        return;
-                    }
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                     {
                         frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
                         frmTerminalSeriTopluGirisi SeriTopluGirisi = new frmTerminalSeriTopluGirisi();
                         SeriTopluGirisi.ShowDialog();
+                    }
+                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    {
+                        return;
                     }
                     // A nonzero scanned quantity ends the loop. Otherwise the user may cancel,
                     // which resets the document entry; answering No asks again.
@@ -560,7 +560,7 @@ namespace WS
             // A project code switches placement to the project-aware service call.
             guidTanım = txtProjeKodu.Text;
             #region AdresYerlesim
-            if (frmTerminalGiris.adresYerlesimKaydet == true)
+            if (frmTerminalGiris.adresYerlesimKaydet == true || gelenSonucStokKaydet[1] == "-1")
             {
                 // Index 1 is "-1" when the line was not recorded. That is the default placed in
                 // ListeArray, and it is also the case for any evrakTipi other than the two handled
@@ -663,6 +663,7 @@ namespace WS
                 else
                 {
                     MessageBox.Show("Sisteme Fiş Kayıt edilemedi." + mikroSeriRefHarId, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
 
                 }
             }
