@@ -498,7 +498,8 @@ namespace WS
         {
             if (secilenGuid == "") return;
             if (txtYeniMiktar.Text == "") return;
-            if (float.Parse(txtYeniMiktar.Text) == 0) return;
+            try { if (float.Parse(txtYeniMiktar.Text) == 0) return; }
+            catch (Exception) { return; }
 
             DialogResult dr = MessageBox.Show("Seçili olan satır güncellenecektir.\nSeçiminizi onaylıyor musunuz?", "Soru", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
             if (dr == DialogResult.Yes)
@@ -588,7 +589,7 @@ END";
             string yazici = cmbYazicilar2.Items[cmbYazicilar2.SelectedIndex].ToString();
             string etiketTipi = cmbEtiketTipi2.Items[cmbEtiketTipi2.SelectedIndex].ToString();
             DateTime dServerZamani = DateTime.Today;
-            if (ws.EtiketKaydetEvraktan(frmTerminalGiris.terminalNo, frmTerminalGiris.kullaniciAdi, 0, DateTime.Today, DateTime.Today, DateTime.Today, islemYapilanDepoNo, secilenStokKodu, secilenPartiKodu, int.Parse(secilenLotNo), "", 0, int.Parse(txtEtiketMiktari.Text), lblBirimAdi.Text, ws.stokBarkodNe(secilenStokKodu), "", "", lblBirimAdi.Text, 1, etiketTipi, yazici, "", "", dServerZamani,txtEvrakSeri.Text,txtEvrakSira.Text))
+            if (ws.EtiketKaydetEvraktan(frmTerminalGiris.terminalNo, frmTerminalGiris.kullaniciAdi, 0, DateTime.Today, DateTime.Today, DateTime.Today, islemYapilanDepoNo, secilenStokKodu, secilenPartiKodu, int.Parse(Terminal_Islemler.degerBosIse(secilenLotNo, "0")), "", 0, int.Parse(txtEtiketMiktari.Text), lblBirimAdi.Text, ws.stokBarkodNe(secilenStokKodu), "", "", lblBirimAdi.Text, 1, etiketTipi, yazici, "", "", dServerZamani,txtEvrakSeri.Text,txtEvrakSira.Text))
             {
                 MessageBox.Show("Etiketi Yazıcıya gönderildi.");
             }
