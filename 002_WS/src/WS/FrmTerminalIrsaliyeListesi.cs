@@ -170,10 +170,9 @@ namespace WS
 
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                // Matches the user's default warehouse by "number;" within the item text. The
-                // first item containing it wins, so number 1 can also match an item such as "11;".
-                // When nothing matches, the first warehouse is used.
-                if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                // Matches the user's default warehouse by "number;" at the start of the item
+                // text. When nothing matches, the first warehouse is used.
+                if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 { cmbDepo.SelectedIndex = i; break; }
             }
 
@@ -229,10 +228,11 @@ namespace WS
                 catch { islemYapilanDepoNo = 1; }
             }
 
-            // The type, kind, return and document-type filters passed here are static fields. The
+            // The type, kind and document-type filters passed here are static fields. The
             // combo handlers set them, and the previous call overwrites them, so a second detail
-            // load uses the last loaded note's values, not the combos.
-            ds = ws.IrsaliyeGetir(evrakSeri,evrakSira, sth_tip, sth_cins, sth_normal_iade, sth_evrakTip);
+            // load uses the last loaded note's values, not the combos. The return filter follows
+            // the return checkbox.
+            ds = ws.IrsaliyeGetir(evrakSeri,evrakSira, sth_tip, sth_cins, chk_sth_iade.Checked ? 1 : 0, sth_evrakTip);
 
             // Only the first table is read. A DataSet with no tables throws here before the null
             // check runs.
@@ -366,10 +366,17 @@ namespace WS
 
                 if (dt != null)
                 {
-                    // Order fields are refreshed only when exactly one order row comes back. With
-                    // zero or several rows, the static sip_cins and sip_tip and the public sip_
-                    // fields keep whatever values they held before.
-                    if (dt.Rows.Count == 1)
+                    // Order fields are cleared first and then filled from the first order row.
+                    // With no order row, sip_cins stays -1 so neither order form opens.
+                    sip_cins = -1;
+                    sip_tip = 0;
+                    sip_satici_kod = "";
+                    sip_adresno = 0;
+                    sip_projekodu = "";
+                    sip_doviz_cinsi = 0;
+                    sip_evrakno_seri = "";
+                    sip_evrakno_sira = 0;
+                    if (dt.Rows.Count > 0)
                     {
                         DataRow row = dt.Rows[0];
                         if (row.RowState != DataRowState.Deleted)
