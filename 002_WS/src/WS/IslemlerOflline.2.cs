@@ -393,8 +393,8 @@ namespace WS
         }
 
         /// <summary>
-        /// Returns the sync time from the first AKTARIMTABLOSU row the reader yields. The tabloAdi
-        /// argument is not used in the query. If there is no row or a SqlCeException occurs, the
+        /// Returns the sync time from the AKTARIMTABLOSU row whose table name is tabloAdi.
+        /// If there is no row or a SqlCeException occurs, the
         /// result is 2000-01-01.
         /// </summary>
         public static DateTime SonGuncellemeZamani(string connectionStringSDFGonder, string tabloAdi)
@@ -411,7 +411,8 @@ namespace WS
             try
             {
                 bag.Open();
-                SqlCeCommand komut = new SqlCeCommand("SELECT SONGUNCELLEMETARIHI FROM AKTARIMTABLOSU", bag);
+                SqlCeCommand komut = new SqlCeCommand("SELECT SONGUNCELLEMETARIHI FROM AKTARIMTABLOSU WHERE TABLOADI=@TABLOADI", bag);
+                komut.Parameters.Add("@TABLOADI", (object)(tabloAdi ?? ""));
                 komut.CommandTimeout = 0;
                 SqlCeDataReader dr = komut.ExecuteReader();
 
