@@ -16,8 +16,7 @@ namespace WS
         public bool OkutulanSeriKaydet(string EVRAKSERI, int EVRAKSIRA, string MUSTERIKODU, string STOKKODU, string SERINUMARASI)
         {
             // Returns true only when the insert, the factor lookup and the quantity update have
-            // all run. Only SqlCeException is caught, so a FormatException from double.Parse still
-            // reaches the caller.
+            // all run. Only SqlCeException is caught; a NULL factor counts as 1.
             bool sonuc = false;
             SqlCeConnection baglanti = new SqlCeConnection(frmTerminalGiris.connectionStringCESirket);
             try
@@ -43,7 +42,7 @@ namespace WS
                 komut.Parameters.Add("@STOKKODU", STOKKODU);
                 SqlCeDataReader okuyucu = komut.ExecuteReader();
                 string carpan = "1";
-                if (okuyucu.Read())
+                if (okuyucu.Read() && okuyucu["CARPAN"] != DBNull.Value)
                     carpan = okuyucu["CARPAN"].ToString();
                 okuyucu.Close();
 
@@ -109,7 +108,7 @@ namespace WS
                 komut.Parameters.Add("@STOKKODU", STOKKODU ?? "");
                 SqlCeDataReader okuyucu = komut.ExecuteReader();
                 string carpan = "1";
-                if (okuyucu.Read())
+                if (okuyucu.Read() && okuyucu["CARPAN"] != DBNull.Value)
                     carpan = okuyucu["CARPAN"].ToString();
                 okuyucu.Close();
 
