@@ -194,7 +194,7 @@ namespace WS
             ws.Url = frmTerminalGiris.WebServisUrl;
             System.Data.DataSet mydataset = new System.Data.DataSet();
             mydataset = ws.DepolarArasiSiparisGetir(evrakSeri, EvrakSira);
-            System.Data.DataTable mydatatable = mydataset.Tables[0];
+            System.Data.DataTable mydatatable = mydataset.Tables.Count > 0 ? mydataset.Tables[0] : null;
             // The loader has no try/catch of its own: a failed service call, a missing column or a
             // field that does not parse stops the loop, and rows already saved by
             // KontrolEvrakKaydet stay saved.
@@ -238,7 +238,7 @@ namespace WS
 
             System.Data.DataSet mydataset = new System.Data.DataSet();
             mydataset = ws.SiparisGetirSevkEdilmeyenler(evrakSeri, EvrakSira, sip_tip, sip_cins);
-            System.Data.DataTable mydatatable = mydataset.Tables[0];
+            System.Data.DataTable mydatatable = mydataset.Tables.Count > 0 ? mydataset.Tables[0] : null;
             string depoKodu = "";
             string depoNumarasi2 = "";
             int counter;
@@ -256,8 +256,7 @@ namespace WS
             double onceki_ilk_iskovto = 0;
             double onceki_ikinci_iskovto = 0;
             double onceki_ucuncu_iskovto = 0;
-            // This check runs only after Tables[0] has already been read. An empty DataSet
-            // therefore fails at the indexer and never reaches this return.
+            // An empty DataSet gives a null table and ends the load here.
             if (mydatatable == null)
                 return;
             counter = 0;
@@ -449,7 +448,7 @@ namespace WS
         }
         /// <summary>
         /// This counts lines of one count document and warehouse that still have AKTARILDI=0,
-        /// meaning they have not been sent upstream yet. Any error returns 0, which looks the same
+        /// meaning they have not been sent upstream yet. Any error returns -1, so it is never read
         /// as "nothing pending".
         /// </summary>
         public int SayimAktarilamamisKalemSayisi(string EVRAKSIRA, string DEPOKODU)
@@ -474,7 +473,7 @@ namespace WS
             }
             catch
             {
-                SONUC = 0;
+                SONUC = -1;
                 connection.Close();
                 connection.Dispose();
             }
@@ -494,7 +493,7 @@ namespace WS
                 SQLKOMUT = "INSERT INTO SAYIM (EVRAKSERI,EVRAKSIRA,BELGENO,TAKIPNO,TARIH,DEPOKODU,STOKKODU,PARTIKODU,LOTNO,SERINO,MIKTAR,BIRIMKODU,BARKOD,TERMINALNO,KULLANICIKODU,AKTARILDI)";
                 // Only the date part of TARIH is kept, and the time is written as midnight.
                 SQLKOMUT = SQLKOMUT + " VALUES('" + SqlMetni(EVRAKSERI) + "','" + SqlMetni(EVRAKSIRA) + "','" + SqlMetni(BELGENO) + "','" + SqlMetni(TAKIPNO) + "','" + string.Format("{0:yyyy-MM-dd 00:00:00}", TARIH) + "'," +
-                 "'" + SqlMetni(DEPOKODU) + "','" + SqlMetni(STOKKODU) + "','" + SqlMetni(PARTIKODU) + "','" + LOTNO + "','" + SqlMetni(SERINO) + "','" + MIKTAR + "','" + SqlMetni(BIRIMKODU) + "'," +
+                 "'" + SqlMetni(DEPOKODU) + "','" + SqlMetni(STOKKODU) + "','" + SqlMetni(PARTIKODU) + "','" + LOTNO + "','" + SqlMetni(SERINO) + "','" + MIKTAR.ToString().Replace(",", ".") + "','" + SqlMetni(BIRIMKODU) + "'," +
                  "'" + SqlMetni(BARKOD) + "','" + SqlMetni(TERMINALNO) + "','" + SqlMetni(KULLANICIKODU) + "','" + AKTARILDI + "')";
             }
             else
