@@ -30,16 +30,16 @@ namespace WS
             try
             {
                 myConnection.Open();
-                // The AKTARILDI=0 filter is what makes a repeat call resumable: lines already
-                // accepted by the service are never sent twice.
+                // The AKTARILDI check in the loop is what makes a repeat call resumable: lines
+                // already accepted by the service are never sent twice.
                 string strSQL = "SELECT * FROM EVRAKLARIM " +
                             "WHERE " +
                             "EVRAKSERI=@EVRAKSERI AND " +
                             "EVRAKSIRA=@EVRAKSIRA AND " +
                             "EVRAKTIPI=@EVRAKTIPI AND " +
                             "GIRISCIKISTIPI=@GIRISCIKISTIPI AND " +
-                            "NORMALIADE=@NORMALIADE AND " +
-                            "AKTARILDI=0";
+                            "NORMALIADE=@NORMALIADE " +
+                            "ORDER BY ID";
                 SqlCeCommand myCommand = new SqlCeCommand(strSQL, myConnection);
                 // A null argument is bound as an empty string, so it matches rows whose column
                 // holds an empty string, not rows where it is NULL.
@@ -50,12 +50,17 @@ namespace WS
                 myCommand.Parameters.AddWithValue("@NORMALIADE", NORMALIADE ?? "");
                 SqlCeDataReader dr = myCommand.ExecuteReader();
                 
-                // The row counter is sent as the line number. It restarts at 0 on every call and
-                // counts only unsent rows. For example, if line 2 of 3 failed, the retry sends it
-                // with number 0.
+                // The row counter is sent as the line number. Rows are read in ID order and every
+                // row of the document is counted, sent or not, so a retried line keeps the number
+                // it had on the first call.
                 int i = 0;
                 while (dr.Read())
                 {
+                    if (dr["AKTARILDI"] is DBNull || Convert.ToInt32(dr["AKTARILDI"]) != 0)
+                    {
+                        i++;
+                        continue;
+                    }
                     string IZAHATINI=dr["TARIH"].ToString();
                     object TARIHI = dr["TARIH"];
                     string IZAHATINI2 = string.Format("{0:yyyy-MM-dd 00:00:00}", dr["TARIH"]);
@@ -423,8 +428,8 @@ namespace WS
                             "EVRAKSIRA=@EVRAKSIRA AND " +
                             "EVRAKTIPI=@EVRAKTIPI AND " +
                             "GIRISCIKISTIPI=@GIRISCIKISTIPI AND " +
-                            "NORMALIADE=@NORMALIADE AND " +
-                            "AKTARILDI=0";
+                            "NORMALIADE=@NORMALIADE " +
+                            "ORDER BY ID";
                 SqlCeCommand myCommand = new SqlCeCommand(strSQL, myConnection);
                 myCommand.Parameters.AddWithValue("@EVRAKSERI", EVRAKSERI ?? "");
                 myCommand.Parameters.AddWithValue("@EVRAKSIRA", EVRAKSIRA ?? "");
@@ -436,6 +441,11 @@ namespace WS
                 int i = 0;
                 while (dr.Read())
                 {
+                    if (dr["AKTARILDI"] is DBNull || Convert.ToInt32(dr["AKTARILDI"]) != 0)
+                    {
+                        i++;
+                        continue;
+                    }
                     string IZAHATINI = dr["TARIH"].ToString();
                     object TARIHI = dr["TARIH"];
                     string IZAHATINI2 = string.Format("{0:yyyy-MM-dd 00:00:00}", dr["TARIH"]);
@@ -472,8 +482,8 @@ namespace WS
                     int sth_miktar_sifir_cikarsa = 1;
 
                     int from_order_provision_status = 0;
-                    // The line number i and the retry behaviour are as in EvrakAktar: numbering
-                    // restarts at 0 over the lines still unsent.
+                    // The line number i is counted as in EvrakAktar, so a retried line keeps its
+                    // number.
                     string[] return_dizi = ws.StokHarKaydetIrsaliyeVeDAT(frmTerminalGiris.kullaniciAdi,//kullanici
                                                                          frmTerminalGiris.sifre,//sifre
                                                                          EVRAKSERI,//belge seri
@@ -631,9 +641,8 @@ namespace WS
             }
             catch
             {
-                // Errors return 0 here as well, which reads the same as "everything sent". Callers
-                // that check for 0 to confirm completion will treat a failed count as success.
-                i = 0;
+                // Errors return -1, so a failed count is never read as "everything sent".
+                i = -1;
                 myConnection.Close();
                 myConnection.Dispose();
             }
