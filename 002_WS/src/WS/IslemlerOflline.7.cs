@@ -9,7 +9,7 @@ namespace WS
     {
         /// <summary>
         /// Stores or accumulates one checked line in KONTROLEVRAKLARIM. The return value reflects
-        /// only the final sqlCalistir call.
+        /// whether the insert or the update succeeded.
         /// </summary>
         public bool KontrolEvrakKaydetSiparisIcin(string EVRAKSERI, string EVRAKSIRA, string BELGENO, int SATIRNO, string TAKIPNO,
         string MUSTERIKODU, string ADRESNO, DateTime TARIH, string DEPOKODU, string HEDEFDEPOKODU, string STOKKODU,
@@ -20,6 +20,7 @@ namespace WS
         string TERMINALNO, string KULLANICIKODU, int AKTARILDI,string SIPGUID,string SSIPGUID)
         {
             string sqlCumle = "";
+            bool sonuc = false;
             // A line is identified by series, sequence, stock code, batch, lot and box number. A
             // match adds the quantity to the stored line instead of inserting a new one.
             if (KontrolEvrakVarmi(EVRAKSERI, EVRAKSIRA, STOKKODU, PARTIKODU, LOTNO, KOLINO) == false)
@@ -74,7 +75,7 @@ namespace WS
                     cmd.Parameters.AddWithValue("@AKTARILDI", AKTARILDI);
                     cmd.Parameters.AddWithValue("@SIPGUID", SIPGUID);
                     cmd.Parameters.AddWithValue("@SSIPGUID", SSIPGUID);
-                    cmd.ExecuteNonQuery();
+                    sonuc = cmd.ExecuteNonQuery() > 0;
                     con.Close();
                     con.Dispose(); 
                 }
@@ -88,13 +89,10 @@ namespace WS
             {
                 //güncelleme yapacağız
                 sqlCumle="UPDATE KONTROLEVRAKLARIM  SET MIKTAR=MIKTAR+" + MIKTAR.ToString().Replace(",", ".") + " WHERE STOKKODU='" + TirnakKacir(STOKKODU) + "' AND PARTIKODU='" + TirnakKacir(PARTIKODU) + "' AND LOTNO='" + LOTNO + "' AND EVRAKSERI='" + TirnakKacir(EVRAKSERI) + "' AND EVRAKSIRA='" + TirnakKacir(EVRAKSIRA) + "' AND KOLINO='" + KOLINO + "'";
+                sonuc=sqlCalistir(sqlCumle, false, frmTerminalGiris.connectionStringCESirket);
             }
           
-            // Both paths reach this call. After the insert branch it runs the INSERT a second
-            // time, because that text is still in sqlCumle. After the update branch it runs the
-            // only statement. sonuc therefore reports only this call, not the earlier
-            // ExecuteNonQuery.
-            bool sonuc=sqlCalistir(sqlCumle, false, frmTerminalGiris.connectionStringCESirket);
+            // sonuc reports the statement that ran: the INSERT or the UPDATE.
             return sonuc;
         }
         /// <summary>
