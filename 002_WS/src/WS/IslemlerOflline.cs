@@ -499,7 +499,7 @@ namespace WS
             // VERSIYON and VARSAYILAN are returned as constant 0, so every local database row
             // starts with both set to zero.
             dsMaster = ws.DataSetDondur("USE MikroDB_V16 select DB_Guid,DB_kod,DB_isim,VERSIYON=0,VARSAYILAN=0 FROM VERI_TABANLARI", "VERI_TABANLARI");
-            DataTable dtMaster = dsMaster.Tables[0];
+            DataTable dtMaster = dsMaster.Tables.Count > 0 ? dsMaster.Tables[0] : null;
             if (dtMaster == null) return;
             
             
@@ -522,7 +522,7 @@ namespace WS
             
 
             dsMaster = ws.DataSetDondur("USE MikroDB_V16 SELECT User_Guid,User_no,User_name from KULLANICILAR", "KULLANICILAR");
-            dtMaster = dsMaster.Tables[0];
+            dtMaster = dsMaster.Tables.Count > 0 ? dsMaster.Tables[0] : null;
             if (dtMaster == null) return;
             
             for (int i = 0; i < dtMaster.Rows.Count; i++)
@@ -539,7 +539,7 @@ namespace WS
             }
 
             dsMaster = ws.DataSetDondur("USE MikroDB_V16 SELECT Kur_Guid,Kur_No, Kur_sembol, Kur_adi, Kur_orjAdi from KUR_ISIMLERI", "KUR_ISIMLERI");
-            dtMaster = dsMaster.Tables[0];
+            dtMaster = dsMaster.Tables.Count > 0 ? dsMaster.Tables[0] : null;
             if (dtMaster == null) return;
             
             for (int i = 0; i < dtMaster.Rows.Count; i++)
@@ -557,7 +557,7 @@ namespace WS
             // This window covers the last five days. The web service call in IlkVerileriAlAnaDB
             // uses one day.
             dsMaster = ws.DataSetDondur("USE MikroDB_V16 SELECT dov_Guid,dov_no,dov_tarih,dov_fiyat1,dov_fiyat2,dov_fiyat3,dov_fiyat4 from DOVIZ_KURLARI WHERE dov_tarih>=GETDATE()-5", "DOVIZ_KURLARI");
-            dtMaster = dsMaster.Tables[0];
+            dtMaster = dsMaster.Tables.Count > 0 ? dsMaster.Tables[0] : null;
             if (dtMaster == null) return;
             
             for (int i = 0; i < dtMaster.Rows.Count; i++)
