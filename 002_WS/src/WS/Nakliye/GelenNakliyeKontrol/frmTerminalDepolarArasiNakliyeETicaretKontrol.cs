@@ -180,7 +180,7 @@ namespace WS.Nakliye.GelenNakliyeKontrol
 
                 for (int i = 0; i < cmbNakliyeDepo.Items.Count; i++)
                 {
-                    if (cmbNakliyeDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                    if (cmbNakliyeDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                     {
                         cmbNakliyeDepo.SelectedIndex = i;
 
@@ -393,7 +393,7 @@ namespace WS.Nakliye.GelenNakliyeKontrol
                             if (gidenMiktar == gelenMiktar)
                             {
                                 // bu durumdaki irsaliyeler için fazla eksik kapsamında irsaliye oluşmayacak. sadece stok hareketi değişecek irsaliyede aynen gidecek
-                                ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE STOK_HAREKETLERI SET sth_giris_depo_no=" + secilenNakliyeDepo + ",sth_nakliyedeposu=" + sth_giris_depo_no + ",sth_nakliyedurumu=1 WHERE sth_Guid='" + secilenSatirID + "'");
+                                ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE STOK_HAREKETLERI SET sth_giris_depo_no=" + secilenNakliyeDepo + ",sth_nakliyedeposu=" + sth_giris_depo_no + ",sth_nakliyedurumu=1 WHERE sth_RECno=" + secilenSatirID);
                                 secilenSatiriTemizle();
                             }
                             else if (gelenMiktar < gidenMiktar) //eksik olduğu durum
@@ -434,7 +434,7 @@ namespace WS.Nakliye.GelenNakliyeKontrol
                             }
                             else if (gelenMiktar > gidenMiktar)//fazla miktar
                             {
-                                ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE STOK_HAREKETLERI SET sth_giris_depo_no=" + secilenNakliyeDepo + ",sth_nakliyedeposu=" + sth_giris_depo_no + ",sth_nakliyedurumu=1,sth_miktar='" + gelenMiktar.ToString().Replace(",", ".") + "',sth_miktar2='" + gelenMiktar.ToString().Replace(",", ".") + "' WHERE sth_Guid='" + secilenSatirID + "'");
+                                ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE STOK_HAREKETLERI SET sth_giris_depo_no=" + secilenNakliyeDepo + ",sth_nakliyedeposu=" + sth_giris_depo_no + ",sth_nakliyedurumu=1,sth_miktar='" + gelenMiktar.ToString().Replace(",", ".") + "',sth_miktar2='" + gelenMiktar.ToString().Replace(",", ".") + "' WHERE sth_RECno=" + secilenSatirID);
                                 secilenSatiriTemizle();
                             }
 
