@@ -134,7 +134,7 @@ namespace WS.Nakliye.GelenNakliyeKontrol
 
       for (int i = 0; i < cmbNakliyeDepo.Items.Count; i++)
       {
-        if (cmbNakliyeDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";")) { cmbNakliyeDepo.SelectedIndex = i; break; }
+        if (cmbNakliyeDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";")) { cmbNakliyeDepo.SelectedIndex = i; break; }
       }
 
       if (cmbNakliyeDepo.SelectedIndex < 0) cmbNakliyeDepo.SelectedIndex = 0;
@@ -151,7 +151,7 @@ namespace WS.Nakliye.GelenNakliyeKontrol
 
       for (int i = 0; i < cmbNakliyeDepo.Items.Count; i++)
       {
-        if (cmbNakliyeDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";")) { cmbNakliyeDepo.SelectedIndex = i; break; }
+        if (cmbNakliyeDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";")) { cmbNakliyeDepo.SelectedIndex = i; break; }
       }
       if (cmbDepoGonderecek.SelectedIndex < 0) cmbDepoGonderecek.SelectedIndex = 0;
     }
@@ -320,10 +320,21 @@ namespace WS.Nakliye.GelenNakliyeKontrol
 
             if (txtNakliyeTeslimMiktar.Text != "")
             {
-              teslimMiktar = double.Parse(txtNakliyeTeslimMiktar.Text.Replace(",", "."));
+              try
+              {
+                teslimMiktar = double.Parse(txtNakliyeTeslimMiktar.Text.Replace(",", "."));
+              }
+              catch (Exception)
+              {
+                MessageBox.Show("Teslim alınan miktar geçersiz. İşlem yapamazsınız.");
+                btnNakliyeKaydet.Enabled = true;
+                btnNakliyeKaydet.Text = "Nakliye Kaydet";
+                txtNakliyeTeslimMiktar.Focus();
+                return;
+              }
               if (irsaliyeMiktar == teslimMiktar)
               {
-                ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE STOK_HAREKETLERI SET sth_giris_depo_no=sth_nakliyedeposu,sth_nakliyedeposu=sth_giris_depo_no,sth_nakliyedurumu=1,sth_aciklama='" + txtSatirAciklamasiNakliye.Text.Replace(",", ".").Replace("'", "''") + "' WHERE sth_Guid='" + secilenSatirID.Replace("'", "''") + "'");
+                ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE STOK_HAREKETLERI SET sth_giris_depo_no=sth_nakliyedeposu,sth_nakliyedeposu=sth_giris_depo_no,sth_nakliyedurumu=1,sth_aciklama='" + txtSatirAciklamasiNakliye.Text.Replace(",", ".").Replace("'", "''") + "' WHERE sth_RECno='" + secilenSatirID.Replace("'", "''") + "'");
                 ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE MBTADRESYERLESIM SET ADRESKODU='" + _sth_nakliyedeposu.Replace("'", "''") + "',DEPONO='" + _sth_nakliyedeposu.Replace("'", "''") + "' WHERE GIRISCIKISTIPI='G' AND BAGLISATIRID='" + secilenSatirID.Replace("'", "''") + "'");
                 secilenSatiriTemizle();
                 MessageBox.Show("İşlem Yapılmıştır....");
