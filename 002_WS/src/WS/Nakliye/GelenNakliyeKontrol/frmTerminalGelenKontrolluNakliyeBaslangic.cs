@@ -104,7 +104,7 @@ namespace WS.Nakliye.GelenNakliyeKontrol
             }
             for (int i = 0; i < cmbNakliyeDepo.Items.Count; i++)
             {
-                if (cmbNakliyeDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbNakliyeDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbNakliyeDepo.SelectedIndex = i;
                     break;
@@ -121,7 +121,7 @@ namespace WS.Nakliye.GelenNakliyeKontrol
             }
             for (int i = 0; i < cmbNakliyeDepo.Items.Count; i++)
             {
-                if (cmbNakliyeDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbNakliyeDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbNakliyeDepo.SelectedIndex = i;
                     break;
@@ -280,10 +280,21 @@ namespace WS.Nakliye.GelenNakliyeKontrol
                                 double _tmiktar = 0;
                                 if (txtNakliyeTeslimMiktar.Text != "")
                                 {
-                                    _tmiktar = Double.Parse(txtNakliyeTeslimMiktar.Text.Replace(",", "."));
+                                    try
+                                    {
+                                        _tmiktar = Double.Parse(txtNakliyeTeslimMiktar.Text.Replace(",", "."));
+                                    }
+                                    catch (Exception)
+                                    {
+                                        MessageBox.Show("Teslim alınan miktar geçersiz. İşlem yapamazsınız.");
+                                        btnNakliyeKaydet.Enabled = true;
+                                        btnNakliyeKaydet.Text = "Nakliye Kaydet";
+                                        txtNakliyeTeslimMiktar.Focus();
+                                        return;
+                                    }
                                     if (_miktar == _tmiktar)
                                     {
-                                        ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE STOK_HAREKETLERI SET sth_giris_depo_no=sth_nakliyedeposu,sth_nakliyedeposu=sth_giris_depo_no,sth_nakliyedurumu=1,sth_aciklama='" + sqlMetin(txtSatirAciklamasiNakliye.Text.Replace(",", ".")) + "' WHERE sth_Guid='" + sqlMetin(secilenSatirID) + "'");
+                                        ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE STOK_HAREKETLERI SET sth_giris_depo_no=sth_nakliyedeposu,sth_nakliyedeposu=sth_giris_depo_no,sth_nakliyedurumu=1,sth_aciklama='" + sqlMetin(txtSatirAciklamasiNakliye.Text.Replace(",", ".")) + "' WHERE sth_RECno='" + sqlMetin(secilenSatirID) + "'");
                                         ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE MBTADRESYERLESIM SET ADRESKODU='" + sqlMetin(_sth_nakliyedeposu) + "',DEPONO='" + sqlMetin(_sth_nakliyedeposu) + "' WHERE GIRISCIKISTIPI='G' AND BAGLISATIRID='" + sqlMetin(secilenSatirID) + "'");
                                         secilenSatiriTemizle();
                                         MessageBox.Show("İşlem Yapılmıştır....");
