@@ -35,6 +35,7 @@ namespace WS.Siparis.Kontrollu
         public bool stokBulundumu =false;
         public bool siparisToplamaYapilmismi = false;
         string MiroliaTakipNoAna = "";
+        bool devamEdilenEvrak = false;
         public int hizliSeriOkumaIndex = 0;
 
         void Doldur()
@@ -123,6 +124,7 @@ namespace WS.Siparis.Kontrollu
                     // sth_evrakno_sira keep the values chosen above.
                     txtEvrakSeri.Text = siparisinIrsaliyeDurumu[0];
                     txtEvrakSira.Text = siparisinIrsaliyeDurumu[1];
+                    devamEdilenEvrak = true;
                 }
             }
 
@@ -322,9 +324,8 @@ namespace WS.Siparis.Kontrollu
                 {
                     lvListeSeriHizliGiris.Items.RemoveAt(i);
                     ParametreliCalistir("UPDATE SIPARISSERILERI SET AKTIF=1 WHERE SERINO=@p0", seriNumarasi);
-                    // int.Parse throws if gelenEvrakSira is not a plain number, for example when
-                    // it holds a ';'.
-                    islemlerOffline.OkutulanSeriCikar(gelenEvrakSeri, int.Parse(gelenEvrakSira), gelenMusteriKodu, lblSonOkutulanSeriStokKodu.Text, seriNumarasi);
+                    // Only the part of gelenEvrakSira before any ';' is parsed, as in the load code.
+                    islemlerOffline.OkutulanSeriCikar(gelenEvrakSeri, int.Parse(gelenEvrakSira.Split(';')[0]), gelenMusteriKodu, lblSonOkutulanSeriStokKodu.Text, seriNumarasi);
                     break;
                 }
             }
@@ -364,7 +365,7 @@ namespace WS.Siparis.Kontrollu
             // serial fails the next order lookup.
             ParametreliCalistir("UPDATE SIPARISSERILERI SET AKTIF=0 WHERE SERINO=@p0", seriNumarasi);
 
-            islemlerOffline.OkutulanSeriKaydet(gelenEvrakSeri, int.Parse(gelenEvrakSira), gelenMusteriKodu, lblSonOkutulanSeriStokKodu.Text, seriNumarasi);
+            islemlerOffline.OkutulanSeriKaydet(gelenEvrakSeri, int.Parse(gelenEvrakSira.Split(';')[0]), gelenMusteriKodu, lblSonOkutulanSeriStokKodu.Text, seriNumarasi);
             // The grid is refreshed only when the lines tab is showing; otherwise it is refreshed
             // when that tab is selected.
             if (tabControl2.SelectedIndex == 0) Doldur();
@@ -409,8 +410,11 @@ namespace WS.Siparis.Kontrollu
                 string evrakSeri = txtEvrakSeri.Text;
                 string evrakSira = txtEvrakSira.Text;
                 //****irsaliyeninSon sırası alınıyor
-                int irsaliyeSonSira = ws.SonStokHarEvrakNoDeposuz(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip);
-                txtEvrakSira.Text = irsaliyeSonSira.ToString();
+                if (!devamEdilenEvrak)
+                {
+                    int irsaliyeSonSira = ws.SonStokHarEvrakNoDeposuz(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip);
+                    txtEvrakSira.Text = irsaliyeSonSira.ToString();
+                }
 
                 // Matched by the delivery note's seri and sira as they were before the new number
                 // was fetched.
@@ -442,9 +446,8 @@ namespace WS.Siparis.Kontrollu
                     }
 
                     hizliSeriOkumaIndex = 0;
-                    // The list is cleared before the web service call, so if the save fails the
-                    // scanned serials are no longer on screen and are left only in
-                    // OKUTULANSERILER.
+                    // The list is cleared before the web service call; if the save fails it is
+                    // reloaded from OKUTULANSERILER.
                     lvListeSeriHizliGiris.Items.Clear();
 
 
@@ -460,17 +463,19 @@ namespace WS.Siparis.Kontrollu
                         bool stok = ws.SeriTopluKaydet(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, DateTime.Now, DateTime.Today, DateTime.Today,
                             txtEvrakSeri.Text, int.Parse(txtEvrakSira.Text), txtEvrakSeri.Text + "-" + txtEvrakSira.Text, siparisListesi, gelen_sth_tip, gelen_sth_cins, mbtbayrak, 
                             gelenEvrakTip, islemYapilanDepoNo,0, gelenAdresNo, gelenSipDovizCinsi, gelenDisTicaretTuru, gelenMusteriKodu,
-                            "", eximKodu, gelenPlasiyerKodu, gelenEvrakSeri, int.Parse(gelenEvrakSira), gelen_sip_tip, gelen_sip_cins, 1 );
+                            "", eximKodu, gelenPlasiyerKodu, gelenEvrakSeri, int.Parse(gelenEvrakSira.Split(';')[0]), gelen_sip_tip, gelen_sip_cins, 1 );
 
                         if (stok)
                             MessageBox.Show("Evrak Kaydedilmiştir.");
+                        else
+                            OkutulanSeriler();
 
                         tabControl1.SelectedIndex = 0;
-                        // Local scan records are deleted whether or not SeriTopluKaydet returned
-                        // true.
+                        // Local scan records are deleted only when SeriTopluKaydet returned true.
                         string sqlkomut1 = "DELETE FROM OKUTULANSERILER WHERE EVRAKSERI=@p0 AND EVRAKSIRA=@p1 " +
                                 "AND MUSTERIKODU=@p2";
-                        ParametreliCalistir(sqlkomut1, gelenEvrakSeri, gelenEvrakSira, gelenMusteriKodu);
+                        if (stok)
+                            ParametreliCalistir(sqlkomut1, gelenEvrakSeri, gelenEvrakSira, gelenMusteriKodu);
                     }
 
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
