@@ -209,9 +209,9 @@ namespace WS
                 btnMusteriyeGarantidenGeriGonderme.Enabled = false;
             }
 
-            // btnGarantiGiris was already set by the MAL_KABUL block above and is overwritten
+            // btnGarantiGiris was already set by the MAL_KABUL block above and is set again
             // here. For example, MAL_KABUL = 1, TOPTAN_ALIS_IADE_GIRIS = 0 and SUPERVISOR = 0
-            // leaves it disabled.
+            // leaves it enabled.
             if (Terminal_KullaniciYetkileri.TOPTAN_ALIS_IADE_GIRIS == 1 || Terminal_KullaniciYetkileri.SUPERVISOR == 1)
             {
                 btnAlisIadeIrsaliyesi.Enabled = true;
@@ -222,7 +222,7 @@ namespace WS
             {
                 btnAlisIadeIrsaliyesi.Enabled = false;
                 btnMusteridenGarantiyeIadeGirisi.Enabled = false;
-                btnGarantiGiris.Enabled = false;
+                btnGarantiGiris.Enabled = Terminal_KullaniciYetkileri.MAL_KABUL == 1;
             }
 
             if (Terminal_KullaniciYetkileri.PLANLI_MAL_KABUL == 1 || Terminal_KullaniciYetkileri.SUPERVISOR == 1)
@@ -240,7 +240,7 @@ namespace WS
 
             // btnMusteriyeGarantidenGeriGonderme is set by the MAL_KABUL block, this block and the
             // SEVKIYAT block. btnGarantiCikis is set by this block and the SEVKIYAT block. For
-            // both, the SEVKIYAT block runs last and decides the final state.
+            // both, the SEVKIYAT block runs last and keeps any right granted by the earlier blocks.
             if (Terminal_KullaniciYetkileri.TOPTAN_SATIS_IADE_CIKIS == 1 || Terminal_KullaniciYetkileri.SUPERVISOR == 1)
             {
                 btnSatisIadeIrsaliyesi.Enabled = true;
@@ -263,8 +263,8 @@ namespace WS
             else
             {
                 btnSatisIrsaliyesi.Enabled = false;
-                btnGarantiCikis.Enabled = false;
-                btnMusteriyeGarantidenGeriGonderme.Enabled = false;
+                btnGarantiCikis.Enabled = Terminal_KullaniciYetkileri.TOPTAN_SATIS_IADE_CIKIS == 1;
+                btnMusteriyeGarantidenGeriGonderme.Enabled = Terminal_KullaniciYetkileri.TOPTAN_SATIS_IADE_CIKIS == 1 || Terminal_KullaniciYetkileri.MAL_KABUL == 1;
             }
 
             if (Terminal_KullaniciYetkileri.PLANLI_SEVKIYAT == 1 || Terminal_KullaniciYetkileri.SUPERVISOR == 1)
