@@ -51,7 +51,7 @@ namespace WS
             frmTerminalIrsaliye.gelenEvrakTip = 13;
             frmTerminalIrsaliye.gelenDisTicaretTuru = 0;
             frmTerminalIrsaliye.evrakTipi = "ALISIADEIRSALIYESI";
-            frmTerminalIrsaliye.normalIade = "NORMAL";
+            frmTerminalIrsaliye.normalIade = "IADE";
             frmTerminalIrsaliye.girisCikisTipi = "G";
 
             WS.frmTerminalIrsaliye frm = new WS.frmTerminalIrsaliye();
@@ -241,6 +241,10 @@ namespace WS
                     MessageBox.Show("En güncel versiyonu kullanıyorsunuz. Güncellemeleri kontrol ettiğiniz için teşekkür ederiz.", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 
                 }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Versiyon kontrolü yapılamadı.\n" + ex.Message);
             }
             finally
             {
