@@ -666,7 +666,7 @@ namespace WS
                 FrmTerminalFatura.gelenDisTicaretTuru = 0;
                 FrmTerminalFatura.evrakTipi = "ALISFATURASI";
                 FrmTerminalFatura.normalIade = "NORMAL";
-                FrmTerminalFatura.girisCikisTipi = "C";
+                FrmTerminalFatura.girisCikisTipi = "G";
 
                 FrmTerminalFatura ag = new FrmTerminalFatura();
                 ag.ShowDialog();
