@@ -944,7 +944,7 @@ namespace WS
             }
             for (int varsilansirasiordefaultSec = 0; varsilansirasiordefaultSec < cmbDepo.Items.Count; varsilansirasiordefaultSec++)
             {
-                if (cmbDepo.Items[varsilansirasiordefaultSec].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbDepo.Items[varsilansirasiordefaultSec].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     this.cmbDepo.SelectedIndex = varsilansirasiordefaultSec;
                     break;
@@ -1138,7 +1138,7 @@ namespace WS
         private void btnSecveDevamEt_Click(object sender, EventArgs e)
         {
             bool evrakDevamEdebilirmi = true;
-            this.secilenMusteriKodu = this.txtMusteriKodu.Text;
+            if (this.txtMusteriKodu.Text != "") this.secilenMusteriKodu = this.txtMusteriKodu.Text;
             if (!evrakDevamEdebilirmi)
             {
                 MessageBox.Show("Müşteri Risk Limiti ve Bakiye Şartı bu siparişin sevk edilmesini engelliyor."
