@@ -1116,7 +1116,7 @@ namespace WS
 
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(depoNo.ToString() + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(depoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;
@@ -1202,7 +1202,7 @@ namespace WS
 
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;
@@ -1238,7 +1238,7 @@ namespace WS
 
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString()+";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString()+";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;
@@ -1958,7 +1958,7 @@ namespace WS
                         {
                             if ((MessageBox.Show("Girmiş olduğunuz " + txtPartiKodu.Text + "-" + txtLotNo.Text + "\nParti Lot Kartı Mikro'ya kayıtlı değildir. Parti Lot Kartının Açılmasını ister misiniz?", "Dikkat", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2)).ToString().ToUpper() == "YES")
                             {
-                                if (dtpSKT.Value == DateTime.Today)
+                                if (dtpSKT.Value.Date == DateTime.Today)
                                 {
                                     MessageBox.Show("SKT Tarihi Bugün Olamaz!!!!!!");
                                     dtpSKT.Focus();
@@ -2097,7 +2097,7 @@ namespace WS
                     else
                         if (sto_detay_takip == 1 || sto_detay_takip == 2)
                         {
-                            depodakiPartilimiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                            depodakiPartilimiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, Lot);
 
                             if (girisCikisTipi == "C")
                             {
@@ -2278,6 +2278,11 @@ namespace WS
                         MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     }
                 
+                }
+
+                if (frmTerminalGiris.adresYerlesimKaydet == false && kayitSonucu[1] == "-1")
+                {
+                    MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 }
 
                 EvrakBaslangicDegerleri();
