@@ -361,7 +361,7 @@ namespace WS
         {
             for (int i = 0; i < cmbKaynakDepo.Items.Count; i++)
             {
-                if (cmbKaynakDepo.Items[i].ToString().Contains(kaynakDepo.ToString() + ";"))
+                if (cmbKaynakDepo.Items[i].ToString().StartsWith(kaynakDepo.ToString() + ";"))
                 {
                     cmbKaynakDepo.SelectedIndex = i;
                     break;
@@ -369,7 +369,7 @@ namespace WS
             }
             for (int i = 0; i < cmbNakliyeDepo.Items.Count; i++)
             {
-                if (cmbNakliyeDepo.Items[i].ToString().Contains(nakliyeDepo.ToString() + ";"))
+                if (cmbNakliyeDepo.Items[i].ToString().StartsWith(nakliyeDepo.ToString() + ";"))
                 {
                     cmbNakliyeDepo.SelectedIndex = i;
                     break;
@@ -377,7 +377,7 @@ namespace WS
             }
             for (int i = 0; i < cmbSonundaGidecegiDepo.Items.Count; i++)
             {
-                if (cmbSonundaGidecegiDepo.Items[i].ToString().Contains(cmbSonundaGidecegiDepo.ToString() + ";"))
+                if (cmbSonundaGidecegiDepo.Items[i].ToString().StartsWith(sonundaGidecegiDepo.ToString() + ";"))
                 {
                     cmbSonundaGidecegiDepo.SelectedIndex = i;
                     break;
@@ -443,7 +443,7 @@ namespace WS
                     depoNo = row["sth_cikis_depo_no"].ToString();
                     nakliyeDepoNo = row["sth_nakliyedeposu"].ToString();
                     sayimTarihi = System.DateTime.Parse(row["sth_tarih"].ToString());
-                    EvrakUstBilgiKilitle(depoNo, nakliyeDepoNo, girisDepoNo, sayimTarihi, tip, cins);
+                    EvrakUstBilgiKilitle(depoNo, girisDepoNo, nakliyeDepoNo, sayimTarihi, tip, cins);
 
                     if (row["sth_birim_pntr"].ToString()!="1")
                     {
@@ -482,7 +482,7 @@ namespace WS
             }
             for (int i = 0; i < cmbKaynakDepo.Items.Count; i++)
             {
-                if (cmbKaynakDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbKaynakDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbKaynakDepo.SelectedIndex = i;
                     break;
@@ -523,7 +523,7 @@ namespace WS
             }
             for (int i = 0; i < cmbNakliyeDepo.Items.Count; i++)
             {
-                if (cmbNakliyeDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbNakliyeDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbNakliyeDepo.SelectedIndex = i;
                     break;
@@ -558,7 +558,7 @@ namespace WS
             }
             for (int i = 0; i < cmbNakliyeDepo.Items.Count; i++)
             {
-                if (cmbNakliyeDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString()+";"))
+                if (cmbNakliyeDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString()+";"))
                 {
                     cmbNakliyeDepo.SelectedIndex = i;
                     break;
@@ -624,7 +624,7 @@ namespace WS
                 txtEvrakSeri.Text = sonEvrakSeriNo;
             }
             dtEvrakTarihi.Value = System.DateTime.Today;
-            int sonEvrakNo = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo);
+            int sonEvrakNo = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo) + 1;
             txtEvrakSira.Text = sonEvrakNo.ToString();
 
             EvrakUstBilgiKilitAc();
@@ -771,8 +771,8 @@ namespace WS
                     stokBulundumu = true;
                     txtStokKodu.Text = kodStok;
                     txtPartiKodu.Text = part;
-                    txtLotNo.Text = "1";
-                    txtMiktar.Text = etiketid;
+                    txtLotNo.Text = lot;
+                    txtMiktar.Text = miktar;
                     cevrim = 1;
                     sto_detay_takip = 2;
                     btnEkle.Focus();
@@ -1556,8 +1556,8 @@ namespace WS
                                         MessageBox.Show(seriNoFisSatirinaYaz + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                     }
                                     if (!ws.AdresYerlesimKaydet(TerminalNo, TerminalKullaniciAdi, txtEvrakSeri.Text,
-                                    evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu,
-                                    lotNo, seriNoFisSatirinaYaz, (double)1, satirSon[1], satirSon[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu,
+                                    evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilacakNakliyeDepo, stokKodu, partiKodu,
+                                    lotNo, seriNoFisSatirinaYaz, (double)1, satirSon[1], satirSon[0], hedefAdresKodu,
                                     barkod, MbtTakipNoAna, MbtSTOKODULIDREPLICATIONALICI, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu))
                                     {
                                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -1585,9 +1585,13 @@ namespace WS
                         MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     }
                 }
+                else if (satirSon[1] == "-1")
+                {
+                    MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                }
                 EvrakBaslangicDegerleri();
 
-                EvrakUstBilgiKilitle(islemYapilanDepoNo.ToString(), islemYapilacakNakliyeDepo.ToString(), islemYapilacakNakliyeDepo.ToString(), dtEvrakTarihi.Value, tip, cins);
+                EvrakUstBilgiKilitle(islemYapilanDepoNo.ToString(), islemYapilacakNakliyeDepo.ToString(), islemSonundeGidecegiDepoNo.ToString(), dtEvrakTarihi.Value, tip, cins);
                 if (!frmTerminalGiris.dinamikDepoAktif)
                     txtBarkod.Focus();
                 else
@@ -2316,7 +2320,7 @@ namespace WS
             if (txtLotNo.Text == "")
                 txtLotNo.Text = "0";
 
-            ds = ws.StokDinamikDepoAdresteNelerVar(txtAdresKodu.Text, islemYapilanDepoNo.ToString());
+            ds = ws.StokDinamikDepoAdresteNelerVar(txtDinamikDepoAdresKodu.Text, islemYapilanDepoNo.ToString());
             DataTable dt = ds.Tables[0];
             lvListeAdres.Items.Clear();
 
