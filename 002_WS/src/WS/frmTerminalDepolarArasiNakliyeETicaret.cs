@@ -1247,7 +1247,7 @@ namespace WS
         {
             for (int i = 0; i < cmbKaynakDepo.Items.Count; i++)
             {
-                if (cmbKaynakDepo.Items[i].ToString().Contains(kaynakDepo.ToString() + ";") == true)
+                if (cmbKaynakDepo.Items[i].ToString().StartsWith(kaynakDepo.ToString() + ";") == true)
                 {
                     cmbKaynakDepo.SelectedIndex = i;
                     break;
@@ -1255,7 +1255,7 @@ namespace WS
             }
             for (int i = 0; i < cmbNakliyeDepo.Items.Count; i++)
             {
-                if (cmbNakliyeDepo.Items[i].ToString().Contains(nakliyeDepo.ToString() + ";") == true)
+                if (cmbNakliyeDepo.Items[i].ToString().StartsWith(nakliyeDepo.ToString() + ";") == true)
                 {
                     cmbNakliyeDepo.SelectedIndex = i;
                     break;
@@ -1263,7 +1263,7 @@ namespace WS
             }
             for (int i = 0; i < cmbSonundaGidecegiDepo.Items.Count; i++)
             {
-                if (cmbSonundaGidecegiDepo.Items[i].ToString().Contains(cmbSonundaGidecegiDepo.ToString() + ";") == true)
+                if (cmbSonundaGidecegiDepo.Items[i].ToString().StartsWith(sonundaGidecegiDepo.ToString() + ";") == true)
                 {
                     cmbSonundaGidecegiDepo.SelectedIndex = i;
                     break;
@@ -1309,7 +1309,7 @@ namespace WS
                     cikisDepoNo = row["sth_cikis_depo_no"].ToString();
                     nakliyeDepoNo = row["sth_nakliyedeposu"].ToString();
                     sayimTarihi = System.DateTime.Parse(row["sth_tarih"].ToString());                   
-                    EvrakUstBilgiKilitle(cikisDepoNo, nakliyeDepoNo, girisDepoNo,sayimTarihi,tip,cins);
+                    EvrakUstBilgiKilitle(cikisDepoNo, girisDepoNo, nakliyeDepoNo,sayimTarihi,tip,cins);
                     if (row["sth_birim_pntr"].ToString() != "1")
                     {
                         string katsayiAlani = "sto_birim" + row["sth_birim_pntr"].ToString() + "_katsayi";
@@ -1340,7 +1340,7 @@ namespace WS
             }
             for (int i = 0; i < cmbKaynakDepo.Items.Count; i++)
             {
-                if (cmbKaynakDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
+                if (cmbKaynakDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
                 {
                     cmbKaynakDepo.SelectedIndex = i;
                     break;
@@ -1363,7 +1363,7 @@ namespace WS
             }
             for (int i = 0; i < cmbNakliyeDepo.Items.Count; i++)
             {
-                if (cmbNakliyeDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
+                if (cmbNakliyeDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
                 {
                     cmbNakliyeDepo.SelectedIndex = i;
                     break;
@@ -1391,7 +1391,7 @@ namespace WS
             }
             for (int i = 0; i < cmbNakliyeDepo.Items.Count; i++)
             {
-                if (cmbNakliyeDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
+                if (cmbNakliyeDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
                 {
                     cmbNakliyeDepo.SelectedIndex = i;
                     break;
@@ -1439,7 +1439,7 @@ namespace WS
             }
 
             dtEvrakTarihi.Value = System.DateTime.Today;
-            int SonEvrakSira = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo);
+            int SonEvrakSira = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo) + 1;
             txtEvrakSira.Text = SonEvrakSira.ToString();
             EvrakUstBilgiKilitAc();
         }
@@ -2055,9 +2055,9 @@ namespace WS
                                 }
                                 if (ws.AdresYerlesimKaydet(MbtTerminalNo, MbtKullaniciAdi, txtEvrakSeri.Text, MbtEvrakNo
                                                         , dtEvrakTarihi.Value, System.DateTime.Now
-                                                        , System.DateTime.Now, islemYapilanDepoNo, sth_stok_kod
+                                                        , System.DateTime.Now, islemYapilacakNakliyeDepo, sth_stok_kod
                                                         , sth_cari_kodu, sth_RecNo, MbtPlaka, 1, MbtPlakaBilgisi[1], MbtPlakaBilgisi[0]
-                                                        , Terminal_SeriListesi.okutulanSeriler[i].adresKodu, sth_barkod
+                                                        , sth_adresKoduHedef, sth_barkod
                                                         , MbtTakipNoAna, islemGuid, evrakTipi, "G", normalIade, 1, 0, uniqueEtiketBarkodu) == false)
                                 {
                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -2087,6 +2087,10 @@ namespace WS
                     MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 }
             }
+            else if (MbtPlakaBilgisi[1] == "-1")
+            {
+                MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+            }
                         
             if (txtBedenKodu.Text != "" && MbtPlakaBilgisi[1] != "-1")
             {
@@ -2094,7 +2098,7 @@ namespace WS
             }            
 
             EvrakBaslangicDegerleri();
-            EvrakUstBilgiKilitle(islemYapilanDepoNo.ToString(), islemYapilacakNakliyeDepo.ToString(), islemYapilacakNakliyeDepo.ToString(), dtEvrakTarihi.Value, tip, cins);
+            EvrakUstBilgiKilitle(islemYapilanDepoNo.ToString(), islemYapilacakNakliyeDepo.ToString(), islemSonundeGidecegiDepoNo.ToString(), dtEvrakTarihi.Value, tip, cins);
             txtBarkod.Focus();
         }
 
@@ -2254,7 +2258,8 @@ namespace WS
                 {
                     secilenStokKodu = lvListeStokArama.Items[i].SubItems[0].Text;
                     secilenDetayTakip = lvListeStokArama.Items[i].SubItems[2].Text;
-                    secilenBedenKoduTakip = lvListeStokArama.Items[i].SubItems[3].Text;
+                    if (lvListeStokArama.Items[i].SubItems.Count > 3)
+                        secilenBedenKoduTakip = lvListeStokArama.Items[i].SubItems[3].Text;
                     lvBedenListesi.Items.Clear();
                     if (secilenDetayTakip == "1" || secilenDetayTakip == "2")
                     {
@@ -2593,7 +2598,7 @@ namespace WS
         private void AdrestekiMiktarlariListele()
         {
             DataSet ds = new DataSet();
-            ds = ws.StokDinamikDepoAdresteNelerVar(txtAdresKodu.Text, islemYapilanDepoNo.ToString());
+            ds = ws.StokDinamikDepoAdresteNelerVar(txtDinamikDepoAdresKodu.Text, islemYapilanDepoNo.ToString());
             DataTable dt = ds.Tables[0];
             lvListeAdres.Items.Clear();
             if (dt == null)
@@ -2669,9 +2674,9 @@ namespace WS
                 if (lvListeAdres.Items[i].Selected == true)
                 {
                     txtStokKodu.Text = txtDinamikDepoStokKodu.Text;
-                    secilenBedenKodu = lvListeAdres.Items[i].SubItems[0].Text;
-                    secilenBedenNumarasi = lvListeAdres.Items[i].SubItems[1].Text;
-                    secilenAdesKodu = lvListeAdres.Items[i].SubItems[3].Text;
+                    secilenBedenKodu = lvListeAdres.Items[i].SubItems[2].Text;
+                    secilenBedenNumarasi = lvListeAdres.Items[i].SubItems[3].Text;
+                    secilenAdesKodu = lvListeAdres.Items[i].SubItems[0].Text;
                     break;
                 }
             }
@@ -2710,6 +2715,7 @@ namespace WS
             }
             else
             {
+                bool tumuGuncellendi = true;
                 for (int i = 0; i < this.lvListeUstBilgi.Items.Count; i++)
                 {
                     string stokGuid = this.lvListeUstBilgi.Items[i].SubItems[7].Text; 
@@ -2718,9 +2724,14 @@ namespace WS
                                                     ",sth_nakliyedeposu=" + islemYapilacakNakliyeDepo + ",sth_nakliyedurumu=1," + 
                                                     "sth_lastup_user='" + frmTerminalGiris.kullaniciAdi.Replace("'", "''") + "'  WHERE sth_Guid=N'"+stokGuid.ToUpper().Replace("'", "''")+"'");
 
+                    if (hareketsonuc == false)
+                        tumuGuncellendi = false;
                     System.Threading.Thread.Sleep(100);
                 }
-                System.Windows.Forms.MessageBox.Show("Evrak Teslim Edildi olarak Kaydedilmistir.");
+                if (tumuGuncellendi)
+                    System.Windows.Forms.MessageBox.Show("Evrak Teslim Edildi olarak Kaydedilmistir.");
+                else
+                    MessageBox.Show("Bazı satırlar güncellenemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
             
         }
