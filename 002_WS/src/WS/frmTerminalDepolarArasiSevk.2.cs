@@ -426,7 +426,7 @@ namespace WS
                             double partililkDepodakiMiktar = 0;
                             if (txtPartiKodu.Text != "")
                             {
-                                partililkDepodakiMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today.AddDays(1), txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                                partililkDepodakiMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today.AddDays(1), txtPartiKodu.Text, txtLotNo.Text != "" ? int.Parse(txtLotNo.Text) : 0);
                             }
                             lblPartiliMiktar.Text = partililkDepodakiMiktar.ToString();
                         }
