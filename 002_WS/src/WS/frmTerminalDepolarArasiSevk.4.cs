@@ -257,7 +257,7 @@ namespace WS
                 }
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
-                    miktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                    miktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, SHlotNoInt);
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
                         if (SHmiktar > miktar)
@@ -265,7 +265,7 @@ namespace WS
                             MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
                             return;
                         }
-                        adresMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text), "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                        adresMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, SHlotNoInt, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
                         if (SHmiktar > adresMiktar)
                         {
                             MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
@@ -304,7 +304,7 @@ namespace WS
                 }
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
-                    miktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                    miktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, SHlotNoInt);
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
                         if (SHmiktar > miktar)
@@ -433,7 +433,7 @@ namespace WS
                                 {
                                     MessageBox.Show(seriNumarasi + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                 }
-                                if (!ws.AdresYerlesimKaydetWithProject(cihazNo, cihazKullanıcı, txtEvrakSeri.Text, EvrakSıra, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, SHstokKodu, SHpartiKodu, SHlotNoInt, seriNumarasi, 1, sonuc[1], sonuc[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, SHuniqueEtiket, MbtTakipNoAna, uniqueIDStokHar, evrakTipi, "G", normalIade,1,int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu, projeKodu))
+                                if (!ws.AdresYerlesimKaydetWithProject(cihazNo, cihazKullanıcı, txtEvrakSeri.Text, EvrakSıra, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilacakHedefDepo, SHstokKodu, SHpartiKodu, SHlotNoInt, seriNumarasi, 1, sonuc[1], sonuc[0], SHhedefAdresKodu, SHuniqueEtiket, MbtTakipNoAna, uniqueIDStokHar, evrakTipi, "G", normalIade,1,int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu, projeKodu))
                                 {
                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                 }
@@ -457,6 +457,10 @@ namespace WS
                                 MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                             }
                         }
+                    }
+                    else
+                    {
+                        MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     }
                 }
                 else
