@@ -60,7 +60,7 @@ namespace WS
                     {
                         this.Text = '-'.ToString();
                     }
-                    SelectionStart = this.Text.Length - len;
+                    SelectionStart = Math.Max(0, this.Text.Length - len);
                 }
                 else
                 {
@@ -119,7 +119,7 @@ namespace WS
 
             }
             Text = s.Length == 0 ? "" : s[0] + (s.Length > 1 ? DecimalChar + s[1] : "");
-            SelectionStart = Text.Length - len;
+            SelectionStart = Math.Max(0, Text.Length - len);
             base.OnTextChanged(e);
             
         }
