@@ -210,7 +210,7 @@ namespace WS
         {
             for (int i = 0; i < cmbKaynakDepo.Items.Count; i++)
             {
-                if (cmbKaynakDepo.Items[i].ToString().Contains(depoNo.ToString() + ";") == true)
+                if (cmbKaynakDepo.Items[i].ToString().StartsWith(depoNo.ToString() + ";") == true)
                 {
                     cmbKaynakDepo.SelectedIndex = i;
                     break;
@@ -219,7 +219,7 @@ namespace WS
 
             for (int i = 0; i < cmbNakliyeDepo.Items.Count; i++)
             {
-                if (cmbNakliyeDepo.Items[i].ToString().Contains(nakliyeDepo.ToString() + ";") == true)
+                if (cmbNakliyeDepo.Items[i].ToString().StartsWith(nakliyeDepo.ToString() + ";") == true)
                 {
                     cmbNakliyeDepo.SelectedIndex = i;
                     break;
@@ -228,7 +228,7 @@ namespace WS
 
             for (int i = 0; i < cmbSonundaGidecegiDepo.Items.Count; i++)
             {
-                if (cmbSonundaGidecegiDepo.Items[i].ToString().Contains(sonundaGidecegiDepo.ToString() + ";") == true)
+                if (cmbSonundaGidecegiDepo.Items[i].ToString().StartsWith(sonundaGidecegiDepo.ToString() + ";") == true)
                 {
                     cmbSonundaGidecegiDepo.SelectedIndex = i;
                     break;
@@ -356,7 +356,7 @@ namespace WS
 
             for (int i = 0; i < cmbKaynakDepo.Items.Count; i++)
             {
-                if (cmbKaynakDepo.Items[i].ToString().Contains(gelenHedefDepo + ";") == true)
+                if (cmbKaynakDepo.Items[i].ToString().StartsWith(gelenHedefDepo + ";") == true)
                 {
                     cmbKaynakDepo.SelectedIndex = i;
                     cmbKaynakDepo.Enabled = false;
@@ -366,7 +366,7 @@ namespace WS
             }
             for (int i = 0; i < cmbSonundaGidecegiDepo.Items.Count; i++)
             {
-                if (cmbSonundaGidecegiDepo.Items[i].ToString().Contains(gelenKaynakDepo + ";") == true)
+                if (cmbSonundaGidecegiDepo.Items[i].ToString().StartsWith(gelenKaynakDepo + ";") == true)
                 {
                     cmbSonundaGidecegiDepo.SelectedIndex = i;
                     cmbSonundaGidecegiDepo.Enabled = false;
@@ -401,7 +401,7 @@ namespace WS
             }
             for (int i = 0; i < cmbKaynakDepo.Items.Count; i++)
             {
-                if (cmbKaynakDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
+                if (cmbKaynakDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
                 {
                     cmbKaynakDepo.SelectedIndex = i;
                     break;
@@ -545,7 +545,7 @@ namespace WS
                     stokBulundumu = true;
                     txtStokKodu.Text = stokKodu;
                     txtPartiKodu.Text = partiKodu;
-                    txtLotNo.Text = "1";
+                    txtLotNo.Text = lotno;
                     txtMiktar.Text = adet;
                     cevrim = 1;
                     sto_detay_takip = 2;
@@ -1901,7 +1901,7 @@ namespace WS
             if (txtLotNo.Text == "")
                 txtLotNo.Text = "0";
 
-            ds = ws.StokDinamikDepoAdresteNelerVar(txtAdresKodu.Text, islemYapilanDepoNo.ToString());
+            ds = ws.StokDinamikDepoAdresteNelerVar(txtDinamikDepoAdresKodu.Text, islemYapilanDepoNo.ToString());
 
 
             System.Data.DataTable dt = ds.Tables[0];
