@@ -79,7 +79,17 @@ namespace DalreTix
 
 						bool kayitTamamlanacak=false;
 						// Girilen Belge Numarası Daha önce Girilmiş mi?
-						if(wsServis.NetsisIRSALIYEKaydiVarmi(FrmGiris.webServisIcinConnectionString,txtKaydedilecekFisNo.Text,shIshFi.ToString()))
+						bool kayitVar;
+						try
+						{
+							kayitVar=wsServis.NetsisIRSALIYEKaydiVarmi(FrmGiris.webServisIcinConnectionString,txtKaydedilecekFisNo.Text,shIshFi.ToString());
+						}
+						catch(Exception)
+						{
+							System.Windows.Forms.MessageBox.Show("SUNUCUYA BAGLANTI KURULAMIYOR\nBAGLANTINIZI KONROL EDINIZ");
+							return;
+						}
+						if(kayitVar)
 						{  // true ise girilen numarada girimiş var
 							if((System.Windows.Forms.MessageBox.Show("Girmiş olduğunuz Belge Numarası Daha Önce Kaydedilmiştir.Devam Etmek İsterseniz Önceki Belgenin Üzerine ekleyerek devam edecektir.\nDevam Etmek İstiyor musunuz?","Uyarı",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button2)).ToString()=="No")
 							{ 
@@ -260,7 +270,7 @@ namespace DalreTix
 				try
                 {
                     sqlCon.Open();
-                    SqlCeCommand sqlCom1 = new SqlCeCommand("SELECT DISTINCT(PALETNO) AS PALETNO,FISNO FROM PALETETIKET WHERE FISNO IN('" + fisNoAranacak + "') AND MIKTAR>0 AND PALETNO<>0", sqlCon);
+                    SqlCeCommand sqlCom1 = new SqlCeCommand("SELECT PALETNO,MIN(FISNO) AS FISNO FROM PALETETIKET WHERE FISNO IN('" + fisNoAranacak + "') AND MIKTAR>0 AND PALETNO<>0 GROUP BY PALETNO", sqlCon);
                     SqlCeDataReader sqlReader1 = sqlCom1.ExecuteReader();
                     while (sqlReader1.Read())
                     {

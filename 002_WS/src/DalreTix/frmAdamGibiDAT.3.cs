@@ -329,7 +329,7 @@ namespace DalreTix
 
                     // The grid is rebound from the database on every save, so it always shows what
                     // was actually stored for the slip.
-                    adp1 = new SqlCeDataAdapter("SELECT ID,STOK_KODU,STOK_ADI,MIKTAR,BARKOD,SERINO FROM TABLODAT WHERE FISNO=@fisNo AND AKTARILDI=0",Baglan);
+                    adp1 = new SqlCeDataAdapter("SELECT ID,STOK_ADI,STOK_KODU,MIKTAR,BARKOD,SERINO FROM TABLODAT WHERE FISNO=@fisNo AND AKTARILDI=0",Baglan);
                     adp1.SelectCommand.Parameters.AddWithValue("@fisNo", txtFisNo.Text);
                     DataSet ds = new DataSet();
                     adp1.Fill(ds, "TABLODAT");
@@ -533,10 +533,12 @@ namespace DalreTix
                     bulunanStokKodu = oku5["STOK_KODU"].ToString();
                     txtUrunKodu.Text = bulunanStokKodu;
                     // I_YEDEK1 is taken as the unit number for this barcode and also as the combo
-                    // index; a non-numeric value throws a FormatException, which the
-                    // SqlCeException handler does not catch.
-                    secilenBirimNo = int.Parse(oku5["I_YEDEK1"].ToString());
-                    cmbBirim.SelectedIndex = int.Parse(oku5["I_YEDEK1"].ToString());
+                    // index; an empty value leaves both as they were.
+                    if (oku5["I_YEDEK1"].ToString() != "")
+                    {
+                        secilenBirimNo = int.Parse(oku5["I_YEDEK1"].ToString());
+                        cmbBirim.SelectedIndex = int.Parse(oku5["I_YEDEK1"].ToString());
+                    }
                 }
                 else
                 {
@@ -573,9 +575,8 @@ namespace DalreTix
                     pay1 = decimal.Parse(oku2["PAY_1"].ToString());
                     payda2 = decimal.Parse(oku2["PAYDA2"].ToString());
                     pay2 = decimal.Parse(oku2["PAY2"].ToString());
-                    // cevrimDegeri is the second unit's ratio pay2/payda2; a PAYDA2 of zero makes
-                    // this decimal division throw DivideByZeroException.
-                    cevrimDegeri = pay2 / payda2;
+                    // cevrimDegeri is the second unit's ratio pay2/payda2; a PAYDA2 of zero gives 0.
+                    cevrimDegeri = payda2 != 0 ? pay2 / payda2 : 0;
                     // cevrimMiktar converts one entered unit into the base unit: unit 1 is 1, unit
                     // 2 is payda1/pay1 and unit 3 is payda2/pay2. For example, with PAYDA_1=12 and
                     // PAY_1=1, one unit-2 scan counts as 12. Any other unit number leaves

@@ -842,8 +842,7 @@ namespace DalreTix
 						DalreTix.MBTWebService.Service1 servis= new DalreTix.MBTWebService.Service1();
 						servis.Url=FrmGiris.webservisUrlKullanilacak;
 						//Takipid
-						sys=System.DateTime.Today.Year + System.DateTime.Today.Month + System.DateTime.Today.Day
-							+System.DateTime.Now.Hour + System.DateTime.Now.Second;
+						sys=(int)((DateTime.Now.Ticks / TimeSpan.TicksPerSecond) % int.MaxValue);
 						
 						Baglan= new SqlCeConnection("DataSource="+FrmGiris.dosyayoluHareketDatabase);
 						Baglan.Open();

@@ -92,8 +92,8 @@ namespace DalreTix
                         {
                             Decimal miktar1 = Decimal.Parse(drgenel1["MIKTAR"].ToString());
 
-                            // In both branches of this check, an existing open line leads to an
-                            // insert with BEDELSIZ=1. Only the not-found branch below writes 0.
+                            // An existing open line leads to an insert with BEDELSIZ=1 when
+                            // chkBedelsiz is ticked and 0 when it is not.
                             tmpnull = chkBedelsiz.Checked == true;
                             if (tmpnull)
                             {
@@ -116,7 +116,7 @@ namespace DalreTix
                                 "GIRISCIKISTIPI,TIPI,KDV_DAHIL,AKTARILDI,BARKOD,FISNO,CARI_KODU,STHAR_SATISK,STHAR_SATISK2,STHAR_SATISK3,STHAR_BF,ISKONTO1TOPLAMI,"+
                                 "ISKONTO2TOPLAMI,ISKONTO3TOPLAMI,KDVTOPLAMI,SATIRTOPLAMI) VALUES (@SUBE_KODU,@STOK_KODU,@DEPO_KODU,2," +
                                 "@MIKTAR,@TARIH,@ACIKLAMA,@STOK_ADI,@FIYAT," +
-                                "@KDV_ORANI,1,@GIRISCIKISTIPI,@TIPI,@KDV_DAHIL," +
+                                "@KDV_ORANI,0,@GIRISCIKISTIPI,@TIPI,@KDV_DAHIL," +
                                 "0,@BARKOD,@FISNO,@CARI_KODU,@STHAR_SATISK" +
                                 ",@STHAR_SATISK2,@STHAR_SATISK3,@STHAR_BF," +
                                 "@ISKONTO1TOPLAMI,@ISKONTO2TOPLAMI,@ISKONTO3TOPLAMI," +

@@ -1108,9 +1108,9 @@ namespace WS
         {
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                // Matches on "depoNo;" as a substring, so depot 1 also matches an item holding
-                // "11;" or "21;"; the first match in list order wins.
-                if (cmbDepo.Items[i].ToString().Contains(depoNo.ToString() + ";"))
+                // Matches on "depoNo;" at the start of the item, so depot 1 does not match "11;" or
+                // "21;".
+                if (cmbDepo.Items[i].ToString().StartsWith(depoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;
@@ -1188,7 +1188,7 @@ namespace WS
             }
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() +";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() +";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     return;
@@ -1213,7 +1213,7 @@ namespace WS
             }
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString()+";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString()+";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     return;

@@ -325,7 +325,7 @@ public partial class FrmTerminalFasonGirisCikis : System.Windows.Forms.Form
 
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(depoNo.ToString() + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(depoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;
@@ -429,7 +429,7 @@ public partial class FrmTerminalFasonGirisCikis : System.Windows.Forms.Form
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
                 //Sadece seri numarası datasındaki özelliği üzerinden cihaza tanımlanmırştır
-                if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;
@@ -484,7 +484,7 @@ public partial class FrmTerminalFasonGirisCikis : System.Windows.Forms.Form
             }
             for (Int32 i = 0; i < cmbSorumlukMerkezi.Items.Count; i++)
             {
-                if (cmbSorumlukMerkezi.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbSorumlukMerkezi.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbSorumlukMerkezi.SelectedIndex = i;
                     break;
@@ -511,7 +511,7 @@ public partial class FrmTerminalFasonGirisCikis : System.Windows.Forms.Form
             }
             for (Int32 i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     //Sadece seri numarası datasındaki özelliği üzerinden cihaza tanımlanmırştır
                     cmbDepo.SelectedIndex = i;

@@ -16,7 +16,8 @@ namespace WS
 		{
 			// Zero or negative quantities are rejected; the field turns red and keeps focus so the
 			// operator can retype.
-			if(double.Parse(txtMiktar.Text)<=0)
+			double girilenMiktar;
+			if(!double.TryParse(txtMiktar.Text,out girilenMiktar) || girilenMiktar<=0)
 			{
 				txtMiktar.BackColor=System.Drawing.Color.Red;
 				txtMiktar.SelectAll();
@@ -149,8 +150,9 @@ namespace WS
 			else
 			{
 				MessageBox.Show("Sisteme Fiş Kayıt edilemedi.","Hata",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+				return;
 			}
-			// Entry fields are reset whether or not the save succeeded.
+			// Entry fields are reset after a successful save.
 			EvrakBaslangicDegerleri();
 			EvrakUstBilgiKilitle(islemYapilanDepoNo.ToString(),dtEvrakTarihi.Value,tip,cins);
 			txtBarkod.Focus();

@@ -174,7 +174,7 @@ namespace WS
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
                 // The user's default depot is found by its number followed by ';'.
-                if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;

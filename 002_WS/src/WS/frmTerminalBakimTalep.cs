@@ -309,7 +309,7 @@ namespace WS
 
             for (int i = 0; i < this.cmbDepo.Items.Count; i++)
             {
-                if (this.cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (this.cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     this.cmbDepo.SelectedIndex = i;
                     break;

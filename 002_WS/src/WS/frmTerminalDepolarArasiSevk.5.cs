@@ -723,11 +723,11 @@ namespace WS
             // otherwise quantities are summed and the barcode column is left empty.
             if (DEPOSEVKUNIQUEETIKETOKUTMAZORUNLU == true)
             {
-                myDataSetFIFOAdres = ws.StokDinamikDepoAdresteNelerVar(txtAdresKodu.Text, islemYapilanDepoNo.ToString());
+                myDataSetFIFOAdres = ws.StokDinamikDepoAdresteNelerVar(txtDinamikDepoAdresKodu.Text, islemYapilanDepoNo.ToString());
             }
             else
             {
-                myDataSetFIFOAdres = ws.StokDinamikDepoAdresteNelerVarKimulatif(txtAdresKodu.Text, islemYapilanDepoNo.ToString());
+                myDataSetFIFOAdres = ws.StokDinamikDepoAdresteNelerVarKimulatif(txtDinamikDepoAdresKodu.Text, islemYapilanDepoNo.ToString());
             }
             DataTable dt = myDataSetFIFOAdres.Tables[0];
             lvListeAdres.Items.Clear();

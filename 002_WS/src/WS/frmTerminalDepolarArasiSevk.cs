@@ -518,7 +518,7 @@ namespace WS
         {
             for (int i = 0; i < cmbKaynakDepo.Items.Count; i++)
             {
-                if (cmbKaynakDepo.Items[i].ToString().Contains(depoNo.ToString() + ";") == true)
+                if (cmbKaynakDepo.Items[i].ToString().StartsWith(depoNo.ToString() + ";") == true)
                 {
                     cmbKaynakDepo.SelectedIndex = i;
                     break;
@@ -526,7 +526,7 @@ namespace WS
             }
             for (int i = 0; i < cmbHedefDepo.Items.Count; i++)
             {
-                if (cmbHedefDepo.Items[i].ToString().Contains(hedefDepo.ToString() + ";") == true)
+                if (cmbHedefDepo.Items[i].ToString().StartsWith(hedefDepo.ToString() + ";") == true)
                 {
                     cmbHedefDepo.SelectedIndex = i;
                     break;
@@ -621,7 +621,7 @@ namespace WS
             //kullanıcıya bağlı depolar gelecek
             for (int i = 0; i < cmbKaynakDepo.Items.Count; i++)
             {
-                if (cmbKaynakDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
+                if (cmbKaynakDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
                 {
                     cmbKaynakDepo.SelectedIndex = i;
                     break;
@@ -658,7 +658,7 @@ namespace WS
             //Kullanıcıya bakılacak
             for (int i = 0; i < cmbHedefDepo.Items.Count; i++)
             {
-                if (cmbHedefDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
+                if (cmbHedefDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
                 {
                     cmbHedefDepo.SelectedIndex = i;
                     break;

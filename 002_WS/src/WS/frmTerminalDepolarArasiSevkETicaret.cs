@@ -195,7 +195,7 @@ namespace WS
         {
             for (int i = 0; i < cmbKaynakDepo.Items.Count; i++)
             {
-                if (cmbKaynakDepo.Items[i].ToString().Contains(depoNo.ToString() + ";"))
+                if (cmbKaynakDepo.Items[i].ToString().StartsWith(depoNo.ToString() + ";"))
                 {
                     cmbKaynakDepo.SelectedIndex = i;
                     break;
@@ -204,7 +204,7 @@ namespace WS
 
             for (int i = 0; i < cmbHedefDepo.Items.Count; i++)
             {
-                if (cmbHedefDepo.Items[i].ToString().Contains(hedefDepo.ToString() + ";"))
+                if (cmbHedefDepo.Items[i].ToString().StartsWith(hedefDepo.ToString() + ";"))
                 {
                     cmbHedefDepo.SelectedIndex = i;
                     break;
@@ -286,7 +286,7 @@ namespace WS
             }
             for (int i = 0; i < cmbKaynakDepo.Items.Count; i++)
             {
-                if (cmbKaynakDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbKaynakDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbKaynakDepo.SelectedIndex = i;
                     break;
@@ -314,7 +314,7 @@ namespace WS
             }
             for (int i = 0; i < cmbHedefDepo.Items.Count; i++)
             {
-                if (cmbHedefDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbHedefDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbHedefDepo.SelectedIndex = i;
                     break;
@@ -1464,7 +1464,7 @@ carikodu, projekodu, stoKodu, sth_birim_fiyati, stmiktarlari,
         private void AdrestekiMiktarlariListele()
         {
             System.Data.DataSet estekiMiktarlerDataSet = new System.Data.DataSet();
-            estekiMiktarlerDataSet = ws.StokDinamikDepoAdresteNelerVar(txtAdresKodu.Text, islemYapilanDepoNo.ToString());
+            estekiMiktarlerDataSet = ws.StokDinamikDepoAdresteNelerVar(txtDinamikDepoAdresKodu.Text, islemYapilanDepoNo.ToString());
 
             DataTable adrestekiMiktarlarTable = estekiMiktarlerDataSet.Tables[0];
             lvListeAdres.Items.Clear();

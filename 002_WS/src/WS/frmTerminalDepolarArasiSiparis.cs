@@ -169,7 +169,7 @@ namespace WS
         {
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(depoNo.ToString() + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(depoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;
@@ -177,7 +177,7 @@ namespace WS
             }
             for (int i = 0; i < cmbDepoGonderecek.Items.Count; i++)
             {
-                if (cmbDepoGonderecek.Items[i].ToString().Contains(hedefDepo.ToString() + ";"))
+                if (cmbDepoGonderecek.Items[i].ToString().StartsWith(hedefDepo.ToString() + ";"))
                 {
                     cmbDepoGonderecek.SelectedIndex = i;
                     break;
@@ -243,7 +243,7 @@ namespace WS
             }
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;
@@ -272,7 +272,7 @@ namespace WS
             }
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     cmbDepoGonderecek.SelectedIndex = i;

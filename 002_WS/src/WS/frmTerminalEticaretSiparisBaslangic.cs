@@ -181,9 +181,9 @@ namespace WS
             }
             for (int j = 0; j < this.cmbDepo.Items.Count; j++)
             {
-                // The match uses "number;", so default warehouse 1 finds "1;...". It also matches
-                // "11;..." if that item comes first, and the first match wins.
-                if (this.cmbDepo.Items[j].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo + ";"))
+                // The match uses "number;" at the start, so default warehouse 1 finds "1;..." and not
+                // "11;...".
+                if (this.cmbDepo.Items[j].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo + ";"))
                 {
                     this.cmbDepo.SelectedIndex = j;
                     break;

@@ -287,7 +287,7 @@ namespace WS
         {
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(depoNo.ToString() + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(depoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;
@@ -295,7 +295,7 @@ namespace WS
             }
             for (int i = 0; i < cmbNakliyeDepo.Items.Count; i++)
             {
-                if (cmbNakliyeDepo.Items[i].ToString().Contains(hedefDepo.ToString() + ";"))
+                if (cmbNakliyeDepo.Items[i].ToString().StartsWith(hedefDepo.ToString() + ";"))
                 {
                     cmbNakliyeDepo.SelectedIndex = i;
                     break;
@@ -415,7 +415,7 @@ namespace WS
 
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(gelenHedefDepo + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(gelenHedefDepo + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     cmbDepo.Enabled = false;
@@ -424,7 +424,7 @@ namespace WS
             }
             for (int i = 0; i < cmbNakliyeDepo.Items.Count; i++)
             {
-                if (cmbNakliyeDepo.Items[i].ToString().Contains(gelenKaynakDepo + ";"))
+                if (cmbNakliyeDepo.Items[i].ToString().StartsWith(gelenKaynakDepo + ";"))
                 {
                     cmbNakliyeDepo.SelectedIndex = i;
                     cmbNakliyeDepo.Enabled = false;
@@ -453,7 +453,7 @@ namespace WS
 
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;
@@ -1866,7 +1866,7 @@ namespace WS
             if (txtLotNo.Text == "")
                 txtLotNo.Text = "0";
 
-            ds = ws.StokDinamikDepoAdresteNelerVar(txtAdresKodu.Text, islemYapilanDepoNo.ToString());
+            ds = ws.StokDinamikDepoAdresteNelerVar(txtDinamikDepoAdresKodu.Text, islemYapilanDepoNo.ToString());
             System.Data.DataTable dt = ds.Tables[0];
             lvListeAdres.Items.Clear();
             if (dt == null) return;

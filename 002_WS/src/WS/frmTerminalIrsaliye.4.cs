@@ -73,13 +73,14 @@ namespace WS
 
         /// <summary>
         /// Saves one stock line, then its placement record, then refreshes the line count and
-        /// resets the entry fields. The reset runs whether or not the save succeeded.
+        /// resets the entry fields. A failed save keeps the entered line.
         /// </summary>
         private void EkleFifoHizli()
         {
             // Quantity must lie in (0, 99999999]; anything else is marked red and nothing is sent.
-            // A non-numeric entry throws from double.Parse here rather than being marked.
-            if (double.Parse(txtMiktar.Text) <= 0)
+            // A non-numeric entry is marked the same way.
+            double girilenMiktar;
+            if (!double.TryParse(txtMiktar.Text, out girilenMiktar) || girilenMiktar <= 0)
             {
                 txtMiktar.BackColor = System.Drawing.Color.Red;
                 txtMiktar.SelectAll();
@@ -191,6 +192,7 @@ namespace WS
             else
             {
                 System.Windows.Forms.MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                return;
             }
 
             EvrakBaslangicDegerleri();

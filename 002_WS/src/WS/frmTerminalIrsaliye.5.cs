@@ -238,7 +238,7 @@ namespace WS
                                 // An expiry date of today is refused before the lot card is
                                 // created with that date. Any other date, including a past one, is
                                 // accepted.
-                                if (dtpSKT.Value == DateTime.Today)
+                                if (dtpSKT.Value.Date == DateTime.Today)
                                 {
                                     MessageBox.Show("SKT Tarihi Bugün Olamaz!!!!!!");
                                     dtpSKT.Focus();
@@ -302,18 +302,18 @@ namespace WS
             {
                 while (true)
                 {
-                    // If no serials were scanned before Add was pressed, the method returns
-                    // silently and the dialog below is not reached on this path.
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                    {
-                        return;
-                    }
-
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    // If no serials were scanned before Add was pressed, the entry dialog is shown;
+                    // a list still empty after it returns.
+                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                     {
                         frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
                         frmTerminalSeriTopluGirisi _frmTerminalSeriTopluGirisi = new frmTerminalSeriTopluGirisi();
                         _frmTerminalSeriTopluGirisi.ShowDialog();
+                    }
+
+                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    {
+                        return;
                     }
 
                     // A non-zero scanned quantity ends the loop. Otherwise the user either
@@ -763,10 +763,10 @@ namespace WS
             // ADRES YERLEŞMESİNDE PROJE KOLONUNA YAZIYORUZ
             string projeKodu = "";
             projeKodu = txtProjeKodu.Text;
-            if (frmTerminalGiris.adresYerlesimKaydet)
+            if (frmTerminalGiris.adresYerlesimKaydet || satirDetay[1] == "-1")
             {
                 // Placement is recorded only when this setting is on. A failed save is reported
-                // only inside this block, so with the setting off a failed save shows no message.
+                // whatever the setting, and the entered line is kept.
                 if (satirDetay[1] != "-1")
                 {
                     string islemTerminalNo;
@@ -848,6 +848,7 @@ namespace WS
                 else
                 {
                     MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    return;
                 }
             }
 

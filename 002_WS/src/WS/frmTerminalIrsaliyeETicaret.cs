@@ -300,7 +300,7 @@ namespace WS
 		{
 			for (int i = 0; i < cmbDepo.Items.Count; i++)
 			{
-				if (cmbDepo.Items[i].ToString().Contains(depoNo.ToString() + ";")==true)
+				if (cmbDepo.Items[i].ToString().StartsWith(depoNo.ToString() + ";")==true)
 				{
 					cmbDepo.SelectedIndex = i;
 					break;
@@ -396,7 +396,7 @@ namespace WS
 
 			for (int i = 0; i < cmbDepo.Items.Count; i++)
 			{
-				if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
+				if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
 				{
 					cmbDepo.SelectedIndex = i;
 					break;
@@ -426,7 +426,7 @@ namespace WS
 
 			for (int i = 0; i < cmbDepo.Items.Count; i++)
 			{
-				if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
+				if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
 				{
 					cmbDepo.SelectedIndex = i;
 					break;
@@ -1025,7 +1025,7 @@ namespace WS
 				KoliNo = int.Parse(txtKoliNo.Text);
 			}
 
-			if (frmTerminalGiris.adresYerlesimKaydet == true)
+			if (frmTerminalGiris.adresYerlesimKaydet == true || dizi[1] == "-1")
 			{
 				if (dizi[1] != "-1")
 				{
@@ -1076,6 +1076,7 @@ namespace WS
 				else
 				{
 					MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+					return;
 				}
 			}
 

@@ -60,8 +60,9 @@ namespace WS
         {
                  // Quantity must be strictly positive and at most 99999999; anything outside that
                  // range marks the field red and keeps focus on it so nothing is posted. A
-                 // non-numeric entry makes double.Parse throw before either check runs.
-                 if(double.Parse(txtMiktar.Text) <= 0)
+                 // non-numeric entry is marked the same way.
+                 double girilenMiktar;
+                 if(!double.TryParse(txtMiktar.Text, out girilenMiktar) || girilenMiktar <= 0)
                  {
                           txtMiktar.BackColor = Color.Red;
                           txtMiktar.SelectAll();
@@ -165,9 +166,9 @@ namespace WS
                           else
                           {
                                  System.Windows.Forms.MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                                 return;
                           }
-                          // Fields are reset whether or not the save succeeded, so a failed line
-                          // has to be scanned again.
+                          // Fields are reset after a successful save; a failed line stays on screen.
                           EvrakBaslangicDegerleri();
                           // The header fields are locked after each line, so the warehouse, date,
                           // tip and cins stay fixed for the rest of the document.

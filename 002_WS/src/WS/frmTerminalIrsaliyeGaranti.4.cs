@@ -206,15 +206,15 @@ namespace WS
                         if (Convert.ToUInt16(sto_detay_takip) == 3)
                             while (true)
                             {
-                                if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                                {
-                                    return;
-                                }
-                                if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                                if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                                 {
                                     frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
                                     frmTerminalSeriTopluGirisi _frmTerminalSeriTopluGirisi = new frmTerminalSeriTopluGirisi();
                                     _frmTerminalSeriTopluGirisi.ShowDialog();
+                                }
+                                if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                                {
+                                    return;
                                 }
                                 if (Terminal_SeriListesi.okutulanMiktar == 0)
                                 {
@@ -667,7 +667,7 @@ namespace WS
                         string aciklamaGaranti = "";
                         aciklamaGaranti = txtProjeKodu.Text;
 
-                        if (frmTerminalGiris.adresYerlesimKaydet == true)
+                        if (frmTerminalGiris.adresYerlesimKaydet == true || tmpObject[1] == "-1")
                         {
                             if (tmpObject[1] != "-1")
                             {
@@ -739,6 +739,7 @@ namespace WS
                             else
                             {
                                 System.Windows.Forms.MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                return;
                             }
                         }
                         if (tmpObject[1] != "-1")

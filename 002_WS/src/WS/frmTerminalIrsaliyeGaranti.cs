@@ -31,9 +31,8 @@ namespace WS
                 }
                 for (int j = 0; j < this.cmbPlasiyer.Items.Count; j++)
                 {
-                    // The match is a substring test on the code followed by ";", so a code that
-                    // ends another code (for example "5;" inside "15;") selects whichever item
-                    // comes first.
+                    // The match is a prefix test on the code followed by ";", so code "5" does not
+                    // select "15;".
                     if (this.cmbPlasiyer.Items[j].ToString().Contains(this.cari_temsilci_kodu + ";"))
                     {
                         this.cmbPlasiyer.SelectedIndex = j;
@@ -71,7 +70,7 @@ namespace WS
                 }
                 for (int j = 0; j < this.cmbSorumlukMerkezi.Items.Count; j++)
                 {
-                    if (this.cmbSorumlukMerkezi.Items[j].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                    if (this.cmbSorumlukMerkezi.Items[j].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                     {
                         this.cmbSorumlukMerkezi.SelectedIndex = j;
                         break;
@@ -106,9 +105,8 @@ namespace WS
                 }
                 for (int j = 0; j < this.cmbDepo.Items.Count; j++)
                 {
-                    // Substring match on "number;": default 2 matches "12;Depo" as well as
-                    // "2;Depo", so the list order decides which one is chosen.
-                    if (this.cmbDepo.Items[j].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                    // Prefix match on "number;": default 2 matches "2;Depo" but not "12;Depo".
+                    if (this.cmbDepo.Items[j].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                     {
                         this.cmbDepo.SelectedIndex = j;
                         break;

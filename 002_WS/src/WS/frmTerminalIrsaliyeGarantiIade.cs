@@ -451,7 +451,7 @@ namespace WS
         {
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(depoNo.ToString()+";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(depoNo.ToString()+";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;
@@ -611,7 +611,7 @@ namespace WS
             }
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.GARANTIDEPONO.ToString() + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.GARANTIDEPONO.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     cmbDepo.Enabled = false;

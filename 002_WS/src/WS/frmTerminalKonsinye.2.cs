@@ -351,7 +351,7 @@ namespace WS
         {
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(depoNo.ToString() + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(depoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;
@@ -447,7 +447,7 @@ namespace WS
 
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;
@@ -508,7 +508,7 @@ namespace WS
 
             for (int i = 0; i < cmbSorumlukMerkezi.Items.Count; i++)
             {
-                if (cmbSorumlukMerkezi.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbSorumlukMerkezi.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbSorumlukMerkezi.SelectedIndex = i;
                     break;
@@ -539,7 +539,7 @@ namespace WS
 
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;

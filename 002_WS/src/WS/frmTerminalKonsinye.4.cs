@@ -130,10 +130,10 @@ namespace WS
         #region EkleFifoHizli
         private void EkleFifoHizli()
         {
-            // Zero or negative quantities are refused and focus returns to the quantity box.
-            // double.Parse throws on text that is not a number, so the box must hold a valid
-            // number.
-            if (double.Parse(txtMiktar.Text) <= 0)
+            // Zero, negative or non-numeric quantities are refused and focus returns to the
+            // quantity box.
+            double girilenMiktar;
+            if (!double.TryParse(txtMiktar.Text, out girilenMiktar) || girilenMiktar <= 0)
             {
                 txtMiktar.BackColor = System.Drawing.Color.Red;
                 txtMiktar.SelectAll();
@@ -250,9 +250,9 @@ namespace WS
             else
             {
                 MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                return;
             }
-            // The entry fields are reset whether or not the save succeeded, so a failed line must
-            // be scanned again.
+            // The entry fields are reset after a successful save; a failed line stays on screen.
             EvrakBaslangicDegerleri();
             EvrakUstBilgiKilitle(islemYapilanDepoNo.ToString(), dtEvrakTarihi.Value, tip, cins);
             txtBarkod.Focus();

@@ -169,7 +169,7 @@ namespace WS
                         {
                             if (MessageBox.Show("Girmiş olduğunuz " + txtPartiKodu.Text + "-" + txtLotNo.Text + "\nParti Lot Kartı Mikro'ya kayıtlı değildir. Parti Lot Kartının Açılmasını ister misiniz?", "Dikkat", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2).ToString().ToUpper() == "YES")
                             {
-                                if (dtpSKT.Value == DateTime.Today)
+                                if (dtpSKT.Value.Date == DateTime.Today)
                                 {
                                     MessageBox.Show("SKT Tarihi Bugün Olamaz!!!!!!");
                                     dtpSKT.Focus();
@@ -212,16 +212,16 @@ namespace WS
                 {
                     while (true)
                     {
-                        if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                        {
-                            return;
-                        }
-                        else if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                        if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                         {
                             frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
 
                             frmTerminalSeriTopluGirisi seri = new frmTerminalSeriTopluGirisi();
                             seri.ShowDialog();
+                        }
+                        if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                        {
+                            return;
                         }
 
                         if (Terminal_SeriListesi.okutulanMiktar != 0)
@@ -597,7 +597,7 @@ namespace WS
                 projeKodu = txtProjeKodu.Text;
 
                 #region Adres Yerleşim Bilgisi ekleniyor.
-                if (frmTerminalGiris.adresYerlesimKaydet == true)
+                if (frmTerminalGiris.adresYerlesimKaydet == true || donus[1] == "-1")
                 {
                     if (donus[1] != "-1")
                     {
@@ -706,6 +706,7 @@ namespace WS
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Exclamation,
                             MessageBoxDefaultButton.Button1);
+                        return;
                     }
                 }
                 #endregion

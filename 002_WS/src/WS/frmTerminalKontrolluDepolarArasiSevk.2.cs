@@ -256,7 +256,7 @@ namespace WS
         {
                 for (int i = 0; i < cmbDepo.Items.Count; i++)
                 {
-                    if (cmbDepo.Items[i].ToString().Contains(depoNo.ToString() + ";"))
+                    if (cmbDepo.Items[i].ToString().StartsWith(depoNo.ToString() + ";"))
                     {
                         cmbDepo.SelectedIndex = i;
                         break;
@@ -264,7 +264,7 @@ namespace WS
                 }
                 for (int i = 0; i < cmbDepoGonderecek.Items.Count; i++)
                 {
-                    if (cmbDepoGonderecek.Items[i].ToString().Contains(hedefDepo.ToString() + ";"))
+                    if (cmbDepoGonderecek.Items[i].ToString().StartsWith(hedefDepo.ToString() + ";"))
                     {
                         cmbDepoGonderecek.SelectedIndex = i;
                         break;
@@ -380,7 +380,7 @@ namespace WS
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
             
-                if (cmbDepo.Items[i].ToString().Contains(gelenHedefDepo + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(gelenHedefDepo + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     cmbDepo.Enabled = false;
@@ -390,7 +390,7 @@ namespace WS
             for (int i = 0; i < cmbDepoGonderecek.Items.Count; i++)
             {
 
-                if (cmbDepoGonderecek.Items[i].ToString().Contains(gelenKaynakDepo + ";"))
+                if (cmbDepoGonderecek.Items[i].ToString().StartsWith(gelenKaynakDepo + ";"))
                 {
                     cmbDepoGonderecek.SelectedIndex = i;
                     cmbDepoGonderecek.Enabled = false;
@@ -418,7 +418,7 @@ namespace WS
             }    
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;

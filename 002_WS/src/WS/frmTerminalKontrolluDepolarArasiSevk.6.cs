@@ -610,7 +610,7 @@ namespace WS
         {
             System.Data.DataSet myDataSet = new System.Data.DataSet();
             if (txtLotNo.Text == "") txtLotNo.Text = "0";
-            myDataSet = ws.StokDinamikDepoAdresteNelerVar(txtAdresKodu.Text,islemYapilanDepoNo.ToString());            
+            myDataSet = ws.StokDinamikDepoAdresteNelerVar(txtDinamikDepoAdresKodu.Text,islemYapilanDepoNo.ToString());            
             System.Data.DataTable dt = myDataSet.Tables[0];
             lvListeAdres.Items.Clear();
             if (dt == null)

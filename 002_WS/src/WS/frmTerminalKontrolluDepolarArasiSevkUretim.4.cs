@@ -757,9 +757,8 @@ namespace WS
             if (txtLotNo.Text == "")
                 txtLotNo.Text = "0";
 
-            // The listing uses txtAdresKodu, not the dynamic-depot address field that was just
-            // validated.
-            dsNedenGelsin = ws.StokDinamikDepoAdresteNelerVar(txtAdresKodu.Text, islemYapilanDepoNo.ToString());
+            // The listing uses the dynamic-depot address field that was just validated.
+            dsNedenGelsin = ws.StokDinamikDepoAdresteNelerVar(txtDinamikDepoAdresKodu.Text, islemYapilanDepoNo.ToString());
 
             // Tables[0] throws if the service returns a DataSet with no tables, so the null check
             // below does not cover that case.

@@ -479,9 +479,8 @@ namespace WS
             for (int i = 0; i < cmbKaynakDepo.Items.Count; i++)
             {
                 // Items are stored as "number;name", so matching on "number;" selects by depot
-                // number; a shorter number can still match inside a longer one, e.g. "1;" inside
-                // "11;".
-                if (cmbKaynakDepo.Items[i].ToString().Contains(depoNo.ToString() + ";") == true)
+                // number; the match is at the start, so "1;" does not match "11;".
+                if (cmbKaynakDepo.Items[i].ToString().StartsWith(depoNo.ToString() + ";") == true)
                 {
                     cmbKaynakDepo.SelectedIndex = i;
                     break;
@@ -490,7 +489,7 @@ namespace WS
 
             for (int i = 0; i < cmbHedefDepo.Items.Count; i++)
             {
-                if (cmbHedefDepo.Items[i].ToString().Contains(hedefDepo.ToString() + ";") == true)
+                if (cmbHedefDepo.Items[i].ToString().StartsWith(hedefDepo.ToString() + ";") == true)
                 {
                     cmbHedefDepo.SelectedIndex = i;
                     break;
@@ -687,7 +686,7 @@ namespace WS
 
             for (int i = 0; i < cmbKaynakDepo.Items.Count; i++)
             {
-                if (cmbKaynakDepo.Items[i].ToString().Contains(gelenKaynakDepo + ";") == true)
+                if (cmbKaynakDepo.Items[i].ToString().StartsWith(gelenKaynakDepo + ";") == true)
                 {
                     cmbKaynakDepo.SelectedIndex = i;
                     cmbKaynakDepo.Enabled = false;
@@ -697,7 +696,7 @@ namespace WS
 
             for (int i = 0; i < cmbHedefDepo.Items.Count; i++)
             {
-                if (cmbHedefDepo.Items[i].ToString().Contains(gelenHedefDepo + ";") == true)
+                if (cmbHedefDepo.Items[i].ToString().StartsWith(gelenHedefDepo + ";") == true)
                 {
                     cmbHedefDepo.SelectedIndex = i;
                     cmbHedefDepo.Enabled = false;

@@ -382,7 +382,7 @@ namespace WS
         {
             for (int i = 0; i < this.cmbKaynakDepo.Items.Count; i++)
             {
-                if (this.cmbKaynakDepo.Items[i].ToString().Contains(depoNo.ToString() + ";") == true)
+                if (this.cmbKaynakDepo.Items[i].ToString().StartsWith(depoNo.ToString() + ";") == true)
                 {
                     this.cmbKaynakDepo.SelectedIndex = i;
                     break;
@@ -512,7 +512,7 @@ namespace WS
             }
             for(int i=0; i<this.cmbKaynakDepo.Items.Count;i++)
             {
-                if (this.cmbKaynakDepo.Items[i].ToString().Contains(gelenKaynakDepo + ";") == true)
+                if (this.cmbKaynakDepo.Items[i].ToString().StartsWith(gelenKaynakDepo + ";") == true)
                 {
                     this.cmbKaynakDepo.SelectedIndex = i;
                     this.cmbKaynakDepo.Enabled = false;

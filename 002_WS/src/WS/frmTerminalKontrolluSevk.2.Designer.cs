@@ -198,7 +198,7 @@ namespace WS
                                           MessageBoxIcon.Question,
                                           MessageBoxDefaultButton.Button1).ToString().ToUpper() == "YES")
                         {
-                            if (dtpSKT.Value == DateTime.Today)
+                            if (dtpSKT.Value.Date == DateTime.Today)
                             {
                                 MessageBox.Show("SKT Tarihi Bugün Olamaz!!!!!!");
                                 dtpSKT.Focus();

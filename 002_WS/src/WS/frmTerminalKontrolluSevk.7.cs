@@ -322,11 +322,11 @@ namespace WS
             // Otherwise the service returns cumulative rows.
             if (SEVKIYATUNIQUEETIKETOKUTMAZORUNLU)
             {
-                ds = ws.StokDinamikDepoAdresteNelerVar(txtAdresKodu.Text, islemYapilanDepoNo.ToString());
+                ds = ws.StokDinamikDepoAdresteNelerVar(txtDinamikDepoAdresKodu.Text, islemYapilanDepoNo.ToString());
             }
             else
             {
-                ds = ws.StokDinamikDepoAdresteNelerVarKimulatif(txtAdresKodu.Text, islemYapilanDepoNo.ToString());
+                ds = ws.StokDinamikDepoAdresteNelerVarKimulatif(txtDinamikDepoAdresKodu.Text, islemYapilanDepoNo.ToString());
 
             }
 

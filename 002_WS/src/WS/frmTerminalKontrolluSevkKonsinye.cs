@@ -2279,7 +2279,7 @@ namespace WS
             if (txtLotNo.Text == "")
                 txtLotNo.Text = "0";
 
-            ds = ws.StokDinamikDepoAdresteNelerVar(txtAdresKodu.Text, (islemYapilanDepoNo).ToString());
+            ds = ws.StokDinamikDepoAdresteNelerVar(txtDinamikDepoAdresKodu.Text, (islemYapilanDepoNo).ToString());
 
             DataTable dt = ds.Tables[0];
             lvListeAdres.Items.Clear();

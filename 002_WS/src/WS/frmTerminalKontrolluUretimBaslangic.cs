@@ -157,10 +157,10 @@ namespace WS
             for (int i = 0; i < cmbGonderecekDepo.Items.Count; i++)
             {
                 // Combo items start with the depot number followed by ';'. The user's default
-                // depot is matched by that prefix text. The first item that contains it is
+                // depot is matched by that prefix text. The first item that starts with it is
                 // selected, which also triggers the FIFO lookup in
                 // cmbGonderecekDepo_SelectedIndexChanged.
-                if (cmbGonderecekDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
+                if (cmbGonderecekDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
                 {
                     cmbGonderecekDepo.SelectedIndex = i;
                     break;

@@ -106,10 +106,9 @@ namespace WS
             }
             for (int i = 0; i < cmbGonderecekDepo.Items.Count; i++)
             {
-                // Entries are expected to start with the warehouse number followed by ';'.
-                // Contains also matches that number at the end of a longer number, for example
-                // "1;" inside "11;", so the first such entry wins.
-                if (cmbGonderecekDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                // Entries start with the warehouse number followed by ';', so the match is on
+                // that prefix; "1;" does not match "11;".
+                if (cmbGonderecekDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbGonderecekDepo.SelectedIndex = i;
                     break;

@@ -174,7 +174,7 @@ namespace WS
         }
 
         /// <summary>
-        /// Selects the first warehouse item whose text contains "depoNo;", which fits items built
+        /// Selects the first warehouse item whose text starts with "depoNo;", which fits items built
         /// as "number;name". It then sets the date and disables both fields, so later rows use the
         /// same header.
         /// </summary>
@@ -182,7 +182,7 @@ namespace WS
         {
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(depoNo.ToString() + ";") == true)
+                if (cmbDepo.Items[i].ToString().StartsWith(depoNo.ToString() + ";") == true)
                 {
                     cmbDepo.SelectedIndex = i;
                     break;
@@ -259,7 +259,7 @@ namespace WS
 
             for (int x=0;x<cmbDepo.Items.Count;x++)
             {
-                if (cmbDepo.Items[x].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
+                if (cmbDepo.Items[x].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
                 {
                     cmbDepo.SelectedIndex = x;
                     return;
@@ -289,7 +289,7 @@ namespace WS
             }
             for (int x = 0; x < cmbDepo.Items.Count; x++)
             {
-                if (cmbDepo.Items[x].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
+                if (cmbDepo.Items[x].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";") == true)
                 {
                     cmbDepo.SelectedIndex = x;
                     return;

@@ -245,7 +245,7 @@ namespace WS
             int i = 0;
             while (i < this.cmbKaynakDepo.Items.Count)
             {
-                if (this.cmbKaynakDepo.Items[i].ToString().Contains(depoNo.ToString() + ";"))
+                if (this.cmbKaynakDepo.Items[i].ToString().StartsWith(depoNo.ToString() + ";"))
                 {
                     this.cmbKaynakDepo.SelectedIndex = i;
                     break;
@@ -254,7 +254,7 @@ namespace WS
             }
             for (i = 0; i < this.cmbHedefDepo.Items.Count; i++)
             {
-                if (this.cmbHedefDepo.Items[i].ToString().Contains(hedefDepo.ToString() + ";"))
+                if (this.cmbHedefDepo.Items[i].ToString().StartsWith(hedefDepo.ToString() + ";"))
                 {
                     this.cmbHedefDepo.SelectedIndex = i;
                     break;
@@ -338,7 +338,7 @@ namespace WS
             }
             for (int i = 0; i < this.cmbKaynakDepo.Items.Count; i++)
             {
-                if (this.cmbKaynakDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (this.cmbKaynakDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     this.cmbKaynakDepo.SelectedIndex = i;
                     break;
@@ -377,7 +377,7 @@ namespace WS
                 }
                 for (int i = 0; i < this.cmbHedefDepo.Items.Count; i++)
                 {
-                    if (this.cmbHedefDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                    if (this.cmbHedefDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                     {
                         this.cmbHedefDepo.SelectedIndex = i;
                         break;

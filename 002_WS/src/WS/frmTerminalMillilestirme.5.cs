@@ -616,7 +616,7 @@ namespace WS
 
             if (txtLotNo.Text=="") txtLotNo.Text = "0";
 
-            metotlar = ws.StokDinamikDepoAdresteNelerVar(txtAdresKodu.Text, islemYapilanDepoNo.ToString());
+            metotlar = ws.StokDinamikDepoAdresteNelerVar(txtDinamikDepoAdresKodu.Text, islemYapilanDepoNo.ToString());
             DataTable tablo = metotlar.Tables[0];
             lvListeAdres.Items.Clear();
             if (tablo == null) return;

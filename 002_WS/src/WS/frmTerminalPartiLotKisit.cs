@@ -90,7 +90,7 @@ namespace WS
 
             for (int a = 0; a < cmbDepo.Items.Count; a++)
             {
-                if (cmbDepo.Items[a].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbDepo.Items[a].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = a;
                     break;
@@ -119,7 +119,7 @@ namespace WS
 
             for (int a = 0; a < cmbDepo.Items.Count; a++)
             {
-                if (cmbDepo.Items[a].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbDepo.Items[a].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = a;
                     break;

@@ -285,7 +285,7 @@ namespace WS
 	{
 		for (int i = 0; i < cmbDepo.Items.Count; i++)
 		{					
-			if (cmbDepo.Items[i].ToString().Contains(Convert.ToString(depoNo)+";") == true)
+			if (cmbDepo.Items[i].ToString().StartsWith(Convert.ToString(depoNo)+";") == true)
 			{
 				cmbDepo.SelectedIndex = i;
 				break;
@@ -293,7 +293,7 @@ namespace WS
 		}
 		for (int i = 0; i < cmbReyonlar.Items.Count; i++)
 		{					
-			if (cmbReyonlar.Items[i].ToString().Contains(Convert.ToString(islemYapilanReyonKodu)+";") == true)
+			if (cmbReyonlar.Items[i].ToString().StartsWith(Convert.ToString(islemYapilanReyonKodu)+";") == true)
 			{
 				cmbReyonlar.SelectedIndex = i;
 				break;
@@ -380,7 +380,7 @@ namespace WS
 		
 		for (int i = 0; i < cmbDepo.Items.Count; i++)
 		{					
-			if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString()+";") == true)
+			if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString()+";") == true)
 			{
 				cmbDepo.SelectedIndex = i;
 				break;
@@ -413,7 +413,7 @@ namespace WS
 		}
 		for (int i = 0; i < cmbDepo.Items.Count; i++)
 		{					
-			if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString()+";") == true)
+			if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString()+";") == true)
 			{
 				cmbDepo.SelectedIndex = i;
 				break;
@@ -444,7 +444,7 @@ namespace WS
 		}
 		for (int i = 0; i < cmbReyonlar.Items.Count; i++)
 		{					
-			if (cmbReyonlar.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanReyonNo.ToString()+";") == true)
+			if (cmbReyonlar.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanReyonNo.ToString()+";") == true)
 			{
 				cmbReyonlar.SelectedIndex = i;
 				break;

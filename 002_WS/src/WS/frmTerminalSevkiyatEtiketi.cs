@@ -38,7 +38,7 @@ namespace WS
             for (int i = 0; i < Terminal_Depolar.depolistesi.Count; i++)
             {
                 cmbDepo.Items.Add(Terminal_Depolar.depolistesi[i].dep_dizi);
-                if (Terminal_Depolar.depolistesi[i].dep_dizi.Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (Terminal_Depolar.depolistesi[i].dep_dizi.StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                 }

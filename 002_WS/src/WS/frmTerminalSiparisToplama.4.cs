@@ -28,7 +28,13 @@ namespace WS
             tempLotNo = "";
             tempBarkod = txtBarkod.Text;
             tempDepoKodu = txtAdresKodu.Text;
-            nMiktar = double.Parse(txtMiktar.Text);
+            if (!double.TryParse(txtMiktar.Text, out nMiktar))
+            {
+                txtMiktar.BackColor = Color.Red;
+                txtMiktar.SelectAll();
+                txtMiktar.Focus();
+                return;
+            }
 
             #region Değer Kontrolü
 

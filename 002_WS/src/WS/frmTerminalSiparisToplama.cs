@@ -360,7 +360,7 @@ namespace WS
         {
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(depoNo.ToString() + ";")) { cmbDepo.SelectedIndex = i; break; }
+                if (cmbDepo.Items[i].ToString().StartsWith(depoNo.ToString() + ";")) { cmbDepo.SelectedIndex = i; break; }
             }
             cmbDepo.Enabled = false;
             dtEvrakTarihi.Enabled = false;
@@ -418,7 +418,7 @@ namespace WS
 
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(islemYapilanDepoNo + ";")) 
+                if (cmbDepo.Items[i].ToString().StartsWith(islemYapilanDepoNo + ";")) 
                 {
                     cmbDepo.SelectedIndex = i;
                     cmbDepo.Enabled = false;
@@ -446,7 +446,7 @@ namespace WS
 
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo + ";")) { cmbDepo.SelectedIndex = i; break; }
+                if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo + ";")) { cmbDepo.SelectedIndex = i; break; }
             }
 
             if (cmbDepo.SelectedIndex < 0) cmbDepo.SelectedIndex = 0;

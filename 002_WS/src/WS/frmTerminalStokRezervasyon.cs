@@ -1436,7 +1436,7 @@ namespace WS
         {
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(depoNo + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(depoNo + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;
@@ -1502,7 +1502,7 @@ namespace WS
 
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;

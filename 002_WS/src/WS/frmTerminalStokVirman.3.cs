@@ -155,7 +155,7 @@ namespace WS
         {
             for (int index = 0; index < this.cmbDepo.Items.Count; ++index)
             {
-                if (this.cmbDepo.Items[index].ToString().Contains(depoNo.ToString() + ";"))
+                if (this.cmbDepo.Items[index].ToString().StartsWith(depoNo.ToString() + ";"))
                 {
                     this.cmbDepo.SelectedIndex = index;
                     break;
@@ -227,7 +227,7 @@ namespace WS
                 this.cmbDepo.Items.Add(Terminal_Depolar.depolistesi[index].dep_dizi);
             for (int index = 0; index < this.cmbDepo.Items.Count; ++index)
             {
-                if (this.cmbDepo.Items[index].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (this.cmbDepo.Items[index].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     this.cmbDepo.SelectedIndex = index;
                     break;
@@ -254,7 +254,7 @@ namespace WS
             }
             for (int index = 0; index < this.cmbDepo.Items.Count; ++index)
             {
-                if (this.cmbDepo.Items[index].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (this.cmbDepo.Items[index].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     this.cmbDepo.SelectedIndex = index;
                     break;

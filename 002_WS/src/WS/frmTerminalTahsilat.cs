@@ -786,7 +786,7 @@ namespace WS
             }
             for (int i = 0; i < cmbSorumlukMerkezi.Items.Count; i++)
             {
-                if (cmbSorumlukMerkezi.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbSorumlukMerkezi.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbSorumlukMerkezi.SelectedIndex = i;
                     break;

@@ -146,7 +146,7 @@ namespace WS
             }
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if ((((cmbDepo.Items[i]).ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))))
+                if ((((cmbDepo.Items[i]).ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;

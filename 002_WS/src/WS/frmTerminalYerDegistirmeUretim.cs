@@ -135,7 +135,7 @@ namespace WS
         {
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(depoNo + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(depoNo + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;
@@ -196,7 +196,7 @@ namespace WS
 
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;
@@ -226,7 +226,7 @@ namespace WS
 
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;

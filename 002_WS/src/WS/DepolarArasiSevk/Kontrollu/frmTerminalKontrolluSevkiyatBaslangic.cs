@@ -499,9 +499,9 @@ namespace WS.DepolarArasiSevk.Kontrollu
 
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
-                // Selects the first entry whose text contains the user's default warehouse number
+                // Selects the first entry whose text starts with the user's default warehouse number
                 // followed by ';'.
-                if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = i;
                     break;

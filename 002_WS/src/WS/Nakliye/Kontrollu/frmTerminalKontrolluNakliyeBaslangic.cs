@@ -143,7 +143,7 @@ namespace WS.Nakliye.Kontrollu
             {
                 // The search text ends with ";" so that, for example, default warehouse 1 matches
                 // an entry holding "1;" rather than also matching "12;".
-                if (cmbDepo.Items[i].ToString().Contains(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
+                if (cmbDepo.Items[i].ToString().StartsWith(frmTerminalGiris.kullaniciVarsayilanDepoNo.ToString() + ";"))
                 {
                     cmbDepo.SelectedIndex = i; break;
                 }
