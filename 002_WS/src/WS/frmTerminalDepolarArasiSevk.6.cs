@@ -125,7 +125,8 @@ namespace WS
         {
             if (secilenGuid == "") { return; }
             if (txtYeniMiktar.Text == "") { return; }
-            if (float.Parse(txtYeniMiktar.Text) == 0) { return; }
+            try { if (float.Parse(txtYeniMiktar.Text) == 0) { return; } }
+            catch (FormatException) { return; }
             string stokTakipDetay = ws.stokKolonOku(secilenStokKodu, "sto_detay_takip");
             if (stokTakipDetay != "0")
             {
@@ -294,6 +295,7 @@ namespace WS
 
         private void btnRafEtiketiBas_Click(object sender, EventArgs e)
         {
+            if (cmbYazicilar.SelectedIndex < 0 || cmbEtiketTipi.SelectedIndex < 0) { return; }
             if (lvListeUstBilgi.Items.Count > 0)
             {
                 System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
