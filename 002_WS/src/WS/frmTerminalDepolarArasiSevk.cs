@@ -223,7 +223,7 @@ namespace WS
             //Tarih kısıtlaması geldi
             int kacgunvar = SistemIslemleri.ikiGunFarkiCSharp(DateTime.Today, dtEvrakTarihi.Value);
             int evrakGunSayisi = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
-            if (evrakGunSayisi <= kacgunvar)
+            if (evrakGunSayisi > 0 && evrakGunSayisi < kacgunvar)
             {
                 MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + evrakGunSayisi.ToString() + " günden geriye olamaz. !!!!", "UYARI",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
