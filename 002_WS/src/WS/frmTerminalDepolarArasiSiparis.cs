@@ -120,7 +120,7 @@ namespace WS
             int evrakGunFarki = SistemIslemleri.ikiGunFarkiCSharp(DateTime.Today,dtEvrakTarihi.Value);
             int evrakGunSayisiCikartmaParametresi = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
             
-            if (evrakGunSayisiCikartmaParametresi > evrakGunFarki)
+            if (evrakGunSayisiCikartmaParametresi > 0 && evrakGunFarki > evrakGunSayisiCikartmaParametresi)
             {
                 MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + evrakGunSayisiCikartmaParametresi+" günden geriye olamaz. !!!!","UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 tabControl1.SelectedIndex = 0;
@@ -311,7 +311,7 @@ namespace WS
 
         private void btnYeniFis_Click(object sender, System.EventArgs e)
         {
-            int a = ws.SonDepolarArasiEvrakNo(txtEvrakSeri.Text);
+            int a = ws.SonDepolarArasiEvrakNo(txtEvrakSeri.Text) + 1;
             txtEvrakSira.Text = a.ToString();
             EvrakUstBilgiKilitAc();
         }
@@ -670,6 +670,9 @@ namespace WS
         {
             txtYeniMiktar.Text = "0";
             this.btnMiktarDegistir.Enabled = false;
+            secilenSatirID = "0";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < this.lvListeUstBilgi.Items.Count; i++)
             {
                 if (this.lvListeUstBilgi.Items[i].Selected == true)
@@ -977,7 +980,14 @@ namespace WS
         private void btnMiktarDegistir_Click(object sender, EventArgs e)
         {
             if (secilenGuid == "") return;
-            if (this.txtYeniMiktar.Text == "" || float.Parse(txtYeniMiktar.Text) == 0)
+            try
+            {
+                if (this.txtYeniMiktar.Text == "" || float.Parse(txtYeniMiktar.Text) == 0)
+                {
+                    return;
+                }
+            }
+            catch (FormatException)
             {
                 return;
             }
