@@ -1338,6 +1338,7 @@ namespace WS
             this.btnCariAra.Size = new Size(0x1b, 20);
             this.btnCariAra.TabIndex = 0x34;
             this.btnCariAra.Text = "?";
+            this.btnCariAra.Click += new EventHandler(this.btnCariAra_Click);
             this.txtUnvan.Font = new Font("Tahoma", 8f, FontStyle.Regular);
             this.txtUnvan.Location = new Point(0x69, 1);
             this.txtUnvan.Name = "txtUnvan";
@@ -1363,6 +1364,7 @@ namespace WS
             this.lvListeMusteri.Size = new Size(0xe1, 0x5f);
             this.lvListeMusteri.TabIndex = 0x31;
             this.lvListeMusteri.View = View.Details;
+            this.lvListeMusteri.SelectedIndexChanged += new EventHandler(this.lvListeMusteri_SelectedIndexChanged);
             this.columnHeader5.Text = "Cari Kodu";
             this.columnHeader5.Width = 0x4b;
             this.columnHeader6.Text = "Ünvan";
