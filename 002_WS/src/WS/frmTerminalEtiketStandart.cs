@@ -147,7 +147,6 @@ namespace WS
                     eklenecekKayit.SubItems.Add(dr["sto_isim"].ToString());
                     depono_ = dr["DEPONO"].ToString();
                     sayimTarihi = DateTime.Parse(dr["TARIH"].ToString());
-                    EvrakUstBilgiKilitle(depono_, sayimTarihi);
                     eklenecekKayit.SubItems.Add(dr["MIKTAR"].ToString());
 
                     eklenecekKayit.SubItems.Add(dr["ETIKETMIKTARI"].ToString());
@@ -163,6 +162,8 @@ namespace WS
                     lvListeUstBilgi.Items.Add(eklenecekKayit);
                 }
             }
+            if (depono_ != "")
+                EvrakUstBilgiKilitle(depono_, sayimTarihi);
         }
 
         private void DepolariYukle()
@@ -747,6 +748,13 @@ namespace WS
                         txtEtiketMiktari.Focus();
                         return;
                     }
+                    if (double.Parse(txtEtiketMiktari.Text) != Math.Floor(double.Parse(txtEtiketMiktari.Text)))
+                    {
+                        txtEtiketMiktari.BackColor = Color.Red;
+                        txtEtiketMiktari.SelectAll();
+                        txtEtiketMiktari.Focus();
+                        return;
+                    }
                     if (double.Parse(txtEtiketMiktari.Text) > 99999)
                     {
                         txtEtiketMiktari.BackColor = Color.Red;
@@ -778,6 +786,17 @@ namespace WS
                         if (txtLotNo.Text == "")
                         {
                             txtLotNo.BackColor = Color.Red;
+                            txtLotNo.Focus();
+                            return;
+                        }
+                        try
+                        {
+                            int.Parse(txtLotNo.Text);
+                        }
+                        catch
+                        {
+                            txtLotNo.BackColor = Color.Red;
+                            txtLotNo.SelectAll();
                             txtLotNo.Focus();
                             return;
                         }
@@ -883,7 +902,7 @@ namespace WS
 
                     aciklama2 = txtBarkod.Text;
                     kilo = double.Parse(txtKilo.Text);
-                    int etiketMiktari = int.Parse(txtEtiketMiktari.Text);
+                    int etiketMiktari = (int)double.Parse(txtEtiketMiktari.Text);
                     if (txtLotNo.Text != "")
                     {
                         lotNo = int.Parse(txtLotNo.Text);
@@ -964,6 +983,9 @@ namespace WS
 
         private void lvListeUstBilgi_SelectedIndexChanged(object sender, EventArgs e)
         {
+            secilenSatirID = "0";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int secilenIndex = 0; secilenIndex < lvListeUstBilgi.Items.Count; secilenIndex++)
             {
                 if (lvListeUstBilgi.Items[secilenIndex].Selected)
