@@ -172,6 +172,9 @@ namespace WS
         {
             txtYeniMiktar.Text = "0";
             btnMiktarDegistir.Enabled = false;
+            secilenSatirID = "0";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
             {
                 if (lvListeUstBilgi.Items[i].Selected == true)
@@ -201,10 +204,8 @@ namespace WS
             {
                 if (System.Windows.Forms.MessageBox.Show("Seçili olan satır silinecektir.\nSeçiminizi onaylıyor musunuz?", "Soru", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
-                    if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM STOK_HAREKETLERI WHERE sth_Guid='" + SqlMetin(secilenGuid) + "'" ) == true)
-                    {
-                        #region İrsaliye Siparisleri Güncelleme  //İrsaliye Siparisleri Güncelleme Alanı
-                        string sqlsipariseguncelle = "";
+                    #region İrsaliye Siparisleri Güncelleme  //İrsaliye Siparisleri Güncelleme Alanı
+                    string sqlsipariseguncelle = "";
                         sqlsipariseguncelle = @"--sipariş miktarını guncelle
 declare @sth_Guid nvarchar(50)
 DECLARE @sip_Guid nvarchar(50)
@@ -213,15 +214,17 @@ declare @sth_miktar float " +
 " set @sth_Guid='" + SqlMetin(secilenGuid) + "'" +
  @" set @sth_miktar=0  
 select @sip_Guid=sth_sip_uid from STOK_HAREKETLERI where sth_Guid=@sth_Guid
+DELETE FROM STOK_HAREKETLERI WHERE sth_Guid=@sth_Guid
 
 if @sip_Guid<>'''' and @sip_Guid IS NOT NULL
 BEGIN
-	select @sth_miktar=ISNULL(sum(@sth_miktar),0) FROM STOK_HAREKETLERI where sth_sip_uid=@sip_Guid
+	select @sth_miktar=ISNULL(sum(sth_miktar),0) FROM STOK_HAREKETLERI where sth_sip_uid=@sip_Guid
 	update SIPARISLER SET sip_teslim_miktar=@sth_miktar where sip_Guid=@sip_Guid
 END";
 
-                        ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, sqlsipariseguncelle);
-                        #endregion
+                    #endregion
+                    if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, sqlsipariseguncelle) == true)
+                    {
                         // CIHAZ HAREKETLERIDE
                         ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "delete from CIHAZ_HAREKETLERI where ChHar_master_uid=N'" + SqlMetin(secilenGuid) +"'");
 
