@@ -201,6 +201,9 @@ namespace WS
         {
             txtYeniMiktar.Text = "0";
             btnMiktarDegistir.Enabled = false;
+            secilenSatirID = "0";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
             {
                 if (lvListeUstBilgi.Items[i].Selected==true)
@@ -236,6 +239,7 @@ namespace WS
                 if (MessageBox.Show("Seçili olan satır silinecektir.\nSeçiminizi onaylıyor musunuz?", "Soru", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
                     string chaGuID = ws.tablodanVeriOku("sth_fat_uid", "STOK_HAREKETLERI", " WHERE sth_Guid='" + SqlTirnak(secilenGuid) + "'");
+                    string sipGuID = ws.tablodanVeriOku("sth_sip_uid", "STOK_HAREKETLERI", " WHERE sth_Guid='" + SqlTirnak(secilenGuid) + "'");
 
                     if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM STOK_HAREKETLERI WHERE sth_Guid='" + SqlTirnak(secilenGuid) + "'") == true)
                     {
@@ -249,11 +253,11 @@ declare @sth_miktar float ";
                     sipariseGeriYaz += " ";
                     sipariseGeriYaz += @" set @sth_Guid='"+SqlTirnak(secilenGuid)+"'";
                     sipariseGeriYaz += @" set @sth_miktar=0  
-select @sip_Guid=sth_sip_uid from STOK_HAREKETLERI where sth_Guid=@sth_Guid
+set @sip_Guid='" + SqlTirnak(sipGuID) + @"'
 
 if @sip_Guid<>'''' and @sip_Guid IS NOT NULL
 BEGIN
-	select @sth_miktar=ISNULL(sum(@sth_miktar),0) FROM STOK_HAREKETLERI where sth_sip_uid=@sip_Guid
+	select @sth_miktar=ISNULL(sum(sth_miktar),0) FROM STOK_HAREKETLERI where sth_sip_uid=@sip_Guid
 	update SIPARISLER SET sip_teslim_miktar=@sth_miktar where sip_Guid=@sip_Guid
 END";
                         ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, sipariseGeriYaz);
