@@ -312,7 +312,7 @@ namespace WS
             }
             else
             {
-                malKabulTolerans = int.Parse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.MALKABULTOLERANS.ToString(), "-1"));
+                malKabulTolerans = double.Parse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.MALKABULTOLERANS.ToString(), "-1"));
             }
             if (ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.MALSEVKIYATTOLERANS.ToString(), "-1") == "")
             {
@@ -320,7 +320,7 @@ namespace WS
             }
             else
             {
-                malSevkTolerans = int.Parse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.MALSEVKIYATTOLERANS.ToString(), "-1"));
+                malSevkTolerans = double.Parse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.MALSEVKIYATTOLERANS.ToString(), "-1"));
             }
             if (ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.MALDEPOLARARASISEVKTOLERANS.ToString(), "-1") == "")
             {
@@ -328,7 +328,7 @@ namespace WS
             }
             else
             {
-                malDepolarArasiSevkTolerans = int.Parse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.MALDEPOLARARASISEVKTOLERANS.ToString(), "-1"));
+                malDepolarArasiSevkTolerans = double.Parse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.MALDEPOLARARASISEVKTOLERANS.ToString(), "-1"));
             }
             if (ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.CIKISIRSALIYESIVARSAYILANSERI.ToString(), "-1") == "")
             {
