@@ -197,7 +197,7 @@ namespace WS
 
             EvrakBaslangicDegerleri();
             EvrakUstBilgiKilitle(islemYapilanDepoNo.ToString(), dtEvrakTarihi.Value, tip, cins);
-            txtBarkod.Focus();
+            if (frmTerminalGiris.dinamikDepoAktif != true) txtBarkod.Focus();
         }
     }
 }
