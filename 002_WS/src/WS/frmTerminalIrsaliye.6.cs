@@ -194,6 +194,10 @@ namespace WS
 
             txtYeniMiktar.Text = "0";
             btnMiktarDegistir.Enabled = false;
+            secilenSatirID = "0";
+            secilenGuid = "";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
             {
                 if (lvListeUstBilgi.Items[i].Selected)
@@ -238,25 +242,25 @@ namespace WS
                 if (MessageBox.Show("Seçili olan satır silinecektir.\nSeçiminizi onaylıyor musunuz?", "Soru",
                       MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
-                    if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM STOK_HAREKETLERI WHERE sth_Guid='" + SqlTirnakKacir(secilenGuid) + "'"))
-                    {
-                        //stok hareket satırını siliyoruz.
-                        //gelen irsaliyenin siparişleri teslim miktarını güncelle
-                        string sqlSiparisMiktarUpdate = ""; 
-                        
-                        sqlSiparisMiktarUpdate = "--sipariş miktarını guncelle\r\n" +
-                                                "declare @sth_Guid nvarchar(50)\r\n" + "DECLARE @sip_Guid nvarchar(50)\r\n" +
-                                                "declare @sth_miktar float " + " " + " set @sth_Guid='" + SqlTirnakKacir(secilenGuid) + "'" +
-                                                " set @sth_miktar=0  " + "\r\n"
-                                                + "select @sip_Guid=sth_sip_uid from STOK_HAREKETLERI where sth_Guid=@sth_Guid" + "\r\n"
-                                                + "\r\nif @sip_Guid<>''''" 
-                                                + " and @sip_Guid IS NOT NULL" + "\r\n"
-                                                + "BEGIN" + "\r\n"
-                                                + "	select @sth_miktar=ISNULL(sum(@sth_miktar),0) FROM STOK_HAREKETLERI where sth_sip_uid=@sip_Guid" + "\r\n"
-                                                + "	update SIPARISLER SET sip_teslim_miktar=@sth_miktar where sip_Guid=@sip_Guid" + "\r\n"
-                                                + "END";
+                    //stok hareket satırını siliyoruz.
+                    //gelen irsaliyenin siparişleri teslim miktarını güncelle
+                    string sqlSiparisMiktarUpdate = ""; 
+                    
+                    sqlSiparisMiktarUpdate = "--sipariş miktarını guncelle\r\n" +
+                                            "declare @sth_Guid nvarchar(50)\r\n" + "DECLARE @sip_Guid nvarchar(50)\r\n" +
+                                            "declare @sth_miktar float " + " " + " set @sth_Guid='" + SqlTirnakKacir(secilenGuid) + "'" +
+                                            " set @sth_miktar=0  " + "\r\n"
+                                            + "select @sip_Guid=sth_sip_uid from STOK_HAREKETLERI where sth_Guid=@sth_Guid" + "\r\n"
+                                            + "DELETE FROM STOK_HAREKETLERI WHERE sth_Guid=@sth_Guid" + "\r\n"
+                                            + "\r\nif @sip_Guid<>''''" 
+                                            + " and @sip_Guid IS NOT NULL" + "\r\n"
+                                            + "BEGIN" + "\r\n"
+                                            + "	select @sth_miktar=ISNULL(sum(sth_miktar),0) FROM STOK_HAREKETLERI where sth_sip_uid=@sip_Guid" + "\r\n"
+                                            + "	update SIPARISLER SET sip_teslim_miktar=@sth_miktar where sip_Guid=@sip_Guid" + "\r\n"
+                                            + "END";
 
-                        ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, sqlSiparisMiktarUpdate);
+                    if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, sqlSiparisMiktarUpdate))
+                    {
 
                         //CIHAZ HAREKETLERİNİ SİL
                         ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "delete from CIHAZ_HAREKETLERI where ChHar_master_uid=N'" + SqlTirnakKacir(secilenGuid) + "'");
