@@ -233,7 +233,7 @@ namespace WS
 
                 int eskiTarihli = SistemIslemleri.ikiGunFarkiCSharp(DateTime.Today, dtEvrakTarihi.Value);
                 int evrakGunSayisi = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku("" + Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI + "", "-1"), "0"));
-                if (evrakGunSayisi > eskiTarihli)
+                if (evrakGunSayisi > 0 && eskiTarihli > evrakGunSayisi)
                 {
                     MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + evrakGunSayisi + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     tabControl1.SelectedIndex = 0;
@@ -592,7 +592,7 @@ namespace WS
                     break;
                 }
             }
-            if (cmbPlasiyer.SelectedIndex < 0)
+            if (cmbPlasiyer.SelectedIndex < 0 && cmbPlasiyer.Items.Count > 0)
                 cmbPlasiyer.SelectedIndex = 0;
         }
 
@@ -626,7 +626,7 @@ namespace WS
                     break;
                 }
             }
-            if (cmbSorumlukMerkezi.SelectedIndex < 0)
+            if (cmbSorumlukMerkezi.SelectedIndex < 0 && cmbSorumlukMerkezi.Items.Count > 0)
                 cmbSorumlukMerkezi.SelectedIndex = 0;
         }
 
