@@ -212,8 +212,15 @@ namespace WS
             return;
          if (txtYeniMiktar.Text == "")
             return;
-         if (float.Parse(txtYeniMiktar.Text) == 0)
+         try
+         {
+            if (float.Parse(txtYeniMiktar.Text) == 0)
+               return;
+         }
+         catch (FormatException)
+         {
             return;
+         }
 
          string stokMiDetayMi = ws.stokKolonOku(secilenStokKodu, "sto_detay_takip");
          if (stokMiDetayMi != "0")
@@ -317,6 +324,10 @@ END";
 
       private void btnYazdirEtiket_Click(object sender, EventArgs e)
       {
+         try
+         {
+         if (cmbYazicilar2.SelectedIndex < 0 || cmbEtiketTipi2.SelectedIndex < 0)
+            return;
          string yazicAdiComboBox = cmbYazicilar2.Items[cmbYazicilar2.SelectedIndex].ToString();
          string eTIketTipiCombBox = cmbEtiketTipi2.Items[cmbEtiketTipi2.SelectedIndex].ToString();
          DateTime dtt = DateTime.Today;
@@ -330,6 +341,11 @@ END";
          else
          {
             MessageBox.Show("Mikro eTİKET Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+         }
+         }
+         catch
+         {
+            MessageBox.Show("İşlem Başarısız!!!! Bilgilieri kontrol ediniz.");
          }
       }
 
