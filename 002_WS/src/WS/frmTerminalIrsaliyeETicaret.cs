@@ -120,6 +120,7 @@ namespace WS
 		private System.Windows.Forms.ColumnHeader columnHeaderGuid;
 
 		private string secilenStokKodu = "";
+		private string secilenSatirStokKodu = "";
 		string secilenDetayTakip = "0";
 		string secilenBedenKoduTakip="";
 		public string secilenBedenKodu = "";
@@ -201,7 +202,7 @@ namespace WS
 			{
 				int fark = SistemIslemleri.ikiGunFarkiCSharp((DateTime.Today), dtEvrakTarihi.Value);
 				int gunsayisi = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"),"0"));
-				if (gunsayisi > fark)
+				if (gunsayisi > 0 && fark > gunsayisi)
 				{
 					MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : "+gunsayisi.ToString()+" günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 					tabControl1.SelectedIndex = 0;
@@ -453,7 +454,14 @@ namespace WS
 				return;
 			int snrNO = 0;
 
-			snrNO = Int32.Parse(txtEvrakSira.Text);
+			try
+			{
+				snrNO = Int32.Parse(txtEvrakSira.Text);
+			}
+			catch (FormatException)
+			{
+				return;
+			}
 			snrNO--;
 			if(snrNO<0)
 				snrNO=1;
@@ -466,7 +474,7 @@ namespace WS
 		private void btnYeniFis_Click(object sender, System.EventArgs e)
 		{
 			txtCariKodu.Text = "";
-			int evrakSira = ws.SonStokHarEvrakNo(this.txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo);
+			int evrakSira = ws.SonStokHarEvrakNo(this.txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo) + 1;
 			txtEvrakSira.Text = evrakSira.ToString();
 			EvrakUstBilgiKilitAc();
 		}
@@ -476,7 +484,14 @@ namespace WS
 			if(txtEvrakSira.Text=="")
 				return;
 			int snrNO = 0;
-			snrNO = Int32.Parse(txtEvrakSira.Text);
+			try
+			{
+				snrNO = Int32.Parse(txtEvrakSira.Text);
+			}
+			catch (FormatException)
+			{
+				return;
+			}
 			snrNO++;
 			txtEvrakSira.Text = snrNO.ToString();
 			EvrakDetayYukle(tip, cins);
@@ -1079,6 +1094,20 @@ namespace WS
 					return;
 				}
 			}
+			else if (sto_detay_takip == 3)
+			{
+				for (int i = 0; i < Terminal_SeriListesi.okutulanSeriler.Count; i++)
+				{
+					string stokSeriNumarasi = Terminal_SeriListesi.okutulanSeriler[i].seriNumarasi;
+					if (ws.SeriHareketAktarKaydet(stokKodu, stokSeriNumarasi, dizi[0].ToString(), "0") == false)
+					{
+						MessageBox.Show(stokSeriNumarasi + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+					}
+				}
+				Terminal_SeriListesi.stokKodu = "";
+				Terminal_SeriListesi.okutulanMiktar = 0;
+				Terminal_SeriListesi.okutulanSeriler.Clear();
+			}
 
 			EvrakBaslangicDegerleri();
 			EvrakUstBilgiKilitle(islemYapilanDepoNo.ToString(), dtEvrakTarihi.Value, tip, cins);
@@ -1143,11 +1172,16 @@ namespace WS
 		{
 			txtYeniMiktar.Text = "0";
 			this.btnMiktarDegistir.Enabled = false;
+			secilenSatirID = "0";
+			secilenGuid = "";
+			this.pictureSatirSil.Visible = false;
+			this.lblSatirSil.Visible = false;
 			for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
 			{
 				if (lvListeUstBilgi.Items[i].Selected == true)
 				{
 					secilenSatirID = lvListeUstBilgi.Items[i].SubItems[0].Text.ToString();
+					secilenSatirStokKodu = lvListeUstBilgi.Items[i].SubItems[1].Text.ToString();
 					secilenMiktar = lvListeUstBilgi.Items[i].SubItems[3].Text.ToString();
 					secilenSatirNo = lvListeUstBilgi.Items[i].SubItems[6].Text.ToString();
 					secilenGuid = lvListeUstBilgi.Items[i].SubItems[7].Text.ToString();
@@ -1820,9 +1854,16 @@ namespace WS
 				return;
 			if (txtYeniMiktar.Text == "")
 				return;
-			if (float.Parse(txtYeniMiktar.Text) == 0)
+			try
+			{
+				if (float.Parse(txtYeniMiktar.Text) == 0)
+					return;
+			}
+			catch (FormatException)
+			{
 				return;
-			string stokdetayTakip = ws.stokKolonOku(secilenStokKodu, "sto_detay_takip");
+			}
+			string stokdetayTakip = ws.stokKolonOku(secilenSatirStokKodu, "sto_detay_takip");
 			if (stokdetayTakip != "0")
 			{
 				MessageBox.Show("Stok Detaylı olarak takip edildiğinden miktar değiştirilemez.");
