@@ -184,6 +184,10 @@ namespace WS
         {
             txtYeniMiktar.Text = "0";
             btnMiktarDegistir.Enabled = false;
+            secilenSatirID = "0";
+            secilenGuid = "";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
             {
                 if (lvListeUstBilgi.Items[i].Selected == true)
@@ -215,25 +219,24 @@ namespace WS
                 if (MessageBox.Show("Seçili olan satır silinecektir.\nSeçiminizi onaylıyor musunuz?", "Soru", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
                     string guidSql = (secilenGuid ?? "").Replace("'", "''");
-                    bool SqlCalistir = ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM STOK_HAREKETLERI WHERE sth_Guid='" + guidSql + "'");
+                    string execSipMiktar = "";
+                    execSipMiktar =  "--sipariş miktarını guncelle\r\n";
+                    execSipMiktar +=    "declare @sth_Guid nvarchar(50)\r\n";
+                    execSipMiktar += "DECLARE @sip_Guid nvarchar(50)\r\n";
+                    execSipMiktar += "declare @sth_miktar float " + " ";
+                    execSipMiktar += " set @sth_Guid='" + guidSql + "'";
+                    execSipMiktar += " set @sth_miktar=0  \r\n";
+                    execSipMiktar += "select @sip_Guid=sth_sip_uid from STOK_HAREKETLERI where sth_Guid=@sth_Guid\r\n";
+                    execSipMiktar += "DELETE FROM STOK_HAREKETLERI WHERE sth_Guid=@sth_Guid\r\n";
+                    execSipMiktar +=    "\r\n";
+                    execSipMiktar +=    "if @sip_Guid<>'''' and @sip_Guid IS NOT NULL\r\n";
+                    execSipMiktar +=    "BEGIN\r\n";
+                    execSipMiktar +=        "\tselect @sth_miktar=ISNULL(sum(sth_miktar),0) FROM STOK_HAREKETLERI where sth_sip_uid=@sip_Guid\r\n";
+                    execSipMiktar +=        "\tupdate SIPARISLER SET sip_teslim_miktar=@sth_miktar where sip_Guid=@sip_Guid\r\n";
+                    execSipMiktar +="END";
+                    bool SqlCalistir = ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, execSipMiktar);
                     if (SqlCalistir == true)
                     {
-                        string execSipMiktar = "";
-                        execSipMiktar =  "--sipariş miktarını guncelle\r\n";
-                        execSipMiktar +=    "declare @sth_Guid nvarchar(50)\r\n";
-                        execSipMiktar += "DECLARE @sip_Guid nvarchar(50)\r\n";
-                        execSipMiktar += "declare @sth_miktar float " + " ";
-                        execSipMiktar += " set @sth_Guid='" + guidSql + "'";
-                        execSipMiktar += " set @sth_miktar=0  \r\n";
-                        execSipMiktar += "select @sip_Guid=sth_sip_uid from STOK_HAREKETLERI where sth_Guid=@sth_Guid\r\n";
-                        execSipMiktar +=    "\r\n";
-                        execSipMiktar +=    "if @sip_Guid<>'''' and @sip_Guid IS NOT NULL\r\n";
-                        execSipMiktar +=    "BEGIN\r\n";
-                        execSipMiktar +=        "\tselect @sth_miktar=ISNULL(sum(@sth_miktar),0) FROM STOK_HAREKETLERI where sth_sip_uid=@sip_Guid\r\n";
-                        execSipMiktar +=        "\tupdate SIPARISLER SET sip_teslim_miktar=@sth_miktar where sip_Guid=@sip_Guid\r\n";
-                        execSipMiktar +="END";
-
-                        ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, execSipMiktar);
                         ws.sqlCalistir(frmTerminalGiris.kullaniciAdi,frmTerminalGiris.sifre,"delete from CIHAZ_HAREKETLERI where ChHar_master_uid=N'" + guidSql + "'");
                         SqlCalistir = ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM MBTADRESYERLESIM WHERE EVRAKSERI='" + txtEvrakSeri.Text.Replace("'", "''") + "' AND EVRAKSIRA='" + txtEvrakSira.Text.Replace("'", "''") + "' AND EVRAKTIPI='" + evrakTipi + "' AND DEPONO='" + islemYapilanDepoNo + "' AND SIRANO='" + (secilenSatirNo ?? "").Replace("'", "''") + "'");
                         if (SqlCalistir == true)
