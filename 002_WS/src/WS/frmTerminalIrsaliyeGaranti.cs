@@ -31,17 +31,17 @@ namespace WS
                 }
                 for (int j = 0; j < this.cmbPlasiyer.Items.Count; j++)
                 {
-                    // The match is a prefix test on the code followed by ";", so code "5" does not
-                    // select "15;".
+                    // The match is a substring test on the code followed by ";", so a code that
+                    // ends another code (for example "5;" inside "15;") selects whichever item
+                    // comes first.
                     if (this.cmbPlasiyer.Items[j].ToString().Contains(this.cari_temsilci_kodu + ";"))
                     {
                         this.cmbPlasiyer.SelectedIndex = j;
                         break;
                     }
                 }
-                // When the list is empty this sets index 0 on an empty combo box, which throws
-                // ArgumentOutOfRangeException.
-                if (this.cmbPlasiyer.SelectedIndex < 0)
+                // When the list is empty nothing is selected.
+                if (this.cmbPlasiyer.SelectedIndex < 0 && this.cmbPlasiyer.Items.Count > 0)
                 {
                     this.cmbPlasiyer.SelectedIndex = 0;
                 }
@@ -76,7 +76,7 @@ namespace WS
                         break;
                     }
                 }
-                if (this.cmbSorumlukMerkezi.SelectedIndex < 0)
+                if (this.cmbSorumlukMerkezi.SelectedIndex < 0 && this.cmbSorumlukMerkezi.Items.Count > 0)
                 {
                     this.cmbSorumlukMerkezi.SelectedIndex = 0;
                 }
@@ -112,7 +112,7 @@ namespace WS
                         break;
                     }
                 }
-                if (this.cmbDepo.SelectedIndex < 0)
+                if (this.cmbDepo.SelectedIndex < 0 && this.cmbDepo.Items.Count > 0)
                 {
                     this.cmbDepo.SelectedIndex = 0;
                 }
@@ -145,8 +145,15 @@ namespace WS
             {
                 int num =  0;
                 // int.Parse throws FormatException when the field holds anything that is not a
-                // whole number.
-                num = int.Parse(this.txtEvrakSira.Text);
+                // whole number; the click is then ignored.
+                try
+                {
+                    num = int.Parse(this.txtEvrakSira.Text);
+                }
+                catch (FormatException)
+                {
+                    return;
+                }
                 num--;
                 // Stepping down from 0 gives -1, which is replaced by 1. The previous number is
                 // therefore never negative, but from 0 it jumps up to 1.
@@ -173,7 +180,7 @@ namespace WS
 
         /// <summary>
         /// Unlike the step back, there is no upper limit here: numbers past the last saved document
-        /// are loaded as they are, and int.Parse can throw on a value that is not a whole number.
+        /// are loaded as they are, and a value that is not a whole number is ignored.
         /// </summary>
         private void btnFisNoIleri_Click(object sender, EventArgs e)
         {
@@ -182,7 +189,14 @@ namespace WS
             if (this.txtEvrakSira.Text != "")
             {
                 int num = 0;
-                num = int.Parse(this.txtEvrakSira.Text);
+                try
+                {
+                    num = int.Parse(this.txtEvrakSira.Text);
+                }
+                catch (FormatException)
+                {
+                    return;
+                }
                 num++;
                 this.txtEvrakSira.Text = num.ToString();
                 this.EvrakDetayYukle(this.tip,this.cins);
