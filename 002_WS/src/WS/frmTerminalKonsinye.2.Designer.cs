@@ -199,7 +199,10 @@ namespace WS
         {
             if (secilenGuid == "") return;
             if (txtYeniMiktar.Text == "") return;
-            if (float.Parse(txtYeniMiktar.Text) == 0) return;
+            float yeniMiktar;
+            try { yeniMiktar = float.Parse(txtYeniMiktar.Text); }
+            catch (FormatException) { return; }
+            if (yeniMiktar == 0) return;
             string detaylitakip = ws.stokKolonOku(secilenStokKodu, "sto_detay_takip");
             if (detaylitakip != "0")
             {
@@ -291,11 +294,15 @@ namespace WS
 
         private void btnYazdirEtiket_Click(object sender, EventArgs e)
         {
+            if (cmbYazicilar2.SelectedIndex < 0 || cmbEtiketTipi2.SelectedIndex < 0) return;
+            int etiketMiktari;
+            try { etiketMiktari = int.Parse(txtEtiketMiktari.Text); }
+            catch (FormatException) { return; }
             string yazici = cmbYazicilar2.Items[cmbYazicilar2.SelectedIndex].ToString();
             string renaporu = cmbEtiketTipi2.Items[cmbEtiketTipi2.SelectedIndex].ToString();
             DateTime bugun = DateTime.Today;
             bool kayit = false;
-            kayit = ws.EtiketKaydetEvraktan(frmTerminalGiris.terminalNo, frmTerminalGiris.kullaniciAdi, 0, DateTime.Today, DateTime.Today, DateTime.Today, islemYapilanDepoNo, secilenStokKodu, secilenPartiKodu, int.Parse(secilenLotNo), "", 0, int.Parse(txtEtiketMiktari.Text), lblBirimAdi.Text, ws.stokBarkodNe(secilenStokKodu), "", "", lblBirimAdi.Text, 1, renaporu, yazici, "", "", bugun, txtEvrakSeri.Text, txtEvrakSira.Text);
+            kayit = ws.EtiketKaydetEvraktan(frmTerminalGiris.terminalNo, frmTerminalGiris.kullaniciAdi, 0, DateTime.Today, DateTime.Today, DateTime.Today, islemYapilanDepoNo, secilenStokKodu, secilenPartiKodu, int.Parse(secilenLotNo), "", 0, etiketMiktari, lblBirimAdi.Text, ws.stokBarkodNe(secilenStokKodu), "", "", lblBirimAdi.Text, 1, renaporu, yazici, "", "", bugun, txtEvrakSeri.Text, txtEvrakSira.Text);
             if (kayit == true)
             {
                 System.Windows.Forms.MessageBox.Show("Etiketi Yazıcıya gönderildi.");
