@@ -118,7 +118,18 @@ namespace WS
                 MessageBox.Show("Girmiş olduğunuz bu evrak kilitlidir. İşlem Yapamazsınız!!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 tabControl1.SelectedIndex = 0;
             }
-            if (ws.IrsaliyeFaturalanmismi(txtEvrakSeri.Text, Int32.Parse(txtEvrakSira.Text), gelenTip, gelenCins, gelenNormalIade, gelenEvrakTip))
+            int evrakSira;
+            try
+            {
+                evrakSira = Int32.Parse(txtEvrakSira.Text);
+            }
+            catch (FormatException)
+            {
+                tabControl1.SelectedIndex = 0;
+                txtEvrakSira.Focus();
+                return;
+            }
+            if (ws.IrsaliyeFaturalanmismi(txtEvrakSeri.Text, evrakSira, gelenTip, gelenCins, gelenNormalIade, gelenEvrakTip))
             {
                 MessageBox.Show("Bu İrsaliye Faturalaştırılmıştır. İşlem Yapamazsınız!!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 tabControl1.SelectedIndex = 0;
@@ -128,7 +139,7 @@ namespace WS
                 //EVRAK GUN SAYISI KONTROLU
                 int gunFarki = SistemIslemleri.ikiGunFarkiCSharp(DateTime.Today, dtEvrakTarihi.Value);
                 int evrakGunSayisi = Int32.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
-                if (evrakGunSayisi > gunFarki)
+                if (evrakGunSayisi > 0 && gunFarki > evrakGunSayisi)
                 {
                     MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + evrakGunSayisi.ToString() + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     tabControl1.SelectedIndex = 0;
@@ -485,7 +496,7 @@ namespace WS
 
             }
 
-            if (cmbPlasiyer.SelectedIndex < 0)
+            if (cmbPlasiyer.SelectedIndex < 0 && cmbPlasiyer.Items.Count > 0)
                 cmbPlasiyer.SelectedIndex = 0;
 
         }
@@ -516,7 +527,7 @@ namespace WS
 
             }
 
-            if (cmbSorumlukMerkezi.SelectedIndex < 0)
+            if (cmbSorumlukMerkezi.SelectedIndex < 0 && cmbSorumlukMerkezi.Items.Count > 0)
                 cmbSorumlukMerkezi.SelectedIndex = 0;
 
         }
@@ -587,7 +598,7 @@ namespace WS
         {
             txtBelgeNo.Text = "";
             txtMusteriKodu.Text = "";
-            int evrakNo = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo);
+            int evrakNo = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo) + 1;
             txtEvrakSira.Text = evrakNo.ToString();
             EvrakUstBilgiKilitAc();
         }
