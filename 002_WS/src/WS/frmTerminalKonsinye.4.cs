@@ -255,7 +255,10 @@ namespace WS
             // The entry fields are reset after a successful save; a failed line stays on screen.
             EvrakBaslangicDegerleri();
             EvrakUstBilgiKilitle(islemYapilanDepoNo.ToString(), dtEvrakTarihi.Value, tip, cins);
-            txtBarkod.Focus();
+            if (frmTerminalGiris.dinamikDepoAktif)
+                txtAdresKodu.Focus();
+            else
+                txtBarkod.Focus();
 
         }
         #endregion
