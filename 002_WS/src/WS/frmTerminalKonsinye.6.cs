@@ -131,6 +131,10 @@ namespace WS
     private void lvListeUstBilgi_SelectedIndexChanged (object sender, EventArgs e){
       txtYeniMiktar.Text = "0";
       btnMiktarDegistir.Enabled = false;
+      secilenSatirID = "0";
+      secilenGuid = "";
+      pictureSatirSil.Visible = false;
+      lblSatirSil.Visible = false;
       for (int i = 0; i < lvListeUstBilgi.Items.Count; i++) {
         if (lvListeUstBilgi.Items[i].Selected) {
           secilenSatirID = lvListeUstBilgi.Items[i].SubItems[0].Text;
@@ -167,23 +171,23 @@ namespace WS
       }
       else {
         if (System.Windows.Forms.MessageBox.Show ("Seçili olan satır silinecektir.\nSeçiminizi onaylıyor musunuz?", "Soru", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes) {
-          if (ws.sqlCalistir (frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM KONSINYE_HAREKETLERI WHERE sth_Guid='" + SqlMetni (secilenGuid) + "'")) {
-            string strSQLSiparisUpdate = "";
-            strSQLSiparisUpdate = @"--sipariş miktarını guncelle
+          string strSQLSiparisUpdate = "";
+          strSQLSiparisUpdate = @"--sipariş miktarını guncelle
 declare @sth_Guid nvarchar(50)
 DECLARE @sip_Guid nvarchar(50)
 declare @sth_miktar float ";
-            strSQLSiparisUpdate += @" ";
-            strSQLSiparisUpdate += @" set @sth_Guid='" + SqlMetni (secilenGuid) +"'";
-            strSQLSiparisUpdate += @" set @sth_miktar=0  
+          strSQLSiparisUpdate += @" ";
+          strSQLSiparisUpdate += @" set @sth_Guid='" + SqlMetni (secilenGuid) +"'";
+          strSQLSiparisUpdate += @" set @sth_miktar=0  
 select @sip_Guid=sth_sip_uid from KONSINYE_HAREKETLERI where sth_Guid=@sth_Guid
+DELETE FROM KONSINYE_HAREKETLERI WHERE sth_Guid=@sth_Guid
 
 if @sip_Guid<>'''' and @sip_Guid IS NOT NULL
 BEGIN
-	select @sth_miktar=ISNULL(sum(@sth_miktar),0) FROM KONSINYE_HAREKETLERI where sth_sip_uid=@sip_Guid
+	select @sth_miktar=ISNULL(sum(sth_miktar),0) FROM KONSINYE_HAREKETLERI where sth_sip_uid=@sip_Guid
 	update SIPARISLER SET sip_teslim_miktar=@sth_miktar where sip_Guid=@sip_Guid
 END";
-            ws.sqlCalistir (frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, strSQLSiparisUpdate);
+          if (ws.sqlCalistir (frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, strSQLSiparisUpdate)) {
             ws.sqlCalistir (frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "delete from CIHAZ_HAREKETLERI where ChHar_master_uid=N'" + SqlMetni (secilenGuid) + "'");
             if (ws.sqlCalistir (frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM MBTADRESYERLESIM WHERE EVRAKSERI='" + SqlMetni (txtEvrakSeri.Text) + "' AND EVRAKSIRA='" + SqlMetni (txtEvrakSira.Text) + "' AND EVRAKTIPI='" + SqlMetni (evrakTipi) + "' AND DEPONO='" + islemYapilanDepoNo + "' AND SIRANO='" + SqlMetni (secilenSatirNo) + "'")) {
               System.Windows.Forms.MessageBox.Show ("Satır Silindi");
