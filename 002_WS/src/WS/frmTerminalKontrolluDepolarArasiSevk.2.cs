@@ -99,7 +99,7 @@ namespace WS
             {
                 int gun_farki = SistemIslemleri.ikiGunFarkiCSharp(DateTime.Today, dtEvrakTarihi.Value);
                 int gun_sayisi = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
-                if (gun_sayisi <= gun_farki)
+                if (gun_sayisi > 0 && gun_sayisi < gun_farki)
                 {
                     MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + gun_sayisi + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     tabControl1.SelectedIndex = 0;
@@ -458,7 +458,7 @@ namespace WS
         }
         private void btnYeniFis_Click(object sender, EventArgs e)
         {
-            int evraksira = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip,islemYapilanDepoNo);
+            int evraksira = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip,islemYapilanDepoNo) + 1;
             txtEvrakSira.Text = evraksira.ToString();
             EvrakUstBilgiKilitAc();
         }
