@@ -241,9 +241,9 @@ namespace WS
                                 return;
                             }
                         }
-                        // With this setting on, any unique-label item found through this path is
-                        // rejected and the entry is reset.
-                        if (uniqueEtiketMi == true && DEPOSEVKUNIQUEETIKETOKUTMAZORUNLU == true)
+                        // With this setting on, any item found through this path that is not a
+                        // unique label is rejected and the entry is reset.
+                        if (uniqueEtiketMi == false && DEPOSEVKUNIQUEETIKETOKUTMAZORUNLU == true)
                         {
                             MessageBox.Show("Unique Etiket Okutmadan Manuel İşlem yapamazsınız!!!");
                             stokBulundumu = false;
@@ -468,11 +468,11 @@ namespace WS
                             double DEPODAKİMİKTAR = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today);
                             lblDepodakiMiktar.Text = DEPODAKİMİKTAR.ToString();
                             double PARTİLİDEPODAKİMİKTAR = 0;
-                            if (txtPartiKodu.Text != "")
+                            if (txtPartiKodu.Text != "" && txtLotNo.Text != "")
                             {
                                 // This call uses tomorrow's date, while the other stock queries
                                 // use today. Whatever was entered in the lot field must parse as
-                                // an int, and an empty lot throws.
+                                // an int, and an empty lot skips this query.
                                 PARTİLİDEPODAKİMİKTAR = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today.AddDays(1), txtPartiKodu.Text, int.Parse(txtLotNo.Text));
                             }
                             lblPartiliMiktar.Text = PARTİLİDEPODAKİMİKTAR.ToString();
