@@ -123,9 +123,10 @@ namespace WS
                 return;
             }
 
-            // The quantity must satisfy 0 < quantity <= 99999999. A non-numeric entry throws here
-            // rather than being marked red.
-            if (double.Parse(txtMiktar.Text) <= 0)
+            // The quantity must satisfy 0 < quantity <= 99999999. A non-numeric entry is marked
+            // red here.
+            double miktarKontrol;
+            if (!double.TryParse(txtMiktar.Text, out miktarKontrol) || miktarKontrol <= 0)
             {
                 txtMiktar.BackColor = Color.Red;
                 txtMiktar.SelectAll();
@@ -578,7 +579,7 @@ namespace WS
                                 }
 
                                 if (ws.AdresYerlesimKaydet(gelentTerminalNo, gelenKullaniciAdi, txtEvrakSeri.Text, gelenSiraNo, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now,
-                                int.Parse(gelenKaynakDepo), gelenStokKodu, gelenPartiKodu, gelenLotNo, seriNumarasi, 1, AlinanDegerler[1], AlinanDegerler[0],
+                                int.Parse(gelenHedefDepo), gelenStokKodu, gelenPartiKodu, gelenLotNo, seriNumarasi, 1, AlinanDegerler[1], AlinanDegerler[0],
                                 Terminal_SeriListesi.okutulanSeriler[i2].adresKodu, gelenBarkod, MbtTakipNoAna, MbtTakipNo, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
                                 {
                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -586,7 +587,7 @@ namespace WS
 
 
                                 if (ws.AdresYerlesimKaydet(gelentTerminalNo, gelenKullaniciAdi, txtEvrakSeri.Text, gelenSiraNo, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now,
-                                int.Parse(gelenHedefDepo), gelenStokKodu, gelenPartiKodu, gelenLotNo, seriNumarasi, 1, AlinanDegerler[1], AlinanDegerler[0],
+                                int.Parse(gelenKaynakDepo), gelenStokKodu, gelenPartiKodu, gelenLotNo, seriNumarasi, 1, AlinanDegerler[1], AlinanDegerler[0],
                                 Terminal_SeriListesi.okutulanSeriler[i2].adresKodu, gelenBarkod, MbtTakipNoAna, MbtTakipNo, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
                                 {
                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -612,6 +613,10 @@ namespace WS
                 {
                     MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 }
+            }
+            else if (AlinanDegerler[1] == "-1")
+            {
+                MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
 
             // After every attempt that reaches here, saved or not, the line fields are reset and
