@@ -180,8 +180,15 @@ namespace WS
             if (txtYeniMiktar.Text == "")
                 return;
 
-            if (float.Parse(txtYeniMiktar.Text) == 0)
+            try
+            {
+                if (float.Parse(txtYeniMiktar.Text) == 0)
+                    return;
+            }
+            catch (FormatException)
+            {
                 return;
+            }
 
             string stoPartiLotZorunlu = ws.stokKolonOku(secilenStokKodu, "sto_detay_takip");
 
@@ -201,7 +208,7 @@ namespace WS
                         float girilenDeger = float.Parse(txtYeniMiktar.Text);
                         float yeniMiktar = secilenMiktar - girilenDeger;
 
-                        ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE DEPOLAR_ARASI_SIPARISLER SET ssip_teslim_miktar=(ssip_miktar-" + girilenDeger.ToString().Replace(",", ".") + ") WHERE ssip_Guid='" + secilenSubeSiparisGuid + "'");
+                        ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE DEPOLAR_ARASI_SIPARISLER SET ssip_teslim_miktar=(ssip_teslim_miktar-(" + yeniMiktar.ToString().Replace(",", ".") + ")) WHERE ssip_Guid='" + secilenSubeSiparisGuid + "'");
 
                         if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE MBTADRESYERLESIM SET MIKTAR='" + girilenDeger.ToString().Replace(",", ".") + "' WHERE EVRAKSERI='" + txtEvrakSeri.Text.Replace("'", "''") + "' AND EVRAKSIRA=" + Int32.Parse(txtEvrakSira.Text).ToString() + " AND EVRAKTIPI='" + evrakTipi.Replace("'", "''") + "' AND SIRANO=" + secilenSatirNo) == true)
                         {
