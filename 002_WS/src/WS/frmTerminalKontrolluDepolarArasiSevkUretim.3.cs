@@ -362,7 +362,7 @@ namespace WS
                 }
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
-                    depodakiPartiMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                    depodakiPartiMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, evrLotNo);
 
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
@@ -372,7 +372,7 @@ namespace WS
                             return;
                         }
                         double dbl_AdrestekiMiktar = 0;
-                        dbl_AdrestekiMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text), "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                        dbl_AdrestekiMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, evrLotNo, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
                         if (evrMiktar > dbl_AdrestekiMiktar)
                         {
                             MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
@@ -423,7 +423,7 @@ namespace WS
                 }
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
-                    depodakiPartiMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                    depodakiPartiMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, evrLotNo);
 
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
@@ -626,7 +626,7 @@ namespace WS
                     kullaniciAdi = frmTerminalGiris.kullaniciAdi;
 
                     // The target placement ("G") is written first, and the source placement ("C")
-                    // is attempted only if it succeeded. A failure of the target write shows no
+                    // is attempted only if it succeeded. A failure of the target write shows a
                     // message and skips the source side.
                     var adresKayit1 = ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrEvrakSiraNo, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenHedefDepo), evrStokKodu, evrPartiKodu, evrLotNo, evrSeriNo, evrMiktar, kayitSonuc[1], kayitSonuc[0], evrHedefAdresKodu, evrBarkodKodu, MbtTakipNoAna, MbtTakipNo, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
                     if (adresKayit1)
@@ -662,13 +662,13 @@ namespace WS
                                 {
                                     MessageBox.Show(sekilHarSeriNo + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 }
-                                var seriAdresKayit1 = ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrEvrakSiraNo, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenHedefDepo), evrStokKodu, evrPartiKodu, evrLotNo, sekilHarSeriNo, 1, kayitSonuc[1], kayitSonuc[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, evrBarkodKodu, MbtTakipNoAna, MbtTakipNo, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
+                                var seriAdresKayit1 = ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrEvrakSiraNo, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenHedefDepo), evrStokKodu, evrPartiKodu, evrLotNo, sekilHarSeriNo, 1, kayitSonuc[1], kayitSonuc[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, evrBarkodKodu, MbtTakipNoAna, MbtTakipNo, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
                                 if (!seriAdresKayit1)
                                 {
                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 }
 
-                                var seriAdresKayit2 = ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrEvrakSiraNo, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenKaynakDepo), evrStokKodu, evrPartiKodu, evrLotNo, sekilHarSeriNo, 1, kayitSonuc[1], kayitSonuc[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, evrBarkodKodu, MbtTakipNoAna, MbtTakipNo, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
+                                var seriAdresKayit2 = ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrEvrakSiraNo, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenKaynakDepo), evrStokKodu, evrPartiKodu, evrLotNo, sekilHarSeriNo, 1, kayitSonuc[1], kayitSonuc[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, evrBarkodKodu, MbtTakipNoAna, MbtTakipNo, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
                                 if (!seriAdresKayit2)
                                 {
                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -689,6 +689,10 @@ namespace WS
                             #endregion
                         }
                     }
+                    else
+                    {
+                        MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
                 }
                 else
                 {
@@ -696,6 +700,10 @@ namespace WS
                 }
 
                 #endregion
+            }
+            else if (kayitSonuc[1] == "-1")
+            {
+                MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
             // After a save attempt, success or not, the item fields are reset and the document
