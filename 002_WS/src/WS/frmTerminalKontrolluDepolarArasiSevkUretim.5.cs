@@ -99,14 +99,19 @@ namespace WS
 
     private void btnMiktarDegistir_Click(object sender, EventArgs e)
     {
-      if (!(this.secilenGuid != "") || !(this.txtYeniMiktar.Text != "") || !(float.Parse(this.txtYeniMiktar.Text) != 0.0f))
+      if (!(this.secilenGuid != "") || !(this.txtYeniMiktar.Text != ""))
+        return;
+      float yeniMiktar;
+      try { yeniMiktar = float.Parse(this.txtYeniMiktar.Text); }
+      catch (FormatException) { return; }
+      if (!(yeniMiktar != 0.0f))
         return;
       if (MessageBox.Show("Seçili olan satır güncellenecektir.\nSeçiminizi onaylıyor musunuz?", "Soru", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
       {
-        if (this.ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE STOK_HAREKETLERI SET sth_miktar='" + SqlMetin(this.txtYeniMiktar.Text.Replace(",", ".")) + "' WHERE sth_Guid='" + SqlMetin(this.secilenGuid) + "'"))
+        if (this.ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE STOK_HAREKETLERI SET sth_miktar='" + SqlMetin(yeniMiktar.ToString().Replace(",", ".")) + "' WHERE sth_Guid='" + SqlMetin(this.secilenGuid) + "'"))
         {
           float num = float.Parse(this.txtYeniMiktar.Text);
-          this.ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE DEPOLAR_ARASI_SIPARISLER SET ssip_teslim_miktar=(ssip_miktar-" + num.ToString().Replace(",", ".") + ") WHERE ssip_Guid='" + SqlMetin(this.secilenSubeSiparisGuid) + "'");
+          this.ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE DEPOLAR_ARASI_SIPARISLER SET ssip_teslim_miktar=(ssip_teslim_miktar-(" + (this.secilenMiktar - num).ToString().Replace(",", ".") + ")) WHERE ssip_Guid='" + SqlMetin(this.secilenSubeSiparisGuid) + "'");
           if (this.ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE MBTADRESYERLESIM SET MIKTAR='" + num.ToString().Replace(",", ".") + "' WHERE EVRAKSERI='" + SqlMetin(this.txtEvrakSeri.Text) + "' AND EVRAKSIRA='" + SqlMetin(this.txtEvrakSira.Text) + "' AND EVRAKTIPI='" + SqlMetin(frmTerminalKontrolluDepolarArasiSevkUretim.evrakTipi) + "' AND SIRANO='" + SqlMetin(this.secilenSatirNo) + "'"))
             MessageBox.Show("Satır güncellendi");
           else
