@@ -268,7 +268,7 @@ namespace WS
                 // falls back to "0"; a non-numeric value makes int.Parse throw.
                 int ekVardiyaGS = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
 
-                if (ekVardiyaGS > SonZaman)
+                if (ekVardiyaGS > 0 && SonZaman > ekVardiyaGS)
                 {
                     MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + ekVardiyaGS + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     tabControl1.SelectedIndex = 0;
@@ -333,6 +333,15 @@ namespace WS
             cins = gelenCins;
             this.Text = "Üretime Sevk " + tip + "-" + cins + "-" + gelenEvrakTip;
 
+            try
+            {
+                islemYapilanDepoNo = Int32.Parse(gelenKaynakDepo);
+            }
+            catch
+            {
+                islemYapilanDepoNo = 1;
+            }
+
             // Series rule: a configured prefix always wins and is joined with the user name;
             // otherwise it is "M" plus the terminal number, or the last series the server has for
             // this depot.
@@ -363,7 +372,7 @@ namespace WS
             txtEvrakSeri.Text = evrakSeri;
 
             // Proposes the next free number, e.g. last 41 gives 42; note that btnYeniFis_Click,
-            // called at the end of Load, overwrites this with the last number without the +1.
+            // called at the end of Load, recomputes it the same way.
             int sonSira = ws.SonStokHarEvrakNo(txtEvrakSeri.Text,  gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo) + 1;
 
             txtEvrakSira.Text = sonSira.ToString();
@@ -559,9 +568,9 @@ namespace WS
                     verDepo = myRow["sth_cikis_depo_no"].ToString();
                     tarih = DateTime.Parse(myRow["sth_tarih"].ToString());
 
-                    // The entry (giris) depot is passed as the source argument and the exit
-                    // (cikis) depot as the target argument.
-                    EvrakUstBilgiKilitle(aljDepo, verDepo, tarih, tip, cins);
+                    // The exit (cikis) depot is passed as the source argument and the entry
+                    // (giris) depot as the target argument.
+                    EvrakUstBilgiKilitle(verDepo, aljDepo, tarih, tip, cins);
 
                     // Quantities are stored in the base unit; for another unit the stored quantity
                     // is divided by that unit's factor, e.g. 24 pieces with factor 12 shows 2. The
@@ -746,9 +755,9 @@ namespace WS
         private void btnYeniFis_Click(object sender, EventArgs e)
         {
 
-            // Fetches the last used number without adding 1, unlike the value computed in Load,
+            // Fetches the next free number, like the value computed in Load,
             // and reopens the header fields for editing.
-            int fisNo = ws.SonStokHarEvrakNo(txtEvrakSeri.Text,  gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo);
+            int fisNo = ws.SonStokHarEvrakNo(txtEvrakSeri.Text,  gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo) + 1;
             txtEvrakSira.Text = fisNo.ToString();
 
             EvrakUstBilgiKilitAc();
