@@ -328,7 +328,7 @@ namespace WS
                     // Batch and lot tracked items are checked against the quantity of that exact
                     // batch and lot in the depot as of the document date.
                     SonucPartiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, Int32.Parse(gelenKaynakDepo)
-                        , dtEvrakTarihi.Value, txtPartiKodu.Text, Int32.Parse(txtLotNo.Text));
+                        , dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
 
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
@@ -341,7 +341,7 @@ namespace WS
                         else
                         {
                             double SonucAdrestekiMiktar = 0;
-                            SonucAdrestekiMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, Int32.Parse(txtLotNo.Text), "", gelenKaynakDepo, txtAdresKodu.Text);
+                            SonucAdrestekiMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, lotNo, "", gelenKaynakDepo, txtAdresKodu.Text);
 
                             if (miktar > SonucAdrestekiMiktar)
                             {
@@ -394,7 +394,7 @@ namespace WS
                     && girisCikisTipi == "C" && normalIade == "NORMAL")
                 {
                     SonucPartiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, Int32.Parse(gelenKaynakDepo)
-                        , dtEvrakTarihi.Value, txtPartiKodu.Text, Int32.Parse(txtLotNo.Text));
+                        , dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
 
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
@@ -583,11 +583,20 @@ namespace WS
 
                         #endregion
                     }
+                    else
+                    {
+                        MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK,
+                            MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    }
                 }
                 else
                 {
                     System.Windows.Forms.MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }
+            }
+            else if (veriler[1] == "-1")
+            {
+                System.Windows.Forms.MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
 
 
