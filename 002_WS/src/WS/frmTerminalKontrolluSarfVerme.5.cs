@@ -107,16 +107,26 @@ namespace WS
             if (txtYeniMiktar.Text == "")
                 return;
 
-            if (float.Parse(txtYeniMiktar.Text) == 0)
+            float yenimiktar;
+            try
+            {
+                yenimiktar = float.Parse(txtYeniMiktar.Text);
+            }
+            catch (FormatException)
+            {
+                return;
+            }
+
+            if (yenimiktar == 0)
                 return;
 
             if (MessageBox.Show("Seçili olan satır güncellenecektir.\nSeçiminizi onaylıyor musunuz?", "Soru", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE STOK_HAREKETLERI SET sth_miktar='" + SqlMetin(txtYeniMiktar.Text.ToString().Replace(",", ".")) + "' WHERE sth_Guid='" + SqlMetin(secilenGuid) + "'"))
+                if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE STOK_HAREKETLERI SET sth_miktar='" + SqlMetin(yenimiktar.ToString().Replace(",", ".")) + "' WHERE sth_Guid='" + SqlMetin(secilenGuid) + "'"))
                 {
-                    float yenimiktar = float.Parse(txtYeniMiktar.Text);
+                    yenimiktar = float.Parse(txtYeniMiktar.Text);
                     float kalan = secilenMiktar - yenimiktar;
-                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE DEPOLAR_ARASI_SIPARISLER SET ssip_teslim_miktar=(ssip_miktar-" + yenimiktar.ToString().Replace(",", ".") + ") WHERE ssip_Guid='" + SqlMetin(secilenSubeSiparisGuid) + "'");
+                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE DEPOLAR_ARASI_SIPARISLER SET ssip_teslim_miktar=(ssip_teslim_miktar-(" + kalan.ToString().Replace(",", ".") + ")) WHERE ssip_Guid='" + SqlMetin(secilenSubeSiparisGuid) + "'");
                     if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE MBTADRESYERLESIM SET MIKTAR='" + yenimiktar.ToString().Replace(",", ".") + "' WHERE EVRAKSERI='" + SqlMetin(txtEvrakSeri.Text) + "' AND EVRAKSIRA='" + SqlMetin(txtEvrakSira.Text) + "' AND EVRAKTIPI='" + SqlMetin(evrakTipi) + "' AND SIRANO='" + SqlMetin(secilenSatirNo) + "'"))
                     {
                         MessageBox.Show("Satır güncellendi");
