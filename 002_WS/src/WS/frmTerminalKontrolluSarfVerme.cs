@@ -222,7 +222,7 @@ namespace WS
             {
                 int gunfarki = SistemIslemleri.ikiGunFarkiCSharp(DateTime.Today, dtEvrakTarihi.Value);                
                 int gunsayisi = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
-                if (gunsayisi <= gunfarki)
+                if (gunsayisi > 0 && gunsayisi < gunfarki)
                 {
                     MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + gunsayisi + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     this.tabControl1.SelectedIndex = 0;
@@ -555,7 +555,7 @@ namespace WS
 
         private void btnYeniFis_Click(object sender, EventArgs e)
         {
-            int eno = this.ws.SonStokHarEvrakNoDeposuz(this.txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip);
+            int eno = this.ws.SonStokHarEvrakNoDeposuz(this.txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip) + 1;
             this.txtEvrakSira.Text = eno.ToString();
             EvrakUstBilgiKilitAc();
         }
