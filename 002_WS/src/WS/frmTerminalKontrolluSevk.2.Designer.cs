@@ -236,16 +236,16 @@ namespace WS
             {
                 while (true)
                 {
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                    {
-
-                        return;
-                    }
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                     {
                         frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
                         frmTerminalSeriTopluGirisi dialogSeri = new frmTerminalSeriTopluGirisi();
                         dialogSeri.ShowDialog();
+                    }
+                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    {
+
+                        return;
                     }
                     if (Terminal_SeriListesi.okutulanMiktar != 0)
                         break;
@@ -386,7 +386,7 @@ namespace WS
                         }
                     }
 
-                    partiLotlubakiye = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                    partiLotlubakiye = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, gelenLotNo);
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
                         if (gelenMiktar > partiLotlubakiye)
@@ -396,7 +396,7 @@ namespace WS
                             return;
                         }
                        
-                        double partiLotluAdresBakiyesi = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text), "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                        double partiLotluAdresBakiyesi = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, gelenLotNo, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
                         if (gelenMiktar > partiLotluAdresBakiyesi)
                         {
                             MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
@@ -432,7 +432,7 @@ namespace WS
                     }
                     else if (sto_detay_takip == 1 || sto_detay_takip == 2)
                     {
-                        partiLotlubakiye = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                        partiLotlubakiye = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, gelenLotNo);
                         if (girisCikisTipi == "C") 
                             if (gelenMiktar > partiLotlubakiye)
                             {
@@ -557,7 +557,7 @@ namespace WS
 
             }
 
-            gelenKalan = double.Parse(gelenStringDizi[0].Replace(",", "."));
+            gelenKalan = double.Parse(gelenStringDizi[0].Replace(".", ","));
 
             if (gelenKalan < 0)
             {
@@ -1076,6 +1076,11 @@ namespace WS
                                         }
                                     }
                                 }
+                                else
+                                {
+                                    MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    return;
+                                }
 
                                 int gelenKolino = 1;
                                 if (txtKoliNo.Text != "")
@@ -1161,7 +1166,7 @@ namespace WS
                                 EvrakUstBilgiKilitle(dtEvrakTarihi.Value, gelen_sth_tip, gelen_sth_cins, dtpEvraginKayitTarihi.Value);
 
                                 lblKalan.Text = "Kalan : 0";
-                                if (frmTerminalGiris.dinamikDepoAktif)
+                                if (frmTerminalGiris.dinamikDepoAktif && txtAdresKodu.Enabled)
                                 {
                                     txtAdresKodu.SelectAll();
                                     txtAdresKodu.Focus();
