@@ -13,9 +13,10 @@ namespace WS
             int yenino;
             if (txtEvrakSira.Text == "") return;
             yenino = 0;
-            // Int32.Parse throws FormatException on non-digit text and OverflowException past
-            // Int32.MaxValue; only an empty box is screened above.
-            yenino = Int32.Parse(txtEvrakSira.Text);
+            // Non-digit text or a number past Int32.MaxValue leaves the document unchanged.
+            try { yenino = Int32.Parse(txtEvrakSira.Text); }
+            catch (FormatException) { return; }
+            catch (OverflowException) { return; }
             yenino--;
             // The only value that can drop below zero here is 0, which becomes -1 and is then set
             // to 1, so stepping back from 0 jumps forward to 1.
@@ -40,7 +41,9 @@ namespace WS
             if (txtEvrakSira.Text == "") return;
             int yenino;
             yenino = 0;
-            yenino = Int32.Parse(txtEvrakSira.Text);
+            try { yenino = Int32.Parse(txtEvrakSira.Text); }
+            catch (FormatException) { return; }
+            catch (OverflowException) { return; }
             // No upper bound is checked, and at Int32.MaxValue the increment wraps to a negative
             // number unless the project enables overflow checking.
             yenino++;
