@@ -133,6 +133,8 @@ namespace WS
                     txtMiktar.Text = miktar;
                     cevrim = 1;
                     sto_detay_takip = 2;
+                    btnEkle.Focus();
+                    return;
 
                 }
                 if (StrStokKod.Split(';').Length == 5)
@@ -305,7 +307,7 @@ namespace WS
                             EvrakBaslangicDegerleri();
                             if (Tipi == "BARKOD")
                             {
-                                if (frmTerminalGiris.dinamikDepoAktif)
+                                if (frmTerminalGiris.dinamikDepoAktif && txtAdresKodu.Enabled)
                                 {
                                     txtAdresKodu.SelectAll();
                                     txtAdresKodu.Focus();
