@@ -8,7 +8,8 @@ namespace WS
     {
         /// <summary>
         /// Resets the entry fields for a new document and focuses the first field to scan, the
-        /// address field when the dynamic depot is active, otherwise the barcode field.
+        /// address field when the dynamic depot is active and the field is enabled, otherwise the
+        /// barcode field.
         /// </summary>
         private void EvrakBaslangicDegerleri()
         {
@@ -42,7 +43,7 @@ namespace WS
             this.uniqueEtiketMi = false;
             // Focus has to come last, after every text and enabled state is set, so SelectAll
             // covers the final value.
-            if (frmTerminalGiris.dinamikDepoAktif)
+            if (frmTerminalGiris.dinamikDepoAktif && this.txtAdresKodu.Enabled)
             {
                 this.txtAdresKodu.SelectAll();
                 this.txtAdresKodu.Focus();
