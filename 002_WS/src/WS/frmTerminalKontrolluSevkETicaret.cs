@@ -121,7 +121,7 @@ namespace WS
 
             int wFarkGun = SistemIslemleri.ikiGunFarkiCSharp(DateTime.Today, dtEvrakTarihi.Value);
             int wEvrakGunSayisi = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
-            if (wEvrakGunSayisi > wFarkGun)
+            if (wEvrakGunSayisi > 0 && wFarkGun > wEvrakGunSayisi)
             {
                 MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + wEvrakGunSayisi.ToString() + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 tabControl1.SelectedIndex = 0;
@@ -318,6 +318,7 @@ namespace WS
                     lst2.SubItems.Add(dr["sth_satirno"].ToString());
                     lst2.SubItems.Add(dr["sth_sip_recid_recno"].ToString());
                     lst2.SubItems.Add(dr["sth_Guid"].ToString());
+                    lst2.SubItems.Add(dr["sth_miktar"].ToString());
                     lvListeUstBilgiEvrak.Items.Add(lst2);
                 }
             }
@@ -697,7 +698,7 @@ namespace WS
                                     txtBedenNumarasi.Enabled = false;
                                     txtBedenAdi.Enabled = false;
                                 }
-                                if (stokBulundumu)
+                                if (stokBulundumu && !terazidenMi)
                                 {
                                     txtMiktar.Text = "1";
                                     txtMiktar.ReadOnly = true;
@@ -955,16 +956,16 @@ namespace WS
                 {
                     while (true)
                     {
-                        if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                        {
-                            return;
-                        }
-                        if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                        if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                         {
                             frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
                             frmTerminalSeriTopluGirisi _frmTerminalSeriTopluGirisi = new frmTerminalSeriTopluGirisi();
                             _frmTerminalSeriTopluGirisi.ShowDialog();
 
+                        }
+                        if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                        {
+                            return;
                         }
 
                         if (Terminal_SeriListesi.okutulanMiktar != 0)
@@ -1253,15 +1254,18 @@ namespace WS
 
         private void lvListeUstBilgi_SelectedIndexChanged(object sender, System.EventArgs e)
         {
+            secilenSatirID = "0";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             int i = 0;
             for (i = 0; i < lvListeUstBilgiEvrak.Items.Count; i++)
             {
                 if (lvListeUstBilgiEvrak.Items[i].Selected == true)
                 {
-                    this.secilenSatirID = lvListeUstBilgiEvrak.Items[i].SubItems[0].Text;
+                    this.secilenSatirID = lvListeUstBilgiEvrak.Items[i].SubItems[6].Text;
                     this.sip_Guid = lvListeUstBilgiEvrak.Items[i].SubItems[5].Text;
                     this.secilenSatirNo = lvListeUstBilgiEvrak.Items[i].SubItems[4].Text;
-                    this.secilenMiktar = lvListeUstBilgiEvrak.Items[i].SubItems[3].Text;
+                    this.secilenMiktar = lvListeUstBilgiEvrak.Items[i].SubItems[7].Text;
                     break;
                 }
             }
@@ -1281,8 +1285,8 @@ namespace WS
                 string silinecekMiktar = double.Parse(secilenMiktar).ToString(CultureInfo.InvariantCulture);
                 if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM STOK_HAREKETLERI WHERE sth_Guid='" + SqlMetin(secilenSatirID) + "'"))
                 {
-                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE SIPARISLER WITH (HOLDLOCK) SET sip_teslim_miktar=(sip_teslim_miktar - " + silinecekMiktar + ") WHERE sip_Guid ='" + SqlMetin(sip_Guid) + "'");
-                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE SIPARISLER WITH (HOLDLOCK) SET sip_kapat_fl=0 WHERE sip_Guid ='" + SqlMetin(sip_Guid) + "'");
+                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE SIPARISLER WITH (HOLDLOCK) SET sip_teslim_miktar=(sip_teslim_miktar - " + silinecekMiktar + ") WHERE sip_RECno =" + int.Parse(sip_Guid).ToString(CultureInfo.InvariantCulture));
+                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE SIPARISLER WITH (HOLDLOCK) SET sip_kapat_fl=0 WHERE sip_RECno =" + int.Parse(sip_Guid).ToString(CultureInfo.InvariantCulture));
                     ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "delete from CIHAZ_HAREKETLERI where ChHar_master_uid=N'"+SqlMetin(secilenSatirID)+"'");
                     if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM MBTADRESYERLESIM WHERE EVRAKSERI='" + SqlMetin(txtEvrakSeri.Text) + "' AND EVRAKSIRA=" + silinecekEvrakSira.ToString(CultureInfo.InvariantCulture) + " AND EVRAKTIPI='" + SqlMetin(evrakTipi) + "' AND DEPONO='" + islemYapilanDepoNo + "' AND SIRANO=" + silinecekSatirNo.ToString(CultureInfo.InvariantCulture)))
                     {
