@@ -119,7 +119,7 @@ namespace WS
             {
                 int fark = SistemIslemleri.ikiGunFarkiCSharp(DateTime.Today, dtEvrakTarihi.Value);
                 int gunsay = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
-                if (gunsay > fark)
+                if (gunsay > 0 && fark > gunsay)
                 {
                     MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + gunsay.ToString() + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     tabControl1.SelectedIndex = 0;
@@ -170,7 +170,7 @@ namespace WS
                 string[] EvrakBilgileri = new string[] { "-1", "-1" };
                 try
                 {
-                    EvrakBilgileri = ws.SiparisinBagliOlduguIrsaliyeNumarasiAdresYerlesim(gelenEvrakSeri, gelenEvrakSira, gelen_sip_tip.ToString(), gelen_sip_tip.ToString());
+                    EvrakBilgileri = ws.SiparisinBagliOlduguIrsaliyeNumarasiAdresYerlesim(gelenEvrakSeri, gelenEvrakSira, gelen_sip_tip.ToString(), gelen_sip_cins.ToString());
                 }
                 catch
                 {
@@ -328,6 +328,7 @@ namespace WS
                     item.SubItems.Add(dr["sth_sip_recid_recno"].ToString());
 
                     item.SubItems.Add(dr["sth_Guid"].ToString());
+                    item.SubItems.Add(dr["sth_miktar"].ToString());
                     lvListeUstBilgiEvrak.Items.Add(item);
                 }
 
@@ -907,15 +908,15 @@ namespace WS
 
                             while (true)
                             {
-                                if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                                {
-                                    return;
-                                }
-                                if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                                if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                                 {
                                     frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
                                     frmTerminalSeriTopluGirisi SeriForm = new frmTerminalSeriTopluGirisi();
                                     SeriForm.ShowDialog();
+                                }
+                                if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                                {
+                                    return;
                                 }
                                 if (Terminal_SeriListesi.okutulanMiktar != 0)
                                 {
@@ -1145,6 +1146,11 @@ namespace WS
                                 gelenDisTicaretTuru, sth_Guid, MbtTakipNoAna,
                                 Fis_Guid, gelen_sth_tip, gelen_sth_cins, gelenEvrakTip, gelenNormalIade
                                 , 16, "");
+                            if (!sonucx)
+                            {
+                                MessageBox.Show("Sipariş Satırı kaydedilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                                return;
+                            }
                             System.Threading.Thread.Sleep(2000);
                             MessageBox.Show("Sipariş Satırı başarıyla eklendi", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                             double siparisKalanMiktar = ws.SiparistenKalanTeslimMiktari(gelenEvrakSeri, gelenEvrakSira);
@@ -1204,14 +1210,17 @@ namespace WS
 
         private void lvListeUstBilgi_SelectedIndexChanged(object sender, EventArgs e)
         {
+            secilenSatirID = "0";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgiEvrak.Items.Count; i++)
             {
                 if (lvListeUstBilgiEvrak.Items[i].Selected)
                 {
-                    secilenSatirID = lvListeUstBilgiEvrak.Items[i].SubItems[0].Text;
+                    secilenSatirID = lvListeUstBilgiEvrak.Items[i].SubItems[6].Text;
                     sip_Guid = lvListeUstBilgiEvrak.Items[i].SubItems[5].Text;
                     secilenSatirNo = lvListeUstBilgiEvrak.Items[i].SubItems[4].Text;
-                    secilenMiktar = lvListeUstBilgiEvrak.Items[i].SubItems[3].Text;
+                    secilenMiktar = lvListeUstBilgiEvrak.Items[i].SubItems[7].Text;
                     break;
                 }
             }
@@ -1228,8 +1237,8 @@ namespace WS
             {
                 if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM STOK_HAREKETLERI WHERE sth_Guid='" + SqlMetni(secilenSatirID) + "'"))
                 {
-                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE SIPARISLER WITH (HOLDLOCK) SET sip_teslim_miktar=(sip_teslim_miktar - " + SqlSayisi(secilenMiktar) + ") WHERE sip_Guid ='" + SqlMetni(sip_Guid) + "'");
-                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE SIPARISLER WITH (HOLDLOCK) SET sip_kapat_fl=0 WHERE sip_Guid ='" + SqlMetni(sip_Guid) + "'");
+                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE SIPARISLER WITH (HOLDLOCK) SET sip_teslim_miktar=(sip_teslim_miktar - " + SqlSayisi(secilenMiktar) + ") WHERE sip_RECno=" + SqlSayisi(sip_Guid));
+                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE SIPARISLER WITH (HOLDLOCK) SET sip_kapat_fl=0 WHERE sip_RECno=" + SqlSayisi(sip_Guid));
                     ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "delete from CIHAZ_HAREKETLERI where ChHar_master_uid=N'" + SqlMetni(secilenSatirID) + "'");
                     if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM MBTADRESYERLESIM WHERE EVRAKSERI='"
                         + SqlMetni(txtEvrakSeri.Text) + "' AND EVRAKSIRA=" + SqlSayisi(txtEvrakSira.Text) + " AND EVRAKTIPI='" + SqlMetni(evrakTipi) + "' AND DEPONO='" + islemYapilanDepoNo + "' AND SIRANO=" + SqlSayisi(secilenSatirNo)))
