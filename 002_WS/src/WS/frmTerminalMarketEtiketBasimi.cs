@@ -222,8 +222,8 @@ namespace WS
             string depoNo = "";
             DateTime sayimTarihi = System.DateTime.Today;
             if (dt == null) return;
-            // Each row locks the header again with its own warehouse and date, so the last row
-            // read sets what is shown. A document with no rows leaves the header as it was.
+            // After the loop the header is locked with the last row's warehouse and date. A
+            // document with no rows leaves the header as it was.
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 DataRow dr = dt.Rows[i];
@@ -236,12 +236,12 @@ namespace WS
                     // TARIH has to parse as a DateTime; otherwise the exception escapes this
                     // method.
                     sayimTarihi = DateTime.Parse(dr["TARIH"].ToString());
-                    EvrakUstBilgiKilitle(depoNo, sayimTarihi);
                     liste.SubItems.Add(dr["ETIKETMIKTARI"].ToString());
                     liste.SubItems.Add(dr["AKTIF"].ToString());
                     lvListeUstBilgi.Items.Add(liste);
                 }
             }
+            if (depoNo != "") EvrakUstBilgiKilitle(depoNo, sayimTarihi);
         }
 
         /// <summary>
@@ -723,6 +723,13 @@ namespace WS
                 return;
             }
 
+            if (sto_detay_takip != 0)
+            {
+                txtBarkod.BackColor = Color.Red;
+                txtBarkod.Focus();
+                return;
+            }
+
             if (txtStokKodu.Text == "")
             {
                 txtBarkod.BackColor = Color.Red;
@@ -758,9 +765,16 @@ namespace WS
                 return;
             }
 
-            // The count must lie between 0 and 99999. A non-numeric text makes double.Parse throw
-            // here, and a fractional one makes int.Parse throw further down.
+            // The count must be a whole number between 0 and 99999. A non-numeric text makes
+            // double.Parse throw here; a fractional one is refused.
             if (double.Parse(txtEtiketMiktari.Text) < 0)
+            {
+                txtEtiketMiktari.BackColor = Color.Red;
+                txtEtiketMiktari.SelectAll();
+                txtEtiketMiktari.Focus();
+                return;
+            }
+            if (double.Parse(txtEtiketMiktari.Text) != Math.Floor(double.Parse(txtEtiketMiktari.Text)))
             {
                 txtEtiketMiktari.BackColor = Color.Red;
                 txtEtiketMiktari.SelectAll();
@@ -794,7 +808,7 @@ namespace WS
             // empty or 0, and all three document dates take the header date.
             SeriNo = txtStokKodu.Text;
             Barkod = txtBarkod.Text;
-            int EtiketMiktari = int.Parse(txtEtiketMiktari.Text);
+            int EtiketMiktari = (int)double.Parse(txtEtiketMiktari.Text);
             EvrakSira = int.Parse(txtEvrakSira.Text);
             DateTime TeslimTarihi = System.DateTime.Today;
 
@@ -846,6 +860,9 @@ namespace WS
         /// </summary>
         private void lvListeUstBilgi_SelectedIndexChanged(object sender, System.EventArgs e)
         {
+            secilenSatirID = "0";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
             {
                 if (lvListeUstBilgi.Items[i].Selected == true)
