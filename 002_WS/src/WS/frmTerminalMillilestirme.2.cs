@@ -93,7 +93,7 @@ namespace WS
             {
                 int num = SistemIslemleri.ikiGunFarkiCSharp(DateTime.Today, this.dtEvrakTarihi.Value);
                 int num2 = int.Parse(SistemIslemleri.degerBosIse(this.ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
-                if (num2 > num)
+                if (num2 > 0 && num > num2)
                 {
                     MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + num2 + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     this.tabControl1.SelectedIndex = 0;
@@ -434,7 +434,7 @@ namespace WS
             }
             this.dtEvrakTarihi.Value = DateTime.Today;
             int num = this.ws.SonStokHarEvrakNo(this.txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, this.islemYapilanDepoNo);
-            this.txtEvrakSira.Text = num.ToString();
+            this.txtEvrakSira.Text = (num + 1).ToString();
             this.EvrakUstBilgiKilitAc();
         }
 
