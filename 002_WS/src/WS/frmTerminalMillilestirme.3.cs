@@ -40,6 +40,7 @@ namespace WS
                     txtMiktar.Text = miktar;
                     cevrim = 1;
                     sto_detay_takip = 2;
+                    return;
                 }
                 if (temp1.Split(';').Length == 5)
                 {
@@ -361,7 +362,7 @@ namespace WS
                             double PartilideDepodakiMiktar = 0;
                             if (txtPartiKodu.Text != "")
                             {
-                                PartilideDepodakiMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today.AddDays(1), txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                                PartilideDepodakiMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today.AddDays(1), txtPartiKodu.Text, txtLotNo.Text == "" ? 0 : int.Parse(txtLotNo.Text));
                             }
                             lblPartiliMiktar.Text = PartilideDepodakiMiktar.ToString();
                         }
