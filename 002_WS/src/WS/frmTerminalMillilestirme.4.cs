@@ -240,8 +240,6 @@ namespace WS
             {
                 while (true)
                 {
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                        return;
                     if (Terminal_SeriListesi.okutulanSeriler.Count ==
                         0)
                     {
@@ -647,7 +645,7 @@ namespace WS
                     ws.OrtalamaFiyat(stokKodu,
                         islemYapilanDepoNo);
             // The total is computed from the price chosen above. A price replaced later in the
-            // MILLILESTIRME branch does not change this total.
+            // MILLILESTIRME branch recomputes this total.
             double toplamBedel =
                        miktar *
                        stokBirimFiyati,
@@ -702,6 +700,7 @@ namespace WS
                                 ToString(),
                             eximKodu);
                 stokBirimFiyati = FiyatLoc[1];
+                toplamBedel = miktar * stokBirimFiyati;
                 if (FiyatLoc[0] == 0)
                 {
                     licenseNumber = "TL";
@@ -927,9 +926,9 @@ namespace WS
                                 Terminal_SeriListesi.okutulanSeriler.
                                     Count == 0)
                                 return;
-                            // Each serial gets its own tracking GUID, a serial movement, and a
-                            // pair of placements at the address scanned with that serial, each
-                            // with a quantity of 1.
+                            // Each serial gets its own tracking GUID, a serial movement, an
+                            // incoming placement at the target address and an outgoing one at the
+                            // address scanned with that serial, each with a quantity of 1.
                             for (int i = 0;
                                  i <
                                  Terminal_SeriListesi.okutulanSeriler
@@ -974,16 +973,14 @@ namespace WS
                                                 Value,
                                             DateTime.Now,
                                             DateTime.Now,
-                                            islemYapilanDepoNo,
+                                            islemYapilacakHedefDepo,
                                             stokKodu,
                                             partiKodu,
                                             satirNo, seriNo,
                                             1,
                                             evrak[1],
                                             evrak[0],
-                                            Terminal_SeriListesi
-                                                .okutulanSeriler
-                                                [i].adresKodu,
+                                            hedefAdresKodu,
                                             barkod,
                                             MbtTakipNoAna,
                                             MbtTakipno,
@@ -1068,11 +1065,22 @@ namespace WS
                         MessageBoxIcon.Exclamation,
                         MessageBoxDefaultButton.
                             Button1);
+                    return;
                 }
+            }
+            else if (evrak[1] == "-1")
+            {
+                MessageBox.Show(
+                    "Sisteme Fiş Kayıt edilemedi.",
+                    "Hata", MessageBoxButtons.OK,
+                    MessageBoxIcon.Exclamation,
+                    MessageBoxDefaultButton.
+                        Button1);
+                return;
             }
             // The line fields are reset for the next scan while the header stays locked to the
             // same document, warehouses, date, type and kind. This also runs when placement
-            // recording is off or the post failed.
+            // recording is off; a failed post keeps the entered line.
             EvrakBaslangicDegerleri();
             EvrakUstBilgiKilitle(
                 islemYapilanDepoNo.ToString(),
