@@ -118,7 +118,16 @@ namespace WS
         {
             if (secilenGuid == "") return;
             if (txtYeniMiktar.Text == "") return;
-            if (float.Parse(txtYeniMiktar.Text) == 0) return;
+            float yeniMiktar;
+            try
+            {
+                yeniMiktar = float.Parse(txtYeniMiktar.Text);
+            }
+            catch (FormatException)
+            {
+                return;
+            }
+            if (yeniMiktar == 0) return;
 
             string detayTakip;
             detayTakip = this.ws.stokKolonOku(secilenStokKodu, "sto_detay_takip");
