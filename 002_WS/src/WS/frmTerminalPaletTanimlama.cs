@@ -283,6 +283,7 @@ namespace WS
 
         private void EvrakUstBilgiKilitle(string depoNo)
         {
+            cmbDepo.Enabled = false;
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
                 if (cmbDepo.Items[i].ToString().StartsWith(depoNo.ToString() + ";"))
@@ -1140,12 +1141,7 @@ namespace WS
                         {
                             while (true)
                             {
-                                if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                                {
-                                    return;
-                                }
-
-                                if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                                if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                                 {
                                     frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
                                     frmTerminalSeriTopluGirisi fSerit = new frmTerminalSeriTopluGirisi();
@@ -1338,6 +1334,11 @@ namespace WS
                             txtEvrakSeri.Text, satirno, islemYapilanDepoNo, adresKodu,
                             stokKodu, partiKodu, lotno, _cariHesapKodu, miktar, paletno, 1);
 
+                        if (!sonuc)
+                        {
+                            MessageBox.Show("Palet satırı kaydedilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                            return;
+                        }
 
                         EvrakBaslangicDegerleri();
                         EvrakUstBilgiKilitle(islemYapilanDepoNo.ToString());
@@ -1381,6 +1382,9 @@ namespace WS
 
             Yazicilar();
             YazicilarStok();
+
+            if (!cmbDepo.Enabled)
+                return;
 
             if (yeniEvrakmi && gelenEvrakSira == "")
             {
@@ -1495,6 +1499,10 @@ namespace WS
         {
             txtYeniMiktar.Text = "0";
             btnMiktarDegistir.Enabled = false;
+            secilenSatirID = "0";
+            secilenGuid = "";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
 
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
             {
@@ -2167,8 +2175,15 @@ namespace WS
 
             if (txtYeniMiktar.Text == "")
                 return;
-            if (float.Parse(txtYeniMiktar.Text) == 0)
+            try
+            {
+                if (float.Parse(txtYeniMiktar.Text) == 0)
+                    return;
+            }
+            catch (FormatException)
+            {
                 return;
+            }
 
 
             if
@@ -2202,6 +2217,10 @@ namespace WS
 
         private void btnYazdirEtiket_Click(object sender, EventArgs e)
         {
+            try
+            {
+            if (cmbYazicilar2.SelectedIndex < 0)
+                return;
             string _yazici = cmbYazicilar2.Items[cmbYazicilar2.SelectedIndex].ToString();
             string sablonAdi = cmbEtiketTipi2.Items[cmbEtiketTipi2.SelectedIndex].ToString();
             DateTime dtp = DateTime.Today;
@@ -2210,7 +2229,7 @@ namespace WS
             if (
               ws.EtiketKaydetEvraktan(frmTerminalGiris.terminalNo, frmTerminalGiris.kullaniciAdi,
                                   0, DateTime.Today, DateTime.Today, DateTime.Today,
-                                  islemYapilanDepoNo, secilenStokKodu, secilenPartiKodu, int.Parse(secilenLotNo), "",
+                                  islemYapilanDepoNo, secilenStokKodu, secilenPartiKodu, int.Parse(Terminal_Islemler.degerBosIse(secilenLotNo, "0")), "",
                                   0, int.Parse(txtEtiketMiktari.Text), lblBirimAdi.Text,
                                   ws.stokBarkodNe(secilenStokKodu),
                                   "", "",
@@ -2225,6 +2244,11 @@ namespace WS
             else
             {
                 MessageBox.Show("Mikro eTİKET Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+            }
+            }
+            catch
+            {
+                MessageBox.Show("İşlem Başarısız!!!! Bilgilieri kontrol ediniz.");
             }
 
         }
