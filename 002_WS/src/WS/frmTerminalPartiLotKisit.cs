@@ -212,6 +212,7 @@ namespace WS
                     txtLotNo.Text = LotNo;
                     cevrim = 1;
                     sto_detay_takip = 2;
+                    PartiLotKilitDurumunuGoster();
                     return;
                 }
                 else if (tamOkunanBarkod.Split(';').Length == 5)
@@ -233,6 +234,7 @@ namespace WS
                     txtLotNo.Text = "1";
                     cevrim = 1;
                     sto_detay_takip = 2;
+                    PartiLotKilitDurumunuGoster();
                     return;
                 }
                 else
@@ -512,6 +514,19 @@ namespace WS
             pictureBoxKilitKapali.Visible = false;
         }
 
+        private void PartiLotKilitDurumunuGoster()
+        {
+            if (ws.partiLotKisitTumPartileremi(islemYapilanDepoNo.ToString(), txtStokKodu.Text, txtPartiKodu.Text, txtLotNo.Text))
+            {
+                radioButtonTumPartiLot.Checked = true;
+                radioButtonSadeceAdres.Checked = false;
+                MessageBox.Show("Dikkat!!!\nBu parti daha önce TÜM ADRESLERDE Kilitlenmiştir..");
+            }
+            bool kilitAcik = ws.partiLotKisitVarmiPartiPartiLotKartiAdresBazli(islemYapilanDepoNo.ToString(), txtAdresKodu.Text, txtStokKodu.Text, txtPartiKodu.Text, txtLotNo.Text);
+            pictureBoxKilitAcik.Visible = kilitAcik;
+            pictureBoxKilitKapali.Visible = !kilitAcik;
+        }
+
         private void cmbDepo_SelectedIndexChanged(object sender, EventArgs e)
         {
 
@@ -752,11 +767,13 @@ namespace WS
                 {
                     txtPartiKodu.Text = this.secilenPartiKodu;
                     txtLotNo.Text = "0";
+                    PartiLotKilitDurumunuGoster();
                 }
                 else if (this.secilenDetayTakip == "2")
                 {
                     txtPartiKodu.Text = this.secilenPartiKodu;
                     txtLotNo.Text = this.secilenLotNo;
+                    PartiLotKilitDurumunuGoster();
                 }
             }
 
