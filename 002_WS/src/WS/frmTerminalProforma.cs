@@ -56,7 +56,7 @@ namespace WS
 
         private void EvrakKilitKontrolIslemleri()
         {
-            if (ws.EvrakKilitlimi("pro_kilitli", "PROFORMA_SIPARISLER", "WHERE pro_tipi=" + gelenTip + " and pro_evrakno_seri='" + txtEvrakSeri.Text.Replace("'", "''") + "' and pro_evrakno_sira='" + txtEvrakSira.Text.Replace("'", "''") + "'"))
+            if (ws.EvrakKilitlimi("pro_kilitli", "PROFORMA_SIPARISLER", "WHERE pro_tipi=" + tip + " and pro_evrakno_seri='" + txtEvrakSeri.Text.Replace("'", "''") + "' and pro_evrakno_sira='" + txtEvrakSira.Text.Replace("'", "''") + "'"))
             {
                 MessageBox.Show("Girmiş olduğunuz bu evrak kilitlidir. İşlem Yapamazsınız!!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 tabControl1.SelectedIndex = 0;
@@ -66,7 +66,7 @@ namespace WS
             //Evrak Gun Sayısı
             int evrakGunSayisi = SistemIslemleri.ikiGunFarkiCSharp(DateTime.Today, dtEvrakTarihi.Value);
             int izinliEvrakGunSayisi = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
-            if (izinliEvrakGunSayisi > evrakGunSayisi)
+            if (izinliEvrakGunSayisi > 0 && evrakGunSayisi > izinliEvrakGunSayisi)
             {
                 MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + izinliEvrakGunSayisi.ToString() + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 tabControl1.SelectedIndex = 0;
@@ -760,6 +760,10 @@ namespace WS
 
         private void lvListeUstBilgi_SelectedIndexChanged(object sender, EventArgs e)
         {
+            secilenSatirID = "0";
+            secilenGuid = "";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
             {
                 if (lvListeUstBilgi.Items[i].Selected == true)
