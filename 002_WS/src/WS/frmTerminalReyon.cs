@@ -158,7 +158,7 @@ namespace WS
 		}
 	private void EvrakKilitKontrolIslemleri()
 	{
-		if (ws.EvrakKilitlimi("pro_kilitli", "PROFORMA_SIPARISLER", "WHERE pro_tipi=" + gelenTip + " and pro_evrakno_seri='" + SqlMetni(txtEvrakSeri.Text) + "' and pro_evrakno_sira='" + SqlMetni(txtEvrakSira.Text) + "'") == true)
+		if (ws.EvrakKilitlimi("pro_kilitli", "PROFORMA_SIPARISLER", "WHERE pro_tipi=" + tip + " and pro_evrakno_seri='" + SqlMetni(txtEvrakSeri.Text) + "' and pro_evrakno_sira='" + SqlMetni(txtEvrakSira.Text) + "'") == true)
 		{
 			MessageBox.Show("Girmiş olduğunuz bu evrak kilitlidir. İşlem Yapamazsınız!!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 			tabControl1.SelectedIndex = 0;
@@ -167,7 +167,7 @@ namespace WS
 		{
 			int EvrakGunFarki = SistemIslemleri.ikiGunFarkiCSharp(DateTime.Today, dtEvrakTarihi.Value);
 			int GunSayisi = Int32.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
-			if (GunSayisi <= EvrakGunFarki)
+			if (GunSayisi > 0 && GunSayisi < EvrakGunFarki)
 			{
 				MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + GunSayisi.ToString() + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 				tabControl1.SelectedIndex = 0;
@@ -919,6 +919,10 @@ namespace WS
 
 		private void lvListeUstBilgi_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			secilenSatirID = "0";
+			secilenGuid = "";
+			pictureSatirSil.Visible = false;
+			lblSatirSil.Visible = false;
 			for (int i=0; i< lvListeUstBilgi.Items.Count; i++)
 			{
 				if (lvListeUstBilgi.Items[i].Selected == true)
