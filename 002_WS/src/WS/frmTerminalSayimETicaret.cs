@@ -202,7 +202,7 @@ namespace WS {
             {
                 int EvrakTarihindenBugunkuZamanTarihindekiFark = SistemIslemleri.ikiGunFarkiCSharp(System.DateTime.Today, dtEvrakTarihi.Value);
                 int egunSayisi = Int32.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));  
-                if (egunSayisi <= EvrakTarihindenBugunkuZamanTarihindekiFark)
+                if (egunSayisi > 0 && egunSayisi < EvrakTarihindenBugunkuZamanTarihindekiFark)
                 {
                     MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + egunSayisi.ToString() + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     tabControl1.SelectedIndex = 0;
@@ -630,7 +630,7 @@ namespace WS {
                                 }
                                 if (chkSeriOkuma.Checked)
                                 {
-                                    txtMiktar.Text = "1";
+                                    if (!teraziEtiketimi) txtMiktar.Text = "1";
                                     Ekle();
                                 }
                                 else
@@ -867,16 +867,16 @@ namespace WS {
                     {
                         while (true)
                         {
-                            if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                            {
-                                return;
-                            }
-                            if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                            if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                             {
                                 frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
                                 frmTerminalSeriTopluGirisi fserigiris = new frmTerminalSeriTopluGirisi();
                                 fserigiris.ShowDialog();
 
+                            }
+                            if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                            {
+                                return;
                             }
                             if (Terminal_SeriListesi.okutulanMiktar != 0)
                             {
@@ -1042,6 +1042,10 @@ namespace WS {
         {
             txtYeniMiktar.Text = "0";
             btnMiktarDegistir.Enabled = false;
+            secilenSatirID = "0";
+            secilenGuid = "";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
             {
                 if (lvListeUstBilgi.Items[i].Selected)
@@ -1311,8 +1315,18 @@ namespace WS {
         {
             if (secilenGuid == "") return;
             if (txtYeniMiktar.Text == "") return;
-            if (float.Parse(txtYeniMiktar.Text) == 0) return;
-            string stokdt = ws.stokKolonOku(secilenStokKodu, "sto_detay_takip");
+            try { if (float.Parse(txtYeniMiktar.Text) == 0) return; }
+            catch (FormatException) { return; }
+            string satirStokKodu = "";
+            for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
+            {
+                if (lvListeUstBilgi.Items[i].SubItems[14].Text == secilenGuid)
+                {
+                    satirStokKodu = lvListeUstBilgi.Items[i].SubItems[1].Text;
+                    break;
+                }
+            }
+            string stokdt = ws.stokKolonOku(satirStokKodu, "sto_detay_takip");
             if (stokdt != "0")
             {
                 MessageBox.Show("Stok Detaylı olarak takip edildiğinden miktar değiştirilemez.");
