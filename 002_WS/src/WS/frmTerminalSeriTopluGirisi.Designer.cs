@@ -242,6 +242,14 @@ namespace WS
                 if (secilenIndex != -1)
                 {
                     lvListe.Items.RemoveAt(secilenIndex);
+                    if (virmanAnaUrunmu == false)
+                    {
+                        Terminal_SeriListesi.okutulanSeriler.RemoveAt(secilenIndex);
+                    }
+                    else
+                    {
+                        Terminal_SeriListesiAnaUrun.okutulanSeriler.RemoveAt(secilenIndex);
+                    }
                 }
             }
 
@@ -635,12 +643,13 @@ namespace WS
                     {
                         txtAdresKodu.Text = islemYapilanDepoNo;
                         EkleSeriHizliGiris();
+                        return;
                     }
                 }
             }
 
 
-                if (e.KeyCode == System.Windows.Forms.Keys.Enter)
+                if (e.KeyCode == System.Windows.Forms.Keys.Enter && txtSeriNumarasi.Text != "")
             {
                 if (txtAdresKodu.Text != "")
                 {
