@@ -151,6 +151,7 @@ namespace WS
             if (depolarArasiSiparisListelensin == false && dt.Rows.Count == 0)
             {
                 ds = ws.SiparisNeredeTakipDetaysiz(evrakSeri, evrakSira);
+                dt = ds.Tables[0];
             }
 
             lvListeAdresRAF.Items.Clear();
