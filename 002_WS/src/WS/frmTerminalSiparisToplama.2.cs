@@ -66,6 +66,7 @@ namespace WS
                     cevrim = 1;
 
                     sto_detay_takip = 2;
+                    return;
                 }
                 if (Birlesmis.Split(';').Length == 5)
                 {
