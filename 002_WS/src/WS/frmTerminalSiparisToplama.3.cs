@@ -146,6 +146,7 @@ namespace WS
                     txtPartiKodu.BackColor = Color.Red; txtPartiKodu.SelectAll(); txtPartiKodu.Focus();
                     return;
                 }
+                if (txtLotNo.Text == "") txtLotNo.Text = "0";
                 txtPartiKodu.BackColor = Color.LightGreen;
 
             }
@@ -175,11 +176,11 @@ namespace WS
             {
                 while (1 == 1)
                 {
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    if (Terminal_SeriListesi.okutulanSeriler.Count != 0 && Terminal_SeriListesi.okutulanMiktar != 0)
                     {
-                        return;
+                        break;
                     }
-                    else if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    else
                     {
                         frmTerminalSeriTopluGirisi.maksimumMiktar = 1;
                         frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
@@ -196,7 +197,7 @@ namespace WS
                     {
                         if (MessageBox.Show("Seçimiş olduğunuz üründe Seri Takibi var Seri Okuma yapmadınız\nVazgeçmek ister misiniz?", "Soru",
                         System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question,
-                        MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                        MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                         {
                             EvrakBaslangicDegerleri();
                             return;
@@ -548,7 +549,7 @@ namespace WS
                     siparisBilgi[0] = (ck + toleransMiktar).ToString();
                 }
             }
-            kalanMiktar = double.Parse(siparisBilgi[0].Replace(",", "."));
+            kalanMiktar = double.Parse(siparisBilgi[0].Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
 
             kontrolEvrakSeri = siparisBilgi[3];
@@ -650,6 +651,7 @@ namespace WS
                                 Double stokRezervasyonMiktari = ws.StokRezervasyonMiktariToplamStok(stokKodu, islemYapilanDepoNo);
                                 if (stokRezervasyonMiktari > 0)
                                 {
+                                    depodakiMiktar = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
                                     if (depodakiMiktar < (miktar + stokRezervasyonMiktari))
                                     {
                                         double depodakiMiktar1 = depodakiMiktar - stokRezervasyonMiktari;
@@ -670,6 +672,7 @@ namespace WS
                                     Double stokRezervasyonMiktari = ws.StokRezervasyonMiktariToplamStokPartiLot(stokKodu, partiKodu, lot_No, islemYapilanDepoNo);
                                     if (stokRezervasyonMiktari > 0)
                                     {
+                                        depodakiTemp = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
                                         if (depodakiTemp < (miktar + stokRezervasyonMiktari))
                                         {
                                             double depodakiMiktar1 = depodakiMiktar - stokRezervasyonMiktari;
@@ -690,6 +693,7 @@ namespace WS
                                         Double stokRezervasyonMiktari = ws.StokRezervasyonMiktariToplamStok(stokKodu, islemYapilanDepoNo);
                                         if (stokRezervasyonMiktari > 0)
                                         {
+                                            depodakiMiktar = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
                                             if (depodakiMiktar < (miktar + stokRezervasyonMiktari))
                                             {
                                                 double depodakiMiktar1 = depodakiMiktar - stokRezervasyonMiktari;
@@ -728,6 +732,7 @@ namespace WS
                             txtRampaNo.Text,gelenProjeKodu,txtKoliAdi.Text) == false)
                         {
                             MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                            return;
                         }
 
                         if (ws.AdresYerlesimKaydetSiparisToplama(adresYerlesimKullanici, adresYerlesimOperator,
@@ -756,6 +761,7 @@ namespace WS
                             txtRampaNo.Text, gelenProjeKodu, txtKoliAdi.Text) == false)
                                 {
                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                    continue;
                                 }
 
                                 if (ws.AdresYerlesimKaydetSiparisToplama(adresYerlesimKullanici, adresYerlesimOperator,
