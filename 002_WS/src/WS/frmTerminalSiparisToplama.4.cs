@@ -245,6 +245,7 @@ namespace WS
                                                   txtRampaNo.Text, gelenProjeKodu, txtKoliAdi.Text))
                         {
                             MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            return;
                         }
 
                         #endregion
@@ -378,6 +379,9 @@ namespace WS
         private void lvListeUstBilgi_SelectedIndexChanged(object sender, EventArgs e)
         {
             int i = 0;
+            secilenSatirID = "";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
 
             for (; i < lvListeUstBilgi.Items.Count; i++)
             {
