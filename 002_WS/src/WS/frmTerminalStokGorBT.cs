@@ -634,6 +634,8 @@ namespace WS
             // creates a new port and closes it again afterwards.
             _serialPort = new System.IO.Ports.SerialPort(frmTerminalGiris.terminalPortNumarasi, 9600, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One);
 
+            try
+            {
             _serialPort.WriteTimeout = 15000;
             _serialPort.ReadTimeout = 15000;
 
@@ -650,9 +652,14 @@ namespace WS
             _serialPort.WriteTimeout = 1500;
             _serialPort.ReadTimeout = 1500;
 
+            }
+            finally
+            {
             if (_serialPort.IsOpen == true)
             {
                 _serialPort.Close();
+            }
+            _serialPort.Dispose();
             }
             #endregion
             #endregion
