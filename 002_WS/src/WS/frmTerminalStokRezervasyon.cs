@@ -1434,6 +1434,7 @@ namespace WS
 
         private void EvrakUstBilgiKilitle(string depoNo)
         {
+            cmbDepo.Enabled = false;
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
                 if (cmbDepo.Items[i].ToString().StartsWith(depoNo + ";"))
@@ -1717,7 +1718,7 @@ namespace WS
                     stokBulundumu = true;
                     txtStokKodu.Text = gelenKod;
                     txtPartiKodu.Text = partiNo;
-                    txtLotNo.Text = "1";
+                    txtLotNo.Text = lotNo;
 
                     txtMiktar.Text = miktar;
 
@@ -2253,11 +2254,7 @@ namespace WS
                     {
                         while (true)
                         {
-                            if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                            {
-                                return;
-                            }
-                            if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                            if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                             {
                                 frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
                                 frmTerminalSeriTopluGirisi tst = new frmTerminalSeriTopluGirisi();
@@ -2430,6 +2427,11 @@ namespace WS
                 uniqueEtiketNo = int.Parse(uniqueEtiketBarkodu);
 
             bool sonuc = ws.StokRezervasyonKaydet(frmTerminalGiris.kullaniciAdi,frmTerminalGiris.sifre,txtEvrakSeri.Text, evrakSatirNo, islemYapilanDepoNo, adres, stokKodu, partiKodu, lot, musteriKodu, miktar, uniqueEtiketNo,1);
+            if (sonuc == false)
+            {
+                MessageBox.Show("Rezervasyon satırı kaydedilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                return;
+            }
 
 
             EvrakBaslangicDegerleri();
@@ -2473,6 +2475,9 @@ namespace WS
 
             Yazicilar();
             YazicilarStok();
+
+            if (!cmbDepo.Enabled)
+                return;
 
             if ((yeniEvrakmi == true) && (gelenEvrakSira == ""))
             {
@@ -2580,6 +2585,8 @@ namespace WS
         {
             txtYeniMiktar.Text="0";
             btnMiktarDegistir.Enabled = false;
+            secilenSatirID = "0";
+            secilenGuid = "";
             pictureSatirSil.Visible = false;
             pcbSeciliSatiriIptalEt.Visible = false;
             lblSatirSil.Visible = false;
@@ -3221,7 +3228,8 @@ namespace WS
         {
             if (secilenGuid == "") return;
             if (txtYeniMiktar.Text == "") return;
-            if (float.Parse(txtYeniMiktar.Text) == 0) return;
+            try { if (float.Parse(txtYeniMiktar.Text) == 0) return; }
+            catch (FormatException) { return; }
             if (MessageBox.Show("Seçili olan satır güncellenecektir.\nSeçiminizi onaylıyor musunuz?", "Soru", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                 if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE MBTSTOKREZERVASYON SET MIKTAR='" + txtYeniMiktar.Text.Replace(",",".").Replace("'", "''") + "' WHERE ID='" + secilenGuid.Replace("'", "''") + "'"))
@@ -3244,13 +3252,15 @@ namespace WS
 
         private void btnYazdirEtiket_Click(object sender, System.EventArgs e)
         {
+            try
+            {
             string yazici2 = cmbYazicilar2.Items[cmbYazicilar2.SelectedIndex].ToString();
             string etiket2 = cmbEtiketTipi2.Items[cmbEtiketTipi2.SelectedIndex].ToString();
             DateTime tarih = DateTime.Today;
             if (ws.EtiketKaydetEvraktan(frmTerminalGiris.terminalNo, frmTerminalGiris.kullaniciAdi, 0, DateTime.Today, DateTime.Today, DateTime.Today, islemYapilanDepoNo,
                             secilenStokKodu,
                             secilenPartiKodu,
-                            int.Parse(secilenLotNo),
+                            int.Parse(Terminal_Islemler.degerBosIse(secilenLotNo, "0")),
                             "",
                             0,
                             int.Parse(txtEtiketMiktari.Text),
@@ -3274,6 +3284,11 @@ namespace WS
             else
             {
                 MessageBox.Show("Mikro eTİKET Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            }
+            }
+            catch
+            {
+                MessageBox.Show("İşlem Başarısız!!!! Bilgilieri kontrol ediniz.");
             }
         }
 
