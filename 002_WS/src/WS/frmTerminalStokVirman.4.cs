@@ -610,8 +610,8 @@ namespace WS
 
                             if (dr["sto_detay_takip"].ToString() == "0")
                             {
-                                double deponodaki_miktar = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today);
-                                MessageBox.Show("Bu Ürün deponuzda : " + deponodaki_miktar + "-" + lblBirimAdi.Text + " \nbulunmaktadır.");
+                                double deponodaki_miktar = ws.fn_DepodakiMiktar(txtStokKodu2.Text, islemYapilanDepoNo, DateTime.Today);
+                                MessageBox.Show("Bu Ürün deponuzda : " + deponodaki_miktar + "-" + lblBirimAdi2.Text + " \nbulunmaktadır.");
                                 txtPartiKodu2.Text = "";
                                 txtLotNo2.Text = "";
                                 txtPartiKodu2.Enabled = false;
@@ -672,12 +672,13 @@ namespace WS
 
                                 if (ws.UrunRecetesiVarmi(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtStokKodu2.Text) == true)
                                 {
-                                    Terminal_SeriListesi.stokKodu = txtStokKodu.Text;
+                                    Terminal_SeriListesi.stokKodu = txtStokKodu2.Text;
                                     Terminal_SeriListesi tslSeri = new Terminal_SeriListesi();
-                                    tslSeri.seriNumarasi = txtBarkod.Text;
+                                    tslSeri.seriNumarasi = txtBarkod2.Text;
                                     tslSeri.adresKodu = txtAdresKodu.Text;
                                     Terminal_SeriListesi.okutulanSeriler.Add(tslSeri);
                                     Terminal_SeriListesi.okutulanMiktar = 1;
+                                    txtMiktar2.Text = Terminal_SeriListesi.okutulanMiktar.ToString();
 
                                     Ekle();
                                 }
@@ -707,7 +708,7 @@ namespace WS
                     else
                     {
                         stokBulundumu2 = false;
-                        EvrakBaslangicDegerleri();
+                        EvrakBaslangicDegerleri2();
 
                         if (Tipi == "BARKOD")
                         {
