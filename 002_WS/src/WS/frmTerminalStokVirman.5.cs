@@ -163,17 +163,17 @@ namespace WS
             {
                 // Seri numarasıyla takip ediliyorsa
                 while(true) { 
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                    {
-                        return;
-                    }
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                     {
                         // Seri Okuma Ekranı Açılacak
 
                         frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu2.Text;
                         frmTerminalSeriTopluGirisi frm = new frmTerminalSeriTopluGirisi();
                         frm.ShowDialog();
+                    }
+                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    {
+                        return;
                     }
 
                     if (Terminal_SeriListesi.okutulanMiktar != 0)
@@ -253,16 +253,16 @@ namespace WS
                 // Seri numarasıyla takip ediliyorsa
                 while (true)
                 {
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                    {
-                        return;
-                    }
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                     {
                         // Seri Okuma Ekranı Açılacak
                         frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
                         frmTerminalSeriTopluGirisi frm = new frmTerminalSeriTopluGirisi();
                         frm.ShowDialog();
+                    }
+                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    {
+                        return;
                     }
                     
                     if (Terminal_SeriListesi.okutulanMiktar != 0)
@@ -341,7 +341,7 @@ namespace WS
                 }
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
-                    depodakiPartiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                    depodakiPartiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, txtLotNo.Text == "" ? 0 : int.Parse(txtLotNo.Text));
 
                     //Partili
                     if (girisCikisTipi == "C")
@@ -395,7 +395,7 @@ namespace WS
                 }
                 else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                 {
-                    depodakiPartiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                    depodakiPartiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, txtLotNo.Text == "" ? 0 : int.Parse(txtLotNo.Text));
 
                     //Partili
                     if (girisCikisTipi == "C")
@@ -519,6 +519,11 @@ namespace WS
             if (sonuc[1] != "-1")
             {
                 sonuc2 = ws.StokHarKaydet(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, kayitli_evrak_seri_sira, kayitli_satir_no2, dtEvrakTarihi.Value, urun_aciklama1, urun_aciklama2, okunanStokKodu2, fiyatBilgisi, girilenMiktar2, 1, tutar, iskontoTutari1, iskontoTutari2, iskontoTutari3, iskontoTutari4, iskontoTutari5, iskontoTutari6, iskontoTutari7, iskontoTutari8, alisKdv, satisKdv, islemYapilanDepoNo, aDovizTuru, eIrsaliyeNo, eIrsaliyeSatirNo, eIrsEReferans, okunanPartiKodu2, okunanLotNo2, gelenDisTicaretTuru, okunanDamarNo2, MbtTakipNoAna, MbtTakipNo, 0, cins, gelenEvrakTip, gelenNormalIade, 16, "", "", 0, evrakAciklama);    // Eşinden
+                if (sonuc2[1] == "-1")
+                {
+                    MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    return;
+                }
                 if (etiketiBol == true && uniqueEtiketMi)
                 {
                     double etiket = etiketMiktari - girilenMiktar;
@@ -608,11 +613,11 @@ namespace WS
                             {
                                 string okutulanSeriNumarasi = Terminal_SeriListesi.okutulanSeriler[i].seriNumarasi;
                                 MbtTakipNo = Guid.NewGuid().ToString().ToUpper();
-                                if (ws.SeriHareketAktarKaydet(okunanStokKodu2, okutulanSeriNumarasi, sonuc[0].ToString(), "0") == false)
+                                if (ws.SeriHareketAktarKaydet(okunanStokKodu2, okutulanSeriNumarasi, sonuc2[0].ToString(), "0") == false)
                                 {
                                     MessageBox.Show(okutulanSeriNumarasi + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                 }
-                                if (ws.AdresYerlesimKaydet(tCins, MABKullaniciKodu, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, okunanStokKodu2, okunanPartiKodu2, okunanLotNo2, okutulanSeriNumarasi, 1, sonuc[1], sonuc[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, okunanBarkod2, MbtTakipNoAna, MbtTakipNo, evrakTipi, girisCikisTipi, normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
+                                if (ws.AdresYerlesimKaydet(tCins, MABKullaniciKodu, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, okunanStokKodu2, okunanPartiKodu2, okunanLotNo2, okutulanSeriNumarasi, 1, sonuc2[1], sonuc2[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, okunanBarkod2, MbtTakipNoAna, MbtTakipNo, evrakTipi, girisCikisTipi, normalIade, 1, int.Parse(txtKoliNo2.Text), uniqueEtiketBarkodu2) == false)
                                 {
                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                 }
