@@ -105,6 +105,10 @@ namespace WS
         {
             txtYeniMiktar.Text = "0";
             btnMiktarDegistir.Enabled = false;
+            secilenSatirID = "0";
+            secilenGuid = "";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
             {
                 if (lvListeUstBilgi.Items[i].Selected)
@@ -119,8 +123,8 @@ namespace WS
                     break;
                 }
             }
-            // A line ID of "0" means no row is selected. If no item is selected, the previous
-            // selection values stay in place.
+            // A line ID of "0" means no row is selected; it is reset before the loop, so
+            // deselecting hides the delete controls.
             if (secilenSatirID != "0")
             {
                 txtYeniMiktar.Text = secilenMiktar;
@@ -548,10 +552,17 @@ namespace WS
                 return;
             if (txtYeniMiktar.Text == "")
                 return;
-            // A quantity that parses to zero is ignored here. Non-numeric text makes float.Parse
-            // throw before any update runs.
-            if (float.Parse(txtYeniMiktar.Text) == 0)
+            // A quantity that parses to zero is ignored here. Non-numeric text is also ignored
+            // before any update runs.
+            try
+            {
+                if (float.Parse(txtYeniMiktar.Text) == 0)
+                    return;
+            }
+            catch (FormatException)
+            {
                 return;
+            }
             if (System.Windows.Forms.MessageBox.Show("Seçili olan satır güncellenecektir.\nSeçiminizi onaylıyor musunuz?", "Soru", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
             {
                 // A comma decimal separator is turned into a dot before the quantity goes into the
