@@ -185,7 +185,7 @@ namespace WS
                                     }
                         if (txtCevrim2.Text == "0")
                             txtCevrim2.Text = "1";
-                        cevrim2 = float.Parse(txtCevrim.Text);
+                        cevrim2 = float.Parse(txtCevrim2.Text);
 
                         sto_detay_takip2 = Convert.ToInt32(r["sto_detay_takip"].ToString());
 
@@ -203,8 +203,8 @@ namespace WS
 
                         if (r["sto_detay_takip"].ToString() == "0")
                         {
-                            double dstokMiktari = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today);
-                            MessageBox.Show("Bu Ürün deponuzda : " + dstokMiktari + "-" + lblBirimAdi.Text + " \nbulunmaktadır.");
+                            double dstokMiktari = ws.fn_DepodakiMiktar(txtStokKodu2.Text, islemYapilanDepoNo, DateTime.Today);
+                            MessageBox.Show("Bu Ürün deponuzda : " + dstokMiktari + "-" + lblBirimAdi2.Text + " \nbulunmaktadır.");
                             txtPartiKodu2.Text = "";
                             txtLotNo2.Text = "";
                             txtPartiKodu2.Enabled = false;
