@@ -354,7 +354,7 @@ namespace WS
                 }
                 else if ((sto_detay_takip2 == 2) || (sto_detay_takip2 == 1))
                 {
-                    mevcutPartiLotMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu2.Text, int.Parse(txtLotNo2.Text));
+                    mevcutPartiLotMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu2.Text, txtLotNo2.Text == "" ? 0 : int.Parse(txtLotNo2.Text));
                     if (girisCikisTipi == "C")
                     {
                         if (evrMik2 > mevcutPartiLotMiktar)
@@ -404,7 +404,7 @@ namespace WS
                 }
                 else if ((sto_detay_takip2 == 2) || (sto_detay_takip2 == 1))
                 {
-                    mevcutPartiLotMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu2.Text, int.Parse(txtLotNo2.Text));
+                    mevcutPartiLotMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu2.Text, txtLotNo2.Text == "" ? 0 : int.Parse(txtLotNo2.Text));
                     if (girisCikisTipi == "C")
                     {
                         if (evrMik2 > mevcutPartiLotMiktar)
@@ -577,6 +577,12 @@ namespace WS
                 }
             }
 
+            if (RetSonuc[1] == "-1" || RetSonuc2[1] == "-1")
+            {
+                MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                return;
+            }
+
             if (frmTerminalGiris.adresYerlesimKaydet)
             {
                 if (RetSonuc[1] != "-1")
@@ -616,7 +622,7 @@ namespace WS
                         {
                             MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         }
-                        if (!ws.AdresYerlesimKaydet(tNo, uKod,
+                        if (sto_detay_takip2 != 3 && !ws.AdresYerlesimKaydet(tNo, uKod,
                                     txtEvrakSeri.Text,
                                     evrSira,
                                     dtEvrakTarihi.Value,
@@ -630,7 +636,7 @@ namespace WS
                                     evrMik2,
                                     RetSonuc2[1],
                                     RetSonuc2[0],
-                                    adrKod,
+                                    adrKod2,
                                     barkod2,
                                     MbtTakipNoAna,
                                     UnqStrHarGuid,
