@@ -113,6 +113,10 @@ namespace WS
         {
             txtYeniMiktar.Text = "0";
             btnMiktarDegistir.Enabled = false;
+            secilenSatirID = "0";
+            secilenGuid = "";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
             {
                 if (lvListeUstBilgi.Items[i].Selected)
@@ -129,8 +133,7 @@ namespace WS
             }
             
             // A row id of "0" counts as no selection, so the delete controls stay hidden; the
-            // fields keep the values of the last real selection until a delete or update resets
-            // them.
+            // row id and Guid are reset before the loop, so deselecting clears them.
             if (secilenSatirID != "0")
             {
                 txtYeniMiktar.Text = secilenMiktar;
@@ -541,9 +544,12 @@ namespace WS
             if (secilenGuid == "") return;
             if (txtYeniMiktar.Text == "") return;
             // A new quantity of zero is refused here; deleting a line is done through the delete
-            // button instead. float.Parse uses the device culture and throws on text it cannot
-            // read.
-            if (float.Parse(txtYeniMiktar.Text) == 0) return;
+            // button instead. float.Parse uses the device culture; text it cannot read is refused
+            // too.
+            float yeniMiktar;
+            try { yeniMiktar = float.Parse(txtYeniMiktar.Text); }
+            catch (FormatException) { return; }
+            if (yeniMiktar == 0) return;
             if ((MessageBox.Show("Seçili olan satır güncellenecektir.\nSeçiminizi onaylıyor musunuz?", "Soru",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes))
             {
@@ -668,9 +674,9 @@ namespace WS
         private void Okutulanlar(string receteKodu)
         {
             // The lookup first checks whether this recipe has any movement row in the open
-            // document; with none, the serial list is left as it was instead of being cleared.
+            // document; with none, the serial list is cleared and nothing more is loaded.
             string serino = ws.tablodanVeriOku("sth_Guid", "STOK_HAREKETLERI", " where sth_tip=1 and sth_cins=3 and sth_evraktip=6 and sth_evrakno_seri='" + SqlMetni(txtEvrakSeri.Text) + "' and sth_evrakno_sira=" + SqlSayi(txtEvrakSira.Text) + " and sth_stok_kod='" + SqlMetni(receteKodu) + "'");
-            if (serino == "") return;
+            if (serino == "") { lvListeOkutulanSeriler.Items.Clear(); return; }
 
             // Only movements with type 1, kind 3 and document type 6 are taken as the recipe lines
             // whose scanned serials are listed.
