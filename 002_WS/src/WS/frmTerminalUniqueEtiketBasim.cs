@@ -449,7 +449,7 @@ namespace WS
                         txtStokKodu.Text = gelenStokKodu;
                         txtPartiKodu.Text = partikodu;
                         txtLotNo.Text = "1";
-                        txtKoliMiktar.Text = SKT;
+                        txtKoliMiktar.Text = miktari;
                         cevrim = 1;
                         sto_detay_takip = 2;
                         btnEkle.Focus();
@@ -879,6 +879,13 @@ namespace WS
                         txtEtiketMiktari.Focus();
                         return;
                     }
+                    if (double.Parse(txtEtiketMiktari.Text) != Math.Floor(double.Parse(txtEtiketMiktari.Text)))
+                    {
+                        txtEtiketMiktari.BackColor = Color.Red;
+                        txtEtiketMiktari.SelectAll();
+                        txtEtiketMiktari.Focus();
+                        return;
+                    }
                     if (double.Parse(txtEtiketMiktari.Text) > 99999)
                     {
                         txtEtiketMiktari.BackColor = Color.Red;
@@ -926,7 +933,7 @@ namespace WS
                             txtPartiKodu.BackColor = Color.LightGreen;
                     }
                     else
-                        if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                        if (sto_detay_takip == 2 || sto_detay_takip == 1 || sto_detay_takip == 3)
 
                             if (sto_detay_takip == 2 || sto_detay_takip == 1)
                             {
@@ -1057,7 +1064,7 @@ namespace WS
 
                     etiketBarkod = txtBarkodTek.Text;
                     miktar = double.Parse(txtKoliMiktar.Text);
-                    int EtiketMiktari = int.Parse(txtEtiketMiktari.Text);
+                    int EtiketMiktari = (int)double.Parse(txtEtiketMiktari.Text);
 
                     if (txtLotNo.Text != "")
                     {
@@ -1078,7 +1085,7 @@ namespace WS
                     int eno = ws.SonUniqueEtiketEvrakNo("MBT" + frmTerminalGiris.kullaniciAdi);
 
                     bool sonuc = ws.UniqueEtiketKaydet(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.terminalNo, "KAYDET", 0, etiketBarkod, btwid1, "MBT" + frmTerminalGiris.kullaniciAdi, eno, stokKodu, txtStokAdi.Text, txtStokAdi.Text,
-                        txtStokAdi.Text, "0", partiKodu, lotNo, "", int.Parse(txtKoliMiktar.Text), "", "", "", "", "", "", "", "", "", "", islemYapilanDepoNo, 0, 0, "");
+                        txtStokAdi.Text, "0", partiKodu, lotNo, "", (int)miktar, "", "", "", "", "", "", "", "", "", "", islemYapilanDepoNo, 0, 0, "");
 
                     bool KutuMiktari = ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre,
                         "UPDATE ZZZ_MBTETIKETLERIMIZ SET KUTUMIKTARI='" + SqlMetin(txtKoliMiktar.Text) + "' WHERE BARKODTEK='" + SqlMetin(txtBarkodTek.Text) + "'");
@@ -1172,6 +1179,9 @@ namespace WS
 
         private void lvListeUstBilgi_SelectedIndexChanged(object sender, EventArgs e)
         {
+            secilenSatirID = "0";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
             {
                 if (lvListeUstBilgi.Items[i].Selected)
