@@ -334,6 +334,8 @@ namespace WS
                     this.txtMiktar.Text = Miktar;
                     cevrim = 1;
                     sto_detay_takip = 2;
+                    btnEkle.Focus();
+                    return;
                 }
                 if (KoduYadaBarkod.Split(';').Length == 5)
                 {
@@ -862,15 +864,15 @@ namespace WS
             {
                 while (true)
                 {
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                    {
-                        return;
-                    }
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                     {
                         frmTerminalSeriTopluGirisi.okutulacakStokKodu = this.txtStokKodu.Text;
                         frmTerminalSeriTopluGirisi ftsg = new frmTerminalSeriTopluGirisi();
                         ftsg.ShowDialog();
+                    }
+                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    {
+                        return;
                     }
                     if (Terminal_SeriListesi.okutulanMiktar != 0)
                     {
@@ -1159,6 +1161,9 @@ namespace WS
 
         private void lvListeUstBilgi_SelectedIndexChanged(object sender, EventArgs e)
         {
+            secilenSatirID = 0;
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
             {
                 if (lvListeUstBilgi.Items[i].Selected == true)
