@@ -679,6 +679,11 @@ namespace WS
 
         private void btnRafEtiketiBas_Click(object sender, EventArgs e)
         {
+            if (cmbYazicilar.SelectedIndex < 0)
+            {
+                MessageBox.Show("Yazıcı Seçmelisiniz");
+                return;
+            }
             string yazici = cmbYazicilar.Items[cmbYazicilar.SelectedIndex].ToString();
             string sablonAdi = cmbEtiketTipi.Items[cmbEtiketTipi.SelectedIndex].ToString();
             DateTime son_kullanma_tarigi = System.DateTime.Today;
