@@ -186,6 +186,7 @@ namespace WS
            ,''
            ,''
            ,''
+           ,''
            ,0
            ,'" + txtCariKodu.Text.Replace("'","''") +@"'";
 				sql += @" ,'','')";
