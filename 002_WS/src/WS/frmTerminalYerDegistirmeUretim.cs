@@ -381,7 +381,8 @@ namespace WS
                     txtStokKodu.Text = stokKodu;
                     txtPartiKodu.Text = partiKodu;
                     txtLotNo.Text = "1";
-                    txtMiktar.Text = paletno;
+                    txtMiktar.Text = Miktar;
+                    txtKoliNo.Text = paletno;
                     cevrim = 1;
                     sto_detay_takip = 2;
                     btnEkle.Focus();
@@ -614,6 +615,7 @@ namespace WS
                                 ts.adresKodu = txtAdresKodu.Text;
                                 Terminal_SeriListesi.okutulanSeriler.Add(ts);
                                 Terminal_SeriListesi.okutulanMiktar = 1;
+                                txtMiktar.Text = Terminal_SeriListesi.okutulanMiktar.ToString();
                                 Ekle();
                             }
                             else
@@ -1062,6 +1064,9 @@ namespace WS
 
         private void lvListeUstBilgi_SelectedIndexChanged(object sender, EventArgs e)
         {
+            secilenSatirID = 0;
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
             {
                 if (lvListeUstBilgi.Items[i].Selected == true)
