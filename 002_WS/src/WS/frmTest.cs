@@ -186,7 +186,15 @@ namespace WS
 
 					// The call is synchronous, so the screen waits for the reply. The reply must
 					// hold at least six entries.
-					dizi1= ws.BarkodGetirOtomatikSeri( txtBarkod.Text);
+					try
+					{
+						dizi1= ws.BarkodGetirOtomatikSeri( txtBarkod.Text);
+					}
+					catch (Exception ex)
+					{
+						MessageBox.Show(ex.Message);
+						return;
+					}
 
                     if (dizi1[1] != "")
                     {
