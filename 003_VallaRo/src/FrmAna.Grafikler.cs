@@ -323,9 +323,10 @@ namespace VallaRo
                 chartControl1.Refresh();
                 chartControl1.Show();
             }
-            catch
+            catch (Exception ex)
             {
                 sqlBaglanti.Close();
+                MessageBox.Show(ex.Message, Baslik, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
