@@ -302,6 +302,7 @@ namespace VallaRo
                     sqlParametre("@yukseklik", yukseklik.ToString().Replace(",", ".")),
                     sqlParametre("@maksimumAgirlik", maksimumAgirlik.ToString().Replace(",", ".")),
                     sqlParametre("@stokKodu", stokKodu.ToString().Replace(",", ".")));
+                returnMsg = true;
             }
             catch
             {
@@ -320,6 +321,7 @@ namespace VallaRo
                 {
                     string sqlKomut = "DELETE FROM MBTADRESKODLARI WHERE DEPONO=@depoNo AND ADRESKODU=@adresKodu";
                     parametreliSqlCalistir(sqlKomut, sqlParametre("@depoNo", depoNo), sqlParametre("@adresKodu", adresKodu));
+                    returnMsg = true;
                 }
             }
             catch
@@ -349,6 +351,7 @@ namespace VallaRo
                     sqlParametre("@parametreAdi", parametreAdi),
                     sqlParametre("@deger", deger),
                     sqlParametre("@depoNo", depoNo));
+                returnMsg = true;
             }
             catch
             {
@@ -461,6 +464,7 @@ namespace VallaRo
                 {
                     string sqlKomut = "DELETE FROM MBTTERMINALLER WHERE TERMINALNO=@terminalNo";
                     parametreliSqlCalistir(sqlKomut, sqlParametre("@terminalNo", terminalNo));
+                    returnMsg = true;
                 }
             }
             catch
@@ -477,6 +481,7 @@ namespace VallaRo
             {
                 string sqlKomut = "DELETE FROM MBTYAZICITANIMLARI WHERE ID=@ID";
                 parametreliSqlCalistir(sqlKomut, sqlParametre("@ID", ID));
+                returnMsg = true;
             }
             catch
             {
@@ -505,6 +510,7 @@ namespace VallaRo
                     sqlParametre("@depoNo", depoNo),
                     sqlParametre("@aktif", aktif.ToString()),
                     sqlParametre("@tarih", String.Format("{0:yyyy-MM-dd}", TerminalLisansTarihi)));
+                returnMsg = true;
             }
             catch
             {
@@ -536,6 +542,7 @@ namespace VallaRo
                     sqlParametre("@aktif", aktif.ToString()),
                     sqlParametre("@yazdirmaTipi", yazdirmaTipi),
                     sqlParametre("@bilgisayarAdi", bilgisayarAdi));
+                returnMsg = true;
             }
             catch
             {
@@ -664,6 +671,7 @@ namespace VallaRo
             catch (SqlException)
             {
                 conn.Close();
+                throw;
             }
         }
 
