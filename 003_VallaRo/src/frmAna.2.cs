@@ -443,8 +443,8 @@ Group By SH.sth_tarih
              Degerler.LabelsVisibility = DevExpress.Utils.DefaultBoolean.True;
             Degerler.Visible = true;
             // Create point.
-            Degerler.Points.Add(new SeriesPoint("Sipariş Tutarı", Oran));
-            Degerler.Points.Add(new SeriesPoint("Teslim Tutarı", 1 - Oran));
+            Degerler.Points.Add(new SeriesPoint("Sipariş Tutarı", 1 - Oran));
+            Degerler.Points.Add(new SeriesPoint("Teslim Tutarı", Oran));
 
             // Add the series to the chart.
             chartPieSiparisKarsilamaOraniTutarsal.Series.Add(Degerler);
