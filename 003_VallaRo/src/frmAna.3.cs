@@ -37,10 +37,10 @@ namespace VallaRo
                 // sums. Ties at tenth place are broken arbitrarily.
                 String SQL = "SELECT TOP 10 * FROM (SELECT SUM(sip_miktar) AS MIKTAR,SUM(sip_teslim_miktar) as TESLIMMIKTAR,sip_stok_kod,sto_isim FROM SIPARISLER,STOKLAR WHERE sip_stok_kod=sto_kod and sip_tarih BETWEEN @baslangic AND @bitis and sip_tip=0 and sip_cins=0 and sip_OnaylayanKulNo>0 GROUP BY sip_stok_kod,sto_isim) T1 ORDER BY MIKTAR DESC";
                 SqlCommand myCommand = new SqlCommand(SQL, conn);
-                // These parameters are sent as strings, so SQL Server converts them to the
-                // column's date type using the session's date settings.
-                myCommand.Parameters.AddWithValue("@baslangic", SQLdateFilter);
-                myCommand.Parameters.AddWithValue("@bitis", SQLdateFilter2);
+                // These parameters are sent as DateTime values, so no session date settings are
+                // involved in reading them.
+                myCommand.Parameters.AddWithValue("@baslangic", filterTime1.Date);
+                myCommand.Parameters.AddWithValue("@bitis", filterTime2.Date.AddHours(23).AddMinutes(59));
                 SqlDataReader myReader = myCommand.ExecuteReader();
 
                 Series series1 = new Series("Çok Satan 1", ViewType.SideBySideStackedBar);
@@ -294,7 +294,7 @@ namespace VallaRo
 
             // This is the only shipment query that compares sip_miktar with sip_teslim_miktar on
             // each line. One such line is enough to count its document.
-            SQL = "SET DATEFORMAT ymd SELECT COUNT(*) AS SONUC FROM (SELECT  DISTINCT sip_evrakno_seri,sip_evrakno_sira from SIPARISLER WHERE sip_teslim_tarih BETWEEN '" + SQLdateFilter + "' AND '" + SQLdateFilter2 + "' and sip_tip=0 and sip_cins=0 and sip_OnaylayanKulNo>0 and sip_kapat_fl=0 and sip_miktar<sip_teslim_miktar) T1";
+            SQL = "SET DATEFORMAT ymd SELECT COUNT(*) AS SONUC FROM (SELECT  DISTINCT sip_evrakno_seri,sip_evrakno_sira from SIPARISLER WHERE sip_teslim_tarih BETWEEN '" + SQLdateFilter + "' AND '" + SQLdateFilter2 + "' and sip_tip=0 and sip_cins=0 and sip_OnaylayanKulNo>0 and sip_kapat_fl=0 and sip_miktar>sip_teslim_miktar) T1";
             lblGecikenSevkiyatlar.Text = "Gecikmiş Sevkiyatlar : " + String.Format("{0:0.00}", sorgudanSayiDondur(SQL));
             lblGecikenSevkiyatlar.AccessibleDescription = SQL;
 
