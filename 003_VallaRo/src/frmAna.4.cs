@@ -225,6 +225,7 @@ namespace VallaRo
         private void EtiketYazDevexSevkiyat()
         {
             System.Data.SqlClient.SqlConnection sqlConn = new System.Data.SqlClient.SqlConnection(frmGiris.connString);
+            System.Data.SqlClient.SqlConnection sqlConn2 = null;
             try
             {
                
@@ -259,7 +260,7 @@ namespace VallaRo
                     // A second connection is needed because sqlReader still holds sqlConn open,
                     // and a connection with an open reader cannot run another command unless
                     // multiple active result sets are enabled.
-                    System.Data.SqlClient.SqlConnection sqlConn2 = new System.Data.SqlClient.SqlConnection(frmGiris.connString);
+                    sqlConn2 = new System.Data.SqlClient.SqlConnection(frmGiris.connString);
                     sqlConn2.Open();
                     System.Data.SqlClient.SqlCommand cmd2 = new System.Data.SqlClient.SqlCommand(QRYTopla2, sqlConn2);
                     cmd2.Parameters.AddWithValue("@evrakSeri", IrsaliyeSeri);
@@ -380,6 +381,7 @@ namespace VallaRo
             catch
             {
                 sqlConn.Close();
+                if (sqlConn2 != null) sqlConn2.Close();
 
             }
         }
