@@ -122,9 +122,9 @@ namespace VallaRo
                     {
                         EtiketView.YerliUretim = "TY";
                     }
-                    // EtiketViewList is created once, outside the loop, so each job's report gets
-                    // a data source holding this row and every row read before it in the same
-                    // pass.
+                    // EtiketViewList is recreated for each job, so each job's report gets a data
+                    // source holding only this row.
+                    EtiketViewList = new EtiketClass();
                     EtiketViewList.Lists.Add(EtiketView);
                     string sablonAdi = reader["SABLONADI"].ToString();
                     string sablonDosyasi = "";
@@ -307,6 +307,7 @@ namespace VallaRo
                         {
                             num = 1;
                         }
+                        bool yazdirildi = true;
                         for (int i = 0; i < num; i++)
                         {
                             string birimAdi = this.Stoklar.stokBirimNe(stokKodu_0);
@@ -357,6 +358,7 @@ namespace VallaRo
                                 }
                                 catch
                                 {
+                                    yazdirildi = false;
                                 }
                             }
                             else if (sablonAdi == "BuyukEtiket")
@@ -443,6 +445,7 @@ namespace VallaRo
                                 }
                                 catch
                                 {
+                                    yazdirildi = false;
                                 }
                             }
                             else if (sablonAdi == "DagiticiEtiket")
@@ -545,17 +548,20 @@ namespace VallaRo
                                 }
                                 catch
                                 {
+                                    yazdirildi = false;
                                 }
                             }
                         }
-                        // The job is marked inactive after the copy loop whatever happened inside
-                        // it, because every Print call is wrapped in an empty catch; a job whose
-                        // printer failed is therefore still taken off the queue.
-                        connection3.Open();
-                        SqlCommand command3 = new SqlCommand("UPDATE MBTETIKETLER SET AKTIF=0 WHERE ID=@id", connection3);
-                        command3.Parameters.AddWithValue("@id", reader2["ID"]);
-                        command3.ExecuteNonQuery();
-                        connection3.Close();
+                        // The job is marked inactive after the copy loop only when every Print
+                        // call succeeded; a job whose printer failed stays on the queue.
+                        if (yazdirildi)
+                        {
+                            connection3.Open();
+                            SqlCommand command3 = new SqlCommand("UPDATE MBTETIKETLER SET AKTIF=0 WHERE ID=@id", connection3);
+                            command3.Parameters.AddWithValue("@id", reader2["ID"]);
+                            command3.ExecuteNonQuery();
+                            connection3.Close();
+                        }
                     }
                     reader2.Close();
                     connection2.Close();
@@ -567,6 +573,12 @@ namespace VallaRo
             {
                 connection.Close();
                 MessageBox.Show("BILGI : " + ex.Message.ToString(), "NORVELIA", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+            }
+            finally
+            {
+                connection.Close();
+                connection2.Close();
+                connection3.Close();
             }
         }
 
