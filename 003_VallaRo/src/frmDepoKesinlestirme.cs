@@ -24,14 +24,30 @@ namespace VallaRo
             // worker reads SelectedIndex, which would be -1 here.
             if (cmbDepo.Text == "") return;
             btnBaslat.Enabled = false;
-            // The worker thread writes lblMesaj, btnBaslat and reads cmbDepo directly, so
-            // cross-thread checks are switched off for the whole process rather than marshalling
-            // through Invoke.
+            // The worker works on the depot captured here and updates lblMesaj and btnBaslat
+            // through the UI thread.
             Control.CheckForIllegalCrossThreadCalls = false;
+            aktarilacakDepo = cmbDepo.Items[cmbDepo.SelectedIndex].ToString();
             // Runs on a separate thread so the form stays responsive while every stock row is
             // reconciled; the button stays disabled until the worker re-enables it.
             Thread t = new Thread(new ThreadStart(mikroStoklariniAktar));
             t.Start();
+        }
+
+        private string aktarilacakDepo = "";
+
+        private void arayuzdeCalistir(Action islem)
+        {
+            if (IsDisposed) return;
+            try
+            {
+                if (InvokeRequired)
+                    Invoke(islem);
+                else
+                    islem();
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
         }
 
         /// <summary>
@@ -44,7 +60,7 @@ namespace VallaRo
             // all movements posted by a run share this sequence number.
             int sno = 0;
             SqlConnection conn = new SqlConnection(frmGiris.connString);
-            string depo = cmbDepo.Items[cmbDepo.SelectedIndex].ToString();
+            string depo = aktarilacakDepo;
             try
             {
                 conn.Open();
@@ -55,7 +71,7 @@ namespace VallaRo
                 dutyCmd.Parameters.AddWithValue("@depo", depo);
                 SqlDataReader dutyReader = dutyCmd.ExecuteReader();
                 int sayac = 0;
-                lblMesaj.Text = "Bekleyiniz.....";
+                arayuzdeCalistir(() => lblMesaj.Text = "Bekleyiniz.....");
                 while (dutyReader.Read())
                 {
                     // int.Parse overflows for second counts past Int32.MaxValue; any exception
@@ -65,7 +81,8 @@ namespace VallaRo
                     // Keeps the address passed to the web service equal to the one the DDPMIKTAR
                     // function was given.
                     if (adrKodu == "") adrKodu = depo;
-                    lblMesaj.Text = dutyReader["sto_kod"].ToString() +" Kesinleştiriliyor... Bekleyiniz.....";
+                    string mesaj = dutyReader["sto_kod"].ToString() +" Kesinleştiriliyor... Bekleyiniz.....";
+                    arayuzdeCalistir(() => lblMesaj.Text = mesaj);
                     // sto_detay_takip selects the tracking mode: 0 plain, 2 batch/lot, 3 serial;
                     // other values post nothing but still advance sayac.
                     if (dutyReader["sto_detay_takip"].ToString() == "0") //Normal
@@ -226,14 +243,15 @@ namespace VallaRo
                 }
                 dutyReader.Close();
                 conn.Close();
-                lblMesaj.Text = cmbDepo.Text + " Kesinleştirmesi tamamlanmıştır....";
+                arayuzdeCalistir(() => lblMesaj.Text = depo + " Kesinleştirmesi tamamlanmıştır....");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 conn.Close();
+                arayuzdeCalistir(() => lblMesaj.Text = ex.Message);
             }
             // Reached whether the run finished or failed, so the button is always re-enabled.
-            btnBaslat.Enabled = true;
+            arayuzdeCalistir(() => btnBaslat.Enabled = true);
         }
 
         private void frmDepoKesinlestirme_Load(object sender, EventArgs e)
