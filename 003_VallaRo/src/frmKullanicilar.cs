@@ -221,7 +221,7 @@ namespace VallaRo
                     txtID.Text = id;
                     for (int j = 0; j < cmbKullanicilar.Items.Count; j++)
                     {
-                        if (cmbKullanicilar.Items[j].ToString().Contains(kullaniciID + ";"))
+                        if (cmbKullanicilar.Items[j].ToString().StartsWith(kullaniciID + ";"))
                         {
                             cmbKullanicilar.SelectedIndex = j;
                             break;
@@ -234,15 +234,16 @@ namespace VallaRo
                     if (aktif == "1") chkAktif.Checked = true; else chkAktif.Checked = false;
                     for (int j = 0; j < cmbDepoKodu.Items.Count; j++)
                     {
-                        if (cmbDepoKodu.Items[j].ToString().Contains(depoNo + ";"))
+                        if (cmbDepoKodu.Items[j].ToString().StartsWith(depoNo + ";"))
                         {
                             cmbDepoKodu.SelectedIndex = j;
                             break;
                         }
                     }
+                    if (cmbReyonlar.Items.Count > 0) cmbReyonlar.SelectedIndex = 0;
                     for (int j = 0; j < cmbReyonlar.Items.Count; j++)
                     {
-                        if (cmbReyonlar.Items[j].ToString().Contains(reyonKodu + ";"))
+                        if (cmbReyonlar.Items[j].ToString().StartsWith(reyonKodu + ";"))
                         {
                             cmbReyonlar.SelectedIndex = j;
                             break;
