@@ -561,9 +561,8 @@ namespace VallaRo
                         // the long read; the button is still live while this runs.
                         System.Windows.Forms.Application.DoEvents();
                         lblAktarimMesaj.Text = oku["sth_Guid"].ToString();
-                        // int.Parse on a NULL column gives an empty string and throws, which ends
-                        // the whole indexing pass.
-                        EvrakTakipKaydet("STOK_HAREKETLERI", 0, oku["sth_Guid"].ToString(), oku["sth_evrakno_seri"].ToString(), int.Parse(oku["sth_evrakno_sira"].ToString()), int.Parse(oku["sth_cins"].ToString()), int.Parse(oku["sth_tip"].ToString()), int.Parse(oku["sth_evraktip"].ToString()), int.Parse(oku["sth_normal_iade"].ToString()), int.Parse(oku["sth_satirno"].ToString()));
+                        // A NULL numeric column is stored as zero so the indexing pass goes on.
+                        EvrakTakipKaydet("STOK_HAREKETLERI", 0, oku["sth_Guid"].ToString(), oku["sth_evrakno_seri"].ToString(), SayiOku(oku["sth_evrakno_sira"]), SayiOku(oku["sth_cins"]), SayiOku(oku["sth_tip"]), SayiOku(oku["sth_evraktip"]), SayiOku(oku["sth_normal_iade"]), SayiOku(oku["sth_satirno"]));
                         
                     }
                     oku.Close();
@@ -575,7 +574,7 @@ namespace VallaRo
                     {
                         System.Windows.Forms.Application.DoEvents();
                         lblAktarimMesaj.Text = oku["sip_Guid"].ToString();
-                        EvrakTakipKaydet("SIPARISLER", 0, oku["sip_Guid"].ToString(), oku["sip_evrakno_seri"].ToString(), int.Parse(oku["sip_evrakno_sira"].ToString()), int.Parse(oku["sip_cins"].ToString()), int.Parse(oku["sip_tip"].ToString()), 0, 0, int.Parse(oku["sip_satirno"].ToString()));
+                        EvrakTakipKaydet("SIPARISLER", 0, oku["sip_Guid"].ToString(), oku["sip_evrakno_seri"].ToString(), SayiOku(oku["sip_evrakno_sira"]), SayiOku(oku["sip_cins"]), SayiOku(oku["sip_tip"]), 0, 0, SayiOku(oku["sip_satirno"]));
                     }
                     oku.Close();
 
@@ -588,7 +587,7 @@ namespace VallaRo
                         lblAktarimMesaj.Text = oku["ssip_Guid"].ToString();
                         // Inter-depot orders have no kind, type, document type or return columns
                         // here, so zeros are stored for them.
-                        EvrakTakipKaydet("DEPOLAR_ARASI_SIPARISLER", 0, oku["ssip_Guid"].ToString(), oku["ssip_evrakno_seri"].ToString(), int.Parse(oku["ssip_evrakno_sira"].ToString()), 0, 0, 0, 0, int.Parse(oku["ssip_satirno"].ToString()));
+                        EvrakTakipKaydet("DEPOLAR_ARASI_SIPARISLER", 0, oku["ssip_Guid"].ToString(), oku["ssip_evrakno_seri"].ToString(), SayiOku(oku["ssip_evrakno_sira"]), 0, 0, 0, 0, SayiOku(oku["ssip_satirno"]));
                     }
                     oku.Close();
 
@@ -599,7 +598,7 @@ namespace VallaRo
                     {
                         System.Windows.Forms.Application.DoEvents();
                         lblAktarimMesaj.Text = oku["pro_Guid"].ToString();
-                        EvrakTakipKaydet("PROFORMA_SIPARISLER", 0, oku["pro_Guid"].ToString(), oku["pro_evrakno_seri"].ToString(), int.Parse(oku["pro_evrakno_sira"].ToString()), int.Parse(oku["pro_cinsi"].ToString()), int.Parse(oku["pro_tipi"].ToString()), 0, 0, int.Parse(oku["pro_satirno"].ToString()));
+                        EvrakTakipKaydet("PROFORMA_SIPARISLER", 0, oku["pro_Guid"].ToString(), oku["pro_evrakno_seri"].ToString(), SayiOku(oku["pro_evrakno_sira"]), SayiOku(oku["pro_cinsi"]), SayiOku(oku["pro_tipi"]), 0, 0, SayiOku(oku["pro_satirno"]));
                     }
                     oku.Close();
 
@@ -612,7 +611,7 @@ namespace VallaRo
                         lblAktarimMesaj.Text = oku["kon_Guid"].ToString();
                         // Consignment rows have only a type column; kind, document type and return
                         // flag are stored as zero.
-                        EvrakTakipKaydet("KONSINYE_HAREKETLERI", 0, oku["kon_Guid"].ToString(), oku["kon_evrakno_seri"].ToString(), int.Parse(oku["kon_evrakno_sira"].ToString()), 0, int.Parse(oku["kon_tip"].ToString()), 0, 0, int.Parse(oku["kon_satirno"].ToString()));
+                        EvrakTakipKaydet("KONSINYE_HAREKETLERI", 0, oku["kon_Guid"].ToString(), oku["kon_evrakno_seri"].ToString(), SayiOku(oku["kon_evrakno_sira"]), 0, SayiOku(oku["kon_tip"]), 0, 0, SayiOku(oku["kon_satirno"]));
                     }
                     oku.Close();
 
@@ -657,6 +656,11 @@ namespace VallaRo
                 baglanti.Close();
              
             }
+        }
+
+        private static int SayiOku(object deger)
+        {
+            return deger == DBNull.Value ? 0 : int.Parse(deger.ToString());
         }
 
         private void btnKapat_Click(object sender, EventArgs e)
