@@ -676,8 +676,8 @@ namespace VallaRo
                 int rowID = gridView1.FocusedRowHandle;
                 try
                 {
-                    // A null cell makes ToString throw here, and the outer empty catch then drops
-                    // the update without telling the user.
+                    // A null cell makes ToString throw here, and the outer catch then tells the
+                    // user that the update was not saved.
                     dTerminal = gridView1.GetRowCellValue(rowID, gridColumnTERMINALNO).ToString();
                     dID = gridView1.GetRowCellValue(rowID, gridColumnID).ToString();
                     dEvrak = gridView1.GetRowCellValue(rowID, gridColumnEVRAKSIRA).ToString();
@@ -687,6 +687,7 @@ namespace VallaRo
                     dPartiKodu = gridView1.GetRowCellValue(rowID, gridColumnPARTIKODU).ToString();
                     dLotNo = gridView1.GetRowCellValue(rowID, gridColumnLOTNO).ToString();
                     dSeriNumarasi = gridView1.GetRowCellValue(rowID, gridColumnSERINUMARASI).ToString();
+                    dAktif = gridView1.GetRowCellValue(rowID, gridColumnAKTIF).ToString();
                     // The date is parsed only as a check. An unparsable date abandons the update
                     // even though TARIH is not written.
                     string ttarih = string.Format("{0:yyyy-MM-dd 00:00:00}", (gridView1.GetRowCellValue(rowID, gridColumnTARIH)).ToString());
@@ -727,11 +728,13 @@ namespace VallaRo
                     catch
                     {
                         conn.Close();
+                        MessageBox.Show("Kayıt güncellenemedi.", "Hata");
                     }
 
                 }
                 catch
                 {
+                    MessageBox.Show("Kayıt güncellenemedi.", "Hata");
                 }
             }
         }
@@ -796,19 +799,37 @@ namespace VallaRo
             // Stays disabled until sayimKesinlestir finishes, which prevents a second confirmation
             // from starting on top of a running one.
             btnKesinlestir.Enabled = false;
-            // Lets sayimKesinlestir update lblMesaj and read cmbDepo and txtSayimNo from its own
-            // thread without an InvalidOperationException.
+            // sayimKesinlestir works on the depot and count number captured here and updates
+            // controls through the UI thread.
             Control.CheckForIllegalCrossThreadCalls = false;
+            kesinlestirilecekDepo = deposecilen;
+            kesinlestirilecekSayimNo = txtSayimNo.Text;
             System.Threading.Thread th = new System.Threading.Thread(sayimKesinlestir);
             th.Start();
         }
 
         public static string depoKodu = "";
         public static string fisno = "";
+        private string kesinlestirilecekDepo = "";
+        private string kesinlestirilecekSayimNo = "";
+
+        private void arayuzdeCalistir(Action islem)
+        {
+            if (IsDisposed) return;
+            try
+            {
+                if (InvokeRequired)
+                    Invoke(islem);
+                else
+                    islem();
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
+        }
 
         /// <summary>
-        /// Runs on the worker thread started by btnKesinlestir_Click and reads the combo box and
-        /// text box directly, which works only because cross-thread checks are switched off there.
+        /// Runs on the worker thread started by btnKesinlestir_Click, uses the depot and count
+        /// number captured there and updates controls through the UI thread.
         /// The order is: deactivate every placement in the depot, record each active count line as
         /// a new placement through the web service, then mark the count's lines inactive. If
         /// anything throws after the first step, the depot's placements stay inactive while the
@@ -816,8 +837,7 @@ namespace VallaRo
         /// </summary>
         private void sayimKesinlestir()
         {
-            if (cmbDepo.SelectedIndex < 0) return;
-            string deposecilen = cmbDepo.Items[cmbDepo.SelectedIndex].ToString();
+            string deposecilen = kesinlestirilecekDepo;
             if (deposecilen == "") return;
             int evrakno = 0;
             SqlConnection conn = new SqlConnection(frmGiris.connString);
@@ -833,18 +853,19 @@ namespace VallaRo
                 // differ in it if the clock ticks during the read.
                 string sql = "SELECT AY.ADRESKODU,DATEDIFF(SECOND,'1970-01-01 00:00:00',GETDATE()) AS EVRAKSIRA,S.sto_kod,S.sto_birim1_ad,S.sto_detay_takip,AY.PARTIKODU,AY.LOTNO,AY.SERINUMARASI,CAST(SUM(AY.MIKTAR) AS DECIMAL (10,3)) AS DDPMIKTAR FROM STOKLAR S,MBTSAYIMLAR AY WHERE AY.STOKKODU=S.sto_kod AND AY.EVRAKSIRA=@EVRAKSIRA AND AY.AKTIF=1 AND AY.DEPONO=@DEPONO  GROUP BY AY.STOKKODU,AY.ADRESKODU,S.sto_kod,s.sto_birim1_ad,S.sto_detay_takip,AY.PARTIKODU,AY.LOTNO,AY.SERINUMARASI ORDER BY S.sto_kod ASC";
                 SqlCommand cmd = new SqlCommand(sql, conn);
-                cmd.Parameters.AddWithValue("@EVRAKSIRA", txtSayimNo.Text);
+                cmd.Parameters.AddWithValue("@EVRAKSIRA", kesinlestirilecekSayimNo);
                 cmd.Parameters.AddWithValue("@DEPONO", deposecilen);
                 SqlDataReader dr = cmd.ExecuteReader();
                 int sayac = 0;
-                lblMesaj.Text = "Bekleyiniz.....";
+                arayuzdeCalistir(() => lblMesaj.Text = "Bekleyiniz.....");
                 while (dr.Read())
                 {
                     // evrakno is overwritten on every row, so each placement carries the value
                     // from its own row.
                     evrakno = int.Parse(dr["EVRAKSIRA"].ToString());
                     string stokkodu = dr["ADRESKODU"].ToString();
-                    lblMesaj.Text = dr["sto_kod"].ToString() + " Kesinleştiriliyor... Bekleyiniz.....";
+                    string mesaj = dr["sto_kod"].ToString() + " Kesinleştiriliyor... Bekleyiniz.....";
+                    arayuzdeCalistir(() => lblMesaj.Text = mesaj);
                     // sto_detay_takip decides which tracking fields go to the service: 0 sends
                     // none, 2 sends party and lot, 3 sends the serial number. Rows with any other
                     // value are read but not recorded.
@@ -860,9 +881,8 @@ namespace VallaRo
                     }
                     else if (dr["sto_detay_takip"].ToString() == "2")
                     {
-                        // Unlike the other branches, a failure in this one skips only this row.
-                        // For example, a LOTNO that int.Parse rejects does not abort the whole
-                        // confirmation.
+                        // As in the other branches, a failure in this one aborts the whole
+                        // confirmation, for example a LOTNO that int.Parse rejects.
                         try
                         {
                             float miktar = 0;
@@ -873,7 +893,7 @@ namespace VallaRo
                             string ydepo = "G";
                             ws.AdresYerlesimKaydet("", "", "DINAMIK", evrakno, DateTime.Today, DateTime.Now, DateTime.Now, int.Parse(deposecilen), dr["sto_kod"].ToString(), dr["PARTIKODU"].ToString(), int.Parse(dr["LOTNO"].ToString()), "", dMiktar, sayac, 0, stokkodu, "", "000-000-00", "111-111-111", "ADRESLEME", ydepo, "NORMAL", 1, 0);
                         }
-                        catch { }
+                        catch { throw; }
                     }
                     else if (dr["sto_detay_takip"].ToString() == "3")
                     {
@@ -893,16 +913,17 @@ namespace VallaRo
                 conn.Close();
                 // Runs only after every row was read without an uncaught exception. It deactivates
                 // all lines of this count and depot, not only the ones that were recorded.
-                Islemler.sqlCalistir("UPDATE MBTSAYIMLAR SET AKTIF=0 WHERE EVRAKSIRA='" + txtSayimNo.Text.Replace("'", "''") + "' AND DEPONO='" + deposecilen.Replace("'", "''") + "'", false, "", "");
-                lblMesaj.Text = cmbDepo.Text + " Kesinleştirmesi tamamlanmıştır....";
+                Islemler.sqlCalistir("UPDATE MBTSAYIMLAR SET AKTIF=0 WHERE EVRAKSIRA='" + kesinlestirilecekSayimNo.Replace("'", "''") + "' AND DEPONO='" + deposecilen.Replace("'", "''") + "'", false, "", "");
+                arayuzdeCalistir(() => lblMesaj.Text = deposecilen + " Kesinleştirmesi tamamlanmıştır....");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 conn.Close();
+                arayuzdeCalistir(() => lblMesaj.Text = "Kesinleştirme tamamlanamadı: " + ex.Message);
             }
             // Reached on success and after a caught exception, so the button becomes usable again
             // either way.
-            btnKesinlestir.Enabled = true;
+            arayuzdeCalistir(() => btnKesinlestir.Enabled = true);
         }
     }
 }
