@@ -155,6 +155,7 @@ namespace VallaRo
                 this.gridControl1.DefaultView.PopulateColumns();
                 this.gridControl1.DataSource = null;
                 string str14 = "";
+                this.gridView1.GroupSummary.Clear();
                 if (this.lstAltBilgiler.Items.Count > 0)
                 {
                     for (int num8 = 0; num8 < this.lstAltBilgiler.Items.Count; num8++)
@@ -263,9 +264,12 @@ namespace VallaRo
                     if ((this.txtSeri1.Text != "") || (this.txtSeri1.Text != ""))
                     {
                         Series newValue = new Series(this.txtSeri1.Text, (ViewType) Enum.Parse(typeof(ViewType), this.lookUpEdit1.EditValue.ToString()));
-                        for (int num11 = 0; num11 < this.chartControl1.Series.Count; num11++)
+                        for (int num11 = this.chartControl1.Series.Count - 1; num11 >= 0; num11--)
                         {
-                            this.chartControl1.Series.Remove(newValue);
+                            if (this.chartControl1.Series[num11].Name == this.txtSeri1.Text)
+                            {
+                                this.chartControl1.Series.Remove(this.chartControl1.Series[num11]);
+                            }
                         }
                         this.chartControl1.Series.Add(newValue);
                         newValue.DataSource = set4.Tables[0];
@@ -282,9 +286,10 @@ namespace VallaRo
                     connection.Dispose();
                     connection.Close();
                 }
-                catch
+                catch (Exception exception)
                 {
                     connection.Close();
+                    MessageBox.Show(exception.Message, "Hata");
                 }
                 if (this.tabControl1.SelectedIndex == 2)
                 {
@@ -536,9 +541,11 @@ namespace VallaRo
                 reader.Close();
                 connection.Close();
             }
-            catch (Exception)
+            catch (Exception exception)
             {
                 connection.Close();
+                MessageBox.Show(exception.Message, "Hata");
+                return;
             }
             clsGuncelle.evrakSablonlarinaKaydet("SERBESTRAPOR", "", "", "SERBESTRAPOR", this.txtRaporAdi.Text, this.txtOnIzleme.Text);
             MessageBox.Show("Rapor Kaydedildi", "Bilgi");
@@ -577,6 +584,7 @@ namespace VallaRo
             catch
             {
                 connection.Close();
+                throw;
             }
         }
 
