@@ -103,6 +103,7 @@ namespace WS
                     }
                 }
                 //***STOK FİYATI***//
+                if (satisSartiDoviz == 0) doviz_kuru = 1;
                 drow["sip_b_fiyat"] = float.Parse(fiyat[0].ToString()) * doviz_kuru;
                 drow["sip_miktar"] = miktar;
                 drow["sip_teslim_miktar"] = 0;
@@ -145,16 +146,16 @@ namespace WS
                 drow["sip_teslimturu"] = "";
                 drow["sip_cagrilabilir_fl"] = 0;
                 drow["sip_prosip_uid"] = "00000000-0000-0000-0000-000000000000";
-                drow["sip_iskonto1"] = int.Parse(fiyat[1].ToString());
-                drow["sip_iskonto2"] = int.Parse(fiyat[3].ToString());
-                drow["sip_iskonto3"] = int.Parse(fiyat[5].ToString());
-                drow["sip_iskonto4"] = int.Parse(fiyat[7].ToString());
-                drow["sip_iskonto5"] = int.Parse(fiyat[9].ToString());
-                drow["sip_iskonto6"] = int.Parse(fiyat[11].ToString());
-                drow["sip_masraf1"] = int.Parse(fiyat[13].ToString());
-                drow["sip_masraf2"] = int.Parse(fiyat[14].ToString());
-                drow["sip_masraf3"] = int.Parse(fiyat[15].ToString());
-                drow["sip_masraf4"] = int.Parse(fiyat[16].ToString());
+                drow["sip_iskonto1"] = fiyat[1];
+                drow["sip_iskonto2"] = fiyat[3];
+                drow["sip_iskonto3"] = fiyat[5];
+                drow["sip_iskonto4"] = fiyat[7];
+                drow["sip_iskonto5"] = fiyat[9];
+                drow["sip_iskonto6"] = fiyat[11];
+                drow["sip_masraf1"] = fiyat[13];
+                drow["sip_masraf2"] = fiyat[14];
+                drow["sip_masraf3"] = fiyat[15];
+                drow["sip_masraf4"] = fiyat[16];
                 drow["sip_isk1"] = 0;
                 drow["sip_isk2"] = 0;
                 drow["sip_isk3"] = 0;
