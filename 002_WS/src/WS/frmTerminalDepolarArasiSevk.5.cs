@@ -115,8 +115,11 @@ namespace WS
         private void lvListeUstBilgi_SelectedIndexChanged(object sender, EventArgs e)
         {
             secilenMiktar = "0";
+            secilenSatirID = "0";
             txtYeniMiktar.Text = "0";
             btnMiktarDegistir.Enabled = false;
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
 
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
             {
@@ -133,7 +136,7 @@ namespace WS
                     break;
                 }
             }
-            // secilenSatirID keeps its previous value when no row is selected, so "0" is the
+            // secilenSatirID is reset to "0" before the loop, so "0" is the
             // marker for "no deletable row"; it is set back to "0" after a delete.
             if (secilenSatirID != "0")
             {
