@@ -43,6 +43,7 @@ namespace WS
         public string secilenGuid = "";
 
         private string secilenStokKodu = "";
+        private string secilenSatirStokKodu = "";
         private string secilenDetayTakip = "0";
         public string secilenBedenKodu = "";
         public string secilenBedenNumarasi = "";
@@ -105,7 +106,7 @@ namespace WS
             {
                 int farkgun = SistemIslemleri.ikiGunFarkiCSharp(System.DateTime.Today, dtEvrakTarihi.Value);
                 int geriyegitmegunsayisi = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
-                if (geriyegitmegunsayisi > farkgun)
+                if (geriyegitmegunsayisi > 0 && farkgun > geriyegitmegunsayisi)
                 {
                     MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + geriyegitmegunsayisi + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     tabControl1.SelectedIndex = 0;
@@ -356,7 +357,7 @@ namespace WS
                 txtEvrakSeri.Text = SeriNo;
             }
             dtEvrakTarihi.Value = System.DateTime.Today;
-            int evrakSiraNo = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo);
+            int evrakSiraNo = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo) + 1;
             txtEvrakSira.Text = evrakSiraNo.ToString();
             EvrakUstBilgiKilitAc();
         }
@@ -961,6 +962,11 @@ carikodu, projekodu, stoKodu, sth_birim_fiyati, stmiktarlari,
                     MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 }
             }
+            else if (evrksonuc[1] == "-1")
+            {
+                MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                return;
+            }
             EvrakBaslangicDegerleri();
             EvrakUstBilgiKilitle(islemYapilanDepoNo.ToString(), islemYapilacakHedefDepo.ToString(), dtEvrakTarihi.Value, tip, cins);
             txtBarkod.Focus();
@@ -995,13 +1001,17 @@ carikodu, projekodu, stoKodu, sth_birim_fiyati, stmiktarlari,
         private void lvListeUstBilgi_SelectedIndexChanged(object sender, EventArgs e)
         {
             secilenMiktar = "0";
+            secilenSatirID = "0";
             txtYeniMiktar.Text = "0";
             btnMiktarDegistir.Enabled = false;
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
             {
                 if (lvListeUstBilgi.Items[i].Selected == true)
                 {
                     secilenSatirID = lvListeUstBilgi.Items[i].SubItems[0].Text;//Satır ID
+                    secilenSatirStokKodu = lvListeUstBilgi.Items[i].SubItems[1].Text;//Stok Kodu
                     secilenMiktar = lvListeUstBilgi.Items[i].SubItems[3].Text;//Satır Miktarı
                     secilenSatirNo = lvListeUstBilgi.Items[i].SubItems[6].Text;//Satır No
                     secilenGuid = lvListeUstBilgi.Items[i].SubItems[7].Text;//Satır Guid
@@ -1546,9 +1556,9 @@ carikodu, projekodu, stoKodu, sth_birim_fiyati, stmiktarlari,
                 if (lvListeAdres.Items[i].Selected == true)
                 {
                     txtStokKodu.Text = txtDinamikDepoStokKodu.Text;
-                    secilenBedenKodu = lvListeAdres.Items[i].SubItems[0].Text;
-                    secilenBedenNumarasi = lvListeAdres.Items[i].SubItems[1].Text;
-                    secilenAdesKodu = lvListeAdres.Items[i].SubItems[3].Text;
+                    secilenBedenKodu = lvListeAdres.Items[i].SubItems[2].Text;
+                    secilenBedenNumarasi = lvListeAdres.Items[i].SubItems[3].Text;
+                    secilenAdesKodu = lvListeAdres.Items[i].SubItems[0].Text;
                     break;
                 }
             }
@@ -1614,12 +1624,19 @@ carikodu, projekodu, stoKodu, sth_birim_fiyati, stmiktarlari,
             {
                 return;
             }
-            if (float.Parse(txtYeniMiktar.Text) == 0)
+            try
+            {
+                if (float.Parse(txtYeniMiktar.Text) == 0)
+                {
+                    return;
+                }
+            }
+            catch (FormatException)
             {
                 return;
             }
 
-            string detaytakip = ws.stokKolonOku(secilenStokKodu, "sto_detay_takip");
+            string detaytakip = ws.stokKolonOku(secilenSatirStokKodu, "sto_detay_takip");
 
             if (detaytakip != "0")
             {
