@@ -455,7 +455,7 @@ namespace WS
                 {
                     // depotaki_miktar and depotaki_partililot_miktar stay 0 when this block does
                     // not run, such as for receipts or when negative stock is allowed. The
-                    // reservation checks further down compare against these same variables.
+                    // reservation checks further down then load them themselves.
                     depotaki_miktar = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value);
                     if (negatifKontrol)
                         depotaki_miktar = 99999;
@@ -673,6 +673,8 @@ namespace WS
                         {
                             if (!cariRezervasyon)
                             {
+                                if (depotaki_miktar == 0)
+                                    depotaki_miktar = ws.fn_DepodakiMiktar(uStokKodu, islemYapilanDepoNo, dtEvrakTarihi.Value);
                                 double stokRezervasyonMiktari;
                                 stokRezervasyonMiktari = ws.StokRezervasyonMiktariToplamStok(uStokKodu, islemYapilanDepoNo);
 
@@ -694,6 +696,8 @@ namespace WS
                         {
                             if (!cariRezervasyon)
                             {
+                                if (depotaki_partililot_miktar == 0)
+                                    depotaki_partililot_miktar = ws.fn_DepodakiPartiliMiktar(uStokKodu, islemYapilanDepoNo, dtEvrakTarihi.Value, uPartiKodu, uLotNo);
                                 double stokRezervasyonMiktari;
                                 stokRezervasyonMiktari = ws.StokRezervasyonMiktariToplamStokPartiLot(uStokKodu, uPartiKodu, uLotNo, islemYapilanDepoNo);
 
@@ -715,6 +719,8 @@ namespace WS
                         {
                             if (!cariRezervasyon)
                             {
+                                if (depotaki_miktar == 0)
+                                    depotaki_miktar = ws.fn_DepodakiMiktar(uStokKodu, islemYapilanDepoNo, dtEvrakTarihi.Value);
                                 double stokRezervasyonMiktari;
                                 stokRezervasyonMiktari = ws.StokRezervasyonMiktariToplamStok(uStokKodu, islemYapilanDepoNo);
 
@@ -850,6 +856,20 @@ namespace WS
                     MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     return;
                 }
+            }
+            else if (sto_detay_takip == 3)
+            {
+                for (int i = 0; i < Terminal_SeriListesi.okutulanSeriler.Count; i++)
+                {
+                    string seriNo = Terminal_SeriListesi.okutulanSeriler[i].seriNumarasi;
+                    if (!ws.SeriHareketAktarKaydet(uStokKodu, seriNo, satirDetay[0], "0"))
+                    {
+                        MessageBox.Show(seriNo + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    }
+                }
+                Terminal_SeriListesi.stokKodu = "";
+                Terminal_SeriListesi.okutulanMiktar = 0;
+                Terminal_SeriListesi.okutulanSeriler.Clear();
             }
 
             // The line fields are reset and the document header is locked to this warehouse, date,
