@@ -181,7 +181,7 @@ namespace WS
                                 }
                             }
                         }
-                        else
+                        else if (!ws.partiLotKartiVarmiStokKoduKontrol(txtStokKodu.Text, txtPartiKodu.Text, Convert.ToInt32(txtLotNo.Text)))
                         {
                             txtPartiKodu.BackColor = System.Drawing.Color.Red;
                             txtPartiKodu.SelectAll();
@@ -427,7 +427,6 @@ namespace WS
                 {
                     System.Windows.Forms.MessageBox.Show("DİKKAT!!!. Sevk yada Kabul etmeye çalıştığınız Ürünün\nSon.Kul.Tar.: " + frmTerminalGiris.sktUyariGunSayisi + " günün altındadır.", "UYARI");
                 }
-                else
                 {
 
                     tmpSira = Convert.ToInt32(txtEvrakSira.Text);
@@ -473,7 +472,7 @@ namespace WS
                         aciklama = "Dikkat SKT:" + frmTerminalGiris.sktUyariGunSayisi + " gün altındadır.";
                     }
 
-                    aciklama = txtGarantiMusteriKodu.Text + "-" + txtGarantiyeGidecekMusteriUnvan.Text + "                                                                ";
+                    aciklama = txtGarantiMusteriKodu.Text + "-" + txtGarantiyeGidecekMusteriUnvan.Text + " " + aciklama + "                                                                ";
                     aciklama = aciklama.Substring(0, 49).Trim();
 
                     if (girisCikisTipi == "C" && txtGarantiMusteriKodu.Text == "" && garantiMusteriTipi == "TEDARIKCI")
@@ -546,6 +545,8 @@ namespace WS
                                             double tmpToplamSRM = ws.StokRezervasyonMiktariToplamStok(tmpStokKodu, islemYapilanDepoNo);
                                             if (tmpToplamSRM > 0)
                                             {
+                                                if (tmpToplamDepoMiktar == 0)
+                                                    tmpToplamDepoMiktar = ws.fn_DepodakiMiktar(tmpStokKodu, islemYapilanDepoNo, dtEvrakTarihi.Value);
                                                 if (tmpToplamDepoMiktar < (tmpMiktar + tmpToplamSRM))
                                                 {
                                                     Double SevkEdilebilirSRM;
@@ -566,6 +567,8 @@ namespace WS
                                                 double tmpToplamSRM = ws.StokRezervasyonMiktariToplamStokPartiLot(tmpStokKodu, tmpPartiKodu, tmpLot, islemYapilanDepoNo);
                                                 if (tmpToplamSRM > 0)
                                                 {
+                                                    if (tmpToplamPartiMiktar == 0)
+                                                        tmpToplamPartiMiktar = ws.fn_DepodakiPartiliMiktar(tmpStokKodu, islemYapilanDepoNo, dtEvrakTarihi.Value, tmpPartiKodu, tmpLot);
                                                     if (tmpToplamPartiMiktar < (tmpMiktar + tmpToplamSRM))
                                                     {
                                                         Double SevkEdilebilirSRM;
@@ -586,6 +589,8 @@ namespace WS
                                                     double tmpToplamSRM = ws.StokRezervasyonMiktariToplamStok(tmpStokKodu, islemYapilanDepoNo);
                                                     if (tmpToplamSRM > 0)
                                                     {
+                                                        if (tmpToplamDepoMiktar == 0)
+                                                            tmpToplamDepoMiktar = ws.fn_DepodakiMiktar(tmpStokKodu, islemYapilanDepoNo, dtEvrakTarihi.Value);
                                                         if (tmpToplamDepoMiktar < (tmpMiktar + tmpToplamSRM))
                                                         {
                                                             Double SevkEdilebilirSRM;
@@ -741,6 +746,20 @@ namespace WS
                                 System.Windows.Forms.MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                 return;
                             }
+                        }
+                        else if (sto_detay_takip == 3)
+                        {
+                            for (int i = 0; i < Terminal_SeriListesi.okutulanSeriler.Count; i++)
+                            {
+                                string tmpSeriNo = Terminal_SeriListesi.okutulanSeriler[i].seriNumarasi;
+                                if (ws.SeriHareketAktarKaydet(tmpStokKodu, tmpSeriNo, tmpObject[0].ToString(), "0") == false)
+                                {
+                                    System.Windows.Forms.MessageBox.Show(tmpSeriNo + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                }
+                            }
+                            Terminal_SeriListesi.stokKodu = "";
+                            Terminal_SeriListesi.okutulanMiktar = 0;
+                            Terminal_SeriListesi.okutulanSeriler.Clear();
                         }
                         if (tmpObject[1] != "-1")
                         {
