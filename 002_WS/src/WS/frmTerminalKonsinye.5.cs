@@ -339,7 +339,7 @@ namespace WS
                     }
                     else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                     {
-                        negatifStokMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                        negatifStokMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lot);
 
                         if (txtAdresKodu.Text.ToUpper() != "X")
                         {
@@ -348,7 +348,7 @@ namespace WS
                                 MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda" + "\n" + "Parti Lotu Negatife düşüremezsiniz!");
                                 return;
                             }
-                            adrestekiMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text), "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                            adrestekiMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, lot, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
                             if (stokMiktari > adrestekiMiktar)
                             {
                                 MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda" + "\n" + "Adresinde Stoğu Negatife düşüremezsiniz!");
@@ -386,7 +386,7 @@ namespace WS
                     }
                     else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                     {
-                        negatifStokMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                        negatifStokMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lot);
                         if (txtAdresKodu.Text.ToUpper() != "X")
                         {
                             if (stokMiktari > negatifStokMiktari)
@@ -513,6 +513,7 @@ namespace WS
                                 {
                                     double stokRezMiktari = 0;
                                     stokRezMiktari = ws.StokRezervasyonMiktariToplamStok(stokKodu, islemYapilanDepoNo);
+                                    negatifStokMiktari = ws.fn_DepodakiMiktar(stokKodu, islemYapilanDepoNo, dtEvrakTarihi.Value);
                                     if (stokRezMiktari > 0)
                                     {
                                         if (negatifStokMiktari < (stokMiktari + stokRezMiktari))
@@ -533,6 +534,7 @@ namespace WS
                                 {
                                     double stokRezMiktari = 0;
                                     stokRezMiktari = ws.StokRezervasyonMiktariToplamStokPartiLot(stokKodu, partiKodu, lot, islemYapilanDepoNo);
+                                    negatifStokMiktari = ws.fn_DepodakiPartiliMiktar(stokKodu, islemYapilanDepoNo, dtEvrakTarihi.Value, partiKodu, lot);
                                     if (stokRezMiktari > 0)
                                     {
                                         if (negatifStokMiktari < (stokMiktari + stokRezMiktari))
@@ -553,6 +555,7 @@ namespace WS
                                 {
                                     double stokRezMiktari = 0;
                                     stokRezMiktari = ws.StokRezervasyonMiktariToplamStok(stokKodu, islemYapilanDepoNo);
+                                    negatifStokMiktari = ws.fn_DepodakiMiktar(stokKodu, islemYapilanDepoNo, dtEvrakTarihi.Value);
                                     if (stokRezMiktari > 0)
                                     {
                                         if (negatifStokMiktari < (stokMiktari + stokRezMiktari))
@@ -708,6 +711,20 @@ namespace WS
                             MessageBoxDefaultButton.Button1);
                         return;
                     }
+                }
+                else if (sto_detay_takip == 3)
+                {
+                    for (int i = 0; i < Terminal_SeriListesi.okutulanSeriler.Count; i++)
+                    {
+                        string seriNo = Terminal_SeriListesi.okutulanSeriler[i].seriNumarasi;
+                        if (ws.SeriHareketAktarKaydet(stokKodu, seriNo, donus[0].ToString(), "0") == false)
+                        {
+                            MessageBox.Show(seriNo + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                        }
+                    }
+                    Terminal_SeriListesi.stokKodu = "";
+                    Terminal_SeriListesi.okutulanMiktar = 0;
+                    Terminal_SeriListesi.okutulanSeriler.Clear();
                 }
                 #endregion
 
