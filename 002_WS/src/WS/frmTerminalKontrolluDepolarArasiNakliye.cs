@@ -122,7 +122,7 @@ namespace WS
 
             int IzinVerilenGeriyeGitmeGunu = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
 
-            if (IzinVerilenGeriyeGitmeGunu > gun)
+            if (IzinVerilenGeriyeGitmeGunu > 0 && gun > IzinVerilenGeriyeGitmeGunu)
             {
                 MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + IzinVerilenGeriyeGitmeGunu.ToString() + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 tabControl1.SelectedIndex = 0;
@@ -436,7 +436,7 @@ namespace WS
         }
         private void btnYeniFis_Click(object sender, EventArgs e)
         {
-            int fisNo = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo);
+            int fisNo = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo) + 1;
             txtEvrakSira.Text = fisNo.ToString();
             EvrakUstBilgiKilitAc();
         }
@@ -1311,12 +1311,12 @@ namespace WS
                                         MessageBox.Show(seriNo + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     }
 
-                                    if (ws.AdresYerlesimKaydet(terminalKodu, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, int.Parse(gelenKaynakDepo), evrakNo, partiKodu, lotNo, seriNo, 1, sonucStokHar[1], sonucStokHar[0], WS.Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, MbtTakipNoAna, guid_degeri, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
+                                    if (ws.AdresYerlesimKaydet(terminalKodu, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, int.Parse(gelenHedefDepo), evrakNo, partiKodu, lotNo, seriNo, 1, sonucStokHar[1], sonucStokHar[0], WS.Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, MbtTakipNoAna, guid_degeri, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
                                     {
                                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     }
 
-                                    if (ws.AdresYerlesimKaydet(terminalKodu, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, int.Parse(gelenHedefDepo), evrakNo, partiKodu, lotNo, seriNo, 1, sonucStokHar[1], sonucStokHar[0], WS.Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, MbtTakipNoAna, guid_degeri, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
+                                    if (ws.AdresYerlesimKaydet(terminalKodu, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, int.Parse(gelenKaynakDepo), evrakNo, partiKodu, lotNo, seriNo, 1, sonucStokHar[1], sonucStokHar[0], WS.Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, MbtTakipNoAna, guid_degeri, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
                                     {
                                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     }
@@ -1336,6 +1336,11 @@ namespace WS
                     {
                         MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     }
+                }
+                else if (sonucStokHar[1] == "-1")
+                {
+                    MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
                 }
                 EvrakBaslangicDegerleri();
                 EvrakUstBilgiKilitle(islemYapilanDepoNo.ToString(), islemYapilacakNakliyeDepo.ToString(), islemSonundaGidecegiDepoNo.ToString(), dtEvrakTarihi.Value, tip, cins);
@@ -1426,6 +1431,10 @@ namespace WS
         }
         private void lvListeUstBilgi_SelectedIndexChanged(object sender, EventArgs e)
         {
+            secilenSatirID = "0";
+            secilenGuid = "";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgiEvrak.Items.Count; i++)
             {
                 if (lvListeUstBilgiEvrak.Items[i].Selected == true)
@@ -1454,7 +1463,7 @@ namespace WS
                 if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM STOK_HAREKETLERI WHERE sth_Guid='" + secilenGuid.Replace("'", "''") + "'") == true)
                 {
 
-                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE DEPOLAR_ARASI_SIPARISLER SET ssip_teslim_miktar=(ssip_miktar-" + secilenMiktar.ToString().Replace(",", ".") + ") WHERE ssip_Guid='" + secilenSubeSiparisGuid.Replace("'", "''") + "'");
+                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE DEPOLAR_ARASI_SIPARISLER SET ssip_teslim_miktar=(ssip_teslim_miktar-" + secilenMiktar.ToString().Replace(",", ".") + ") WHERE ssip_Guid='" + secilenSubeSiparisGuid.Replace("'", "''") + "'");
 
                     ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM STOK_HAREKETLERI_EK WHERE sthek_Guid='" + secilenSthEkGuid.Replace("'", "''") + "'");
                     ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "delete from CIHAZ_HAREKETLERI where ChHar_master_uid=N'" + secilenGuid.Replace("'", "''") + "'");
