@@ -135,6 +135,10 @@ namespace WS
         {
             txtYeniMiktar.Text = "0";
             btnMiktarDegistir.Enabled = false;
+            secilenSatirID = "0";
+            secilenGuid = "";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             // Only the first selected row is read. The column indexes must match the layout of the
             // document-lines list: 0 is the id, 3 the quantity, 6 the line number, 7 the movement
             // guid, 8 the extra guid and 9 the order guid.
@@ -156,8 +160,8 @@ namespace WS
                 }
             }
 
-            // A row id of "0" is the no-selection value that the delete handler restores, so
-            // editing and deleting stay disabled until a real row is picked.
+            // A row id of "0" is the no-selection value, set before the loop and restored by the
+            // delete handler, so editing and deleting stay disabled until a real row is picked.
             if (secilenSatirID != "0")
             {
                 txtYeniMiktar.Text = secilenMiktar.ToString();
@@ -203,11 +207,11 @@ namespace WS
                 bool siliniyor = ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM STOK_HAREKETLERI WHERE sth_Guid='" + SqlMetniKacir(secilenGuid) + "'");
                 if (siliniyor)
                 {
-                    // The delivered quantity is set to the order quantity minus the deleted line's
-                    // quantity; it is not decremented from its current value. The decimal comma is
+                    // The delivered quantity is reduced from its current value by the deleted line's
+                    // quantity. The decimal comma is
                     // replaced with a point so the SQL text gets a numeric literal. Example: 12,5
                     // becomes 12.5.
-                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE DEPOLAR_ARASI_SIPARISLER SET ssip_teslim_miktar=(ssip_miktar-"+secilenMiktar.ToString().Replace(",",".")+") WHERE ssip_Guid='" + SqlMetniKacir(secilenSubeSiparisGuid) + "'");
+                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE DEPOLAR_ARASI_SIPARISLER SET ssip_teslim_miktar=(ssip_teslim_miktar-"+secilenMiktar.ToString().Replace(",",".")+") WHERE ssip_Guid='" + SqlMetniKacir(secilenSubeSiparisGuid) + "'");
 
                     // The results of this call and the next one are ignored. A failure here still
                     // leads to "Satır Silindi" when the address delete succeeds.
