@@ -604,6 +604,8 @@ namespace WS
 
         private void btnYazdirEtiket_Click(object sender, EventArgs e)
         {
+            try
+            {
             // This assumes both label combos have a selection. An empty list gives index -1 here.
             string yaziciAdi = cmbYazicilar2.Items[cmbYazicilar2.SelectedIndex].ToString();
             string raporAdi = cmbEtiketTipi2.Items[cmbEtiketTipi2.SelectedIndex].ToString();
@@ -616,7 +618,7 @@ namespace WS
             else
             {
                 // secilenLotNo must be an integer, and the package quantity and label count boxes
-                // must be numeric, or parsing throws here; this call has no catch. Today's date
+                // must be numeric, or parsing throws here and an error message is shown. Today's date
                 // fills all date arguments.
                 if (ws.EtiketKaydetEvraktan(frmTerminalGiris.terminalNo, frmTerminalGiris.kullaniciAdi, 0,
                     DateTime.Today,DateTime.Today,DateTime.Today, 
@@ -633,6 +635,11 @@ namespace WS
                     MessageBox.Show("Mikro Etiket Kayıt edilemedi.", 
                         @"Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 }
+            }
+            }
+            catch
+            {
+                MessageBox.Show("İşlem Başarısız!!!! Bilgilieri kontrol ediniz.");
             }
         }
     }
