@@ -133,7 +133,7 @@ namespace WS
                 int gecenFark = SistemIslemleri.ikiGunFarkiCSharp(DateTime.Today, dtEvrakTarihi.Value);
                 int icerikMaxGun = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(WS.Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
 
-                if (icerikMaxGun > gecenFark)
+                if (icerikMaxGun > 0 && gecenFark > icerikMaxGun)
                 {
                     MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + icerikMaxGun.ToString() + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     tabControl1.SelectedIndex = 0;
@@ -1231,7 +1231,7 @@ namespace WS
                             }
                             else if (sto_detay_takip == 2 || sto_detay_takip == 1)
                             {
-                                depodakiPartiLotMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                                depodakiPartiLotMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lot);
                                 if (miktar > depodakiPartiLotMiktar)
                                 {
                                     MessageBox.Show("İşlem Yaptığınız " + (islemYapilanDepoNo).ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
@@ -1239,7 +1239,7 @@ namespace WS
                                 }
 
 
-                                double AdrestekiMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text), "", (islemYapilanDepoNo).ToString(), txtAdresKodu.Text);
+                                double AdrestekiMiktar = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, lot, "", (islemYapilanDepoNo).ToString(), txtAdresKodu.Text);
                                 if (miktar > AdrestekiMiktar)
                                 {
                                     MessageBox.Show("İşlem Yaptığınız " + (txtAdresKodu.Text) + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
@@ -1598,11 +1598,14 @@ namespace WS
 
         private void lvListeUstBilgi_SelectedIndexChanged(object sender, EventArgs e)
         {
+            secilenSatirID = "0";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgiEvrak.Items.Count; i++)
             {
                 if (lvListeUstBilgiEvrak.Items[i].Selected == true)
                 {
-                    secilenSatirID = lvListeUstBilgiEvrak.Items[i].SubItems[0].Text;
+                    secilenSatirID = lvListeUstBilgiEvrak.Items[i].SubItems[8].Text;
                     sip_Guid = lvListeUstBilgiEvrak.Items[i].SubItems[7].Text;
                     secilenSatirNo = lvListeUstBilgiEvrak.Items[i].SubItems[6].Text;
                     secilenMiktar = lvListeUstBilgiEvrak.Items[i].SubItems[3].Text;
@@ -1623,8 +1626,8 @@ namespace WS
                 if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM STOK_HAREKETLERI WHERE sth_Guid='" + SqlMetni(secilenSatirID) + "'"))
                 {
 
-                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE SIPARISLER WITH (HOLDLOCK) SET sip_teslim_miktar=(sip_teslim_miktar - " + SqlSayi(secilenMiktar.Replace(",", ".")) + ") WHERE sip_Guid ='" + SqlMetni(sip_Guid) + "'");
-                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE SIPARISLER WITH (HOLDLOCK) SET sip_kapat_fl=0 WHERE sip_Guid ='" + SqlMetni(sip_Guid) + "'");
+                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE SIPARISLER WITH (HOLDLOCK) SET sip_teslim_miktar=(sip_teslim_miktar - " + SqlSayi(secilenMiktar.Replace(",", ".")) + ") WHERE sip_RECno=" + SqlSayi(sip_Guid));
+                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE SIPARISLER WITH (HOLDLOCK) SET sip_kapat_fl=0 WHERE sip_RECno=" + SqlSayi(sip_Guid));
                     ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "delete from CIHAZ_HAREKETLERI where ChHar_master_uid=N'" + SqlMetni(secilenSatirID) + "'");
                     if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM MBTADRESYERLESIM WHERE EVRAKSERI='" + SqlMetni(txtEvrakSeri.Text) + "' AND EVRAKSIRA=" + SqlSayi(txtEvrakSira.Text) + " AND EVRAKTIPI='" + SqlMetni(evrakTipi) + "' AND DEPONO='" + islemYapilanDepoNo + "' AND SIRANO=" + SqlSayi(secilenSatirNo)) == true)
                     {
@@ -2138,6 +2141,7 @@ namespace WS
             {
 
                 btnDinamikDepodaGosterKontrol.Visible = false;
+                secilenStokKodu = txtStokKodu.Text;
                 txtDinamikDepoStokKodu.Text = secilenStokKodu;
                 txtDinamikDepoAdresKodu.Text = "SHA";
 
