@@ -17,6 +17,7 @@ namespace WS
         public int islemYapilanDepoNo = 0;
         public float cevrim = 1;
         public bool stokBulundumu = false, yeniEvrakmi = true;
+        bool depoYukleniyor = false;
         WSOtomasyon.WebService ws = new WSOtomasyon.WebService();
         string secilenSatirID = "0", secilenGuid = "", secilenMiktar = "0", secilenStokKodu = "", secilenDetayTakip = "0", secilenMusteriKodu = "",
             secilenAdresNo = "0";
@@ -67,7 +68,7 @@ namespace WS
 
                 int EvrakGunSayisi = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
 
-                if (EvrakGunSayisi <= aradakigun_farki)
+                if (EvrakGunSayisi > 0 && EvrakGunSayisi < aradakigun_farki)
                 {
                     MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + EvrakGunSayisi + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK
                  , MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -146,6 +147,7 @@ namespace WS
         }
         void EvrakUstBilgiKilitle(string depoNo, DateTime sayimTarihi, int tipi, int cinsi)
         {
+            depoYukleniyor = true;
             for (int i = 0; i < cmbDepo.Items.Count; i++)
             {
                 if (cmbDepo.Items[i].ToString().StartsWith(depoNo.ToString() + ";"))
@@ -154,6 +156,7 @@ namespace WS
                     break;
                 }
             }
+            depoYukleniyor = false;
 
             dtEvrakTarihi.Value = sayimTarihi;
             cmbDepo.Enabled = false;
@@ -239,7 +242,7 @@ namespace WS
                         if (katsayi < 0) katsayi = -1 * katsayi;
                         double evrakToplamMiktar = Double.Parse(row["sip_miktar"].ToString()) / (katsayi == 0 ? 1 : katsayi);
                         double miktar = Double.Parse(row["sip_miktar"].ToString());
-                        string kolonAdiBirim = "sto_birim" + row["sip_birim_pntr"].ToString() + "_ad";
+                        string kolonAdiBirim = "sto_birim" + 2 + "_ad";
                         string miktarBirimAdi = ws.stokKolonOku(row["sip_stok_kod"].ToString(), kolonAdiBirim);
 
                         lw.SubItems.Add(miktar.ToString());
@@ -809,6 +812,7 @@ namespace WS
             string[] depobolum = depoNo.Split(';');
             string depo = depobolum[0];
             islemYapilanDepoNo = Int32.Parse(depo);
+            if (depoYukleniyor) return;
             string evrakSeriAdi = "";
 
             if (frmTerminalGiris.seriNoElterminalineGoremi == true)
@@ -845,6 +849,10 @@ namespace WS
         {
             txtYeniMiktar.Text = "0";
             btnMiktarDegistir.Enabled = false;
+            secilenSatirID = "0";
+            secilenGuid = "";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
 
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
             {
@@ -1391,8 +1399,15 @@ namespace WS
             if (txtYeniMiktar.Text == "")
                 return;
 
-            if (float.Parse(txtYeniMiktar.Text) == 0)
+            try
+            {
+                if (float.Parse(txtYeniMiktar.Text) == 0)
+                    return;
+            }
+            catch (FormatException)
+            {
                 return;
+            }
 
             if (MessageBox.Show("Seçili olan satır güncellenecektir.\nSeçiminizi onaylıyor musunuz?", "Soru", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
