@@ -781,7 +781,7 @@ namespace WS
                                 }
                                 else
                                 {
-                                    kulaniyordecimal = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today.AddDays(1), txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                                    kulaniyordecimal = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today.AddDays(1), txtPartiKodu.Text, txtLotNo.Text == "" ? 0 : int.Parse(txtLotNo.Text));
                                 }
                                 System.Windows.Forms.MessageBox.Show("Bu Ürün deponuzda : " + kulaniyordecimal + "-" + lblBirimAdi.Text + " \nbulunmaktadır.");
                             }
@@ -1094,16 +1094,16 @@ namespace WS
             {
                 while (true)
                 {
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                    {
-                        return;
-                    }
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                     {
                         frmTerminalSeriTopluGirisi.maksimumMiktar = 1;
                         frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
                         frmTerminalSeriTopluGirisi frmSeriNo = new frmTerminalSeriTopluGirisi();
                         frmSeriNo.ShowDialog();
+                    }
+                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    {
+                        return;
                     }
                     if (Terminal_SeriListesi.okutulanMiktar != 0)
                         break;
@@ -1257,7 +1257,7 @@ namespace WS
                 }
                 else if (sto_detay_takip == 1 || sto_detay_takip == 2)
                 {
-                    stokdepomiktarpartilot = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, this.dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                    stokdepomiktarpartilot = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, this.dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
                     if (txtAdresKodu.Text.ToUpper() != "X")
                     {
                         if (miktar > stokdepomiktarpartilot)
@@ -1265,7 +1265,7 @@ namespace WS
                             System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
                             return;
                         }
-                        double adrestekiMiktarm = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text), "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
+                        double adrestekiMiktarm = ws.AdrestekiMiktar(txtStokKodu.Text, txtPartiKodu.Text, lotNo, "", islemYapilanDepoNo.ToString(), txtAdresKodu.Text);
                         if (miktar > adrestekiMiktarm)
                         {
                             System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + txtAdresKodu.Text + " Depoda\nAdresinde Stoğu Negatife düşüremezsiniz!");
@@ -1318,7 +1318,7 @@ namespace WS
                 }
                 else if (sto_detay_takip == 1 || sto_detay_takip == 2)
                 {
-                    stokdepomiktarpartilot = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, this.dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
+                    stokdepomiktarpartilot = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, this.dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
                     if (miktar > stokdepomiktarpartilot)
                     {
                         System.Windows.Forms.MessageBox.Show("İşlem Yaptığınız " + islemYapilanDepoNo.ToString() + " Depoda\nParti Lotu Negatife düşüremezsiniz!");
@@ -1367,6 +1367,7 @@ namespace WS
                         if (ws.AdresYerlesimKaydet(bilgisayarAdi, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, lotNo, muhtelifBilgi, miktar, satirNo.ToString(), "0", adresKodu, barkod, MbtTakipNoAna, receteDipMi, "YERDEGISTIRME", "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
                         {
                             System.Windows.Forms.MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                            return;
                         }
                         if (ws.AdresYerlesimKaydet(bilgisayarAdi, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, lotNo, muhtelifBilgi, miktar, satirNo.ToString(), "0", yeniadreskodu, barkod, MbtTakipNoAna, receteDipMi, "YERDEGISTIRME", "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
                         {
@@ -1379,6 +1380,7 @@ namespace WS
                         if (ws.AdresYerlesimKaydetEticaret(bilgisayarAdi, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, lotNo, muhtelifBilgi, miktar, satirNo.ToString(), "0", adresKodu, barkod, MbtTakipNoAna, receteDipMi, "YERDEGISTIRME", "C", normalIade, 1, int.Parse(txtKoliNo.Text), txtBedenKodu.Text, txtBedenNumarasi.Text, txtModelKodu.Text) == false)
                         {
                             System.Windows.Forms.MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                            return;
                         }
                         if (ws.AdresYerlesimKaydetEticaret(bilgisayarAdi, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, lotNo, muhtelifBilgi, miktar, satirNo.ToString(), "0", yeniadreskodu, barkod, MbtTakipNoAna, receteDipMi, "YERDEGISTIRME", "G", normalIade, 1, int.Parse(txtKoliNo.Text), txtBedenKodu.Text, txtBedenNumarasi.Text, txtModelKodu.Text) == false)
                         {
@@ -1403,7 +1405,7 @@ namespace WS
                         if (ws.AdresYerlesimKaydet(bilgisayarAdi, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, lotNo, seriNo, 1, satirNo.ToString(), "0", Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, MbtTakipNoAna, receteDipMi, "YERDEGISTIRME", "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
                         {
                             System.Windows.Forms.MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
-                
+                            continue;
                         }
                         if (ws.AdresYerlesimKaydet(bilgisayarAdi, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu, lotNo, seriNo, 1, satirNo.ToString(), "0", yeniadreskodu, barkod, MbtTakipNoAna, receteDipMi, "YERDEGISTIRME", "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
                         {
@@ -1533,6 +1535,9 @@ namespace WS
 
         private void lvListeUstBilgi_SelectedIndexChanged(object sender, System.EventArgs e)
         {
+            secilenSatirID = "0";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
             {
                 if (lvListeUstBilgi.Items[i].Selected == true)
