@@ -586,8 +586,10 @@ namespace WS
 
                             if (lvListeHizli.Items.Count <= 20)
                             {
+                                string hizliBarkod = txtHizliBarkod.Text;
                                 EkleHizli();
-                                lvListeHizli.Items.Add(txtHizliBarkod.Text);
+                                if (hizliEklendi)
+                                    lvListeHizli.Items.Add(hizliBarkod);
                                 txtHizliBarkod.Text = "";
                                 txtHizliBarkod.Focus();
                             }
@@ -912,8 +914,11 @@ namespace WS
             txtBarkod.Focus();
         }
 
+        private bool hizliEklendi = false;
+
         private void EkleHizli()
         {
+            hizliEklendi = false;
             if (Terminal_Islemler.WebServisBaglantiTesti() == false)
             {
                 MessageBox.Show("Sistem ile bağlantı kurulamıyor.\nİşlem yapamazsınız!");
@@ -1167,6 +1172,7 @@ namespace WS
                 }
             }
 
+            hizliEklendi = true;
             EvrakBaslangicDegerleri();
             EvrakUstBilgiKilitle(islemYapilanDepoNo.ToString(), dtEvrakTarihi.Value, tip, cins);
             txtHizliBarkod.Focus();
@@ -1200,6 +1206,9 @@ namespace WS
 
         private void lvListeUstBilgi_SelectedIndexChanged(object sender, EventArgs e)
         {
+            secilenSatirID = "0";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
             {
                 if (lvListeUstBilgi.Items[i].Selected)
@@ -1701,9 +1710,9 @@ namespace WS
                 {
                     secilenPartiKodu = lvListeAdres.Items[i].SubItems[0].Text;
                     secilenLotNo = lvListeAdres.Items[i].SubItems[1].Text;
-                    secilenAdesKodu = lvListeAdres.Items[i].SubItems[3].Text;
-                    secilenMiktar = lvListeAdres.Items[i].SubItems[4].Text;
-                    secilenStokKodu = lvListeAdres.Items[i].SubItems[5].Text;
+                    secilenAdesKodu = lvListeAdres.Items[i].SubItems[0].Text;
+                    secilenMiktar = lvListeAdres.Items[i].SubItems[1].Text;
+                    secilenStokKodu = txtDinamikDepoStokKodu.Text;
                     break;
                 }
             }
