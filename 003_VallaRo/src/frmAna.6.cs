@@ -123,9 +123,10 @@ namespace VallaRo
                 chartControl1.Show();
 
             }
-            catch
+            catch (Exception ex)
             {
                 baglanti.Close();
+                MessageBox.Show(ex.Message, title, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -706,9 +707,9 @@ END
                         Application.DoEvents();
                         lblAktarimMesaj.Text = rd["sth_Guid"].ToString();
                         // Each stock movement row gets one tracking record; the ID argument is
-                        // always zero here, and the numeric columns are parsed as integers, so a
-                        // non-numeric value throws out of this handler.
-                        EvrakTakipKaydet("STOK_HAREKETLERI", 0, rd["sth_Guid"].ToString(), rd["sth_evrakno_seri"].ToString(), int.Parse(rd["sth_evrakno_sira"].ToString()), int.Parse(rd["sth_cins"].ToString()), int.Parse(rd["sth_tip"].ToString()), int.Parse(rd["sth_evraktip"].ToString()), int.Parse(rd["sth_normal_iade"].ToString()), int.Parse(rd["sth_satirno"].ToString()));
+                        // always zero here, and a NULL numeric column is stored as zero so the
+                        // rebuild goes on.
+                        EvrakTakipKaydet("STOK_HAREKETLERI", 0, rd["sth_Guid"].ToString(), rd["sth_evrakno_seri"].ToString(), SayiOku(rd["sth_evrakno_sira"]), SayiOku(rd["sth_cins"]), SayiOku(rd["sth_tip"]), SayiOku(rd["sth_evraktip"]), SayiOku(rd["sth_normal_iade"]), SayiOku(rd["sth_satirno"]));
                     }
                     rd.Close();
 
@@ -721,7 +722,7 @@ END
                         lblAktarimMesaj.Text = rd["sip_Guid"].ToString();
                         // Order lines have no document type or return flag here, so zero is stored
                         // for those two fields.
-                        EvrakTakipKaydet("SIPARISLER", 0, rd["sip_Guid"].ToString(), rd["sip_evrakno_seri"].ToString(), int.Parse(rd["sip_evrakno_sira"].ToString()), int.Parse(rd["sip_cins"].ToString()), int.Parse(rd["sip_tip"].ToString()), 0, 0, int.Parse(rd["sip_satirno"].ToString()));
+                        EvrakTakipKaydet("SIPARISLER", 0, rd["sip_Guid"].ToString(), rd["sip_evrakno_seri"].ToString(), SayiOku(rd["sip_evrakno_sira"]), SayiOku(rd["sip_cins"]), SayiOku(rd["sip_tip"]), 0, 0, SayiOku(rd["sip_satirno"]));
                     }
                     rd.Close();
 
@@ -734,7 +735,7 @@ END
                         lblAktarimMesaj.Text = rd["ssip_Guid"].ToString();
                         // Warehouse transfer orders carry no kind, type, document type or return
                         // flag, so all four fields are stored as zero.
-                        EvrakTakipKaydet("DEPOLAR_ARASI_SIPARISLER", 0, rd["ssip_Guid"].ToString(), rd["ssip_evrakno_seri"].ToString(), int.Parse(rd["ssip_evrakno_sira"].ToString()), 0, 0, 0, 0, int.Parse(rd["ssip_satirno"].ToString()));
+                        EvrakTakipKaydet("DEPOLAR_ARASI_SIPARISLER", 0, rd["ssip_Guid"].ToString(), rd["ssip_evrakno_seri"].ToString(), SayiOku(rd["ssip_evrakno_sira"]), 0, 0, 0, 0, SayiOku(rd["ssip_satirno"]));
                     }
                     rd.Close();
 
@@ -747,7 +748,7 @@ END
                         lblAktarimMesaj.Text = rd["pro_Guid"].ToString();
                         // Proforma rows use the column names pro_cinsi and pro_tipi, not the
                         // _cins/_tip pattern used by the other tables.
-                        EvrakTakipKaydet("PROFORMA_SIPARISLER", 0, rd["pro_Guid"].ToString(), rd["pro_evrakno_seri"].ToString(), int.Parse(rd["pro_evrakno_sira"].ToString()), int.Parse(rd["pro_cinsi"].ToString()), int.Parse(rd["pro_tipi"].ToString()), 0, 0, int.Parse(rd["pro_satirno"].ToString()));
+                        EvrakTakipKaydet("PROFORMA_SIPARISLER", 0, rd["pro_Guid"].ToString(), rd["pro_evrakno_seri"].ToString(), SayiOku(rd["pro_evrakno_sira"]), SayiOku(rd["pro_cinsi"]), SayiOku(rd["pro_tipi"]), 0, 0, SayiOku(rd["pro_satirno"]));
                     }
                     rd.Close();
 
@@ -760,7 +761,7 @@ END
                         lblAktarimMesaj.Text = rd["kon_Guid"].ToString();
                         // Consignment rows supply only a type, so kind, document type and return
                         // flag are stored as zero.
-                        EvrakTakipKaydet("KONSINYE_HAREKETLERI", 0, rd["kon_Guid"].ToString(), rd["kon_evrakno_seri"].ToString(), int.Parse(rd["kon_evrakno_sira"].ToString()), 0, int.Parse(rd["kon_tip"].ToString()), 0, 0, int.Parse(rd["kon_satirno"].ToString()));
+                        EvrakTakipKaydet("KONSINYE_HAREKETLERI", 0, rd["kon_Guid"].ToString(), rd["kon_evrakno_seri"].ToString(), SayiOku(rd["kon_evrakno_sira"]), 0, SayiOku(rd["kon_tip"]), 0, 0, SayiOku(rd["kon_satirno"]));
                     }
                     rd.Close();
 
@@ -800,6 +801,11 @@ END
             {
                 baglanti.Close();
             }
+        }
+
+        private static int SayiOku(object deger)
+        {
+            return deger == DBNull.Value ? 0 : int.Parse(deger.ToString());
         }
 
         private void adresKayıtlarıToolStripMenuItem_Click(object sender, EventArgs e)

@@ -22,7 +22,7 @@ namespace WS
             dtEvrakTarihi.Value = System.DateTime.Today;
             // Uses txtEvrakSeri.Text rather than sonSeri, because sonSeri stays empty when the
             // series was already filled in.
-            int sonSira = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo);
+            int sonSira = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo) + 1;
             txtEvrakSira.Text = sonSira.ToString();
 
             EvrakUstBilgiKilitAc();

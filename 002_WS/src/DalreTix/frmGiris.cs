@@ -361,7 +361,7 @@ namespace DalreTix
             }
             else
             {
-                malKabulTolerans = Int32.Parse(ws.parametreDegerOku((SistemParametreleriTanimlari.MALKABULTOLERANS).ToString(), "-1"));
+                malKabulTolerans = double.Parse(ws.parametreDegerOku((SistemParametreleriTanimlari.MALKABULTOLERANS).ToString(), "-1"));
             }
             if (ws.parametreDegerOku((SistemParametreleriTanimlari.MALSEVKIYATTOLERANS).ToString(), "-1") == "")
             {
@@ -370,7 +370,7 @@ namespace DalreTix
             }
             else
             {
-                malSevkTolerans = Int32.Parse(ws.parametreDegerOku((SistemParametreleriTanimlari.MALSEVKIYATTOLERANS).ToString(), "-1"));
+                malSevkTolerans = double.Parse(ws.parametreDegerOku((SistemParametreleriTanimlari.MALSEVKIYATTOLERANS).ToString(), "-1"));
             }
             if (ws.parametreDegerOku((SistemParametreleriTanimlari.CIKISIRSALIYESIVARSAYILANSERI).ToString(), "-1") == "")
             {

@@ -554,7 +554,7 @@ public partial class FrmTerminalFasonGirisCikis : System.Windows.Forms.Form
         {
             txtCariKodu.Text = "";
             Int32 sonEvrakNo;
-            sonEvrakNo = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo);
+            sonEvrakNo = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo) + 1;
             txtEvrakSira.Text = sonEvrakNo.ToString();
 
             EvrakUstBilgiKilitAc();

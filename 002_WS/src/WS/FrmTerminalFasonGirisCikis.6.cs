@@ -595,6 +595,20 @@ namespace WS
 							return;
 						}
 					}
+					else if (sto_detay_takip == 3)
+					{
+						for(int i = 0; i < Terminal_SeriListesi.okutulanSeriler.Count;i++)
+						{
+							string serino = Terminal_SeriListesi.okutulanSeriler[i].seriNumarasi;
+							if (ws.SeriHareketAktarKaydet(bagliOlaniStokKodu,serino,response[0].ToString(),"0")==false)
+							{
+								MessageBox.Show(serino+" Seri Numarası Kayıt edilemedi." ,"Hata",MessageBoxButtons.OK,MessageBoxIcon.Exclamation,MessageBoxDefaultButton.Button1);
+							}
+						}
+						Terminal_SeriListesi.stokKodu = "";
+						Terminal_SeriListesi.okutulanMiktar = 0;
+						Terminal_SeriListesi.okutulanSeriler.Clear();
+					}
 
 					// The form is reset and the header locked after every posting attempt,
 					// except when the movement failed to save; a failed placement still resets it.

@@ -339,6 +339,8 @@ namespace WS
 
         private void btnYazdirEtiket_Click(object sender, EventArgs e)
         {
+            try
+            {
 
             if (cmbYazicilar2.SelectedIndex < 0 || cmbEtiketTipi2.SelectedIndex < 0) { return; }
             string YaziciAdi = cmbYazicilar2.Items[cmbYazicilar2.SelectedIndex].ToString();
@@ -356,6 +358,11 @@ namespace WS
             else
             {
                 MessageBox.Show("Mikro eTİKET Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            }
+            }
+            catch
+            {
+                MessageBox.Show("İşlem Başarısız!!!! Bilgilieri kontrol ediniz.");
             }
         }
         #endregion ÖZET ETİKETLERİ BAS

@@ -115,7 +115,7 @@ namespace WS
                 EvrakBaslangicDegerleri();
 
                 EvrakUstBilgiKilitle(islemYapilanDepoNo.ToString(), dtEvrakTarihi.Value, tip, cins);
-                txtBarkod.Focus();
+                if (!frmTerminalGiris.dinamikDepoAktif) txtBarkod.Focus();
             }
         }
     }

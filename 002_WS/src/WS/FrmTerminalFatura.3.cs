@@ -667,6 +667,20 @@ namespace WS
 
                 }
             }
+            else if (sto_detay_takip == 3)
+            {
+                for (int i = 0; i < Terminal_SeriListesi.okutulanSeriler.Count; i++)
+                {
+                    string sernumarasi = Terminal_SeriListesi.okutulanSeriler[i].seriNumarasi;
+                    if (ws.SeriHareketAktarKaydet(stokKodu, sernumarasi, gelenSonucStokKaydet[0].ToString(), "0") == false)
+                    {
+                        MessageBox.Show(sernumarasi + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    }
+                }
+                Terminal_SeriListesi.stokKodu = "";
+                Terminal_SeriListesi.okutulanMiktar = 0;
+                Terminal_SeriListesi.okutulanSeriler.Clear();
+            }
             #endregion AdresYerlesim
             #endregion Fatura ve Irsaliye Fonksiyonları
             #endregion StokHarKaydet

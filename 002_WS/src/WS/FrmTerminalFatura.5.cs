@@ -586,6 +586,8 @@ END";
 
         private void btnYazdirEtiket_Click(object sender, EventArgs e)
         {
+            try
+            {
             string yazici = cmbYazicilar2.Items[cmbYazicilar2.SelectedIndex].ToString();
             string etiketTipi = cmbEtiketTipi2.Items[cmbEtiketTipi2.SelectedIndex].ToString();
             DateTime dServerZamani = DateTime.Today;
@@ -596,6 +598,11 @@ END";
             else
             {
                 MessageBox.Show("Mikro eTİKET Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            }
+            }
+            catch
+            {
+                MessageBox.Show("İşlem Başarısız!!!! Bilgilieri kontrol ediniz.");
             }
         }
 

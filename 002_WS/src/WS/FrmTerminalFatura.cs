@@ -488,7 +488,7 @@ namespace WS
                     break;
                 }
             }
-            if (cmbPlasiyer.SelectedIndex < 0)
+            if (cmbPlasiyer.SelectedIndex < 0 && cmbPlasiyer.Items.Count > 0)
                 cmbPlasiyer.SelectedIndex = 0;
         }
         #endregion
@@ -520,7 +520,7 @@ namespace WS
                     break;
                 }
             }
-            if (cmbSorumlukMerkezi.SelectedIndex < 0)
+            if (cmbSorumlukMerkezi.SelectedIndex < 0 && cmbSorumlukMerkezi.Items.Count > 0)
                 cmbSorumlukMerkezi.SelectedIndex = 0;
 
         }

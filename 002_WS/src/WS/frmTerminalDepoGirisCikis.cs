@@ -999,7 +999,7 @@ namespace WS
                 int gunFarki = SistemIslemleri.ikiGunFarkiCSharp(DateTime.Today, dtEvrakTarihi.Value);
                 int evrakGunSayisi = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"),"0"));
 
-                if (evrakGunSayisi <= gunFarki)
+                if (evrakGunSayisi > 0 && evrakGunSayisi <= gunFarki)
                 {
                     MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + evrakGunSayisi +" günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     tabControl1.SelectedIndex = 0;
@@ -1287,7 +1287,7 @@ namespace WS
         private void btnYeniFis_Click(object sender, EventArgs e)
         {
 
-            int sonID = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip,gelenEvrakTip , islemYapilanDepoNo);
+            int sonID = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip,gelenEvrakTip , islemYapilanDepoNo) + 1;
             txtEvrakSira.Text = sonID.ToString();
             EvrakUstBilgiKilitAc();
 
@@ -2397,6 +2397,9 @@ namespace WS
         {
             txtYeniMiktar.Text = "0";
             btnMiktarDegistir.Enabled = false;
+            secilenSatirID = "0";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
             {
                 if (lvListeUstBilgi.Items[i].Selected == true)

@@ -1876,14 +1876,14 @@ namespace WS
             {
                 while (true)
                 {
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                    { return; }
-                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                     {
                         frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
                         frmTerminalSeriTopluGirisi f = new frmTerminalSeriTopluGirisi();
                         f.ShowDialog();
                     }
+                    if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                    { return; }
 
                     if (Terminal_SeriListesi.okutulanMiktar != 0) break;
                     if (MessageBox.Show("Seçimiş olduğunuz üründe Seri Takibi var Seri Okuma yapmadınız\nVazgeçmek ister misiniz?", "Soru", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)

@@ -491,7 +491,7 @@ namespace WS
         }
         private void btnYeniFis_Click(object sender, System.EventArgs e)
         {
-            int evrakSira = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo);
+            int evrakSira = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo) + 1;
             txtEvrakSira.Text = evrakSira.ToString();
             EvrakUstBilgiKilitAc();
         }
@@ -1069,16 +1069,16 @@ namespace WS
                     {
                         while (true)
                         {
-                            if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
-                            {
-                                return;
-                            }
-
-                            if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                            if (Terminal_SeriListesi.okutulanSeriler.Count == 0 || Terminal_SeriListesi.okutulanMiktar == 0)
                             {
                                 frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
                                 frmTerminalSeriTopluGirisi frs = new frmTerminalSeriTopluGirisi();
                                 frs.ShowDialog();
+                            }
+
+                            if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
+                            {
+                                return;
                             }
                             if (Terminal_SeriListesi.okutulanMiktar != 0)
                             {
@@ -1322,6 +1322,10 @@ namespace WS
                     MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }
             }
+            else if (sonuclar[1] == "-1")
+            {
+                MessageBox.Show("Sisteme Fiş Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            }
             EvrakBaslangicDegerleri();
             EvrakUstBilgiKilitle(islemYapilanDepoNo.ToString(), islemYapilacakHedefDepo.ToString(), dtEvrakTarihi.Value, tip, cins);
             txtBarkod.Focus();
@@ -1422,7 +1426,7 @@ namespace WS
             {
                 if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM STOK_HAREKETLERI WHERE sth_Guid='" + SqlMetin(secilenGuid) + "'"))
                 {
-                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE DEPOLAR_ARASI_SIPARISLER SET ssip_teslim_miktar=(ssip_miktar-" + secilenMiktar.ToString().Replace(",", ".") + ") WHERE ssip_Guid='" + SqlMetin(secilenSubeSiparisGuid) + "'");
+                    ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE DEPOLAR_ARASI_SIPARISLER SET ssip_teslim_miktar=(ssip_teslim_miktar-" + secilenMiktar.ToString().Replace(",", ".") + ") WHERE ssip_Guid='" + SqlMetin(secilenSubeSiparisGuid) + "'");
                     ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM STOK_HAREKETLERI_EK WHERE sthek_Guid='" + SqlMetin(secilenSthEkGuid) + "'");
                     ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "delete from CIHAZ_HAREKETLERI where ChHar_master_uid=N'" + SqlMetin(secilenGuid) + "'");
                     if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM MBTADRESYERLESIM WHERE EVRAKSERI='" + SqlMetin(txtEvrakSeri.Text) + "' AND EVRAKSIRA=" + int.Parse(txtEvrakSira.Text).ToString() + " AND EVRAKTIPI='" + SqlMetin(evrakTipi) + "' AND SIRANO=" + int.Parse(secilenSatirNo).ToString() + ""))

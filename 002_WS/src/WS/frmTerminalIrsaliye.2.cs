@@ -31,9 +31,9 @@ namespace WS
         {
             txtBelgeNo.Text = "";
             txtMusteriKodu.Text = "";
-            // The number comes from the web service for this series, type and warehouse; it is
-            // shown but no details are loaded.
-            int temp = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo);
+            // The next number after the web service's last one for this series, type and warehouse;
+            // it is shown but no details are loaded.
+            int temp = ws.SonStokHarEvrakNo(txtEvrakSeri.Text, gelenCins, gelenTip, gelenEvrakTip, islemYapilanDepoNo) + 1;
             txtEvrakSira.Text = temp.ToString();
             EvrakUstBilgiKilitAc();
         }

@@ -173,7 +173,7 @@ namespace WS
                           // The header fields are locked after each line, so the warehouse, date,
                           // tip and cins stay fixed for the rest of the document.
                           EvrakUstBilgiKilitle(islemYapilanDepoNo.ToString(), dtEvrakTarihi.Value, tip, cins);
-                          txtBarkod.Focus();
+                          if (!frmTerminalGiris.dinamikDepoAktif) txtBarkod.Focus();
                  }
        }
     }

@@ -316,6 +316,8 @@ namespace WS
 
     private void btnYazdirEtiket_Click(object sender, EventArgs e)
     {
+        try
+        {
         string peti = cmbYazicilar2.Items[cmbYazicilar2.SelectedIndex].ToString();
         string petiD = cmbEtiketTipi2.Items[cmbEtiketTipi2.SelectedIndex].ToString();
         DateTime d = DateTime.Today;
@@ -329,6 +331,11 @@ namespace WS
             MessageBox.Show("Mikro eTİKET Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
         }
 
+        }
+        catch
+        {
+            MessageBox.Show("İşlem Başarısız!!!! Bilgilieri kontrol ediniz.");
+        }
     }
 
     private void pictureBoxEvrakKilitle_Click(object sender, EventArgs e)

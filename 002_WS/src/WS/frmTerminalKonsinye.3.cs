@@ -126,8 +126,7 @@ namespace WS
                         ws.barkodKaydet(Barkod, pBARKOD, pPARTI, pLOTNO);
                     }
                 }
-                // Five parts: the fourth part is read but not used, the lot is always set to "1"
-                // whatever the label says, and the method returns before any stock lookup runs.
+                // Five parts: the fourth part is read but not used, and the method returns before any stock lookup runs.
                 if (Barkod.Split(';').Length == 5)
                 {
                     String[] pPARTILOT = Barkod.Split(';');
@@ -140,7 +139,7 @@ namespace WS
                     stokBulundumu = true;
                     txtStokKodu.Text = pBARKOD;
                     txtPartiKodu.Text = pPARTI;
-                    txtLotNo.Text = "1";
+                    txtLotNo.Text = pLOTNO;
                     txtMiktar.Text = pMIKTAR;
                     cevrim = 1;
                     sto_detay_takip = 2;

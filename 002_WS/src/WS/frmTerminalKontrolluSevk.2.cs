@@ -119,7 +119,7 @@ namespace WS
             {
                 int gun = SistemIslemleri.ikiGunFarkiCSharp(System.DateTime.Today, dtEvrakTarihi.Value);
                 int paramreGunSayisi = int.Parse(SistemIslemleri.degerBosIse( ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"),"0"));
-                if(paramreGunSayisi > gun)
+                if(paramreGunSayisi > 0 && -gun > paramreGunSayisi)
                 {
                     MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + paramreGunSayisi.ToString() + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     tabControl1.SelectedIndex = 0;
@@ -455,6 +455,7 @@ namespace WS
                     item.SubItems.Add((satir["sth_sip_recid_recno"]).ToString());
                     item.SubItems.Add((satir["sth_Guid"]).ToString());
                     item.SubItems.Add((satir["sth_birim_pntr"]).ToString());
+                    item.SubItems.Add((satir["sth_miktar"]).ToString());
 
                     lvListeUstBilgiEvrak.Items.Add(item);
                 }

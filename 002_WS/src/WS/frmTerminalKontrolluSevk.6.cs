@@ -180,11 +180,11 @@ namespace WS
                 if (lvListeUstBilgiEvrak.Items[i].Selected)
                 {
 
-                    secilenSatirID = lvListeUstBilgiEvrak.Items[i].SubItems[0].Text;
+                    secilenSatirID = lvListeUstBilgiEvrak.Items[i].SubItems[8].Text;
                     secilenStokKodu = lvListeUstBilgiEvrak.Items[i].SubItems[1].Text;
                     sip_Guid = lvListeUstBilgiEvrak.Items[i].SubItems[7].Text;
                     secilenSatirNo = lvListeUstBilgiEvrak.Items[i].SubItems[6].Text;
-                    secilenMiktar = lvListeUstBilgiEvrak.Items[i].SubItems[3].Text;
+                    secilenMiktar = lvListeUstBilgiEvrak.Items[i].SubItems[10].Text;
                     secilenPartiKodu = lvListeUstBilgiEvrak.Items[i].SubItems[4].Text;
                     secilenLotNo = lvListeUstBilgiEvrak.Items[i].SubItems[5].Text;
                     txtAmbalajIciMiktar.Text = "1";
@@ -231,14 +231,14 @@ namespace WS
                 {
                     if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM STOK_HAREKETLERI WHERE sth_Guid='" + SqlMetni(secilenSatirID) + "'"))
                     {
-                        ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE SIPARISLER WITH (HOLDLOCK) SET sip_teslim_miktar=(sip_teslim_miktar - " + secilenMiktar.ToString().Replace(",", ".") + ") WHERE sip_Guid =N'" + SqlMetni(sip_Guid) + "'");
+                        ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE SIPARISLER WITH (HOLDLOCK) SET sip_teslim_miktar=(sip_teslim_miktar - " + secilenMiktar.ToString().Replace(",", ".") + ") WHERE sip_RECno=" + int.Parse(sip_Guid));
                         if ((girisCikisTipi == "C" && frmTerminalGiris.SEVKIYATYUKLEMEEMRINDEN == true) ||
                             (girisCikisTipi == "G" && frmTerminalGiris.MALKABULYUKLEMEEMRINDEN == true))
                         {
-                            ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE YUKLEME_KABUL_DETAY WITH (HOLDLOCK) SET ykd_teslim_miktar=(ykd_teslim_miktar - " + secilenMiktar.ToString().Replace(",", ".") + ") WHERE ykd_siparis_uid =N'" + SqlMetni(sip_Guid) + "'");
+                            ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE YUKLEME_KABUL_DETAY WITH (HOLDLOCK) SET ykd_teslim_miktar=(ykd_teslim_miktar - " + secilenMiktar.ToString().Replace(",", ".") + ") WHERE ykd_siparis_uid =(SELECT sip_Guid FROM SIPARISLER WHERE sip_RECno=" + int.Parse(sip_Guid) + ")");
                         }
 
-                        ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE SIPARISLER WITH (HOLDLOCK) SET sip_kapat_fl=0 WHERE sip_Guid ='" + SqlMetni(sip_Guid) + "'");
+                        ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE SIPARISLER WITH (HOLDLOCK) SET sip_kapat_fl=0 WHERE sip_RECno=" + int.Parse(sip_Guid));
                         ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE from CIHAZ_HAREKETLERI where ChHar_master_uid=N'" + SqlMetni(secilenSatirID) + "'");
                         if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "DELETE FROM MBTADRESYERLESIM WHERE EVRAKSERI='" + SqlMetni(txtEvrakSeri.Text) + "' AND EVRAKSIRA='" + SqlMetni(txtEvrakSira.Text) + "' AND EVRAKTIPI='" + evrakTipi + "' AND DEPONO='" + islemYapilanDepoNo + "' AND SIRANO='" + SqlMetni(secilenSatirNo) + "'") == true)
                         {

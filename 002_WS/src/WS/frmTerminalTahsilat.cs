@@ -767,7 +767,7 @@ namespace WS
                     }
                 }
             }
-            if (cmbPlasiyer.SelectedIndex < 0) cmbPlasiyer.SelectedIndex = 0;
+            if (cmbPlasiyer.SelectedIndex < 0 && cmbPlasiyer.Items.Count > 0) cmbPlasiyer.SelectedIndex = 0;
         }
         void SorumlulukMerkezleriYukle()
         {
@@ -792,7 +792,7 @@ namespace WS
                     break;
                 }
             }
-            if (cmbSorumlukMerkezi.SelectedIndex < 0) cmbSorumlukMerkezi.SelectedIndex = 0;
+            if (cmbSorumlukMerkezi.SelectedIndex < 0 && cmbSorumlukMerkezi.Items.Count > 0) cmbSorumlukMerkezi.SelectedIndex = 0;
         }
         void EtiketTipleri()
         {
