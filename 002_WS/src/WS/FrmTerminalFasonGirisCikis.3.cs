@@ -184,7 +184,7 @@ public partial class FrmTerminalFasonGirisCikis : System.Windows.Forms.Form
 
             evrak_gun_sayisi = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
 
-            if (evrak_gun_sayisi > iki_tarih_gun_farki_tersine) //Parametre de -> hervakın 20 gün sayısı okunup bu gün sayısı ile iki tarih arasındaki gün sayısı karşılaştırılır
+            if (evrak_gun_sayisi > 0 && iki_tarih_gun_farki_tersine > evrak_gun_sayisi) //Parametre de -> hervakın 20 gün sayısı okunup bu gün sayısı ile iki tarih arasındaki gün sayısı karşılaştırılır
             {
                 MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + evrak_gun_sayisi + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 

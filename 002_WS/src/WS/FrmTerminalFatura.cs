@@ -127,7 +127,7 @@ namespace WS
             {
                 int evrakGunSayisi= SistemIslemleri.ikiGunFarkiCSharp(DateTime.Today,dtEvrakTarihi.Value);
                 int evrakGunSayisiServiste=int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(),"-1"),"0"));
-                if (evrakGunSayisiServiste > evrakGunSayisi)
+                if (evrakGunSayisiServiste > 0 && evrakGunSayisi > evrakGunSayisiServiste)
                 {
                     MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + evrakGunSayisiServiste.ToString() + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     tabControl1.SelectedIndex = 0;

@@ -13,11 +13,12 @@ namespace WS
         }
 
         /// <summary>
-        /// SQL'deki DATEDIFF(DAY, tarih1, tarih2) gibi: tarih2 - tarih1 gün sayısı.
+        /// tarih1 - tarih2 gün sayısı: (bugün, evrak tarihi) ile evrakın kaç gün geride olduğu;
+        /// ekranlar bunu EVRAKGUNSAYISI parametresiyle karşılaştırır.
         /// </summary>
         public static int ikiGunFarkiCSharp(DateTime tarih1, DateTime tarih2)
         {
-            return (tarih2.Date - tarih1.Date).Days;
+            return (tarih1.Date - tarih2.Date).Days;
         }
     }
 }

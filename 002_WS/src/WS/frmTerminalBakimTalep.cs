@@ -136,7 +136,7 @@ namespace WS
             {
                 int iGun = SistemIslemleri.ikiGunFarkiCSharp(DateTime.Today, this.dtEvrakTarihi.Value);
                 int iGunEvrakParametre = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
-                if (iGunEvrakParametre <= iGun)
+                if (iGunEvrakParametre > 0 && iGunEvrakParametre < iGun)
                 {
                     MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + iGunEvrakParametre.ToString() + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     this.tabControl1.SelectedIndex = 0;

@@ -999,7 +999,7 @@ namespace WS
                 int gunFarki = SistemIslemleri.ikiGunFarkiCSharp(DateTime.Today, dtEvrakTarihi.Value);
                 int evrakGunSayisi = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"),"0"));
 
-                if (evrakGunSayisi > 0 && evrakGunSayisi <= gunFarki)
+                if (evrakGunSayisi > 0 && evrakGunSayisi < gunFarki)
                 {
                     MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + evrakGunSayisi +" günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     tabControl1.SelectedIndex = 0;

@@ -247,7 +247,7 @@ namespace WS
             //Evrakı görüntüleme zaman aşımı geçilmişmi
             int gunFarki = SistemIslemleri.ikiGunFarkiCSharp(System.DateTime.Today, dtEvrakTarihi.Value);
             int evrakGunSayisi = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
-            if (evrakGunSayisi > 0 && evrakGunSayisi <= gunFarki)
+            if (evrakGunSayisi > 0 && evrakGunSayisi < gunFarki)
             {
                 MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + evrakGunSayisi.ToString() + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 tabControl1.SelectedIndex = 0;

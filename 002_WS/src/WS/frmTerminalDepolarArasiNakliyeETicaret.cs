@@ -1162,7 +1162,7 @@ namespace WS
                 int evrakGunSayisi = 0;
                 fark = SistemIslemleri.ikiGunFarkiCSharp(System.DateTime.Today, dtEvrakTarihi.Value);
                 evrakGunSayisi = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
-                if (evrakGunSayisi < fark)
+                if (evrakGunSayisi > 0 && evrakGunSayisi < fark)
                 {
                     MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + evrakGunSayisi + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     tabControl1.SelectedIndex = 0;

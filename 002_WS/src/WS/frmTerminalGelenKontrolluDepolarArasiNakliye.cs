@@ -223,7 +223,7 @@ namespace WS
 
             int evrakFarkiGun = SistemIslemleri.ikiGunFarkiCSharp(DateTime.Today, dtEvrakTarihi.Value);
             int evrakGunSayisi = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
-            if (evrakGunSayisi > evrakFarkiGun)
+            if (evrakGunSayisi > 0 && evrakFarkiGun > evrakGunSayisi)
             {
                 MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + evrakGunSayisi + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 tabControl1.SelectedIndex = 0;

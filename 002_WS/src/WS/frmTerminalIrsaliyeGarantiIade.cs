@@ -240,7 +240,7 @@ namespace WS
                 {
                     int farkGun = SistemIslemleri.ikiGunFarkiCSharp(DateTime.Today, dtEvrakTarihi.Value);
                     int evrakGunSayisi = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
-                    if (evrakGunSayisi > farkGun)
+                    if (evrakGunSayisi > 0 && farkGun > evrakGunSayisi)
                     {
                         MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + evrakGunSayisi + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                         this.tabControl1.SelectedIndex = 0;

@@ -119,7 +119,7 @@ namespace WS
             {
                 int gun = SistemIslemleri.ikiGunFarkiCSharp(System.DateTime.Today, dtEvrakTarihi.Value);
                 int paramreGunSayisi = int.Parse(SistemIslemleri.degerBosIse( ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"),"0"));
-                if(paramreGunSayisi > 0 && -gun > paramreGunSayisi)
+                if(paramreGunSayisi > 0 && gun > paramreGunSayisi)
                 {
                     MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + paramreGunSayisi.ToString() + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     tabControl1.SelectedIndex = 0;

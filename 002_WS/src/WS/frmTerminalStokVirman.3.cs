@@ -81,7 +81,7 @@ namespace WS
             {
                 int gunFarki = SistemIslemleri.ikiGunFarkiCSharp(DateTime.Today, this.dtEvrakTarihi.Value);
                 int evrakGunSayisi = int.Parse(SistemIslemleri.degerBosIse(this.ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
-                if (evrakGunSayisi > gunFarki)
+                if (evrakGunSayisi > 0 && gunFarki > evrakGunSayisi)
                 {
                     MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + evrakGunSayisi.ToString() + " günden geriye olamaz. !!!!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     this.tabControl1.SelectedIndex = 0;

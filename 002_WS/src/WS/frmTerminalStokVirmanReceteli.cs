@@ -156,7 +156,7 @@ namespace WS
             int gun = SistemIslemleri.ikiGunFarkiCSharp(System.DateTime.Today, dtEvrakTarihi.Value);
             int evrakgunsayisi = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
 
-            if (evrakgunsayisi > gun)
+            if (evrakgunsayisi > 0 && gun > evrakgunsayisi)
             {
                 MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + evrakgunsayisi.ToString() + " günden geriye olamaz. !!!!"
                   , "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);

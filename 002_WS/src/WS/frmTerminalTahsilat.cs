@@ -733,7 +733,7 @@ namespace WS
             {
                 int vadeFarkiGunSayisi = SistemIslemleri.ikiGunFarkiCSharp(System.DateTime.Today, dtpVadeTarihi.Value);
                 int evrakVadeGunSayisi = int.Parse(SistemIslemleri.degerBosIse(ws.parametreDegerOku(Terminal_SistemParametreleriTanimlari.EVRAKGUNSAYISI.ToString(), "-1"), "0"));
-                if (evrakVadeGunSayisi > vadeFarkiGunSayisi)
+                if (evrakVadeGunSayisi > 0 && vadeFarkiGunSayisi > evrakVadeGunSayisi)
                 {
                     System.Windows.Forms.MessageBox.Show("Seçili evrakta Evrak Gun Sayısı : " + evrakVadeGunSayisi.ToString() + " günden geriye olamaz. !!!!", "UYARI", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     tabControl1.SelectedIndex = 0;
