@@ -140,6 +140,29 @@ namespace DalreTix.Tests
             }
         }
 
+        // The day limit (EVRAKGUNSAYISI): a document dated further back than the limit is refused with a
+        // message and the first tab; with the parameter unset (0) today's document is accepted.
+        [Theory]
+        [InlineData("0", 0, true)]
+        [InlineData("5", 6, false)]
+        public void EvrakGunSayisiGecmisEvrakiReddeder(string gunSayisi, int gunOnce, bool kabul)
+        {
+            var cevaplar = new Dictionary<string, string> { ["EvrakKilitlimi"] = "false", ["parametreDegerOku"] = gunSayisi };
+            using (var servis = new GirisTests.SahteServis(18950, cevaplar))
+            using (var form = new frmTerminalKontrolluDepolarArasiSevk())
+            {
+                Func<string, object> alan = ad => form.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                alan("ws").GetType().GetProperty("Url").SetValue(alan("ws"), servis.Url);
+                ((DateTimePicker)alan("dtEvrakTarihi")).Value = DateTime.Today.AddDays(-gunOnce);
+                var sekmeler = (TabControl)alan("tabControl1");
+                sekmeler.SelectedIndex = 1;
+                MethodInfo m = form.GetType().GetMethod("EvrakKilitKontrolIslemleri", BindingFlags.Instance | BindingFlags.NonPublic);
+                List<string> gorulen = Ac(() => m.Invoke(form, null));
+                Assert.Equal(kabul, gorulen.Count == 0);
+                Assert.Equal(kabul ? 1 : 0, sekmeler.SelectedIndex);
+            }
+        }
+
         // Without its right the menu refuses the screen and opens nothing.
         [Theory]
         [InlineData("btnToptanSatisFaturasi_Click")]

@@ -20,7 +20,7 @@ public class GirisTests
 
     // Answers GET with 200 (the login's connection test) and each SOAP call by its action name;
     // an action it does not know gets a SOAP fault.
-    class SahteServis : IDisposable
+    internal class SahteServis : IDisposable
     {
         readonly HttpListener dinleyici = new HttpListener();
         public readonly string Url;
