@@ -2182,6 +2182,9 @@ namespace WS
             // Column order follows EvrakDetayYukle: 0 ID, 1 stock code, 3 quantity, 4 label count,
             // 5 batch, 6 lot, 7 serial, 8 to 10 descriptions, 11 unit, 12 country. Column 2 (name)
             // and 13 (active) are not read.
+            secilenSatirID = "0";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
             {
                 if (lvListeUstBilgi.Items[i].Selected)

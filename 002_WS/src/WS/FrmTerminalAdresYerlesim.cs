@@ -104,6 +104,7 @@ namespace WS
 
         private void lvListeAdres_SelectedIndexChanged(object sender, EventArgs e)
         {
+            secilenSatirID = "0";
             pictureSatirSil.Visible = false;
             lblSatirSil.Visible = false;
             if (inputPanel1.Enabled == true)

@@ -463,7 +463,7 @@ public partial class FrmTerminalFasonGirisCikis : System.Windows.Forms.Form
                     break;
                 }
             }
-            if (cmbPlasiyer.SelectedIndex < 0) cmbPlasiyer.SelectedIndex = 0;
+            if (cmbPlasiyer.SelectedIndex < 0 && cmbPlasiyer.Items.Count > 0) cmbPlasiyer.SelectedIndex = 0;
         }
 
         private void SorumlulukMerkezleriYukle()
@@ -490,7 +490,7 @@ public partial class FrmTerminalFasonGirisCikis : System.Windows.Forms.Form
                     break;
                 }
             }
-            if (cmbSorumlukMerkezi.SelectedIndex < 0) cmbSorumlukMerkezi.SelectedIndex = 0;
+            if (cmbSorumlukMerkezi.SelectedIndex < 0 && cmbSorumlukMerkezi.Items.Count > 0) cmbSorumlukMerkezi.SelectedIndex = 0;
         }
 
         private void DepolariYukle_()

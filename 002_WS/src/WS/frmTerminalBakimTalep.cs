@@ -827,8 +827,12 @@ namespace WS
         private void lvListeUstBilgi_SelectedIndexChanged(object sender, EventArgs e)
         {
 
+            this.secilenSatirID = "0";
+            this.secilenGuid = "";
             this.txtYeniMiktar.Text = "0";
             this.btnMiktarDegistir.Enabled = false;
+            this.pictureSatirSil.Visible = false;
+            this.lblSatirSil.Visible = false;
             for (int i = 0; i < this.lvListeUstBilgi.Items.Count; i++)
             {
                 if (this.lvListeUstBilgi.Items[i].Selected)

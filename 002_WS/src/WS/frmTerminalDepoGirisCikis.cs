@@ -1985,16 +1985,16 @@ namespace WS
                         {
                             while (true)
                             {
-                              if(Terminal_SeriListesi.okutulanSeriler.Count ==0)
-                            {
-                                return;
-                             }
-                            if (Terminal_SeriListesi.okutulanSeriler.Count ==0)
+                            if (Terminal_SeriListesi.okutulanSeriler.Count ==0 || Terminal_SeriListesi.okutulanMiktar == 0)
                             {
                             frmTerminalSeriTopluGirisi.okutulacakStokKodu = txtStokKodu.Text;
                                 WS.frmTerminalSeriTopluGirisi seriToplu = new frmTerminalSeriTopluGirisi();
                                 seriToplu.ShowDialog();
                             }
+                              if(Terminal_SeriListesi.okutulanSeriler.Count ==0)
+                            {
+                                return;
+                             }
 
                             if (Terminal_SeriListesi.okutulanMiktar != 0)
                             {
@@ -2785,8 +2785,15 @@ namespace WS
             if (txtYeniMiktar.Text == "")
                 return;
 
-            if (float.Parse(txtYeniMiktar.Text) == 0)
+            try
+            {
+                if (float.Parse(txtYeniMiktar.Text) == 0)
+                    return;
+            }
+            catch (FormatException)
+            {
                 return;
+            }
 
             string Sotdetaytakip = ws.stokKolonOku(secilenStokKodu, "sto_detay_takip");
 

@@ -2141,6 +2141,10 @@ namespace WS
 
         private void lvListeUstBilgi_SelectedIndexChanged(object sender, System.EventArgs e)
         {
+            secilenSatirID = "0";
+            secilenGuid = "";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++ )
             {
                 if (lvListeUstBilgi.Items[i].Selected == true)

@@ -583,7 +583,7 @@ namespace WS
                     stokBulundumu = true;
                     txtStokKodu.Text = stokKodu;
                     txtPartiKodu.Text = partiKodu;
-                    txtLotNo.Text = "1";
+                    txtLotNo.Text = lotNo;
                     txtMiktar.Text = miktar;
                     cevrim = 1;
                     sto_detay_takip = 2;
@@ -1400,6 +1400,10 @@ namespace WS
 
         private void lvListeUstBilgi_SelectedIndexChanged(object sender, System.EventArgs e)
         {
+            secilenSatirID = "0";
+            secilenGuid = "";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
             for (int i = 0; i < lvListeUstBilgiEvrak.Items.Count; i++)
             {
                 if (lvListeUstBilgiEvrak.Items[i].Selected)

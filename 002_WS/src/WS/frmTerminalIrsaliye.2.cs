@@ -14,8 +14,10 @@ namespace WS
             if (txtEvrakSira.Text != "")
             {
                 int temp = 0;
-                // int.Parse throws on non-numeric text; only empty text is guarded.
-                temp = int.Parse(txtEvrakSira.Text);
+                // Non-numeric text or a number past int.MaxValue leaves the document unchanged.
+                try { temp = int.Parse(txtEvrakSira.Text); }
+                catch (FormatException) { return; }
+                catch (OverflowException) { return; }
                 temp--;
                 // Only a negative result is reset, so stepping back from 0 gives -1, which becomes
                 // 1.
@@ -45,7 +47,9 @@ namespace WS
             if (txtEvrakSira.Text == "")
                 return;
             int temp = 0;
-            temp = int.Parse(txtEvrakSira.Text);
+            try { temp = int.Parse(txtEvrakSira.Text); }
+            catch (FormatException) { return; }
+            catch (OverflowException) { return; }
             temp++;
             txtEvrakSira.Text = temp.ToString();
             EvrakDetayYukle(tip, cins);

@@ -221,8 +221,15 @@ namespace WS
 
         if (txtYeniMiktar.Text == "")
             return;
-        if (float.Parse(txtYeniMiktar.Text) == 0)
+        try
+        {
+            if (float.Parse(txtYeniMiktar.Text) == 0)
+                return;
+        }
+        catch (FormatException)
+        {
             return;
+        }
 
         string s = ws.stokKolonOku(secilenStokKodu, "sto_detay_takip");
         if (s != "0")

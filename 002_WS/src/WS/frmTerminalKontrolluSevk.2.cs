@@ -69,7 +69,7 @@ namespace WS
             {
                 if (tabControl1.SelectedIndex == 1)
                 {
-                    if (frmTerminalGiris.dinamikDepoAktif)
+                    if (frmTerminalGiris.dinamikDepoAktif && txtAdresKodu.Enabled)
                     {
                         txtAdresKodu.SelectAll();
                         txtAdresKodu.Focus();

@@ -174,6 +174,9 @@ namespace WS
 
         private void lvListeUstBilgi_SelectedIndexChanged(object sender, EventArgs e)
         {
+            secilenSatirID = "0";
+            pictureSatirSil.Visible = false;
+            lblSatirSil.Visible = false;
 
             for (int i = 0; i < lvListeUstBilgiEvrak.Items.Count; i++)
             {

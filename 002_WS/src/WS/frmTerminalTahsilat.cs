@@ -1194,6 +1194,7 @@ namespace WS
 
         void lvListeUstBilgi_SelectedIndexChanged(object sender, System.EventArgs e)
         {
+            secilenSatirID = "";
             for (int i = 0; i < lvListeUstBilgi.Items.Count; i++)
             {
                 if (lvListeUstBilgi.Items[i].Selected)
