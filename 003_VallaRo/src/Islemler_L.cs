@@ -184,6 +184,24 @@ namespace VallaRo
             return deger;
         }
 
+        /// <summary>
+        /// Runs a screen update from a worker thread on the screen's own thread; a screen closed
+        /// meanwhile is skipped.
+        /// </summary>
+        public static void arayuzdeCalistir(Control pencere, Action islem)
+        {
+            if (pencere.IsDisposed) return;
+            try
+            {
+                if (pencere.InvokeRequired)
+                    pencere.Invoke(islem);
+                else
+                    islem();
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
+        }
+
         public static int ikiGunFarki(string refTarih1, string refTarih2)
         {
             SqlConnection conn = new SqlConnection(frmGiris.connString);

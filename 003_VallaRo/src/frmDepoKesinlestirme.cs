@@ -36,20 +36,6 @@ namespace VallaRo
 
         private string aktarilacakDepo = "";
 
-        private void arayuzdeCalistir(Action islem)
-        {
-            if (IsDisposed) return;
-            try
-            {
-                if (InvokeRequired)
-                    Invoke(islem);
-                else
-                    islem();
-            }
-            catch (ObjectDisposedException) { }
-            catch (InvalidOperationException) { }
-        }
-
         /// <summary>
         /// Walks every row of STOKLAR and, for the selected depot, posts one in ("G") or out ("C")
         /// movement per item, lot or serial whose book quantity differs from the address quantity.
@@ -71,7 +57,7 @@ namespace VallaRo
                 dutyCmd.Parameters.AddWithValue("@depo", depo);
                 SqlDataReader dutyReader = dutyCmd.ExecuteReader();
                 int sayac = 0;
-                arayuzdeCalistir(() => lblMesaj.Text = "Bekleyiniz.....");
+                Islemler.arayuzdeCalistir(this, () => lblMesaj.Text = "Bekleyiniz.....");
                 while (dutyReader.Read())
                 {
                     // int.Parse overflows for second counts past Int32.MaxValue; any exception
@@ -82,7 +68,7 @@ namespace VallaRo
                     // function was given.
                     if (adrKodu == "") adrKodu = depo;
                     string mesaj = dutyReader["sto_kod"].ToString() +" Kesinleştiriliyor... Bekleyiniz.....";
-                    arayuzdeCalistir(() => lblMesaj.Text = mesaj);
+                    Islemler.arayuzdeCalistir(this, () => lblMesaj.Text = mesaj);
                     // sto_detay_takip selects the tracking mode: 0 plain, 2 batch/lot, 3 serial;
                     // other values post nothing but still advance sayac.
                     if (dutyReader["sto_detay_takip"].ToString() == "0") //Normal
@@ -243,15 +229,15 @@ namespace VallaRo
                 }
                 dutyReader.Close();
                 conn.Close();
-                arayuzdeCalistir(() => lblMesaj.Text = depo + " Kesinleştirmesi tamamlanmıştır....");
+                Islemler.arayuzdeCalistir(this, () => lblMesaj.Text = depo + " Kesinleştirmesi tamamlanmıştır....");
             }
             catch (Exception ex)
             {
                 conn.Close();
-                arayuzdeCalistir(() => lblMesaj.Text = ex.Message);
+                Islemler.arayuzdeCalistir(this, () => lblMesaj.Text = ex.Message);
             }
             // Reached whether the run finished or failed, so the button is always re-enabled.
-            arayuzdeCalistir(() => btnBaslat.Enabled = true);
+            Islemler.arayuzdeCalistir(this, () => btnBaslat.Enabled = true);
         }
 
         private void frmDepoKesinlestirme_Load(object sender, EventArgs e)

@@ -813,20 +813,6 @@ namespace VallaRo
         private string kesinlestirilecekDepo = "";
         private string kesinlestirilecekSayimNo = "";
 
-        private void arayuzdeCalistir(Action islem)
-        {
-            if (IsDisposed) return;
-            try
-            {
-                if (InvokeRequired)
-                    Invoke(islem);
-                else
-                    islem();
-            }
-            catch (ObjectDisposedException) { }
-            catch (InvalidOperationException) { }
-        }
-
         /// <summary>
         /// Runs on the worker thread started by btnKesinlestir_Click, uses the depot and count
         /// number captured there and updates controls through the UI thread.
@@ -857,7 +843,7 @@ namespace VallaRo
                 cmd.Parameters.AddWithValue("@DEPONO", deposecilen);
                 SqlDataReader dr = cmd.ExecuteReader();
                 int sayac = 0;
-                arayuzdeCalistir(() => lblMesaj.Text = "Bekleyiniz.....");
+                Islemler.arayuzdeCalistir(this, () => lblMesaj.Text = "Bekleyiniz.....");
                 while (dr.Read())
                 {
                     // evrakno is overwritten on every row, so each placement carries the value
@@ -865,7 +851,7 @@ namespace VallaRo
                     evrakno = int.Parse(dr["EVRAKSIRA"].ToString());
                     string stokkodu = dr["ADRESKODU"].ToString();
                     string mesaj = dr["sto_kod"].ToString() + " Kesinleştiriliyor... Bekleyiniz.....";
-                    arayuzdeCalistir(() => lblMesaj.Text = mesaj);
+                    Islemler.arayuzdeCalistir(this, () => lblMesaj.Text = mesaj);
                     // sto_detay_takip decides which tracking fields go to the service: 0 sends
                     // none, 2 sends party and lot, 3 sends the serial number. Rows with any other
                     // value are read but not recorded.
@@ -914,16 +900,16 @@ namespace VallaRo
                 // Runs only after every row was read without an uncaught exception. It deactivates
                 // all lines of this count and depot, not only the ones that were recorded.
                 Islemler.sqlCalistir("UPDATE MBTSAYIMLAR SET AKTIF=0 WHERE EVRAKSIRA='" + kesinlestirilecekSayimNo.Replace("'", "''") + "' AND DEPONO='" + deposecilen.Replace("'", "''") + "'", false, "", "");
-                arayuzdeCalistir(() => lblMesaj.Text = deposecilen + " Kesinleştirmesi tamamlanmıştır....");
+                Islemler.arayuzdeCalistir(this, () => lblMesaj.Text = deposecilen + " Kesinleştirmesi tamamlanmıştır....");
             }
             catch (Exception ex)
             {
                 conn.Close();
-                arayuzdeCalistir(() => lblMesaj.Text = "Kesinleştirme tamamlanamadı: " + ex.Message);
+                Islemler.arayuzdeCalistir(this, () => lblMesaj.Text = "Kesinleştirme tamamlanamadı: " + ex.Message);
             }
             // Reached on success and after a caught exception, so the button becomes usable again
             // either way.
-            arayuzdeCalistir(() => btnKesinlestir.Enabled = true);
+            Islemler.arayuzdeCalistir(this, () => btnKesinlestir.Enabled = true);
         }
     }
 }
