@@ -27,8 +27,8 @@ namespace WS
 
                 var sqlText = "SELECT * FROM MBTKULLANICILAR WHERE KULLANICIADI=@kullaniciAdi AND SIFRE=@sifre AND AKTIF=1";
                 var cmd = new SqlCommand(sqlText, connection);
-                cmd.Parameters.Add("@kullaniciAdi", (object)kullaniciAdi);
-                cmd.Parameters.Add("@sifre", (object)sifre);
+                cmd.Parameters.Add("@kullaniciAdi", kullaniciAdi);
+                cmd.Parameters.Add("@sifre", sifre);
                 var dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {

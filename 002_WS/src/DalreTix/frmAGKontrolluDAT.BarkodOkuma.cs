@@ -42,7 +42,7 @@ public partial class frmAGKontrolluDAT : Form
         // from the barcode and stays editable.
         if (!(girisCikisTipi == "G"))
         {
-          txtSKT.Text = string.Format("{0:yyyy-MM-dd}", (object)Islemler.PartininSonKullanmaTarihi(txtUrunKodu.Text, txtSeriNo.Text, txtDepoKodu.Text, txtSubeKodu.Text));
+          txtSKT.Text = string.Format("{0:yyyy-MM-dd}", Islemler.PartininSonKullanmaTarihi(txtUrunKodu.Text, txtSeriNo.Text, txtDepoKodu.Text, txtSubeKodu.Text));
           txtSKT.ReadOnly = true;
         }
         else

@@ -101,7 +101,7 @@ namespace DalreTix
             {
                 // The selected unit's conversion factor becomes the divisor for the remaining
                 // count. For example, 48 remaining units with a factor of 12 shows 4.
-                cevrimMiktar = (decimal)(double)((MyComboItem)cmbBirim.Items[cmbBirim.SelectedIndex]).floatValue2;
+                cevrimMiktar = (decimal)((MyComboItem)cmbBirim.Items[cmbBirim.SelectedIndex]).floatValue2;
                 lblCevrim.Text = "1/" + cevrimMiktar.ToString();
                 lblEvrakAdet.Text = Islemler.sayiCevir(((AracAdet - aractaOlanAdet) / (float)cevrimMiktar).ToString(), 2);
             }

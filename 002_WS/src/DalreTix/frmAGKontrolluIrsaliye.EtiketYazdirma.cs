@@ -202,7 +202,7 @@ namespace DalreTix
 		{
 			try
 			{
-				cevrimMiktar=Convert.ToDecimal((double)((MyComboItem) cmbBirim.Items[cmbBirim.SelectedIndex]).floatValue2);
+				cevrimMiktar=Convert.ToDecimal(((MyComboItem) cmbBirim.Items[cmbBirim.SelectedIndex]).floatValue2);
 				lblCevrim.Text="1/"+cevrimMiktar;
 
 				lblEvrakAdet.Text=Islemler.sayiCevir(((AracAdet-aractaOlanAdet)/Decimal.ToSingle(cevrimMiktar)).ToString(),2);

@@ -505,7 +505,7 @@ namespace DalreTix
                     if (Data.Substring(0, 2) == "20" && Data.Length == 13)
                     {
                         barkod = Data.Substring(1, 6);
-                        miktar = float.Parse(Data.Substring(7, 5)) / (float)1000;
+                        miktar = float.Parse(Data.Substring(7, 5)) / 1000;
                         txtMiktar.Text = string.Format("{0:0.000}", miktar);
                         // The lookup below uses Data, not barkod, so the stored barcode for a
                         // weighed item must be the 7-character prefix including the leading "20".

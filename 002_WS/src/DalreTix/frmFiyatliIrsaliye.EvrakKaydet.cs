@@ -692,9 +692,9 @@ namespace DalreTix
 					int bulunan=0;
 					if(bulundu.Read())
 					{
-						bulunan=int.Parse(((SqlCeDataReader)bulundu)["SAYI"].ToString());
-						lblKayitSayisi.Text="Kayıt Sayısı : " + ((SqlCeDataReader)bulundu)["SAYI"].ToString();
-						this.Text=((SqlCeDataReader)bulundu)["SAYI"].ToString()+" Satır";
+						bulunan=int.Parse(bulundu["SAYI"].ToString());
+						lblKayitSayisi.Text="Kayıt Sayısı : " + bulundu["SAYI"].ToString();
+						this.Text=bulundu["SAYI"].ToString()+" Satır";
 					}
 					bulundu.Close();
 					

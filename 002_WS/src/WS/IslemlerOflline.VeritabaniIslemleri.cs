@@ -174,10 +174,10 @@ namespace WS
             {
                 bag.Open();
                 SqlCeCommand komut = new SqlCeCommand("INSERT INTO AKTARIMTABLOSU (TABLOADI,SONGUNCELLEMETARIHI) VALUES (@TABLOADI,@SONGUNCELLEMETARIHI)", bag);
-                komut.Parameters.Add("@TABLOADI", (object)(tabloAdi ?? ""));
+                komut.Parameters.Add("@TABLOADI", tabloAdi ?? "");
                 // The time is stored as text in the form yyyy-MM-dd HH:mm:ss, for example
                 // "2020-03-05 14:35:59".
-                komut.Parameters.Add("@SONGUNCELLEMETARIHI", (object)string.Format("{0:yyyy-MM-dd HH:mm:ss}", zaman));
+                komut.Parameters.Add("@SONGUNCELLEMETARIHI", string.Format("{0:yyyy-MM-dd HH:mm:ss}", zaman));
                 komut.ExecuteNonQuery();
                 bag.Close();
                 // Records the last table touched, for status display.
@@ -412,7 +412,7 @@ namespace WS
             {
                 bag.Open();
                 SqlCeCommand komut = new SqlCeCommand("SELECT SONGUNCELLEMETARIHI FROM AKTARIMTABLOSU WHERE TABLOADI=@TABLOADI", bag);
-                komut.Parameters.Add("@TABLOADI", (object)(tabloAdi ?? ""));
+                komut.Parameters.Add("@TABLOADI", tabloAdi ?? "");
                 komut.CommandTimeout = 0;
                 SqlCeDataReader dr = komut.ExecuteReader();
 

@@ -845,14 +845,14 @@ namespace WS
                     {
                         stokBulundumu = true;
 
-                        if (((object)row["UNIQUEETIKET"]).ToString() == "1")
+                        if (row["UNIQUEETIKET"].ToString() == "1")
                         {
-                            uniqueEtiketBarkodu = ((object)row["ETIKETBARKODU"]).ToString();
-                            kutuMiktari = ((object)row["KUTUMIKTARI"]).ToString();
-                            etiketDepoNo = ((object)row["DEPONO"]).ToString();
-                            etiketAdresKodu = ((object)row["ADRESKODU"]).ToString();
-                            etiketAdrestekiMiktar = ((object)row["ADRESTEKIMIKTAR"]).ToString();
-                            txtKoliNo.Text = ((object)row["PALETNO"]).ToString();
+                            uniqueEtiketBarkodu = row["ETIKETBARKODU"].ToString();
+                            kutuMiktari = row["KUTUMIKTARI"].ToString();
+                            etiketDepoNo = row["DEPONO"].ToString();
+                            etiketAdresKodu = row["ADRESKODU"].ToString();
+                            etiketAdrestekiMiktar = row["ADRESTEKIMIKTAR"].ToString();
+                            txtKoliNo.Text = row["PALETNO"].ToString();
                             txtMiktar.Text = kutuMiktari;
                             txtAdresKodu.Focus();
                             uniqueEtiketMi = true;
@@ -905,42 +905,42 @@ namespace WS
                             }
                         }
 
-                        txtStokKodu.Text = ((object)row["sto_kod"]).ToString();
-                        txtStokAdi.Text = ((object)row["sto_uretici_kodu"]).ToString() + " " + ((object)row["sto_isim"]).ToString();
+                        txtStokKodu.Text = row["sto_kod"].ToString();
+                        txtStokAdi.Text = row["sto_uretici_kodu"].ToString() + " " + row["sto_isim"].ToString();
 
-                        if (((object)row["bar_birimpntr"]).ToString() == "1")
+                        if (row["bar_birimpntr"].ToString() == "1")
                         {
-                            lblBirimAdi.Text = ((object)row["sto_birim1_ad"]).ToString();
-                            txtCevrim.Text = float.Parse(((object)row["sto_birim1_katsayi"]).ToString()).ToString();
+                            lblBirimAdi.Text = row["sto_birim1_ad"].ToString();
+                            txtCevrim.Text = float.Parse(row["sto_birim1_katsayi"].ToString()).ToString();
                         }
-                        else if (((object)row["bar_birimpntr"]).ToString() == "2")
+                        else if (row["bar_birimpntr"].ToString() == "2")
                         {
-                            lblBirimAdi.Text = ((object)row["sto_birim2_ad"]).ToString();
-                            txtCevrim.Text = (float.Parse(((object)row["sto_birim1_katsayi"]).ToString()) * float.Parse(((object)row["sto_birim2_katsayi"]).ToString())).ToString();
+                            lblBirimAdi.Text = row["sto_birim2_ad"].ToString();
+                            txtCevrim.Text = (float.Parse(row["sto_birim1_katsayi"].ToString()) * float.Parse(row["sto_birim2_katsayi"].ToString())).ToString();
                         }
-                        else if (((object)row["bar_birimpntr"]).ToString() == "3")
+                        else if (row["bar_birimpntr"].ToString() == "3")
                         {
-                            lblBirimAdi.Text = ((object)row["sto_birim3_ad"]).ToString();
-                            txtCevrim.Text = (float.Parse(((object)row["sto_birim1_katsayi"]).ToString()) * float.Parse(((object)row["sto_birim3_katsayi"]).ToString())).ToString();
+                            lblBirimAdi.Text = row["sto_birim3_ad"].ToString();
+                            txtCevrim.Text = (float.Parse(row["sto_birim1_katsayi"].ToString()) * float.Parse(row["sto_birim3_katsayi"].ToString())).ToString();
                         }
-                        else if (((object)row["bar_birimpntr"]).ToString() == "4")
+                        else if (row["bar_birimpntr"].ToString() == "4")
                         {
-                            lblBirimAdi.Text = ((object)row["sto_birim4_ad"]).ToString();
-                            txtCevrim.Text = (float.Parse(((object)row["sto_birim1_katsayi"]).ToString()) * float.Parse(((object)row["sto_birim4_katsayi"]).ToString())).ToString();
+                            lblBirimAdi.Text = row["sto_birim4_ad"].ToString();
+                            txtCevrim.Text = (float.Parse(row["sto_birim1_katsayi"].ToString()) * float.Parse(row["sto_birim4_katsayi"].ToString())).ToString();
                         }
                         else
                         {
-                            lblBirimAdi.Text = ((object)row["sto_birim1_ad"]).ToString();
-                            txtCevrim.Text = float.Parse(((object)row["sto_birim1_katsayi"]).ToString()).ToString();
+                            lblBirimAdi.Text = row["sto_birim1_ad"].ToString();
+                            txtCevrim.Text = float.Parse(row["sto_birim1_katsayi"].ToString()).ToString();
                         }
 
                         if (txtCevrim.Text == "0")
                             txtCevrim.Text = "1";
                         cevrim = float.Parse(txtCevrim.Text) < 0 ? float.Parse(txtCevrim.Text) * -1 : float.Parse(txtCevrim.Text);
 
-                        sto_detay_takip = int.Parse(((object)row["sto_detay_takip"]).ToString());
+                        sto_detay_takip = int.Parse(row["sto_detay_takip"].ToString());
 
-                        if (((object)row["sto_detay_takip"]).ToString() == "0")
+                        if (row["sto_detay_takip"].ToString() == "0")
                         {
                             double miktar = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today);
                             MessageBox.Show("Bu Ürün deponuzda : " + miktar + "-" + lblBirimAdi.Text + " \nbulunmaktadır.");
@@ -951,7 +951,7 @@ namespace WS
                             txtMiktar.SelectAll();
                             txtMiktar.Focus();
                         }
-                        else if (((object)row["sto_detay_takip"]).ToString() == "1")
+                        else if (row["sto_detay_takip"].ToString() == "1")
                         {
                             txtPartiKodu.Text = "";
                             txtLotNo.Text = "";
@@ -964,9 +964,9 @@ namespace WS
                             }
                             if (Tipi == "BARKOD")
                             {
-                                if (((object)row["bar_partikodu"]).ToString() != "")
+                                if (row["bar_partikodu"].ToString() != "")
                                 {
-                                    txtPartiKodu.Text = ((object)row["bar_partikodu"]).ToString();
+                                    txtPartiKodu.Text = row["bar_partikodu"].ToString();
                                     txtMiktar.SelectAll();
                                     txtMiktar.Focus();
                                 }
@@ -977,7 +977,7 @@ namespace WS
                                 txtPartiKodu.Focus();
                             }
                         }
-                        else if (((object)row["sto_detay_takip"]).ToString() == "2")
+                        else if (row["sto_detay_takip"].ToString() == "2")
                         {
                             txtPartiKodu.Enabled = true;
                             txtLotNo.Enabled = true;
@@ -987,10 +987,10 @@ namespace WS
                             }
                             if (Tipi == "BARKOD")
                             {
-                                if (((object)row["bar_partikodu"]).ToString() != "")
+                                if (row["bar_partikodu"].ToString() != "")
                                 {
-                                    txtPartiKodu.Text = ((object)row["bar_partikodu"]).ToString();
-                                    txtLotNo.Text = ((object)row["bar_lotno"]).ToString();
+                                    txtPartiKodu.Text = row["bar_partikodu"].ToString();
+                                    txtLotNo.Text = row["bar_lotno"].ToString();
                                     txtMiktar.SelectAll();
                                     txtMiktar.Focus();
                                 }
@@ -1011,7 +1011,7 @@ namespace WS
                             }
                             lblPartiliMiktar.Text = partiliMiktar.ToString();
                         }
-                        else if (((object)row["sto_detay_takip"]).ToString() == "3")
+                        else if (row["sto_detay_takip"].ToString() == "3")
                         {
                             txtPartiKodu.Text = "";
                             txtLotNo.Text = "";
@@ -1551,20 +1551,20 @@ namespace WS
                                 {
                                     string seriNoFisSatirinaYaz = Terminal_SeriListesi.okutulanSeriler[i].seriNumarasi;
                                     MbtSTOKODULIDREPLICATIONALICI = System.Guid.NewGuid().ToString().ToUpper();
-                                    if (!ws.SeriHareketAktarKaydet(stokKodu, seriNoFisSatirinaYaz, ((object)satirSon[0]).ToString(), "0"))//0 Cikis
+                                    if (!ws.SeriHareketAktarKaydet(stokKodu, seriNoFisSatirinaYaz, satirSon[0].ToString(), "0"))//0 Cikis
                                     {
                                         MessageBox.Show(seriNoFisSatirinaYaz + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                     }
                                     if (!ws.AdresYerlesimKaydet(TerminalNo, TerminalKullaniciAdi, txtEvrakSeri.Text,
                                     evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilacakNakliyeDepo, stokKodu, partiKodu,
-                                    lotNo, seriNoFisSatirinaYaz, (double)1, satirSon[1], satirSon[0], hedefAdresKodu,
+                                    lotNo, seriNoFisSatirinaYaz, 1, satirSon[1], satirSon[0], hedefAdresKodu,
                                     barkod, MbtTakipNoAna, MbtSTOKODULIDREPLICATIONALICI, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu))
                                     {
                                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                     }
                                     if (!ws.AdresYerlesimKaydet(TerminalNo, TerminalKullaniciAdi, txtEvrakSeri.Text,
                                     evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu,
-                                    lotNo, seriNoFisSatirinaYaz, (double)1, satirSon[1], satirSon[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu,
+                                    lotNo, seriNoFisSatirinaYaz, 1, satirSon[1], satirSon[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu,
                                     barkod, MbtTakipNoAna, MbtSTOKODULIDREPLICATIONALICI, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu))
                                     {
                                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -1853,9 +1853,9 @@ namespace WS
                     DataRow row = dt.Rows[i];
                     if (row.RowState != DataRowState.Deleted)
                     {
-                        ListViewItem li = new ListViewItem(((object)row["sto_kod"]).ToString());
-                        li.SubItems.Add(((object)row["sto_isim"]).ToString());
-                        li.SubItems.Add(((object)row["sto_detay_takip"]).ToString());
+                        ListViewItem li = new ListViewItem(row["sto_kod"].ToString());
+                        li.SubItems.Add(row["sto_isim"].ToString());
+                        li.SubItems.Add(row["sto_detay_takip"].ToString());
                         lvListeStokArama.Items.Add(li);
                     }
                 }
@@ -1919,8 +1919,8 @@ namespace WS
                 DataRow row = dt.Rows[i];
                 if (row.RowState != DataRowState.Deleted)
                 {
-                    ListViewItem li = new ListViewItem(((object)row["pl_partikodu"]).ToString());
-                    li.SubItems.Add(((object)row["pl_lotno"]).ToString());
+                    ListViewItem li = new ListViewItem(row["pl_partikodu"].ToString());
+                    li.SubItems.Add(row["pl_lotno"].ToString());
                     li.SubItems.Add(string.Format("{0:dd-MM-yyyy}", row["pl_son_kullanim_tar"]));
                     lvPartiLot.Items.Add(li);
                 }
@@ -2333,11 +2333,11 @@ namespace WS
                 DataRow row = dt.Rows[i];
                 if (row.RowState != DataRowState.Deleted)
                 {
-                    ListViewItem li = new ListViewItem(((object)row["PARTIKODU"]).ToString());
-                    li.SubItems.Add(((object)row["LOTNO"]).ToString());
+                    ListViewItem li = new ListViewItem(row["PARTIKODU"].ToString());
+                    li.SubItems.Add(row["LOTNO"].ToString());
                     li.SubItems.Add(string.Format("{0:dd-MM-yyyy}", row["SKT"]));
-                    li.SubItems.Add(((object)row["ADRESKODU"]).ToString());
-                    li.SubItems.Add(((object)row["AdrestekiMiktar"]).ToString());
+                    li.SubItems.Add(row["ADRESKODU"].ToString());
+                    li.SubItems.Add(row["AdrestekiMiktar"].ToString());
                     lvListeAdres.Items.Add(li);
                 }
             }
@@ -2360,11 +2360,11 @@ namespace WS
                 DataRow row = dt.Rows[i];
                 if (row.RowState != DataRowState.Deleted)
                 {
-                    ListViewItem li = new ListViewItem(((object)row["PARTIKODU"]).ToString());
-                    li.SubItems.Add(((object)row["LOTNO"]).ToString());
+                    ListViewItem li = new ListViewItem(row["PARTIKODU"].ToString());
+                    li.SubItems.Add(row["LOTNO"].ToString());
                     li.SubItems.Add(string.Format("{0:dd-MM-yyyy}", row["SKT"]));
-                    li.SubItems.Add(((object)row["ADRESKODU"]).ToString());
-                    li.SubItems.Add(((object)row["AdrestekiMiktar"]).ToString());
+                    li.SubItems.Add(row["ADRESKODU"].ToString());
+                    li.SubItems.Add(row["AdrestekiMiktar"].ToString());
                     lvListeAdres.Items.Add(li);
                 }
             }

@@ -458,7 +458,7 @@ namespace WS
                 }
             }
             txtMusteriKodu.Enabled = false;
-            dtEvrakTarihi.Value = (DateTime)sayimTarihi;
+            dtEvrakTarihi.Value = sayimTarihi;
     
             cmbDepo.Enabled = false;
             dtEvrakTarihi.Enabled = false;

@@ -30,21 +30,21 @@ namespace WS
             // The target combo text is split on ';' and the first part is used as the warehouse
             // number. When it equals the working warehouse, the combo turns red and nothing is
             // posted.
-            string[] HedefDepoAyir = ((ComboBox)cmbHedefDepo).Text.Split(';');
+            string[] HedefDepoAyir = cmbHedefDepo.Text.Split(';');
             string kaynakDepoNo, NakliyeDepoNo, hedefDepoNo;
 
             kaynakDepoNo = HedefDepoAyir[0];
 
             if (islemYapilanDepoNo.ToString() == kaynakDepoNo)
             {
-                ((ComboBox)cmbHedefDepo).BackColor = Color.Red;
-                ((ComboBox)cmbHedefDepo).Focus();
+                cmbHedefDepo.BackColor = Color.Red;
+                cmbHedefDepo.Focus();
             }
             else
             {
-                ((ComboBox)cmbHedefDepo).BackColor = Color.Green;
-                ((Button)btnDepolarArasiNakliyeOlustur).Enabled = false;
-                ((Button)btnDepolarArasiNakliyeOlustur).Visible = false;
+                cmbHedefDepo.BackColor = Color.Green;
+                btnDepolarArasiNakliyeOlustur.Enabled = false;
+                btnDepolarArasiNakliyeOlustur.Visible = false;
 
 
 
@@ -110,11 +110,11 @@ namespace WS
                             // parsing throws and the loop stops partway.
                             if (DepolarArasiNakliyeKaydet(EvrakSeriNakliye, EvrakSiraNakliye, 2, 6, 17, 0, "DEPOSEVK", StokKoduNakliye, HedefAdresKoduNakliye, int.Parse(LotNoNakliye), islemYapilanDepoNo.ToString(), NakliyeDepoNo, double.Parse(MiktarNakliye.Replace(",", ".")), islemYapilanDepoNo, int.Parse(NakliyeDepoNo), int.Parse(hedefDepoNo))) //2,6,17
                             {
-                                ((Button)btnDepolarArasiNakliyeOlustur).Text = StokKoduNakliye + " OK";
+                                btnDepolarArasiNakliyeOlustur.Text = StokKoduNakliye + " OK";
                             }
                             else
                             {
-                                ((Button)btnDepolarArasiNakliyeOlustur).Text = StokKoduNakliye + " ERR";
+                                btnDepolarArasiNakliyeOlustur.Text = StokKoduNakliye + " ERR";
                             }
                             // Each line pauses half a second on the UI thread, so 10 lines block
                             // the screen for at least 5 seconds. The OK/ERR text stays readable
@@ -122,7 +122,7 @@ namespace WS
                             System.Threading.Thread.Sleep(500);
                         }
                         MessageBox.Show("Nakliye Fişi Oluşturulmuştur. " + EvrakSeriNakliye + "-" + EvrakSiraNakliye);
-                        ((Button)btnDepolarArasiNakliyeOlustur).Text = "İşlem Tamamlandı";
+                        btnDepolarArasiNakliyeOlustur.Text = "İşlem Tamamlandı";
                     }
                     else
                     {
@@ -130,7 +130,7 @@ namespace WS
                     }
 
                 }
-                ((Button)btnDepolarArasiNakliyeOlustur).Enabled = true;
+                btnDepolarArasiNakliyeOlustur.Enabled = true;
             }
         }
 

@@ -54,7 +54,7 @@ namespace WS
 
                     if (!(myRow.RowState == DataRowState.Deleted))
                     {
-                        dSonuc = double.Parse(((object)myRow["SONUC"]).ToString());
+                        dSonuc = double.Parse(myRow["SONUC"].ToString());
 
                     }
                     else
@@ -328,9 +328,9 @@ namespace WS
                     if (!(myRow.RowState == DataRowState.Deleted))
                     {
 
-                        ListViewItem lvItem = new ListViewItem(((object)myRow["sto_kod"]).ToString());
-                        lvItem.SubItems.Add(((object)myRow["sto_isim"]).ToString());
-                        lvItem.SubItems.Add(((object)myRow["sto_detay_takip"]).ToString());
+                        ListViewItem lvItem = new ListViewItem(myRow["sto_kod"].ToString());
+                        lvItem.SubItems.Add(myRow["sto_isim"].ToString());
+                        lvItem.SubItems.Add(myRow["sto_detay_takip"].ToString());
 
 
                         lvListeStokArama.Items.Add(lvItem);
@@ -400,10 +400,10 @@ namespace WS
                 if (!(myRow.RowState == DataRowState.Deleted))
                 {
 
-                    ListViewItem lvItem = new ListViewItem(((object)myRow["pl_partikodu"]).ToString());
-                    lvItem.SubItems.Add(((object)myRow["pl_lotno"]).ToString());
+                    ListViewItem lvItem = new ListViewItem(myRow["pl_partikodu"].ToString());
+                    lvItem.SubItems.Add(myRow["pl_lotno"].ToString());
                     lvItem.SubItems.Add(string.Format("{0:dd-MM-yyyy}", myRow["pl_son_kullanim_tar"]));
-                    lvItem.SubItems.Add(((object)myRow["PartiLotMiktar"]).ToString());
+                    lvItem.SubItems.Add(myRow["PartiLotMiktar"].ToString());
                     lvPartiLot.Items.Add(lvItem);
 
                 }
@@ -732,7 +732,7 @@ namespace WS
                 if (!(myRow.RowState == DataRowState.Deleted))
                 {
 
-                    cmbEtiketTipi.Items.Add(((object)myRow["DOSYAADI"]).ToString().Replace(".repx", ""));
+                    cmbEtiketTipi.Items.Add(myRow["DOSYAADI"].ToString().Replace(".repx", ""));
 
                 }
             }

@@ -1246,7 +1246,7 @@ namespace WS
             {
                 if (sto_detay_takip == 3)
                 {
-                    ((System.Windows.Forms.TextBoxBase)(this.txtMiktar)).SelectAll();
+                    this.txtMiktar.SelectAll();
                     txtMiktar.Focus();
                 }
             }
@@ -1407,7 +1407,7 @@ namespace WS
                 tabControl1.SelectedIndex = 1;
                 if (secilenDetayTakip == "0")
                 {
-                    ((System.Windows.Forms.TextBoxBase)(this.txtMiktar)).SelectAll();
+                    this.txtMiktar.SelectAll();
                     txtMiktar.Focus();
                 }
             }
@@ -1778,7 +1778,7 @@ namespace WS
             txtModelKodu.Text = secilenLotNo;
             this.txtAdresKodu.Text = this.secilenAdesKodu;
             tabControl1.SelectedIndex = 1;
-            ((System.Windows.Forms.TextBoxBase)(this.txtMiktar)).SelectAll();
+            this.txtMiktar.SelectAll();
             txtMiktar.Focus();
         }
 

@@ -266,7 +266,7 @@ namespace WS
                         // From here the branch follows the item's tracking type: 0 plain, 1 batch,
                         // 2 batch+lot, 3 serial. Any other value only shows a message and leaves
                         // the fields as filled above.
-                        if(((DataRow)dr)["sto_detay_takip"].ToString()=="0")
+                        if(dr["sto_detay_takip"].ToString()=="0")
                         {
                             //Normal Ürün
                             double deponunMiktari = ws.fn_DepodakiMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today);
@@ -280,7 +280,7 @@ namespace WS
                         }
                         else
                         {
-                            if (((DataRow)dr)["sto_detay_takip"].ToString() == "1")
+                            if (dr["sto_detay_takip"].ToString() == "1")
                             {
                                 //Parti İzlemeli
                                 txtPartiKodu.Text = "";
@@ -296,9 +296,9 @@ namespace WS
                                 // to the batch field.
                                 if (Tipi == "BARKOD")
                                 {
-                                    if (((DataRow)dr)["bar_partikodu"].ToString() != "")
+                                    if (dr["bar_partikodu"].ToString() != "")
                                     {
-                                        txtPartiKodu.Text = ((DataRow)dr)["bar_partikodu"].ToString();
+                                        txtPartiKodu.Text = dr["bar_partikodu"].ToString();
                                         txtMiktar.SelectAll();
                                         txtMiktar.Focus();
                                     }
@@ -311,7 +311,7 @@ namespace WS
                             }
                             else
                             {
-                                if(((DataRow)dr)["sto_detay_takip"].ToString()=="2")
+                                if(dr["sto_detay_takip"].ToString()=="2")
                                 {
                                     //Lotlu + Partili
                                     txtPartiKodu.Text = "";
@@ -324,10 +324,10 @@ namespace WS
                                     txtLotNo.Enabled = true;
                                     if (Tipi == "BARKOD")
                                     {
-                                        if (((DataRow)dr)["bar_partikodu"].ToString() != "")
+                                        if (dr["bar_partikodu"].ToString() != "")
                                         {
-                                            txtPartiKodu.Text = ((DataRow)dr)["bar_partikodu"].ToString();
-                                            txtLotNo.Text = ((DataRow)dr)["bar_lotno"].ToString();
+                                            txtPartiKodu.Text = dr["bar_partikodu"].ToString();
+                                            txtLotNo.Text = dr["bar_lotno"].ToString();
                                             txtMiktar.SelectAll();
                                             txtMiktar.Focus();
                                         }
@@ -340,7 +340,7 @@ namespace WS
                                 }
                                 else
                                 {
-                                    if(((DataRow)dr)["sto_detay_takip"].ToString()=="3")
+                                    if(dr["sto_detay_takip"].ToString()=="3")
                                     {
                                         //Seri No İzlemeli
                                         txtPartiKodu.Text = "";

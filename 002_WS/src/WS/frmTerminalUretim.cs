@@ -985,7 +985,7 @@ namespace WS
             bool sktDolmus = false;
             if (frmTerminalGiris.sktUyariGunSayisi != 0 && girisCikisTipi == "C")
             {
-                sktDolmus = ws.SKTGunSayisi(stokKodu, partiKodu, lotNo, (int)frmTerminalGiris.sktUyariGunSayisi);
+                sktDolmus = ws.SKTGunSayisi(stokKodu, partiKodu, lotNo, frmTerminalGiris.sktUyariGunSayisi);
             }
             if (sktDolmus == true)
             {

@@ -116,9 +116,9 @@ namespace WS.Siparis.Kontrollu
                 // sira are cut to the part before the first ';'. Index 0 of the reply is compared
                 // with "-1" to mean no earlier delivery note exists; index 1 is read only when it
                 // differs.
-                if (((DialogResult)MessageBox.Show("Bu Sipariş Daha Önce İrsaliye yarım bırakılmış.\n" +
+                if (MessageBox.Show("Bu Sipariş Daha Önce İrsaliye yarım bırakılmış.\n" +
                     "Irsaliye Numarası : " + siparisinIrsaliyeDurumu[1] + " Aynı Evrağa devam etmek ister misiniz?\n" +
-                    "OK lemezseniz yeni evrak ile sevk edilecektir.!!!!!", "UYARI", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1)).ToString().ToUpper() == "YES")
+                    "OK lemezseniz yeni evrak ile sevk edilecektir.!!!!!", "UYARI", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString().ToUpper() == "YES")
                 {
                     // Only the on-screen series and number change here; sth_evrakno_seri and
                     // sth_evrakno_sira keep the values chosen above.
@@ -404,8 +404,8 @@ namespace WS.Siparis.Kontrollu
             }
 
 
-            if (((DialogResult)MessageBox.Show("Evrak Kaydedilecektir onaylıyor musunuz?",
-                "Uyarı", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString().ToUpper() == "OK")
+            if (MessageBox.Show("Evrak Kaydedilecektir onaylıyor musunuz?",
+                "Uyarı", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString().ToUpper() == "OK")
             {
                 string evrakSeri = txtEvrakSeri.Text;
                 string evrakSira = txtEvrakSira.Text;
@@ -487,8 +487,8 @@ namespace WS.Siparis.Kontrollu
 
         private void pictureBoxKapat_Click(object sender, EventArgs e)
         {
-            if (((DialogResult)MessageBox.Show("Çıkmak İstediğnizden emin misiniz?",
-                "Uyarı", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString().ToUpper() == "OK")
+            if (MessageBox.Show("Çıkmak İstediğnizden emin misiniz?",
+                "Uyarı", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString().ToUpper() == "OK")
             {
                 this.Close();
                 // These fields are static, so the reset lasts beyond this form and the next
