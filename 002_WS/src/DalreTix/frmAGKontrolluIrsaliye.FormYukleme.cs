@@ -184,8 +184,7 @@ namespace DalreTix
 		{
 			// Takes the last length characters and throws if length is greater than param.Length.
 			// Example: ("ABCDE", 2) gives "DE".
-			string result = param.Substring(param.Length - length, length);
-			return result;
+			return param.Substring(param.Length - length, length);
 		}
 
 		public static string soldanOku(string param, int length)

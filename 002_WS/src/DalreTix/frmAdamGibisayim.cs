@@ -505,8 +505,7 @@ namespace DalreTix
 
 		public  static string sagdanOku(string param,int length){
 			// This throws if length is greater than param.Length or negative.
-			string val=param.Substring(param.Length-length, length);
-			return val;
+			return param.Substring(param.Length-length, length);
 		}
 
 		/// <summary>

@@ -486,8 +486,7 @@ namespace DalreTix
             {
                 return param;
             }
-            string s = param.Substring(param.Length - length, length);
-            return s;
+            return param.Substring(param.Length - length, length);
 
         }
         /// <summary>

@@ -261,8 +261,7 @@ namespace DalreTix
         /// </summary>
         public static string sagdanOku(string param, int length)
         {
-            string result = param.Substring(param.Length - length, length);
-            return result;
+            return param.Substring(param.Length - length, length);
         }
 
         /// <summary>

@@ -524,8 +524,7 @@ namespace WS
         public double fn_KurBul(DateTime tarih, string dovizTipi, string kurHesaplamaSekli)
         {
             ws.Url = frmTerminalGiris.WebServisUrl;            
-            double kur = 1;
-            return kur;
+            return 1;
         }
     }
 }

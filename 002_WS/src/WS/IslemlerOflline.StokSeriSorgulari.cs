@@ -566,8 +566,7 @@ namespace WS
 
         public string parametreDegerOku(string parametreAdi, string depoNo)
         {
-            string deger = "";
-            return deger;
+            return "";
         }
     }
 }

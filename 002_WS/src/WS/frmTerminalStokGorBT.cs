@@ -189,8 +189,7 @@ namespace WS
         {
             using (System.IO.MemoryStream ms = new System.IO.MemoryStream(System.Convert.FromBase64String(base64Data)))
             {
-                Bitmap bm = new Bitmap(ms);
-                return bm;
+                return new Bitmap(ms);
             }
         }
 

@@ -288,8 +288,7 @@ namespace WS.Siparis.Kontrollu
                             // goods.
                             double siparistekiEksikStokMiktar = islemlerOffline.SiparistekiEksikStokMiktar(gelenEvrakSeri, gelenEvrakSira, gelenMusteriKodu, stokKodu);
 
-                            double siparisteEksiKalanMiktarHesapla = siparistekiEksikStokMiktar;
-                            if (siparisteEksiKalanMiktarHesapla > 0)
+                            if (siparistekiEksikStokMiktar > 0)
                             {
                                 EkleSeriHizliGiris(txtSeriNumarasi.Text, lblSonOkutulanSeriStokKodu.Text);
                             }
