@@ -134,7 +134,7 @@ namespace WS
 				terminalNo=frmTerminalGiris.terminalNo;
 				kullaniciAdi=frmTerminalGiris.kullaniciAdi;
 				//Adres Hareketlerini Kaydet
-				if(sto_detay_takip!=3)
+				if(sto_detay_takip!=(int)Terminal_StokDetayTakip.SERI)
 				{
 					if(!ws.AdresYerlesimKaydet(terminalNo,kullaniciAdi,txtEvrakSeri.Text,siparisEvrakSira,
 						dtEvrakTarihi.Value,DateTime.Now,DateTime.Now,islemYapilanDepoNo,siparisStokKodu,

@@ -82,7 +82,7 @@ namespace WS
 				txtAdresKodu.Focus();
 				return;
 			}
-			else if(frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != 3)
+			else if(frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
 			{
 				if(txtAdresKodu.Text == "")
 				{
@@ -522,7 +522,7 @@ namespace WS
 							TerminalNo = frmTerminalGiris.terminalNo;
 							KullanıcıKodu = frmTerminalGiris.kullaniciAdi;
 
-							if(sto_detay_takip != 3)    // Seri değilse normal bir kayıt ekleniyor
+							if(sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)    // Seri değilse normal bir kayıt ekleniyor
 							{
 								if(projeKodu == "")
 								{
@@ -543,7 +543,7 @@ namespace WS
 							}
 							else
 							{
-								if(sto_detay_takip == 3)
+								if(sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
 								{
 									if (Terminal_SeriListesi.okutulanSeriler.Count ==0)
 									{
@@ -595,7 +595,7 @@ namespace WS
 							return;
 						}
 					}
-					else if (sto_detay_takip == 3)
+					else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
 					{
 						for(int i = 0; i < Terminal_SeriListesi.okutulanSeriler.Count;i++)
 						{

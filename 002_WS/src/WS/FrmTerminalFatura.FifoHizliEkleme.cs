@@ -94,7 +94,7 @@ namespace WS
                     stoFisHareketAdeti = frmTerminalGiris.terminalNo;
                     sto_fis_str = frmTerminalGiris.kullaniciAdi;
 
-                    if (sto_detay_takip != 3)
+                    if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                     {
                         if (ws.AdresYerlesimKaydet(stoFisHareketAdeti, sto_fis_str, txtEvrakSeri.Text, evrakSirNox, dtEvrakTarihi.Value,
                             DateTime.Now, DateTime.Now, islemYapilanDepoNo, stokKodu, lotAlani, lotNoveEvrakSiraNo,

@@ -79,7 +79,7 @@ namespace WS
                 txtAdresKodu.Focus();
                 return;
             }
-            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != 3)
+            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
             {
                 #region adresKontrol
                 if (txtAdresKodu.Text == "")
@@ -144,7 +144,7 @@ namespace WS
             }
             txtMiktar.BackColor = Color.LightGreen;
             // Tracking kind 1 needs only a batch code.
-            if (sto_detay_takip == 1)
+            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -154,7 +154,7 @@ namespace WS
                 }
                 txtPartiKodu.BackColor = Color.LightGreen;
             }
-            else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -204,7 +204,7 @@ namespace WS
                 txtPartiKodu.BackColor = Color.LightGreen;
                 txtLotNo.BackColor = Color.LightGreen;
             }
-            else if (sto_detay_takip == 3)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
             {
                 // Serial-tracked items need at least one scanned serial. If the list is still
                 // empty after the entry dialog, the method returns.
@@ -350,7 +350,7 @@ namespace WS
                         }
                     }
                 }
-                else if (sto_detay_takip == 2 || sto_detay_takip == 1) // partilotlu veya unıqe etiket 
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI) // partilotlu veya unıqe etiket 
                 {
                     // Batch/lot items are checked against the balance of that batch and lot, first
                     // in the warehouse and then at the address.
@@ -411,7 +411,7 @@ namespace WS
                         }
                     }
                 }
-                else if (sto_detay_takip == 2 || sto_detay_takip == 1) // partilotlu veya unıqe etiket 
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI) // partilotlu veya unıqe etiket 
                 {
                     stokSayacSatir = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
                     if (txtAdresKodu.Text.ToUpper() != "X")
@@ -440,7 +440,7 @@ namespace WS
             }
             // On receipts of batch-and-lot items a missing card is created without asking, and
             // with no expiry date.
-            if (sto_detay_takip == 2 && girisCikisTipi == "G")
+            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT && girisCikisTipi == "G")
             {
                 if (ws.partiLotKartiVarmiStokKoduKontrol(stokKodu, partiKodu, lotNo) == false)
                 {
@@ -572,7 +572,7 @@ namespace WS
                     string kullaniciAdi = "";
                     terminalNo = frmTerminalGiris.terminalNo;
                     kullaniciAdi = frmTerminalGiris.kullaniciAdi;
-                    if (sto_detay_takip != 3)
+                    if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                     {
                         if (guidTanım == "")
                         {
@@ -598,7 +598,7 @@ namespace WS
 
                         }
                     }
-                    else if (sto_detay_takip == 3)
+                    else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                     {
                         if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
                         {
@@ -667,7 +667,7 @@ namespace WS
 
                 }
             }
-            else if (sto_detay_takip == 3)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
             {
                 for (int i = 0; i < Terminal_SeriListesi.okutulanSeriler.Count; i++)
                 {

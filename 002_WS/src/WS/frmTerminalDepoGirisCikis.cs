@@ -1859,7 +1859,7 @@ namespace WS
                     return;
                 }
 
-                if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != 3 )
+                if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI )
                 {
                     if (txtAdresKodu.Text == "")
                     {
@@ -1919,7 +1919,7 @@ namespace WS
                     txtMiktar.BackColor = Color.LightGreen;
                 }
 
-                if (sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     if (txtPartiKodu.Text == "")
                     {
@@ -1935,7 +1935,7 @@ namespace WS
                 }
                 else
                 {
-                    if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                    if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                     {
                         if (txtPartiKodu.Text == "")
                         {
@@ -1981,7 +1981,7 @@ namespace WS
                         txtLotNo.BackColor = Color.LightGreen;
                     }
                     else
-                        if (sto_detay_takip == 3)
+                        if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                         {
                             while (true)
                             {
@@ -2095,7 +2095,7 @@ namespace WS
                         }
                     }
                     else
-                        if (sto_detay_takip == 1 || sto_detay_takip == 2)
+                        if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                         {
                             depodakiPartilimiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, Lot);
 
@@ -2133,7 +2133,7 @@ namespace WS
                         }
                     }
                     else
-                        if (sto_detay_takip == 1 || sto_detay_takip == 2)
+                        if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                         {
                         depodakiPartilimiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
 
@@ -2231,7 +2231,7 @@ namespace WS
 
                         mNumber = frmTerminalGiris.terminalNo;
                         mUserName = frmTerminalGiris.kullaniciAdi;
-                        if (sto_detay_takip != 3)
+                        if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                         {
                             if (ws.AdresYerlesimKaydet(mNumber, mUserName, txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, stockKodu, partiKodu, Lot, lotNo, miktar, kayitSonucu[1], kayitSonucu[0], adresKodu, barkod, MbtTakipNoAna, kayitGuid, evrakTipi, girisCikisTipi, normalIade, 1, int.Parse(txtKoliNo.Text),this.uniqueEtiketBarkodu) == false)
                             {
@@ -2240,7 +2240,7 @@ namespace WS
                         }
                         else
                         {
-                            if (sto_detay_takip == 3)
+                            if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                             {
                                 if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
                                 {
@@ -2346,7 +2346,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
@@ -2354,7 +2354,7 @@ namespace WS
                 }
                 else
                 {
-                    if (sto_detay_takip == 2)
+                    if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                     {
                         txtLotNo.SelectAll();
                         txtLotNo.Focus();
@@ -2369,7 +2369,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 2)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
@@ -2383,7 +2383,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 3)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();

@@ -1185,7 +1185,7 @@ namespace WS
                 return;
             }
 
-            if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip!=3)
+            if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip!=(int)Terminal_StokDetayTakip.SERI)
             {
                 if (txtAdresKodu.Text == "")
                 {
@@ -1287,7 +1287,7 @@ namespace WS
             {
                 txtMiktar.BackColor = Color.LightGreen;
 
-                if (sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     if (txtPartiKodu.Text == "")
                     {
@@ -1300,7 +1300,7 @@ namespace WS
                         txtPartiKodu.BackColor = Color.LightGreen;
 
                 }
-                else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     if (txtPartiKodu.Text == "")
                     {
@@ -1330,7 +1330,7 @@ namespace WS
                     txtLotNo.BackColor = Color.LightGreen;
 
                 }
-                else if (sto_detay_takip == 3)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     while (true)
                     {
@@ -1411,7 +1411,7 @@ namespace WS
                             return;
                         }
                     }
-                    else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                    else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                     {
                         partiLottaMiktarDepoda = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
                         if (miktar > partiLottaMiktarDepoda)
@@ -1448,7 +1448,7 @@ namespace WS
                             return;
                         }
                     }
-                    else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                    else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                     {
                         partiLottaMiktarDepoda = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
                         if (miktar > partiLottaMiktarDepoda)
@@ -1531,7 +1531,7 @@ namespace WS
                         evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilanDepoNo, stokKodu, partiKodu,
                         lotNo, "", miktar, satirSon[1], satirSon[0], adresKodu, barkod, MbtTakipNoAna, MbtSTOKODULIDREPLICATIONALICI, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu))
                         {
-                            if (sto_detay_takip != 3)
+                            if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                             {//Hedef adrese giriş hareketi kaydediliyor.
                                 if (!ws.AdresYerlesimKaydet(TerminalNo, TerminalKullaniciAdi, txtEvrakSeri.Text,
                                 evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilacakNakliyeDepo, stokKodu, partiKodu,
@@ -1668,12 +1668,12 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
                 }
-                else if (sto_detay_takip == 2)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtLotNo.SelectAll();
                     txtLotNo.Focus();
@@ -1691,7 +1691,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 2)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
@@ -1708,7 +1708,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 3)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();

@@ -1789,7 +1789,7 @@ namespace WS
                 txtBarkod.Focus();
                 return;
             }
-            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != 3)
+            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
             {
                 if (txtAdresKodu.Text == "")
                 {
@@ -1872,7 +1872,7 @@ namespace WS
             else
                 txtMiktar.BackColor = Color.LightGreen;
 
-            if (sto_detay_takip == 3)
+            if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
             {
                 while (true)
                 {
@@ -2027,7 +2027,7 @@ namespace WS
                     {
                         // girisleri kayit etmemiz gerekiyor.
                         // takip nonun kaydi girise ait olmali
-                        if (sto_detay_takip != 3)
+                        if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                         {
                             if (ws.AdresYerlesimKaydetEticaret(MbtTerminalNo, MbtKullaniciAdi, txtEvrakSeri.Text, MbtEvrakNo
                                               , dtEvrakTarihi.Value, System.DateTime.Now
@@ -2131,7 +2131,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (this.sto_detay_takip == 3)
+                if (this.sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();

@@ -71,12 +71,12 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
                 }
-                else if (sto_detay_takip == 2)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtLotNo.SelectAll();
                     txtLotNo.Focus();
@@ -87,7 +87,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 2)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
@@ -99,7 +99,7 @@ namespace WS
             if (e.KeyCode == Keys.Enter)
             {
                 // Detail tracking 3 goes straight from the series field to quantity.
-                if (sto_detay_takip == 3) // Seri takipte direkt miktar girinceye geçecek
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI) // Seri takipte direkt miktar girinceye geçecek
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();

@@ -56,7 +56,7 @@ namespace WS
             }
 
             #region ADRES KODLARI KONTROL - TERMINALDEN GIRILDIYSE GIRILMELIDIR
-            if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != 3)
+            if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
             {
                 if (txtAdresKodu.Text == "")
                 {
@@ -125,7 +125,7 @@ namespace WS
             }
             else
                 txtMiktar.BackColor = Color.LightGreen;
-            if (sto_detay_takip == 1)
+            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -136,7 +136,7 @@ namespace WS
                 }
                 txtPartiKodu.BackColor = Color.LightGreen;
             }
-            else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -162,7 +162,7 @@ namespace WS
                 txtPartiKodu.BackColor = Color.LightGreen;
                 txtLotNo.BackColor = Color.LightGreen;
             }
-            else if (sto_detay_takip == 3)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
             {
                 while (true)
                 {
@@ -255,7 +255,7 @@ namespace WS
                         }
                     }
                 }
-                else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     miktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, SHlotNoInt);
                     if (txtAdresKodu.Text.ToUpper() != "X")
@@ -302,7 +302,7 @@ namespace WS
                         }
                     }
                 }
-                else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     miktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, SHlotNoInt);
                     if (txtAdresKodu.Text.ToUpper() != "X")
@@ -419,7 +419,7 @@ namespace WS
                         uniqueEtiketBarkodu = SHuniqueEtiket;
                     if (ws.AdresYerlesimKaydetWithProject(cihazNo, cihazKullanıcı, txtEvrakSeri.Text, EvrakSıra, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, SHstokKodu, SHpartiKodu, SHlotNoInt, SHlotNo, SHmiktar, sonuc[1], sonuc[0], SHadresKodu, SHuniqueEtiket, MbtTakipNoAna, uniqueIDStokHar, evrakTipi, "C", normalIade,1,int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu,projeKodu))
                     {
-                        if (sto_detay_takip == 3)
+                        if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                         {
                             if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
                             {

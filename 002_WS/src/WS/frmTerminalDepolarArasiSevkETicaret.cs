@@ -721,7 +721,7 @@ namespace WS
                 txtBarkod.Focus();//Ordan alsın.
                 return;
             }
-            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != 3)
+            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
             {
                 if (txtAdresKodu.Text == "")
                 {
@@ -943,7 +943,7 @@ carikodu, projekodu, stoKodu, sth_birim_fiyati, stmiktarlari,
                         MbtTakipNoAna, sth_Guid, evrakTipi, "C", normalIade, 1, 0, this.txtBedenKodu.Text, this.txtBedenNumarasi.Text, this.txtModelKodu.Text
                         ))
                     {
-                        if (sto_detay_takip != 3)
+                        if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                         {
                             if (ws.AdresYerlesimKaydetEticaret(cihazAdi, otomasyonKullaniciAdi,
                                 txtEvrakSeri.Text, evrakSiraNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, islemYapilacakHedefDepo,

@@ -1928,7 +1928,7 @@ namespace WS
 
             // Mode 1 needs only a batch code. Mode 2 also needs a lot and, depending on
             // ETIKETPARTILOT, an existing batch-lot card.
-            if (sto_detay_takip == 1)
+            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -1938,7 +1938,7 @@ namespace WS
                 }
                 txtPartiKodu.BackColor = System.Drawing.Color.LightGreen;
             }
-            else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -2026,7 +2026,7 @@ namespace WS
                 txtPartiKodu.BackColor = System.Drawing.Color.LightGreen;
                 txtLotNo.BackColor = System.Drawing.Color.LightGreen;
             }
-            else if (sto_detay_takip == 3)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
             {
                 if (txtSeri.Text == "")
                 {
@@ -2056,7 +2056,7 @@ namespace WS
             seriNumarasi= txtSeri.Text;
             // Runs a server call for every line, whatever the mode. A serial is refused only in
             // mode 3 with a non-empty value that does not belong to the stock.
-            if (!ws.seriNumarasiStogamiAit(seriNumarasi, stokKodu) && sto_detay_takip == 3)
+            if (!ws.seriNumarasiStogamiAit(seriNumarasi, stokKodu) && sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 if (seriNumarasi != "")
                 {
                     txtSeri.BackColor = System.Drawing.Color.Red;
@@ -2143,12 +2143,12 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
                 }
-                else if (sto_detay_takip == 2)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtLotNo.SelectAll();
                     txtLotNo.Focus();
@@ -2159,7 +2159,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 2)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
@@ -2170,7 +2170,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 3)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();

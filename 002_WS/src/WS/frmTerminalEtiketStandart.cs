@@ -762,7 +762,7 @@ namespace WS
                         txtEtiketMiktari.Focus();
                         return;
                     }
-                    if (sto_detay_takip == 1)
+                    if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                     {
                         if (txtPartiKodu.Text == "")
                         {
@@ -775,7 +775,7 @@ namespace WS
                             txtPartiKodu.BackColor = Color.LightGreen;
                         }
                     }
-                    else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                    else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                     {
                         if (txtPartiKodu.Text == "")
                         {
@@ -865,7 +865,7 @@ namespace WS
                         txtPartiKodu.BackColor = Color.LightGreen;
                         txtLotNo.BackColor = Color.LightGreen;
                     }
-                    else if (sto_detay_takip == 3)
+                    else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                     {
                         if (txtSeri.Text == "")
                         {
@@ -890,7 +890,7 @@ namespace WS
                     partiKodu = txtPartiKodu.Text;
                     seriNumarasi = txtSeri.Text;
 
-                    if (!ws.seriNumarasiStogamiAit(seriNumarasi, stokKodu) && sto_detay_takip == 3 && seriNumarasi!="")
+                    if (!ws.seriNumarasiStogamiAit(seriNumarasi, stokKodu) && sto_detay_takip == (int)Terminal_StokDetayTakip.SERI && seriNumarasi!="")
                     {
                         txtSeri.BackColor = Color.Red;
                         txtSeri.SelectAll();
@@ -953,7 +953,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 2)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtLotNo.SelectAll();
                     txtLotNo.Focus();
@@ -965,7 +965,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 2)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                 }
             }
@@ -975,7 +975,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 3)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                 }
             }

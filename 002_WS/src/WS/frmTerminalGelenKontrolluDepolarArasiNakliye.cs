@@ -969,7 +969,7 @@ namespace WS
 
             if (frmTerminalGiris.dinamikDepoAktif)
             {
-                if (sto_detay_takip != 3)
+                if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                 {
                     if (txtAdresKodu.Text == "")
                     {
@@ -1027,7 +1027,7 @@ namespace WS
             }
             txtMiktar.BackColor = System.Drawing.Color.LightGreen;
 
-            if (sto_detay_takip == 1)
+            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -1039,7 +1039,7 @@ namespace WS
             }
             else
 
-                if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     if (txtPartiKodu.Text == "")
                     {
@@ -1065,7 +1065,7 @@ namespace WS
                 }
 
                 else
-                    if (sto_detay_takip == 3)
+                    if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                     {
                         while (true)
                         {
@@ -1162,7 +1162,7 @@ namespace WS
                     }
                 }
                 else
-                    if (sto_detay_takip == 1 || sto_detay_takip == 2)
+                    if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                     {
                         double partidakiStok = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
                         if (miktar > partidakiStok)
@@ -1271,7 +1271,7 @@ namespace WS
                     terminaldenYollayanUserName = frmTerminalGiris.kullaniciAdi;
                     if (ws.AdresYerlesimKaydet(terminalNo, terminaldenYollayanUserName, txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, int.Parse(gelenKaynakDepo), stokKodu, partiKodu, lotNo, bl, miktar, sonuclar[1], sonuclar[0], adresKoduDepolar, barkod, MbtTakipNoAna, hareketGuid, evrakTipi, "G", normalIade, 1, 0, uniqueEtiketBarkodu))
                     {
-                        if (sto_detay_takip != 3)
+                        if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                         {
                             if (!ws.AdresYerlesimKaydet(terminalNo, terminaldenYollayanUserName, txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, int.Parse(gelenHedefDepo), stokKodu, partiKodu, lotNo, bl, miktar, sonuclar[1], sonuclar[0], adresKodu, barkod, MbtTakipNoAna, hareketGuid, evrakTipi, "C", normalIade, 1, 0, uniqueEtiketBarkodu))
                             {
@@ -1280,7 +1280,7 @@ namespace WS
                         }
                         else
                         {
-                            if (sto_detay_takip == 3)
+                            if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                             {
                                 if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
                                 {
@@ -1360,13 +1360,13 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
                 }
                 else
-                    if (sto_detay_takip == 2)
+                    if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                     {
                         txtLotNo.SelectAll();
                         txtLotNo.Focus();
@@ -1378,7 +1378,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 2)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
@@ -1390,7 +1390,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 3)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();

@@ -179,7 +179,7 @@ namespace WS
                 kullaniciAdi = frmTerminalGiris.kullaniciAdi;
 
                 // No placement record is written when sto_detay_takip is 3.
-                if (sto_detay_takip != 3)
+                if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                 {
                     bool yerlesimKayit = ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrakSiraNo, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now,
                         islemYapilanDepoNo, stok_kodu1, parti_kodu1, lotNo, lot_no1, miktar, sonuc[1], sonuc[0], adres_kodu1, barkod1, MbtTakipNoAna, ekstra1Data, evrakTipi, girisCikisTipi, normalIade, 1, kutusayisi, uniqueEtiketBarkodu);

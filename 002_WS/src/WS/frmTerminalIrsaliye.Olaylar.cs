@@ -150,12 +150,12 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 1) //parti
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI) //parti
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
                 }
-                else if (sto_detay_takip == 2)//partilot
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)//partilot
                 {
                     txtLotNo.SelectAll();
                     txtLotNo.Focus();
@@ -166,7 +166,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 2)//partilot
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)//partilot
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
@@ -177,7 +177,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 3)//seri
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)//seri
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();

@@ -111,7 +111,7 @@ namespace WS
                 return;
             }
 
-            if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != 3)
+            if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
             {
                 if (txtAdresKodu.Text == "")
                 {
@@ -186,7 +186,7 @@ namespace WS
             // sto_detay_takip 1 needs only a lot (parti) code. Type 2 needs a lot code and a lot
             // number, and its card is checked or created below. Type 3 is serial tracking. Any
             // other value, including 0, has no extra field checks.
-            if (sto_detay_takip == 1)
+            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -199,7 +199,7 @@ namespace WS
                     txtPartiKodu.BackColor = System.Drawing.Color.LightGreen;
                 }
             }
-            else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -298,7 +298,7 @@ namespace WS
                 txtPartiKodu.BackColor = System.Drawing.Color.LightGreen;
                 txtLotNo.BackColor = System.Drawing.Color.LightGreen;
             }
-            else if (sto_detay_takip == 3)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
             {
                 while (true)
                 {
@@ -477,7 +477,7 @@ namespace WS
                         }
                     }
                 }
-                else if (sto_detay_takip == 1 || sto_detay_takip == 2)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     depotaki_partililot_miktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
                     if (txtAdresKodu.Text.ToUpper() != "X")
@@ -523,7 +523,7 @@ namespace WS
                         }
                     }
                 }
-                else if (sto_detay_takip == 1 || sto_detay_takip == 2)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     depotaki_partililot_miktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
                     if (txtAdresKodu.Text.ToUpper() != "X")
@@ -551,7 +551,7 @@ namespace WS
 
             // Type 2 lot cards are created here with no expiry date when a receipt reaches this
             // point without one. This covers users who declined the prompt above.
-            if (sto_detay_takip == 2 && girisCikisTipi == "G")
+            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT && girisCikisTipi == "G")
             {
                 if (ws.partiLotKartiVarmiStokKoduKontrol(uStokKodu, uPartiKodu, uLotNo) == false)
                 {
@@ -692,7 +692,7 @@ namespace WS
                                 }
                             }
                         }
-                        else if (sto_detay_takip == 1 || sto_detay_takip == 2)
+                        else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                         {
                             if (!cariRezervasyon)
                             {
@@ -715,7 +715,7 @@ namespace WS
                                 }
                             }
                         }
-                        else if (sto_detay_takip == 3)
+                        else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                         {
                             if (!cariRezervasyon)
                             {
@@ -780,7 +780,7 @@ namespace WS
                     islemTerminalNo = frmTerminalGiris.terminalNo;
                     islemKullaniciAdi = frmTerminalGiris.kullaniciAdi;
 
-                    if (sto_detay_takip != 3)
+                    if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                     {
                         // proje kodu yoksa normal adres yerleşim prosedürü,
                         // iş emrine göre işlem yapılıyorsa projeli adres yerleşim prosedürü kullanılıyor
@@ -857,7 +857,7 @@ namespace WS
                     return;
                 }
             }
-            else if (sto_detay_takip == 3)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
             {
                 for (int i = 0; i < Terminal_SeriListesi.okutulanSeriler.Count; i++)
                 {

@@ -847,7 +847,7 @@ namespace WS
 				txtAdresKodu.Focus();
 				return;
 			}
-			if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != 3)
+			if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
 			{
 				if (txtAdresKodu.Text == "")
 				{
@@ -897,7 +897,7 @@ namespace WS
 			}
 
 			txtMiktar.BackColor = Color.LightGreen;
-			if (sto_detay_takip == 3)
+			if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
 			{
 				while (true)
 				{
@@ -1048,7 +1048,7 @@ namespace WS
 					string kullaniciAdi = "";
 					kullaniciNo = frmTerminalGiris.terminalNo;
 					kullaniciAdi = frmTerminalGiris.kullaniciAdi;
-					if (sto_detay_takip != 3)
+					if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
 					{
 						if (ws.AdresYerlesimKaydetEticaret(kullaniciNo, kullaniciAdi, txtEvrakSeri.Text, sipariNO, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now,
 							islemYapilanDepoNo, stokKodu, partiKodu, lotNo, seriNumarasi, girilenMiktar, dizi[1], dizi[0], adresKodu, barkod,
@@ -1058,7 +1058,7 @@ namespace WS
 							MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 						}
 					}
-					else if (sto_detay_takip == 3)
+					else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
 					{
 						if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
 						{
@@ -1094,7 +1094,7 @@ namespace WS
 					return;
 				}
 			}
-			else if (sto_detay_takip == 3)
+			else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
 			{
 				for (int i = 0; i < Terminal_SeriListesi.okutulanSeriler.Count; i++)
 				{
@@ -1148,7 +1148,7 @@ namespace WS
 		{
 			if (e.KeyCode == Keys.Enter)
 			{
-				if (sto_detay_takip == 2)
+				if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
 				{
 					txtMiktar.SelectAll();
 					txtMiktar.Focus();
@@ -1160,7 +1160,7 @@ namespace WS
 		{
 			if (e.KeyCode == Keys.Enter)
 			{
-				if (sto_detay_takip == 3)
+				if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
 				{
 					txtMiktar.SelectAll();
 					txtMiktar.Focus();

@@ -148,7 +148,7 @@ namespace WS
                               kullaniciKodu = frmTerminalGiris.kullaniciAdi;
                               // Address placement is written only when sto_detay_takip is not 3;
                               // the stock movement itself is saved either way.
-                              if (sto_detay_takip != 3)
+                              if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                               {
                               // The placement takes both elements of the service reply and the
                               // same quantity, lot and parti as the movement just posted.

@@ -330,7 +330,7 @@ namespace WS
                         }
                     }
                     else
-                        if (Convert.ToUInt16(sto_detay_takip) == 2 || sto_detay_takip == 1)
+                        if (Convert.ToUInt16(sto_detay_takip) == 2 || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                         {
                             tmpToplamPartiMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, Convert.ToInt32(txtLotNo.Text));
                             if (txtAdresKodu.Text.ToUpper() != "X")
@@ -377,7 +377,7 @@ namespace WS
                             }
                         }
                         else
-                            if (Convert.ToUInt16(sto_detay_takip) == 2 || sto_detay_takip == 1)
+                            if (Convert.ToUInt16(sto_detay_takip) == 2 || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                             {
                                 tmpToplamPartiMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, Convert.ToInt32(txtLotNo.Text));
                                 if (txtAdresKodu.Text.ToUpper() != "X")
@@ -582,7 +582,7 @@ namespace WS
                                             }
                                         }
                                         else
-                                            if (sto_detay_takip == 3)
+                                            if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                                             {
                                                 if (StokRezervasyonuMusteriyeGore == false)
                                                 {
@@ -681,7 +681,7 @@ namespace WS
                                 tmpTerminalNo = frmTerminalGiris.terminalNo;
                                 tmpKullaniciKodu = frmTerminalGiris.kullaniciAdi;
 
-                                if (sto_detay_takip != 3)
+                                if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                                 {
                                     if (aciklamaGaranti == "")
                                     {
@@ -701,7 +701,7 @@ namespace WS
 
                                 }
                                 else
-                                    if (sto_detay_takip == 3) // Seri Hareketleri Ekleniyor
+                                    if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI) // Seri Hareketleri Ekleniyor
                                     {
                                         if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
                                         {
@@ -747,7 +747,7 @@ namespace WS
                                 return;
                             }
                         }
-                        else if (sto_detay_takip == 3)
+                        else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                         {
                             for (int i = 0; i < Terminal_SeriListesi.okutulanSeriler.Count; i++)
                             {

@@ -229,7 +229,7 @@ namespace WS
                 strUser = frmTerminalGiris.kullaniciAdi;
                 // Items with tracking mode 3 skip the placement record; every other mode records
                 // where the goods were put.
-                if (sto_detay_takip != 3)
+                if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                 {
                     bool AdEy = ws.AdresYerlesimKaydet
                         (strDeviceNo, strUser, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now,

@@ -88,11 +88,11 @@ namespace WS
     #region Help Fonksiyonlar
     private void txtPartiKodu_KeyDown (object sender, KeyEventArgs e){
       if (e.KeyCode == Keys.Enter) {
-        if (sto_detay_takip == 1) {
+        if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI) {
           txtMiktar.SelectAll ();
           txtMiktar.Focus ();
         }
-        else if (sto_detay_takip == 2) {//LotNo
+        else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT) {//LotNo
           txtLotNo.SelectAll ();
           this.txtLotNo.Focus ();
         }
@@ -102,7 +102,7 @@ namespace WS
     private void txtLotNo_KeyDown (object sender, KeyEventArgs e){
       if (e.KeyCode == Keys.Enter) {
         //LotNo
-        if (sto_detay_takip == 2) {
+        if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT) {
           txtMiktar.SelectAll ();
           txtMiktar.Focus ();
         }
@@ -111,7 +111,7 @@ namespace WS
 
     private void txtSeri_KeyDown (object sender, KeyEventArgs e){
       if (e.KeyCode == Keys.Enter) {
-        if (sto_detay_takip == 3) {
+        if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI) {
           txtMiktar.SelectAll ();
           txtMiktar.Focus ();
         }

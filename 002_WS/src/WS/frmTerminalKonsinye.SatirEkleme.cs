@@ -76,7 +76,7 @@ namespace WS
                 txtAdresKodu.Focus();
                 return;
             }
-            else if (frmTerminalGiris.dinamikDepoAktif == true && (sto_detay_takip == 3) == false)
+            else if (frmTerminalGiris.dinamikDepoAktif == true && (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI) == false)
             {
                 if (txtAdresKodu.Text == "")
                 {
@@ -136,7 +136,7 @@ namespace WS
                 txtMiktar.BackColor = Color.LightGreen;
 
                 #region Parti Lot Bilgisi Alınması
-                if (sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     if (txtPartiKodu.Text == "")
                     {
@@ -147,7 +147,7 @@ namespace WS
                     else
                         txtPartiKodu.BackColor = Color.LightGreen;
                 }
-                else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     if (txtPartiKodu.Text == "")
                     {
@@ -208,7 +208,7 @@ namespace WS
                 #endregion
 
                 #region Seri Bilgisi Alınması
-                if (sto_detay_takip == 3)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     while (true)
                     {
@@ -337,7 +337,7 @@ namespace WS
                         }
 
                     }
-                    else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                    else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                     {
                         negatifStokMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lot);
 
@@ -384,7 +384,7 @@ namespace WS
                             }
                         }
                     }
-                    else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                    else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                     {
                         negatifStokMiktari = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lot);
                         if (txtAdresKodu.Text.ToUpper() != "X")
@@ -411,7 +411,7 @@ namespace WS
                 }
 
                 #region Parti Lotta Kaydedilmesi
-                if (sto_detay_takip == 2 && girisCikisTipi == "G")
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT && girisCikisTipi == "G")
                 {
                     if (ws.partiLotKartiVarmiStokKoduKontrol(stokKodu, partiKodu, lot) == false)
                     {
@@ -528,7 +528,7 @@ namespace WS
                                     }
                                 }
                             }
-                            else if (sto_detay_takip == 1 || sto_detay_takip == 2)
+                            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                             {
                                 if (rezerveMusterisinde == false)
                                 {
@@ -549,7 +549,7 @@ namespace WS
                                     }
                                 }
                             }
-                            else if (sto_detay_takip == 3)
+                            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                             {
                                 if (rezerveMusterisinde == false)
                                 {
@@ -610,7 +610,7 @@ namespace WS
                         cihazNo = frmTerminalGiris.terminalNo;
                         kullaniciAdi = frmTerminalGiris.kullaniciAdi;
 
-                        if (sto_detay_takip != 3)
+                        if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                         {
                             if (projeKodu == "")
                             {
@@ -712,7 +712,7 @@ namespace WS
                         return;
                     }
                 }
-                else if (sto_detay_takip == 3)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     for (int i = 0; i < Terminal_SeriListesi.okutulanSeriler.Count; i++)
                     {

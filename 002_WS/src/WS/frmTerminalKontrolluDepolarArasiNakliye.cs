@@ -940,7 +940,7 @@ namespace WS
                 return;
             }
 
-            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != 3)
+            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
             {
                 if (txtAdresKodu.Text == "")
                 {
@@ -1007,7 +1007,7 @@ namespace WS
             }
             else
                 txtMiktar.BackColor = System.Drawing.Color.LightGreen;
-            if (sto_detay_takip == 1)
+            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -1018,7 +1018,7 @@ namespace WS
                 else
                     txtPartiKodu.BackColor = System.Drawing.Color.LightGreen;
             }
-            else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -1047,7 +1047,7 @@ namespace WS
 
 
             }
-            else if (sto_detay_takip == 3)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
             {
                 while (true)
                 {
@@ -1138,7 +1138,7 @@ namespace WS
                     }
                     
                 }
-                else if (sto_detay_takip == 1 || sto_detay_takip == 2)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     depodaMevcutPartiLot = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
                     if (miktar > depodaMevcutPartiLot)
@@ -1177,7 +1177,7 @@ namespace WS
                     }
 
                 }
-                else if (sto_detay_takip == 1 || sto_detay_takip == 2)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     depodaMevcutPartiLot = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
                     if (miktar > depodaMevcutPartiLot)
@@ -1291,14 +1291,14 @@ namespace WS
                         kullaniciAdi = frmTerminalGiris.kullaniciAdi;
                         if (ws.AdresYerlesimKaydet(terminalKodu, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, int.Parse(gelenKaynakDepo), evrakNo, partiKodu, lotNo, seri, miktar, sonucStokHar[1], sonucStokHar[0], adresTemp, barkod, MbtTakipNoAna, guid_degeri, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == true)
                         {
-                            if (sto_detay_takip != 3)
+                            if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                             {
                                 if (ws.AdresYerlesimKaydet(terminalKodu, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, int.Parse(gelenHedefDepo), evrakNo, partiKodu, lotNo, seri, miktar, sonucStokHar[1], sonucStokHar[0], adresKodu, barkod, MbtTakipNoAna, guid_degeri, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
                                 {
                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                 }
                             }
-                            if (sto_detay_takip == 3)
+                            if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                             {
                                 for (int i = 0; i < WS.Terminal_SeriListesi.okutulanSeriler.Count; i++)
                                 {
@@ -1395,12 +1395,12 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
                 }
-                else if (sto_detay_takip == 2)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtLotNo.SelectAll();
                     txtLotNo.Focus();
@@ -1411,7 +1411,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 2)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
@@ -1422,7 +1422,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 3)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();

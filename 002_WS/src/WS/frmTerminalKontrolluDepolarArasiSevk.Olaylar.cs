@@ -85,11 +85,11 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     txtMiktar.SelectAll(); txtMiktar.Focus();
                 }
-                else if (sto_detay_takip == 2)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtLotNo.SelectAll(); txtLotNo.Focus();
                 } 
@@ -100,7 +100,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 2)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtMiktar.SelectAll(); txtMiktar.Focus();
                 }
@@ -111,7 +111,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 3)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     txtMiktar.SelectAll(); txtMiktar.Focus();
                 }

@@ -63,7 +63,7 @@ namespace WS
 
             // Serial-tracked items skip the address checks here, because each serial carries its
             // own address.
-            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != 3)
+            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
             {
                 if (txtAdresKodu.Text == "")
                 {
@@ -144,7 +144,7 @@ namespace WS
 
             txtMiktar.BackColor = Color.LightGreen;
 
-            if (sto_detay_takip == 1)//parti
+            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)//parti
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -155,7 +155,7 @@ namespace WS
 
                 txtPartiKodu.BackColor = Color.LightGreen;
             }
-            else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -182,7 +182,7 @@ namespace WS
                 txtPartiKodu.BackColor = Color.LightGreen;
                 txtLotNo.BackColor = Color.LightGreen;
             }
-            else if (sto_detay_takip == 3)//seri
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)//seri
             {
                 // The loop repeats until at least one serial has been scanned. The bulk entry
                 // screen opens only while the list is empty. Answering Yes leaves the loop, resets
@@ -309,7 +309,7 @@ namespace WS
                         }
                     }
                 }
-                else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     M3 = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, gelenLotNo);
 
@@ -366,7 +366,7 @@ namespace WS
                         }
                     }
                 }
-                else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     M3 = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, gelenLotNo);
 
@@ -549,7 +549,7 @@ namespace WS
                         // in the source depot code path. It is followed by a matching "C"
                         // placement from the terminal address. The second call runs only if the
                         // first one succeeded.
-                        if (sto_detay_takip != 3)
+                        if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                         {
                             if (ws.AdresYerlesimKaydet(gelentTerminalNo, gelenKullaniciAdi, txtEvrakSeri.Text, gelenSiraNo, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now,
                                 int.Parse(gelenHedefDepo), gelenStokKodu, gelenPartiKodu, gelenLotNo, gelenSeriNo, gelenMiktar,

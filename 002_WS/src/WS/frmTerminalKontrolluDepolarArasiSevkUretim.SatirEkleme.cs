@@ -89,7 +89,7 @@ namespace WS
             }
             // Serial-tracked items (type 3) carry an address for each scanned serial, so only the
             // other types need a single source and target address here.
-            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != 3)
+            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
             {
                 if (txtAdresKodu.Text == "")
                 {
@@ -172,7 +172,7 @@ namespace WS
             txtMiktar.BackColor = Color.LightGreen;
             // Type 1 needs only a batch code. Because this branch is tested first, a value of 1
             // never reaches the batch-and-lot branch below.
-            if (sto_detay_takip == 1)
+            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 #region Parti Kodu Kontrolü
 
@@ -185,7 +185,7 @@ namespace WS
                 txtPartiKodu.BackColor = Color.LightGreen;
                 #endregion
             }
-            else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 #region Parti Kodu ve Lot No Kontrolü
 
@@ -217,7 +217,7 @@ namespace WS
                 txtLotNo.BackColor = Color.LightGreen;
                 #endregion
             }
-            else if (sto_detay_takip == 3)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
             {
                 #region SERİ KONTROL
                 // The loop keeps going until at least one serial has been scanned. The bulk serial
@@ -360,7 +360,7 @@ namespace WS
                         }
                     }
                 }
-                else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     depodakiPartiMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, evrLotNo);
 
@@ -421,7 +421,7 @@ namespace WS
                         }
                     }
                 }
-                else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     depodakiPartiMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, evrLotNo);
 
@@ -631,7 +631,7 @@ namespace WS
                     var adresKayit1 = ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrEvrakSiraNo, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenHedefDepo), evrStokKodu, evrPartiKodu, evrLotNo, evrSeriNo, evrMiktar, kayitSonuc[1], kayitSonuc[0], evrHedefAdresKodu, evrBarkodKodu, MbtTakipNoAna, MbtTakipNo, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
                     if (adresKayit1)
                     {
-                        if (sto_detay_takip != 3)
+                        if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                         {
                             var adresKayit2 = ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrEvrakSiraNo, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenKaynakDepo), evrStokKodu, evrPartiKodu, evrLotNo, evrSeriNo, evrMiktar, kayitSonuc[1], kayitSonuc[0], evrAdresKodu, evrBarkodKodu, MbtTakipNoAna, MbtTakipNo, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
                             if (!adresKayit2)
@@ -639,7 +639,7 @@ namespace WS
                                 MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
                         }
-                        else if (sto_detay_takip == 3)
+                        else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                         {
                             #region SERI NO OKUTULDUYSA SERI NO TABLOLARINA KAYIT EDILECEK
 

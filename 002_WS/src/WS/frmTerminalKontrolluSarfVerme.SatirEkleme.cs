@@ -71,7 +71,7 @@ namespace WS
                 }
 
                 //SksDepoAdres Parametresi YES ise
-                if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != 3)
+                if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                 {
                     if (txtAdresKodu.Text == "")
                     {
@@ -135,7 +135,7 @@ namespace WS
 
 
             //Önce stok detay takip durumunda bakılıyor
-            if (sto_detay_takip == 1)
+            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -145,7 +145,7 @@ namespace WS
                 }
                 txtPartiKodu.BackColor = Color.LightGreen;
             }
-            else if (sto_detay_takip == 2)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -171,7 +171,7 @@ namespace WS
                 txtPartiKodu.BackColor = Color.LightGreen;
                 txtLotNo.BackColor = Color.LightGreen;
             }
-            else if (sto_detay_takip == 3)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
             {
                 // For serial tracking, with no scanned serials the method returns at once. When a
                 // serial quantity has been read, it continues. Otherwise the user is asked, and
@@ -322,7 +322,7 @@ namespace WS
                     }
 
                 }
-                else if ((sto_detay_takip == 2 || sto_detay_takip == 1)
+                else if ((sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                     && girisCikisTipi == "C" && normalIade == "NORMAL")
                 {
                     // Batch and lot tracked items are checked against the quantity of that exact
@@ -390,7 +390,7 @@ namespace WS
                         }
                     }
                 }
-                else if ((sto_detay_takip == 2 || sto_detay_takip == 1)
+                else if ((sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                     && girisCikisTipi == "C" && normalIade == "NORMAL")
                 {
                     SonucPartiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, Int32.Parse(gelenKaynakDepo)
@@ -537,7 +537,7 @@ namespace WS
 
                         #region SERİ HAREKETİ
                         //Seri No Yazılıyor 
-                        if (sto_detay_takip == 3)
+                        if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                         {
                             //İlk okutulan seriden itibaren Seri Hareketi DataBASE KAydetmeye Başlıyor
                             if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
@@ -693,12 +693,12 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
                 }
-                else if (sto_detay_takip == 2)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtLotNo.SelectAll();
                     txtLotNo.Focus();
@@ -710,7 +710,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 2)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
@@ -725,7 +725,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 3)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();

@@ -218,7 +218,7 @@ namespace WS
                     {
                         // For stock with detail tracking 3, no entry placement is written in the
                         // transit warehouse.
-                        if (sto_detay_takip != 3)
+                        if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                         {
                             if (ws.AdresYerlesimKaydet(terminalNo, kodu, EvrakSeriNakliye, EvrakSiraNakliye, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, NakliyeDepo, StokKodu, PartiKodu, LotNo, Nereden, Miktar, Sonuc[1], Sonuc[0], Hedef, BarkodNo, MbtTakipNoAna, kayId, evrakTipiNakliye, "G", normalIade, 1, 0, ""))
                             {

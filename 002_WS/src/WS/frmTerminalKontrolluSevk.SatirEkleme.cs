@@ -99,7 +99,7 @@ namespace WS
             }
 
 
-            if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip!=3 )
+            if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip!=(int)Terminal_StokDetayTakip.SERI )
             {
                 if (txtAdresKodu.Text == "")
                 {
@@ -157,7 +157,7 @@ namespace WS
          
             txtMiktar.BackColor = Color.LightGreen;
 
-            if (sto_detay_takip == 1)
+            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -168,7 +168,7 @@ namespace WS
                
                     txtPartiKodu.BackColor = Color.LightGreen;
             }
-            else if (sto_detay_takip == 2 || (sto_detay_takip == 1))
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI))
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -232,7 +232,7 @@ namespace WS
                 txtPartiKodu.BackColor = Color.LightGreen;
                 txtLotNo.BackColor = Color.LightGreen;
             }
-            else if (sto_detay_takip == 3)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
             {
                 while (true)
                 {
@@ -371,7 +371,7 @@ namespace WS
                         }
                     }
                 }
-                else if (sto_detay_takip == 1 || sto_detay_takip == 2)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
 
                     if (girisCikisTipi == "C" && frmTerminalGiris.SEVKIYATYUKLEMEEMRINDEN)
@@ -430,7 +430,7 @@ namespace WS
                             return;
                         }
                     }
-                    else if (sto_detay_takip == 1 || sto_detay_takip == 2)
+                    else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                     {
                         partiLotlubakiye = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, gelenLotNo);
                         if (girisCikisTipi == "C") 
@@ -688,7 +688,7 @@ namespace WS
                                         }
 
                                     }
-                                    else if (sto_detay_takip == 1 || sto_detay_takip == 2)
+                                    else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                                     {
                                         if (!rezervasyonStokBaskaMusteri)
                                         {
@@ -709,7 +709,7 @@ namespace WS
                                         }
 
                                     }
-                                    else if (sto_detay_takip == 3)
+                                    else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                                     {
                                         if (!rezervasyonStokBaskaMusteri)
                                         {
@@ -1096,7 +1096,7 @@ namespace WS
                                         gelenPerKod = frmTerminalGiris.kullaniciAdi;
 
                                         // Burada Adres Yerleşim Kayıt Edilecek
-                                        if (sto_detay_takip != 3)
+                                        if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                                         {
                                             if (gelenProjeKodu == "")
                                             {
@@ -1114,7 +1114,7 @@ namespace WS
                                             }
                                            
                                         }
-                                        if (sto_detay_takip == 3)
+                                        if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                                         {
                                             // eğer seri takipli ise Seri Takip Numarası Kaydediliyor
                                             if (Terminal_SeriListesi.okutulanSeriler.Count == 0)

@@ -900,7 +900,7 @@ namespace WS
                     return;
                 }
                 //-----------------------------------------------------
-                if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != 3)
+                if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                 {
                     if (txtAdresKodu.Text == "")
                     {
@@ -952,7 +952,7 @@ namespace WS
                 {
                     txtMiktar.BackColor = Color.LightGreen;
                 }
-                if (sto_detay_takip == 3)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     while (true)
                     {
@@ -1244,7 +1244,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 3)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     this.txtMiktar.SelectAll();
                     txtMiktar.Focus();

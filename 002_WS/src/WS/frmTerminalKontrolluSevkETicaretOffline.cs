@@ -858,7 +858,7 @@ namespace WS
                             txtBarkod.Focus();
                             return;
                         }
-                        if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != 3)
+                        if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                         {
                             if (txtAdresKodu.Text == "")
                             {
@@ -903,7 +903,7 @@ namespace WS
                         }
                         else
                             txtMiktar.BackColor = Color.LightGreen;
-                        if (sto_detay_takip == 3)
+                        if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                         {
 
                             while (true)
@@ -1200,7 +1200,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 3)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();

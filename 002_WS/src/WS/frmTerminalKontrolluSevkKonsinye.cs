@@ -998,7 +998,7 @@ namespace WS
                 return;
             }
 
-            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != 3)
+            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
             {
                 if (txtAdresKodu.Text == "")
                 {
@@ -1044,7 +1044,7 @@ namespace WS
                     {
                         txtMiktar.BackColor = Color.LightGreen;
 
-                        if (sto_detay_takip == 1)
+                        if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                         {
                             if (txtPartiKodu.Text == "")
                             {
@@ -1055,7 +1055,7 @@ namespace WS
 
                             txtPartiKodu.BackColor = Color.LightGreen;
                         }
-                        else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                        else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                         {
                             if (txtPartiKodu.Text == "")
                             {
@@ -1081,7 +1081,7 @@ namespace WS
                             txtPartiKodu.BackColor = Color.LightGreen;
                             txtLotNo.BackColor = Color.LightGreen;
                         }
-                        else if (sto_detay_takip == 3)
+                        else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                         {
                             while (true)
                             {
@@ -1229,7 +1229,7 @@ namespace WS
                                     }
                                 }
                             }
-                            else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                             {
                                 depodakiPartiLotMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, lot);
                                 if (miktar > depodakiPartiLotMiktar)
@@ -1474,14 +1474,14 @@ namespace WS
                                     string tNo = "";
                                     tId = frmTerminalGiris.terminalNo;
                                     tNo = frmTerminalGiris.kullaniciAdi;
-                                    if (sto_detay_takip != 3)
+                                    if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                                     {
                                         if (ws.AdresYerlesimKaydet(tId, tNo, txtEvrakSeri.Text, fisNo, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, (islemYapilanDepoNo), stokKodu, partiKodu, lot, lotNo, miktar, sonuc2[1], sonuc2[0], adresKodu, barkod, MbtTakipNoAna, MbtTakipNo2, evrakTipi, girisCikisTipi, normalIade, 1, kolisayisi, uniqueEtiketBarkodu) == false)
                                         {
                                             MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                         }
                                     }
-                                    if (sto_detay_takip == 3)
+                                    if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                                     {
                                         for (int i = 0; i < WS.Terminal_SeriListesi.okutulanSeriler.Count; i++)
                                         {
@@ -1552,12 +1552,12 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
                 }
-                else if (sto_detay_takip == 2)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtLotNo.Focus();
                 }
@@ -1568,7 +1568,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 2)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
@@ -1580,7 +1580,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 3)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();

@@ -34,14 +34,14 @@ namespace WS
 
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
                 }
                 else
                 {
-                    if (sto_detay_takip == 2)
+                    if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                     {
                         txtLotNo.SelectAll();
                         txtLotNo.Focus();
@@ -53,7 +53,7 @@ namespace WS
         private void txtLotNo_KeyDown(object sender, KeyEventArgs e) {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 2)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
@@ -64,7 +64,7 @@ namespace WS
         private void txtSeri_KeyDown(object sender, KeyEventArgs e) {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 3) 
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI) 
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();

@@ -90,7 +90,7 @@ namespace WS
             // Bin addresses are only checked when dynamic bins are on. They are skipped for stock
             // tracked by serial, because each serial carries its own address further down.
             if (frmTerminalGiris.dinamikDepoAktif &&
-                sto_detay_takip != 3)
+                sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
             {
                 if (txtAdresKodu.Text == "")
                 {
@@ -186,7 +186,7 @@ namespace WS
                 LightGreen;
             // Tracking mode 1 requires a batch only. Mode 2 also requires a lot number and a
             // batch/lot card that exists on the server. Mode 3 uses serial numbers.
-            if (sto_detay_takip == 1)
+            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -199,8 +199,8 @@ namespace WS
                 txtPartiKodu.BackColor = Color.
                     LightGreen;
             }
-            else if (sto_detay_takip == 2 ||
-                     sto_detay_takip == 1)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT ||
+                     sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -236,7 +236,7 @@ namespace WS
                 txtLotNo.BackColor = Color.
                     LightGreen;
             }
-            else if (sto_detay_takip == 3)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
             {
                 while (true)
                 {
@@ -414,8 +414,8 @@ namespace WS
                         }
                     }
                 }
-                else if (sto_detay_takip == 2 ||
-                         sto_detay_takip == 1)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT ||
+                         sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     // Batch/lot stock is checked against the balance of that exact batch and lot
                     // rather than the whole warehouse.
@@ -516,8 +516,8 @@ namespace WS
                         }
                     }
                 }
-                else if (sto_detay_takip == 2 ||
-                         sto_detay_takip == 1)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT ||
+                         sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     partilideki =
                         ws.

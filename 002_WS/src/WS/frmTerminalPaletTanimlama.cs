@@ -1042,7 +1042,7 @@ namespace WS
                 }
                 else
                 {
-                    if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != 3 && chkSadeceAdrestekiler.Checked)
+                    if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI && chkSadeceAdrestekiler.Checked)
                     {
                         if (txtAdresKodu.Text == "")
                         {
@@ -1092,7 +1092,7 @@ namespace WS
                     {
                         txtMiktar.BackColor = Color.LightGreen;
 
-                        if (sto_detay_takip == 1)
+                        if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                         {
                             if (txtPartiKodu.Text == "")
                             {
@@ -1102,7 +1102,7 @@ namespace WS
                             }
                             txtPartiKodu.BackColor = Color.LightGreen;
                         }
-                        else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                        else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                         {
                             if (txtPartiKodu.Text == "")
                             {
@@ -1137,7 +1137,7 @@ namespace WS
                             txtPartiKodu.BackColor = Color.LightGreen;
                             txtLotNo.BackColor = Color.LightGreen;
                         }
-                        else if (sto_detay_takip == 3)
+                        else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                         {
                             while (true)
                             {
@@ -1245,7 +1245,7 @@ namespace WS
 
 
                             }
-                            else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                             {
                                 if (chkSadeceAdrestekiler.Checked)
                                     partidekiMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
@@ -1293,7 +1293,7 @@ namespace WS
                                 }
 
                             }
-                            else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                             {
                                 if (chkSadeceAdrestekiler.Checked)
                                     partidekiMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
@@ -1458,12 +1458,12 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
                 }
-                else if (sto_detay_takip == 2)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtLotNo.SelectAll();
                     txtLotNo.Focus();
@@ -1475,7 +1475,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 2)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
@@ -1487,7 +1487,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 3)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();

@@ -818,7 +818,7 @@ namespace WS {
                     txtAdresKodu.Focus();
                     return;
                 }
-                else if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != 3)
+                else if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                 {
                     if (txtAdresKodu.Text == "")
                     {
@@ -863,7 +863,7 @@ namespace WS {
                 else
                 {
                     txtMiktar.BackColor = Color.LightGreen;
-                    if (sto_detay_takip == 3)
+                    if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                     {
                         while (true)
                         {
@@ -907,7 +907,7 @@ namespace WS {
                     barkod = txtBarkod.Text;
                     sayimAdresKodu = txtAdresKodu.Text;
                     miktar = double.Parse(txtMiktar.Text);
-                    if (sto_detay_takip == 3)
+                    if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                     {
                         miktar = Terminal_SeriListesi.okutulanMiktar;
                     }
@@ -935,7 +935,7 @@ namespace WS {
                         xTerminalNo = frmTerminalGiris.terminalNo;
                         xKullAdi = frmTerminalGiris.kullaniciAdi;
                         //Adres Sayım Kaydet
-                        if (sto_detay_takip == 3)
+                        if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                         {
                             if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
                             {
@@ -1030,7 +1030,7 @@ namespace WS {
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 3)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();

@@ -213,7 +213,7 @@ namespace WS
                     string kullaniciAdi = "";
                     terminalNo = frmTerminalGiris.terminalNo;
                     kullaniciAdi = frmTerminalGiris.kullaniciAdi;
-                    if (sto_detay_takip != 3)
+                    if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                     {
                         #region Çıkış Satırı Ekle
 
@@ -336,12 +336,12 @@ namespace WS
         {
             if (e.KeyCode == System.Windows.Forms.Keys.Enter)
             {
-                if (sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
                 }
-                else if (sto_detay_takip == 2)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtLotNo.SelectAll();
                     txtLotNo.Focus();
@@ -354,7 +354,7 @@ namespace WS
         {
             if (e.KeyCode == System.Windows.Forms.Keys.Enter)
             {
-                if (sto_detay_takip == 2)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
@@ -366,7 +366,7 @@ namespace WS
         {
             if (e.KeyCode == System.Windows.Forms.Keys.Enter)
             {
-                if (sto_detay_takip == 3)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();

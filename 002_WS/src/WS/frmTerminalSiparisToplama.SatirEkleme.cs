@@ -58,7 +58,7 @@ namespace WS
             }
 
             //Adres kodu girelmelimi?
-            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != 3)
+            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
             {
                 if (txtAdresKodu.Text == "")
                 {
@@ -139,7 +139,7 @@ namespace WS
             }
 
 
-            if (sto_detay_takip == 1)
+            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -150,7 +150,7 @@ namespace WS
                 txtPartiKodu.BackColor = Color.LightGreen;
 
             }
-            else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -172,7 +172,7 @@ namespace WS
                 txtPartiKodu.BackColor = Color.LightGreen;
                 txtLotNo.BackColor = Color.LightGreen;
             }
-            else if (sto_detay_takip == 3)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
             {
                 while (1 == 1)
                 {
@@ -353,7 +353,7 @@ namespace WS
 
                 }
                 else
-                    if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                    if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                     {
                         if (girisCikisTipi == "C" && frmTerminalGiris.SEVKIYATYUKLEMEEMRINDEN == true)
                         {
@@ -424,7 +424,7 @@ namespace WS
                     }
                 }
                 else
-                    if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                    if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                     {
                         if (girisCikisTipi == "C" && frmTerminalGiris.SEVKIYATYUKLEMEEMRINDEN == true)
                         {
@@ -665,7 +665,7 @@ namespace WS
                             }
                         }
                         else
-                            if (sto_detay_takip == 1 || sto_detay_takip == 2)
+                            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                             {
                                 if (musteriIcinStokRezervasyonuVarmi == false)
                                 {
@@ -686,7 +686,7 @@ namespace WS
                                 }
                             }
                             else
-                                if (sto_detay_takip == 3)
+                                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                                 {
                                     if (musteriIcinStokRezervasyonuVarmi == false)
                                     {
@@ -722,7 +722,7 @@ namespace WS
                     string adresYerlesimKullanici = frmTerminalGiris.terminalNo;
                     string adresYerlesimOperator = frmTerminalGiris.kullaniciAdi;
 
-                    if (sto_detay_takip != 3)
+                    if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                     {
                         if (ws.AdresYerlesimKaydetSiparisToplama(adresYerlesimKullanici, adresYerlesimOperator,
                             kontrolEvrakSeri, SiraNo, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now,
@@ -746,7 +746,7 @@ namespace WS
                         }
                     }
                     else
-                        if (sto_detay_takip == 3)
+                        if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                         {
                             for (int i = 0; i < Terminal_SeriListesi.okutulanSeriler.Count; i++)
                             {

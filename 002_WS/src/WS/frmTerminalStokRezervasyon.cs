@@ -2153,7 +2153,7 @@ namespace WS
                 txtAdresKodu.Focus();
                 return;
             }
-            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != 3 && chkSadeceAdrestekiler.Checked == true)
+            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI && chkSadeceAdrestekiler.Checked == true)
             {
                 if (txtAdresKodu.Text == "")
                 {
@@ -2204,7 +2204,7 @@ namespace WS
             txtMiktar.BackColor = System.Drawing.Color.LightGreen;
 
 
-            if (sto_detay_takip == 1)
+            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -2215,7 +2215,7 @@ namespace WS
                 txtPartiKodu.BackColor = System.Drawing.Color.LightGreen;
             }
             else
-                if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     if (txtPartiKodu.Text == "")
                     {
@@ -2250,7 +2250,7 @@ namespace WS
                     txtLotNo.BackColor = System.Drawing.Color.LightGreen;
                 }
                 else
-                    if (sto_detay_takip == 3)
+                    if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                     {
                         while (true)
                         {
@@ -2342,7 +2342,7 @@ namespace WS
                     }
                 }
                 else
-                    if ((sto_detay_takip == 2 || sto_detay_takip == 1)&& chkSadeceAdrestekiler.Checked == true)
+                    if ((sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)&& chkSadeceAdrestekiler.Checked == true)
                     {
                         depodakiPartiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
                         if (txtAdresKodu.Text.ToUpper() != "X")
@@ -2391,7 +2391,7 @@ namespace WS
                     }
                 }
                 else
-                    if ((sto_detay_takip == 2 || sto_detay_takip == 1) && chkSadeceAdrestekiler.Checked == true)
+                    if ((sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI) && chkSadeceAdrestekiler.Checked == true)
                     {
                         depodakiPartiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, DateTime.Today, txtPartiKodu.Text, int.Parse(txtLotNo.Text));
                         if (txtAdresKodu.Text.ToUpper() != "X")
@@ -2544,13 +2544,13 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
                 }
                 else
-                    if (sto_detay_takip == 2)
+                    if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                     {
                         txtLotNo.SelectAll();
                         txtLotNo.Focus();
@@ -2562,7 +2562,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 2)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
@@ -2573,7 +2573,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 3)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();

@@ -62,12 +62,12 @@ namespace WS
             {
                 // Type 1 stock skips the lot field and goes straight to quantity. Type 2 goes to
                 // the lot first.
-                if (sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
                 }
-                else if (sto_detay_takip == 2)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtLotNo.SelectAll();
                     txtLotNo.Focus();
@@ -80,7 +80,7 @@ namespace WS
             System.Windows.Forms.Keys tusKodu = e.KeyCode;
             if (tusKodu == System.Windows.Forms.Keys.Enter)
             {
-                if (sto_detay_takip == 2)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
@@ -93,7 +93,7 @@ namespace WS
             System.Windows.Forms.Keys tusKodu = e.KeyCode;
             if (tusKodu == System.Windows.Forms.Keys.Enter)
             {
-                if (sto_detay_takip == 3)//seri
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)//seri
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();

@@ -69,7 +69,7 @@ namespace WS
             }
             if (frmTerminalGiris.dinamikDepoAktif == true)
             {
-                if (sto_detay_takip != 3)
+                if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                 {
                     if (txtAdresKodu.Text == "")
                     {
@@ -122,7 +122,7 @@ namespace WS
                 return;
             }
             txtMiktar2.BackColor = System.Drawing.Color.LightGreen;
-            if (sto_detay_takip2 == 1)
+            if (sto_detay_takip2 == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu2.Text == "")
                 {
@@ -133,7 +133,7 @@ namespace WS
                 }
                 txtPartiKodu2.BackColor = System.Drawing.Color.LightGreen;
             }
-            else if (sto_detay_takip2 == 2)
+            else if (sto_detay_takip2 == (int)Terminal_StokDetayTakip.PARTI_LOT)
             {
                 if (txtPartiKodu2.Text == "")
                 {
@@ -159,7 +159,7 @@ namespace WS
                 txtPartiKodu2.BackColor = System.Drawing.Color.LightGreen;
                 txtLotNo2.BackColor = System.Drawing.Color.LightGreen;
             }
-            else if (sto_detay_takip2 == 3)
+            else if (sto_detay_takip2 == (int)Terminal_StokDetayTakip.SERI)
             {
                 // Seri numarasıyla takip ediliyorsa
                 while(true) { 
@@ -211,7 +211,7 @@ namespace WS
             }
 
             txtMiktar.BackColor = System.Drawing.Color.LightGreen;
-            if (sto_detay_takip == 1)
+            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -222,7 +222,7 @@ namespace WS
                 }
                 txtPartiKodu.BackColor = System.Drawing.Color.LightGreen;
             }
-            else if (sto_detay_takip == 2)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -248,7 +248,7 @@ namespace WS
                 txtPartiKodu.BackColor = System.Drawing.Color.LightGreen;
                 txtLotNo.BackColor = System.Drawing.Color.LightGreen;
             }
-            else if (sto_detay_takip == 3)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
             {
                 // Seri numarasıyla takip ediliyorsa
                 while (true)
@@ -339,7 +339,7 @@ namespace WS
                         return;
                     }
                 }
-                else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     depodakiPartiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, txtLotNo.Text == "" ? 0 : int.Parse(txtLotNo.Text));
 
@@ -353,7 +353,7 @@ namespace WS
                         }
                     }
                 }
-                else if (sto_detay_takip == 3)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     depodakiSeriliMiktar = ws.fn_DepodakiSeriliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtBarkod.Text);
 
@@ -393,7 +393,7 @@ namespace WS
                         return;
                     }
                 }
-                else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     depodakiPartiliMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu.Text, txtLotNo.Text == "" ? 0 : int.Parse(txtLotNo.Text));
 
@@ -407,7 +407,7 @@ namespace WS
                         }
                     }
                 }
-                else if (sto_detay_takip == 3)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     depodakiSeriliMiktar = ws.fn_DepodakiSeriliMiktar(txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtBarkod.Text);
 
@@ -551,7 +551,7 @@ namespace WS
                     string MABKullaniciKodu = "";
                     tCins = frmTerminalGiris.terminalNo;
                     MABKullaniciKodu = frmTerminalGiris.kullaniciAdi;
-                    if (sto_detay_takip != 3)
+                    if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                     {
                         if (ws.AdresYerlesimKaydet(tCins, MABKullaniciKodu, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, okunanStokKodu, okunanPartiKodu, okunanLotNo, okunanDamarNo, girilenMiktar, sonuc[1], sonuc[0], okunanAdresKodu, okunanBarkod, MbtTakipNoAna, MbtTakipNo, evrakTipi, "C", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
                         {
@@ -565,14 +565,14 @@ namespace WS
                     }
                     else
                     {
-                        if (sto_detay_takip == 3)
+                        if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                         {
                             // Seri numarasıyla takip ediliyorsa
                             if (Terminal_SeriListesiAnaUrun.okutulanSeriler.Count == 0)
                             {
                                 return;
                             }
-                            if (sto_detay_takip == 3)
+                            if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                             {
                                 // Seri numarasıyla takip ediliyorsa
                                 for (int i = 0; i < Terminal_SeriListesiAnaUrun.okutulanSeriler.Count; i++)
@@ -598,7 +598,7 @@ namespace WS
                             }
                         }
                     }
-                    if (sto_detay_takip2 == 3)
+                    if (sto_detay_takip2 == (int)Terminal_StokDetayTakip.SERI)
                     {
                         // Seri numarasıyla takip ediliyorsa
                         if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
@@ -606,7 +606,7 @@ namespace WS
                             return;
                         }
 
-                        if (sto_detay_takip2 == 3)
+                        if (sto_detay_takip2 == (int)Terminal_StokDetayTakip.SERI)
                         {
                             // Seri numarasıyla takip ediliyorsa
                             for (int i = 0; i < Terminal_SeriListesi.okutulanSeriler.Count; i++)

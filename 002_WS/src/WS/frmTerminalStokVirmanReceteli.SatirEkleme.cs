@@ -62,7 +62,7 @@ namespace WS
                 txtAdresKodu.Focus();
                 return;
             }
-            if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != 3)
+            if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
             {
                 if (frmTerminalGiris.dinamikDepoAktif && txtAdresKodu2.Text == "")
                 {
@@ -78,7 +78,7 @@ namespace WS
                 }
                 txtAdresKodu2.BackColor = Color.LightGreen;
             }
-            if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != 3)
+            if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
             {
                 if (txtAdresKodu.Text == "")
                 {
@@ -130,7 +130,7 @@ namespace WS
             }
             txtMiktar2.BackColor = Color.LightGreen;
 
-            if (sto_detay_takip2 == 1)
+            if (sto_detay_takip2 == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu2.Text == "")
                 {
@@ -141,7 +141,7 @@ namespace WS
                 }
                 txtPartiKodu2.BackColor = Color.LightGreen;
             }
-            else if (sto_detay_takip2 == 2)
+            else if (sto_detay_takip2 == (int)Terminal_StokDetayTakip.PARTI_LOT)
             {
                 if (txtPartiKodu2.Text == "")
                 {
@@ -167,7 +167,7 @@ namespace WS
                 txtPartiKodu2.BackColor = Color.LightGreen;
                 txtLotNo2.BackColor = Color.LightGreen;
             }
-            else if (sto_detay_takip2 == 3)
+            else if (sto_detay_takip2 == (int)Terminal_StokDetayTakip.SERI)
             {
                 if (txtBarkod2.Text == "")
                 {
@@ -212,7 +212,7 @@ namespace WS
             }
 
             double mevcutMiktar = ws.StokHarMiktarToplam(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, txtEvrakSeri.Text, txtEvrakSira.Text, 0, gelenCins, gelenEvrakTip, gelenNormalIade, txtStokKodu.Text, "");
-            if (sto_detay_takip == 1)
+            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -223,7 +223,7 @@ namespace WS
                 }
                 txtPartiKodu.BackColor = Color.LightGreen;
             }
-            else if ((sto_detay_takip == 2)|| (sto_detay_takip == 1))
+            else if ((sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)|| (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI))
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -249,7 +249,7 @@ namespace WS
                 txtPartiKodu.BackColor = Color.LightGreen;
                 txtLotNo.BackColor = Color.LightGreen;
             }
-            else if (sto_detay_takip == 3)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
             {
                 if (txtBarkod.Text == "")
                 {
@@ -352,7 +352,7 @@ namespace WS
                         return;
                     }
                 }
-                else if ((sto_detay_takip2 == 2) || (sto_detay_takip2 == 1))
+                else if ((sto_detay_takip2 == (int)Terminal_StokDetayTakip.PARTI_LOT) || (sto_detay_takip2 == (int)Terminal_StokDetayTakip.PARTI))
                 {
                     mevcutPartiLotMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu2.Text, txtLotNo2.Text == "" ? 0 : int.Parse(txtLotNo2.Text));
                     if (girisCikisTipi == "C")
@@ -364,7 +364,7 @@ namespace WS
                         }
                     }
                 }
-                else if (sto_detay_takip2 == 3)
+                else if (sto_detay_takip2 == (int)Terminal_StokDetayTakip.SERI)
                 {
                     mevcutSeriNoMiktar = ws.fn_DepodakiSeriliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtBarkod2.Text);
                     if (girisCikisTipi == "C")
@@ -402,7 +402,7 @@ namespace WS
                         return;
                     }
                 }
-                else if ((sto_detay_takip2 == 2) || (sto_detay_takip2 == 1))
+                else if ((sto_detay_takip2 == (int)Terminal_StokDetayTakip.PARTI_LOT) || (sto_detay_takip2 == (int)Terminal_StokDetayTakip.PARTI))
                 {
                     mevcutPartiLotMiktar = ws.fn_DepodakiPartiliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtPartiKodu2.Text, txtLotNo2.Text == "" ? 0 : int.Parse(txtLotNo2.Text));
                     if (girisCikisTipi == "C")
@@ -414,7 +414,7 @@ namespace WS
                         }
                     }
                 }
-                else if (sto_detay_takip2 == 3)
+                else if (sto_detay_takip2 == (int)Terminal_StokDetayTakip.SERI)
                 {
                     mevcutSeriNoMiktar = ws.fn_DepodakiSeriliMiktar(txtStokKodu2.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, txtBarkod2.Text);
                     if (girisCikisTipi == "C")
@@ -592,7 +592,7 @@ namespace WS
                     tNo = frmTerminalGiris.terminalNo;
                     uKod = frmTerminalGiris.kullaniciAdi;
 
-                    if (sto_detay_takip != 3)
+                    if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                     {
                         if (!ws.AdresYerlesimKaydet(tNo, uKod,
                                     txtEvrakSeri.Text,
@@ -622,7 +622,7 @@ namespace WS
                         {
                             MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         }
-                        if (sto_detay_takip2 != 3 && !ws.AdresYerlesimKaydet(tNo, uKod,
+                        if (sto_detay_takip2 != (int)Terminal_StokDetayTakip.SERI && !ws.AdresYerlesimKaydet(tNo, uKod,
                                     txtEvrakSeri.Text,
                                     evrSira,
                                     dtEvrakTarihi.Value,
@@ -653,11 +653,11 @@ namespace WS
                     }
                     else///serinumarasi ve seri numarası depodan depoya aktarım
                     {
-                        if (sto_detay_takip == 3)
+                        if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                         {
                             if (mevcutMiktar == 0)///çıkıştaki seri numarası transfer edilir.
                             {
-                                if (sto_detay_takip == 3)
+                                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                                 {
                                     string seriNoA = barkod;
                                     UnqStrHarGuid = Guid.NewGuid().ToString().ToUpper();
@@ -697,7 +697,7 @@ namespace WS
                             }
                         }
                     }
-                    if (sto_detay_takip2 == 3)
+                    if (sto_detay_takip2 == (int)Terminal_StokDetayTakip.SERI)
                     {
                         string seriNoA = barkod2;
                         UnqStrHarGuid = Guid.NewGuid().ToString().ToUpper();

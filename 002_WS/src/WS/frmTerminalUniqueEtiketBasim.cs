@@ -921,7 +921,7 @@ namespace WS
                         }
                     }
 
-                    if (sto_detay_takip == 1) //Parti takibi etkinse
+                    if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI) //Parti takibi etkinse
                     {
                         if (txtPartiKodu.Text == "")
                         {
@@ -933,9 +933,9 @@ namespace WS
                             txtPartiKodu.BackColor = Color.LightGreen;
                     }
                     else
-                        if (sto_detay_takip == 2 || sto_detay_takip == 1 || sto_detay_takip == 3)
+                        if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI || sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
 
-                            if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                             {
                                 if (txtPartiKodu.Text == "")
                                 {
@@ -1023,7 +1023,7 @@ namespace WS
                                 txtLotNo.BackColor = Color.LightGreen;
                             }
                             else
-                                if (sto_detay_takip == 3)
+                                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                                 {
                                     if (txtSeri.Text == "")
                                     {
@@ -1052,7 +1052,7 @@ namespace WS
                     partiKodu = txtPartiKodu.Text;
                     seriNumarasi = txtSeri.Text;
 
-                    if (!ws.seriNumarasiStogamiAit(seriNumarasi, stokKodu) && sto_detay_takip == 3 && seriNumarasi != "")
+                    if (!ws.seriNumarasiStogamiAit(seriNumarasi, stokKodu) && sto_detay_takip == (int)Terminal_StokDetayTakip.SERI && seriNumarasi != "")
                     {
                         txtSeri.BackColor = Color.Red;
                         txtSeri.SelectAll();
@@ -1139,13 +1139,13 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     txtKoliMiktar.SelectAll();
                     txtKoliMiktar.Focus();
                 }
                 else
-                    if (sto_detay_takip == 2)
+                    if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                     {
                         txtLotNo.SelectAll();
                         txtLotNo.Focus();
@@ -1157,7 +1157,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 2)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtKoliMiktar.SelectAll();
                     txtKoliMiktar.Focus();
@@ -1169,7 +1169,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 3)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     txtKoliMiktar.SelectAll();
                     txtKoliMiktar.Focus();

@@ -679,7 +679,7 @@ namespace WS
                                 this.txtMiktar.SelectAll();
                                 this.txtMiktar.Focus();
                             }
-                            else if (sto_detay_takip == 1 || sto_detay_takip == 2)
+                            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                             {
                                 this.txtPartiKodu.SelectAll();
                                 this.txtPartiKodu.Focus();
@@ -782,7 +782,7 @@ namespace WS
                 this.txtAdresKodu.Focus();
                 return;
             }
-            else if (frmTerminalGiris.dinamikDepoAktif == true && this.sto_detay_takip != 3)
+            else if (frmTerminalGiris.dinamikDepoAktif == true && this.sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
             {
                 if (this.txtAdresKodu.Text == "")
                 {
@@ -823,7 +823,7 @@ namespace WS
             
             this.txtMiktar.BackColor = Color.LightGreen;
 
-            if (sto_detay_takip == 1)
+            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (this.txtPartiKodu.Text == "")
                 {
@@ -834,7 +834,7 @@ namespace WS
                 }
                 this.txtPartiKodu.BackColor = Color.LightGreen;
             }
-            else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (this.txtPartiKodu.Text == "")
                 {
@@ -860,7 +860,7 @@ namespace WS
                 this.txtPartiKodu.BackColor = Color.LightGreen;
                 this.txtLotNo.BackColor = Color.LightGreen;
             }
-            else if (sto_detay_takip == 3)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
             {
                 while (true)
                 {
@@ -949,7 +949,7 @@ namespace WS
             {
                 double depodakiMiktar = 0;
                 double partiliMiktar = 0;
-                if (sto_detay_takip == 2 || sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     partiliMiktar = ws.fn_DepodakiPartiliMiktar(this.txtStokKodu.Text, islemYapilanDepoNo, dtEvrakTarihi.Value, this.txtPartiKodu.Text, int.Parse(this.txtLotNo.Text));
                     if (miktar > partiliMiktar)
@@ -1015,7 +1015,7 @@ namespace WS
                     PC = frmTerminalGiris.terminalNo;
                     Kul = frmTerminalGiris.kullaniciAdi;
 
-                    if (sto_detay_takip != 3)
+                    if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                     {
                         bool AdresYerlesimOK = ws.AdresYerlesimKaydet(PC, Kul, this.lblEvrakSeri.Text, evrakSira, this.dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now,
                             islemYapilanDepoNo, stokKodu, partiKodu, lotNo, seriNo,
@@ -1032,7 +1032,7 @@ namespace WS
                     }
                     else
                     {
-                        if (sto_detay_takip == 3)
+                        if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                         {
                             if (Terminal_SeriListesi.okutulanSeriler.Count == 0)
                             {
@@ -1122,12 +1122,12 @@ namespace WS
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (this.sto_detay_takip == 1)
+                if (this.sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     this.txtMiktar.SelectAll();
                     this.txtMiktar.Focus();
                 }
-                else if (this.sto_detay_takip == 2)
+                else if (this.sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     this.txtLotNo.SelectAll();
                     this.txtLotNo.Focus();
@@ -1139,7 +1139,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (this.sto_detay_takip == 2)
+                if (this.sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     this.txtMiktar.SelectAll();
                     this.txtMiktar.Focus();
@@ -1151,7 +1151,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (this.sto_detay_takip == 3)
+                if (this.sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     this.txtMiktar.SelectAll();
                     this.txtMiktar.Focus();

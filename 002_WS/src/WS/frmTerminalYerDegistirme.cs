@@ -998,7 +998,7 @@ namespace WS
                 txtBarkod.Focus();
                 return;
             }
-            if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != 3)
+            if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
             {
                 if (txtAdresKodu.Text == "")
                 {
@@ -1049,7 +1049,7 @@ namespace WS
             else
                 txtMiktar.BackColor = Color.LightGreen;
 
-            if (sto_detay_takip == 1)
+            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -1061,7 +1061,7 @@ namespace WS
                 else
                     txtPartiKodu.BackColor = Color.LightGreen;
             }
-            else if (sto_detay_takip == 2)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -1090,7 +1090,7 @@ namespace WS
                     txtLotNo.BackColor = Color.LightGreen;
                 }
             }
-            else if (sto_detay_takip == 3)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
             {
                 while (true)
                 {
@@ -1255,7 +1255,7 @@ namespace WS
                         }
                     }
                 }
-                else if (sto_detay_takip == 1 || sto_detay_takip == 2)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     stokdepomiktarpartilot = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, this.dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
                     if (txtAdresKodu.Text.ToUpper() != "X")
@@ -1316,7 +1316,7 @@ namespace WS
                         return;
                     }
                 }
-                else if (sto_detay_takip == 1 || sto_detay_takip == 2)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     stokdepomiktarpartilot = ws.fn_DepodakiPartiliMiktar(txtStokKodu.Text, islemYapilanDepoNo, this.dtEvrakTarihi.Value, txtPartiKodu.Text, lotNo);
                     if (miktar > stokdepomiktarpartilot)
@@ -1360,7 +1360,7 @@ namespace WS
 
                 bilgisayarAdi = frmTerminalGiris.terminalNo;
                 kullaniciAdi = frmTerminalGiris.kullaniciAdi;
-                if (sto_detay_takip != 3)
+                if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                 {
                     if (sto_bedenli_takip == "")
                     {
@@ -1492,12 +1492,12 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
                 }
-                else if (sto_detay_takip == 2)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtLotNo.SelectAll();
                     txtLotNo.Focus();
@@ -1511,7 +1511,7 @@ namespace WS
             if (e.KeyCode == Keys.Enter)
             {
 
-                if (sto_detay_takip == 2)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
@@ -1524,7 +1524,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 3)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
@@ -2203,7 +2203,7 @@ namespace WS
                 {
                     sonuc = ws.StokHangiBolgedeBulunabilir(txtStokKodu.Text, kolonNo);
                 }
-                else if (sto_detay_takip == 1 || sto_detay_takip == 2)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     sonuc = ws.StokHangiBolgedeBulunabilirPartiLot(txtStokKodu.Text, txtPartiKodu.Text, kolonNo, frmTerminalGiris.BOLGEILISKITABLOSU);
                 }

@@ -695,7 +695,7 @@ namespace WS
                 return;
             }
 
-            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != 3)
+            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
             {
                 if (txtAdresKodu.Text == "")
                 {
@@ -869,7 +869,7 @@ namespace WS
                 MakinaKodu = frmTerminalGiris.terminalNo;
                 kullaniciAdi = frmTerminalGiris.kullaniciAdi;
 
-                if (sto_detay_takip != 3)
+                if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                 {
                     if (sto_bedenli_takip == "")
                     {
@@ -955,7 +955,7 @@ namespace WS
                 return;
             }
 
-            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != 3)
+            if (frmTerminalGiris.dinamikDepoAktif == true && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
             {
                 if (txtHizliKaynakAdres.Text == "")
                 {
@@ -1133,7 +1133,7 @@ namespace WS
                 MakinaKodu = frmTerminalGiris.terminalNo;
                 kullaniciAdi = frmTerminalGiris.kullaniciAdi;
 
-                if (sto_detay_takip != 3)
+                if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                 {
                     if (sto_bedenli_takip == "")
                     {

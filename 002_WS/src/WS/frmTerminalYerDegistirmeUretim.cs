@@ -638,7 +638,7 @@ namespace WS
                             txtMiktar.SelectAll();
                             txtMiktar.Focus();
                         }
-                        else if (sto_detay_takip == 1 || sto_detay_takip == 2)
+                        else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                         {
                             txtPartiKodu.SelectAll();
                             txtPartiKodu.Focus();
@@ -746,7 +746,7 @@ namespace WS
                 txtBarkod.Focus();
                 return;
             }
-            if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != 3)
+            if (frmTerminalGiris.dinamikDepoAktif && sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
             {
                 if (txtAdresKodu.Text == "")
                 {
@@ -792,7 +792,7 @@ namespace WS
             }
             txtMiktar.BackColor = System.Drawing.Color.LightGreen;
 
-            if (sto_detay_takip == 1)
+            if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -803,7 +803,7 @@ namespace WS
                 }
                 txtPartiKodu.BackColor = System.Drawing.Color.LightGreen;
             }
-            else if (sto_detay_takip == 2 || sto_detay_takip == 1)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT || sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
             {
                 if (txtPartiKodu.Text == "")
                 {
@@ -834,7 +834,7 @@ namespace WS
                     txtLotNo.BackColor = System.Drawing.Color.LightGreen;
                 }
             }
-            else if (sto_detay_takip == 3)
+            else if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
             {
                 while (true)
                 {
@@ -962,7 +962,7 @@ namespace WS
                     terminalNo = frmTerminalGiris.terminalNo;
                     basariIsmi = frmTerminalGiris.kullaniciAdi;
 
-                    if (sto_detay_takip != 3)
+                    if (sto_detay_takip != (int)Terminal_StokDetayTakip.SERI)
                     {
                         if (ws.AdresYerlesimKaydet(terminalNo, basariIsmi, txtEvrakSeri.Text, SatirNo, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, islemYapilanDepoNo, StokKodu, PartiKodu, Lot, Seri, Miktar, satirNo.ToString(), "0", AdresKodu, Karekod, MbtTakipNoAna, StokHareketGrupKodu, "URETIMESEVK", "C", normalIade, 1, 0, uniqueEtiketBarkodu) == false)
                         {
@@ -1025,12 +1025,12 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 1)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
                 }
-                else if (sto_detay_takip == 2)
+                else if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtLotNo.SelectAll();
                     txtLotNo.Focus();
@@ -1042,7 +1042,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 2)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.PARTI_LOT)
                 {
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
@@ -1054,7 +1054,7 @@ namespace WS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (sto_detay_takip == 3)
+                if (sto_detay_takip == (int)Terminal_StokDetayTakip.SERI)
                 {                    
                     txtMiktar.SelectAll();
                     txtMiktar.Focus();
