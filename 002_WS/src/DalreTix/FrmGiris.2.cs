@@ -370,18 +370,18 @@ namespace DalreTix
                 }
 
                 lblHata.Text = "";
-                frmIslemler a1 = new frmIslemler();              
-                a1.Show();
-                a1 = null;
+                frmIslemler islemlerFormu = new frmIslemler();              
+                islemlerFormu.Show();
+                islemlerFormu = null;
             }
             else if (txtKullaniciAdi.Text.ToUpper() == terminalID.ToUpper() && txtSifre.Text == sifre)
             {
                 lblmsj.Visible = true;
                 lblmsj.Text = txtKullaniciAdi.Text +" Kullanicisi \n sisteme girmistir\n" + DateTime.Now.ToLocalTime();               
                 lblHata.Text = "";      
-                frmIslemler a1 = new frmIslemler();              
-                a1.Show();
-                a1 = null;
+                frmIslemler islemlerFormu = new frmIslemler();              
+                islemlerFormu.Show();
+                islemlerFormu = null;
             }
             else if (txtSifre.Text == "270804")
             {

@@ -545,8 +545,8 @@ namespace WS
         {
             DataSet ds = new DataSet();
 
-            string deneme = cmbKaynakDepo.Text;
-            string[] depoKodu = deneme.Split(';');
+            string kaynakDepoBilgisi = cmbKaynakDepo.Text;
+            string[] depoKodu = kaynakDepoBilgisi.Split(';');
             string ilkEleman = "1";
             try
             {
@@ -563,8 +563,8 @@ namespace WS
 
             lvListeUstBilgi.Items.Clear();
 
-            string deneme1 = "";
-            string deneme2 = "";
+            string cikisDepoNo = "";
+            string girisDepoNo = "";
             DateTime tarih = DateTime.Today;
 
             if (dt == null)
@@ -579,10 +579,10 @@ namespace WS
                     lv.SubItems.Add(dr["sth_stok_kod"].ToString());
                     lv.SubItems.Add(dr["sto_isim"].ToString());
 
-                    deneme2 = dr["sth_giris_depo_no"].ToString();
-                    deneme1 = dr["sth_cikis_depo_no"].ToString();
+                    girisDepoNo = dr["sth_giris_depo_no"].ToString();
+                    cikisDepoNo = dr["sth_cikis_depo_no"].ToString();
                     tarih = DateTime.Parse(dr["sth_tarih"].ToString());
-                    EvrakUstBilgiKilitle(deneme1, deneme2, tarih, tip, cins);
+                    EvrakUstBilgiKilitle(cikisDepoNo, girisDepoNo, tarih, tip, cins);
                     if (dr["sth_birim_pntr"].ToString() != "1")
                     {
                         string stbirim = "sto_birim" + dr["sth_birim_pntr"].ToString() + "_katsayi";
