@@ -164,7 +164,8 @@ namespace VallaRo
                     item1.SubItems.Add(rdr["TERMINALNO"].ToString());
                     item1.SubItems.Add(rdr["KULLANICIADI"].ToString());
                     item1.SubItems.Add(mikroKullaniciAdiNe(rdr["KULLANICIADI"].ToString()));
-                    item1.SubItems.Add(rdr["SIFRE"].ToString());
+                    item1.SubItems.Add("****");
+                    item1.Tag = rdr["SIFRE"].ToString();
                     item1.SubItems.Add(rdr["DEPONO"].ToString());
                     item1.SubItems.Add(rdr["REYONKODU"].ToString());
                     item1.SubItems.Add(rdr["AKTIF"].ToString());
@@ -227,7 +228,7 @@ namespace VallaRo
                             break;
                         }
                     }
-                    txtSifre.Text = lvListeKullanicilar.Items[i].SubItems[4].Text;
+                    txtSifre.Text = lvListeKullanicilar.Items[i].Tag.ToString();
                     string depoNo = lvListeKullanicilar.Items[i].SubItems[5].Text;
                     string reyonKodu = lvListeKullanicilar.Items[i].SubItems[6].Text;
                     string aktif = lvListeKullanicilar.Items[i].SubItems[7].Text;

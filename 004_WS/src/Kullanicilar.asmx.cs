@@ -1,6 +1,7 @@
 using System.Web;
 using System.Web.Services;
 using System.Web.SessionState;
+using System.Configuration;
 using System.Data.SqlClient;
 
 namespace WS
@@ -17,10 +18,10 @@ namespace WS
         public string sifre { get => _sifre; set => _sifre = value; }
 
         [WebMethod]
-        public bool kullaniciGirisKontrol(string connectionString)
+        public bool kullaniciGirisKontrol(string kullaniciAdi, string sifre)
         {
             bool sonuc = false;
-            SqlConnection connection = new SqlConnection(connectionString);
+            SqlConnection connection = new SqlConnection(ConfigurationManager.ConnectionStrings["baglanti"].ConnectionString);
             try
             {
                 connection.Open();

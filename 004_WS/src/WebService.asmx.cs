@@ -14,7 +14,7 @@ namespace WS
         /// <summary>
         /// Saves one stock movement line. A new line goes through the stored procedure, and a line
         /// already saved is added to. It returns the document key and the line number, or -1 for
-        /// both when the insert fails.
+        /// both when the insert fails or the user name and password are not an active user's.
         /// </summary>
         [WebMethod]
         public string[] StokHarKaydetIrsaliyeVeDAT(string kullaniciAdi, string sifre, string sth_evrakno_seri, int sth_evrakno_sira, DateTime sth_tarih, string sth_belgeno, int sth_satirno,
@@ -30,6 +30,7 @@ namespace WS
             // "0" means no saved line matched. Otherwise this holds the sth_Guid of the line that
             // will be added to.
             string varmi = "0";
+            if (!new Kullanicilar().kullaniciGirisKontrol(kullaniciAdi, sifre)) return new[] { "-1", "-1" };
             // The index and the trigger are switched off before any write and switched back on at
             // the end of the method. Every statement in between runs with both of them off.
             sqlCalistir(kullaniciAdi, sifre, "ALTER INDEX NDX_SIPARISLER_OZET_01 ON SIPARISLER_OZET  DISABLE;");
@@ -360,7 +361,7 @@ namespace WS
             baglanti_vt5.Close();
             // This undoes the changes made at the start of the method, in reverse order.
             sqlCalistir(kullaniciAdi, sifre, "ENABLE TRIGGER mye_STOK_HAREKETLERI_Trigger ON STOK_HAREKETLERI;");
-            sqlCalistir(kullaniciAdi, sifre, "ALTER INDEX NDX_SIPARISLER_OZET_01 ON SIPARISLER_OZET  ENABLE;");
+            sqlCalistir(kullaniciAdi, sifre, "ALTER INDEX NDX_SIPARISLER_OZET_01 ON SIPARISLER_OZET  REBUILD;");
             return Array.ConvertAll(dongu_bitti, x => x.ToString());
         }
     }

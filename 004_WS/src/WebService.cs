@@ -13,6 +13,7 @@ namespace WS
         {
             int[] sonuc = new int[2];
             sonuc[0] = -1; sonuc[1] = -1;
+            if (!new Kullanicilar().kullaniciGirisKontrol(kullaniciAdi, sifre)) return Array.ConvertAll(sonuc, x => x.ToString());
             int EvrakTakip_ID = -1; int satirNo = -1;
             SqlConnection con = new SqlConnection(connectionStringOku());
             //***SIPARİŞ KAYIT***//
@@ -452,6 +453,7 @@ namespace WS
         {
             int[] sonuc = new int[2];
             sonuc[0] = -1; sonuc[1] = -1;
+            if (!new Kullanicilar().kullaniciGirisKontrol(kullaniciAdi, sifre)) return Array.ConvertAll(sonuc, x => x.ToString());
             int EvrakTakip_ID = -1; int satirNo = -1;
             SqlConnection con = new SqlConnection(connectionStringOku());
             //***SAYIM KAYIT***//
