@@ -329,8 +329,7 @@ namespace DalreTix
 
                     //Gönderilecek fişin aktarılıp aktarılmadığnı test edildi.Fiş aktarıldı bildirimi.
 
-                    cmd = new SqlCeCommand("Select * FROM [D" + fisnoTablosununAdi + "] WHERE FISNO IN(@fisno) AND AKTARILDI=0", connCls);
-                    cmd.Parameters.AddWithValue("@fisno", txtKaydedilecekFisNo.Text);
+                    cmd = new SqlCeCommand("Select * FROM [D" + fisnoTablosununAdi + "] WHERE AKTARILDI=0 AND MIKTAR2>0", connCls);
                     SqlCeDataReader drTest = cmd.ExecuteReader();
                     if (drTest.Read()==true)
                     {

@@ -12,6 +12,8 @@ namespace DalreTix
             btnEvrakGoster.Enabled = false;
             Cursor.Current = Cursors.WaitCursor;
             string fisNoAranan;
+            // One number is looked for anywhere in the field; a list of numbers (typed with dots) as whole values.
+            string fisNoSarti;
             if(txtFisNoAramaSiparis.Text.Contains("."))
             {
                 chkTamaminiSevkEt.Checked = true;
@@ -34,6 +36,7 @@ namespace DalreTix
                 txtFisNoAramaSiparis.Text = toplu;
                 fisnoTablosununAdi = toplu.Replace(".", "_");
                 fisNoAranan = toplu.Replace("'", "''").Replace(".", "','");
+                fisNoSarti = " IN('" + fisNoAranan + "')";
                 toplu = txtFisNoAramaSiparis.Text.Replace(".", "','");
                 txtFisNoAramaSiparis.Text = toplu;
             }
@@ -50,6 +53,7 @@ namespace DalreTix
                     chkTamaminiSevkEt.Checked = false;
                 }
                 fisNoAranan = txtFisNoAramaSiparis.Text.Replace("'", "''");
+                fisNoSarti = " LIKE '%" + fisNoAranan + "%'";
             }
 
             string x = "";
@@ -85,7 +89,7 @@ namespace DalreTix
                 {
                      x = 
                         "Select DISTINCT " +
-                        "'" + fisNoAranan + "' AS FISNO" +
+                        "'" + txtFisNoAramaSiparis.Text.Replace("'", "''") + "' AS FISNO" +
                         ",TBLCASABIT.CARI_KOD" +
                         ",TBLEVRAK.CARI_KOD2" +
                         ",TBLCASABIT.CARI_ISIM" +
@@ -93,10 +97,10 @@ namespace DalreTix
                         ",TBLEVRAK.TARIH AS STHAR_TARIH" +
                         ", (SELECT COUNT(SH.STOK_KODU) FROM TBLSTHAR SH " +
                         "WHERE SH.FISNO=TBLEVRAK.FATIRS_NO " +
-                        "AND TBLEVRAK.ACIKLAMA LIKE '%" + fisNoAranan + "%') AS SAYI " +
+                        "AND TBLEVRAK.ACIKLAMA" + fisNoSarti + ") AS SAYI " +
                         "from TBLFATUIRS TBLEVRAK,TBLCASABIT WHERE TBLEVRAK.CARI_KODU=TBLCASABIT.CARI_KOD " +
                         " AND TBLEVRAK.FTIRSIP=4" +
-                        " AND TBLEVRAK.ACIKLAMA LIKE '%" + fisNoAranan + "%' " +
+                        " AND TBLEVRAK.ACIKLAMA" + fisNoSarti + " " +
                         "GROUP BY TBLCASABIT.CARI_KOD,TBLEVRAK.CARI_KOD2,TBLCASABIT.CARI_ISIM,TBLEVRAK.TARIH,TBLEVRAK.FATIRS_NO,TBLEVRAK.ACIKLAMA ORDER BY TBLEVRAK.TARIH ASC";
                 }
                 else
@@ -131,7 +135,7 @@ namespace DalreTix
                         " AND STHAR_HTUR='J' AND STHAR_BGTIP='F'  " +
                         " AND STHAR_GCKOD='" + girisCikisTipi + "' " +
                         " AND TBLEVRAK.STHAR_CARIKOD='" + txtCariKodu.Text.Replace("'", "''") + "' " +
-                        " AND TBLEVRAK.FISNO LIKE '%" + fisNoAranan + "%' ORDER BY TBLEVRAK.STHAR_TARIH ASC";
+                        " AND TBLEVRAK.FISNO" + fisNoSarti + " ORDER BY TBLEVRAK.STHAR_TARIH ASC";
                 }
                 else if (rdSiparis.Checked)
                 {
@@ -150,7 +154,7 @@ namespace DalreTix
                             " AND D.STHAR_GCKOD='" + girisCikisTipi + "' " +
                             "" + cariFiltre + "" + depoKodu + "" + stockKodu + "" +
                             ztablohata +
-                            " AND D.FISNO LIKE '%" + fisNoAranan + "%' " +
+                            " AND D.FISNO" + fisNoSarti + " " +
                             "GROUP BY D.FISNO, D.STHAR_ACIKLAMA, D.STHAR_CARIKOD, D.STHAR_TARIH,D.STHAR_GCKOD,D.PROJE_KODU,D.IRSALIYE_NO,D.AMBAR_KABULNO HAVING dbo.siparisAcikmi(D.FISNO, D.STHAR_GCKOD)=1 " +
                             " ORDER BY D.STHAR_TARIH ASC";
 

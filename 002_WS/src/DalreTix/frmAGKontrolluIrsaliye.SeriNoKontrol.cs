@@ -412,7 +412,8 @@ namespace DalreTix
                         }
                         catch (Exception ex)
                         {
-                            transaction.Rollback();
+                            // Each AKTARILDI=1 marks a row the server has taken, so it is kept for the retry.
+                            transaction.Commit();
                             LogHata("Aktarım sırasında hata oluştu", ex);
                             MessageBox.Show("Aktarım sırasında bir hata oluştu. Lütfen tekrar deneyin.", "Hata");
                         }

@@ -245,9 +245,8 @@ namespace DalreTix
                         if (chkBedelsiz.Checked)
                         {
                             string stokKodu=dr["STOK_KODU"].ToString();
-                            // BEDELSIZ is written as 1 only in this branch: an untransferred
-                            // top-level line for the same product already exists on this note and
-                            // the free-of-charge box is ticked. Every other path writes 0.
+                            // BEDELSIZ is written as 1 here and, for a product with no earlier
+                            // line on this note, below whenever the free-of-charge box is ticked.
                             komut.CommandText = "INSERT INTO TABLOIRSALIYE (SUBE_KODU,STOK_KODU,DEPO_KODU,CEVRIM,MIKTAR,TARIH,ACIKLAMA,STOK_ADI,FIYAT,KDV_ORANI,BEDELSIZ,GIRISCIKISTIPI,TIPI,KDV_DAHIL,AKTARILDI,BARKOD,FISNO,CARI_KODU,STHAR_SATISK,STHAR_SATISK2,STHAR_SATISK3,STHAR_BF,ISKONTO1TOPLAMI,ISKONTO2TOPLAMI,ISKONTO3TOPLAMI,KDVTOPLAMI,SATIRTOPLAMI,SIRANO) VALUES (@subeKodu,@stokKodu,@depoKodu,2," + miktar.ToString().Replace(",", ".") + ",'" + sayimTarihi + "',@aciklama,@stokAdi," + fiyat.ToString().Replace(",", ".") + "," + Kdv.ToString().Replace(",", ".") + ",1,@girisCikisTipi,@tipi,@kdvDahil,0,@barkod,@fisNo,@cariKodu,@iskonto1,@iskonto2,@iskonto3,@birimFiyat," + iskonto1Toplami.ToString().Replace(",", ".") + "," + iskonto2Toplami.ToString().Replace(",", ".") + "," + iskonto3Toplami.ToString().Replace(",", ".") + "," + satirKdvtoplami.ToString().Replace(",", ".") + "," + satirToplami.ToString().Replace(",", ".") + ",'" + sayiSira + "')";
                             komut.Parameters.Clear();
                             komut.Parameters.AddWithValue("@subeKodu", txtSubeKodu.Text);
@@ -296,7 +295,7 @@ namespace DalreTix
                     else
                     {
                         string stokKodu=dr["STOK_KODU"].ToString();
-                        komut.CommandText = "INSERT INTO TABLOIRSALIYE (SUBE_KODU,STOK_KODU,DEPO_KODU,CEVRIM,MIKTAR,TARIH,ACIKLAMA,STOK_ADI,FIYAT,KDV_ORANI,BEDELSIZ,GIRISCIKISTIPI,TIPI,KDV_DAHIL,AKTARILDI,BARKOD,FISNO,CARI_KODU,STHAR_SATISK,STHAR_SATISK2,STHAR_SATISK3,STHAR_BF,ISKONTO1TOPLAMI,ISKONTO2TOPLAMI,ISKONTO3TOPLAMI,KDVTOPLAMI,SATIRTOPLAMI,SIRANO) VALUES (@subeKodu,@stokKodu,@depoKodu,2," + miktar.ToString().Replace(",", ".") + ",'" + sayimTarihi + "',@aciklama,@stokAdi," + fiyat.ToString().Replace(",", ".") + "," + Kdv.ToString().Replace(",", ".") + ",0,@girisCikisTipi,@tipi,@kdvDahil,0,@barkod,@fisNo,@cariKodu,@iskonto1,@iskonto2,@iskonto3,@birimFiyat," + iskonto1Toplami.ToString().Replace(",", ".") + "," + iskonto2Toplami.ToString().Replace(",", ".") + "," + iskonto3Toplami.ToString().Replace(",", ".") + "," + satirKdvtoplami.ToString().Replace(",", ".") + "," + satirToplami.ToString().Replace(",", ".") + ",'" + sayiSira + "')";
+                        komut.CommandText = "INSERT INTO TABLOIRSALIYE (SUBE_KODU,STOK_KODU,DEPO_KODU,CEVRIM,MIKTAR,TARIH,ACIKLAMA,STOK_ADI,FIYAT,KDV_ORANI,BEDELSIZ,GIRISCIKISTIPI,TIPI,KDV_DAHIL,AKTARILDI,BARKOD,FISNO,CARI_KODU,STHAR_SATISK,STHAR_SATISK2,STHAR_SATISK3,STHAR_BF,ISKONTO1TOPLAMI,ISKONTO2TOPLAMI,ISKONTO3TOPLAMI,KDVTOPLAMI,SATIRTOPLAMI,SIRANO) VALUES (@subeKodu,@stokKodu,@depoKodu,2," + miktar.ToString().Replace(",", ".") + ",'" + sayimTarihi + "',@aciklama,@stokAdi," + fiyat.ToString().Replace(",", ".") + "," + Kdv.ToString().Replace(",", ".") + "," + (chkBedelsiz.Checked ? 1 : 0) + ",@girisCikisTipi,@tipi,@kdvDahil,0,@barkod,@fisNo,@cariKodu,@iskonto1,@iskonto2,@iskonto3,@birimFiyat," + iskonto1Toplami.ToString().Replace(",", ".") + "," + iskonto2Toplami.ToString().Replace(",", ".") + "," + iskonto3Toplami.ToString().Replace(",", ".") + "," + satirKdvtoplami.ToString().Replace(",", ".") + "," + satirToplami.ToString().Replace(",", ".") + ",'" + sayiSira + "')";
                         komut.Parameters.Clear();
                         komut.Parameters.AddWithValue("@subeKodu", txtSubeKodu.Text);
                         komut.Parameters.AddWithValue("@depoKodu", txtDepoKodu.Text);

@@ -17,9 +17,8 @@ namespace DalreTix
 			btnEvrakKaydet.Enabled=true;
 			try
 			{
-				// An empty first discount box reaches the stacked-discount branch, but the
-				// float.Parse calls inside then throw and the catch below swallows it, leaving the
-				// totals unchanged.
+				// An empty first discount box reaches the stacked-discount branch; there, as in the
+				// second and third boxes, an empty box counts as 0.
 				if(txtGenIsk1.Text=="" || (txtGenIsk1.Text=="0" && float.Parse(txtGenIsk1.Text.ToString()) >= 0) || float.Parse(txtGenIsk1.Text.ToString()) > 0 )
 				{
 					// A grand total of exactly "0" means nothing is priced yet, so only a warning
@@ -35,13 +34,13 @@ namespace DalreTix
 						float yy;
 						float yy1;
 						float yy2;
-						yy=float.Parse(txtGenIsk1.Text);
+						yy=float.Parse(txtGenIsk1.Text=="" ? "0" : txtGenIsk1.Text);
 						geneliskonto1Toplami=esasTutar*yy/100;
-						yy1=float.Parse(txtGenIsk2.Text);
+						yy1=float.Parse(txtGenIsk2.Text=="" ? "0" : txtGenIsk2.Text);
 						// Discount 2 is taken from the amount left after discount 1, not from the
 						// original subtotal, so the three totals sum to the overall discount.
 						geneliskonto2Toplami=(esasTutar-geneliskonto1Toplami)*yy1/100;
-						yy2=float.Parse(txtGenIsk3.Text);
+						yy2=float.Parse(txtGenIsk3.Text=="" ? "0" : txtGenIsk3.Text);
 						geneliskonto3Toplami=(esasTutar-geneliskonto1Toplami-geneliskonto2Toplami)*yy2/100;
 						float a;
 						float b;

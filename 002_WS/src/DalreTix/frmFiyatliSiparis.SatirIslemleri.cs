@@ -129,13 +129,13 @@ namespace DalreTix
                         else
                         {
                             // No open line for this code exists on the slip yet, so the row is
-                            // inserted with BEDELSIZ=0.
+                            // inserted with BEDELSIZ=1 when chkBedelsiz is ticked and 0 when it is not.
                             stokKodu = drgenel["STOK_KODU"].ToString();
                             komut.CommandText = "INSERT INTO TABLOSIPARIS (SUBE_KODU,STOK_KODU,DEPO_KODU,CEVRIM,MIKTAR,TARIH,ACIKLAMA,STOK_ADI,FIYAT,KDV_ORANI,BEDELSIZ,"+
                              "GIRISCIKISTIPI,TIPI,KDV_DAHIL,AKTARILDI,BARKOD,FISNO,CARI_KODU,STHAR_SATISK,STHAR_SATISK2,STHAR_SATISK3,STHAR_BF,ISKONTO1TOPLAMI,ISKONTO2TOPLAMI,"+
                                 "ISKONTO3TOPLAMI,KDVTOPLAMI,SATIRTOPLAMI) VALUES (@SUBE_KODU,@STOK_KODU,@DEPO_KODU,2," +
                                 "@MIKTAR,@TARIH,@ACIKLAMA,@STOK_ADI,@FIYAT," +
-                                "@KDV_ORANI,0,@GIRISCIKISTIPI,@TIPI,@KDV_DAHIL," +
+                                "@KDV_ORANI," + (chkBedelsiz.Checked ? 1 : 0) + ",@GIRISCIKISTIPI,@TIPI,@KDV_DAHIL," +
                                 "0,@BARKOD,@FISNO,@CARI_KODU,@STHAR_SATISK" +
                                 ",@STHAR_SATISK2,@STHAR_SATISK3,@STHAR_BF," +
                                 "@ISKONTO1TOPLAMI,@ISKONTO2TOPLAMI,@ISKONTO3TOPLAMI," +
@@ -359,7 +359,8 @@ namespace DalreTix
                 Baglan.Open();
 
                 int cr = dgFiyatliSiparis.CurrentCell.RowNumber;
-                string Sira = dgFiyatliSiparis[cr, 2].ToString();
+                // The grid's fills put STOK_KODU at different places, so its column is found by name.
+                string Sira = dgFiyatliSiparis[cr, ((DataTable)dgFiyatliSiparis.DataSource).Columns.IndexOf("STOK_KODU")].ToString();
                 komut = new SqlCeCommand("SELECT * FROM TABLOSIPARIS WHERE STOK_KODU=@STOK_KODU AND FISNO=@FISNO AND AKTARILDI=0", Baglan);
                 komut.Parameters.AddWithValue("@STOK_KODU", Sira);
                 komut.Parameters.AddWithValue("@FISNO", txtFisNo.Text);

@@ -435,13 +435,13 @@ namespace DalreTix
                         float kdvGeneliskontoToplam;
                         kdvGeneliskontoToplam = genelKDVToplam;
 
-                        Isk1 = float.Parse(txtGenIsk1.Text.ToString());
+                        Isk1 = float.Parse(txtGenIsk1.Text == "" ? "0" : txtGenIsk1.Text.ToString());
                         // With a subtotal of 1000 and 10 %, 5 % and 0 %, the discounts are 100,
                         // then 45, then 0, leaving 855.
                         geneliskonto1Toplami = (uFYT * Isk1) / 100;
-                        Isk2 = float.Parse(txtGenIsk2.Text.ToString());
+                        Isk2 = float.Parse(txtGenIsk2.Text == "" ? "0" : txtGenIsk2.Text.ToString());
                         geneliskonto2Toplami = ((uFYT - geneliskonto1Toplami) * Isk2) / 100;
-                        Isk3 = float.Parse(txtGenIsk3.Text.ToString());
+                        Isk3 = float.Parse(txtGenIsk3.Text == "" ? "0" : txtGenIsk3.Text.ToString());
                         geneliskonto3Toplami = ((uFYT - geneliskonto1Toplami - geneliskonto2Toplami) * Isk3) / 100;
 
                         katIsk1 = uFYT - ((uFYT * Isk1) / 100);

@@ -223,7 +223,7 @@ namespace DalreTix
                 // Gunellemeleri Yap
                 Islemler.GuncellemeleriYap(txtSirketAdi.Text); 
                 //-----------------------------------------------
-                Islemler.SeriCek(txtSirketAdi.Text, 0, DateTime.Today);
+                Islemler.CariCek(txtSirketAdi.Text, 0, DateTime.Today);
                 lblMesaj.Text = "Cariler Verileri Alındı.";
                 //-----------------------------------------------
                 Islemler.AktarimTablosuGuncelleIlkKurulum(txtSirketAdi.Text, KurulumZamani);

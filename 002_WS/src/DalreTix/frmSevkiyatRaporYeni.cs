@@ -152,9 +152,9 @@ namespace DalreTix
 						array[2] = islemler.zararliKarakterTemizle(value);
 						array[3] = " eksik";
 						value2 = string.Concat(array);
-						this.komut.CommandText = "INSERT INTO TABLORAPOR (RAPOR) VALUES (@rapor)";
-						// The same command object is reused for every row, so the previous row's
-						// parameter must be removed first.
+						// Each row's insert runs on its own command, so the reader's command is not
+						// executed again while the reader is still open.
+						this.komut = new SqlCeCommand("INSERT INTO TABLORAPOR (RAPOR) VALUES (@rapor)", this.Baglan);
 						this.komut.Parameters.Clear();
 						this.komut.Parameters.AddWithValue("@rapor", value2);
 						this.komut.ExecuteNonQuery();
@@ -171,7 +171,7 @@ namespace DalreTix
 						array2[2] = islemler.zararliKarakterTemizle(sqlCeDataReader["STOK_ADI"].ToString());
 						array2[3] = " fazla";
 						value2 = string.Concat(array2);
-						this.komut.CommandText = "INSERT INTO TABLORAPOR (RAPOR) VALUES (@rapor)";
+						this.komut = new SqlCeCommand("INSERT INTO TABLORAPOR (RAPOR) VALUES (@rapor)", this.Baglan);
 						this.komut.Parameters.Clear();
 						this.komut.Parameters.AddWithValue("@rapor", value2);
 						this.komut.ExecuteNonQuery();
