@@ -19,11 +19,12 @@ public class GirisTests
     const BindingFlags Ozel = BindingFlags.Instance | BindingFlags.NonPublic;
 
     // Answers GET with 200 (the login's connection test) and each SOAP call by its action name;
-    // an action it does not know gets a SOAP fault.
+    // an action it does not know gets a SOAP fault. Istenen notes each SOAP action asked.
     internal class SahteServis : IDisposable
     {
         readonly HttpListener dinleyici = new HttpListener();
         public readonly string Url;
+        public readonly List<string> Istenen = new List<string>();
         public SahteServis(int port, Dictionary<string, string> cevaplar)
         {
             Url = "http://127.0.0.1:" + port + "/WSOtomasyonV16V2/WebService.asmx";
@@ -37,6 +38,7 @@ public class GirisTests
                     {
                         var c = dinleyici.GetContext();
                         string islem = (c.Request.Headers["SOAPAction"] ?? "").Trim('"').Replace("http://tempuri.org/", "");
+                        if (c.Request.HttpMethod != "GET") lock (Istenen) Istenen.Add(islem);
                         string govde;
                         if (c.Request.HttpMethod == "GET")
                             govde = "ok";

@@ -110,6 +110,11 @@ namespace WS
 			// A batch code without a lot number is saved under lot 1, and the same lot goes to the
 			// bin placement.
 			if(siparisPartiKodu !="" && siparisLotNo==0)siparisLotNo=1;
+			int koliNoInt = 1;
+			if(txtKoliNo.Text!="")
+			{
+				koliNoInt=int.Parse(txtKoliNo.Text);
+			}
 			string [] donenFifo = ws.StokHarKaydet(frmTerminalGiris.kullaniciAdi,frmTerminalGiris.sifre,txtEvrakSeri.Text,siparisEvrakSira,
 				dtEvrakTarihi.Value,siparisAciklama,bulunanStokHarSatirno,dtEvrakTarihi.Value,
 				siparisCariKod,siparisMusteriKodu,siparisStokKodu,siparisBirimFiyat,
@@ -120,11 +125,6 @@ namespace WS
 				siparisSorumlulukMerkezi,siparisAdresNo,siparisProjeKodu,
 				siparisPartiKodu,siparisLotNo,gelenDisTicaretTuru,siparisKalibre,MbtTakipNoAna, uniqueFisId, tip, cins,
 				gelenEvrakTip,gelenNormalIade, 16, "", "", 0, txtIsEmriNo.Text);
-			int koliNoInt = 1;
-			if(txtKoliNo.Text!="")
-			{
-				koliNoInt=int.Parse(txtKoliNo.Text);
-			}
 			// A second returned element of "-1" means the movement was not saved, so no bin
 			// placement is written.
 			if(donenFifo[1]!="-1")

@@ -492,6 +492,11 @@ namespace WS
 					// for it. This is how the two records are tied together.
 					string guid = System.Guid.NewGuid().ToString();
 
+					int koliNo = 1;
+					if (txtKoliNo.Text != "")
+					{
+						koliNo = int.Parse(txtKoliNo.Text);
+					}
 					string[] response = ws.StokHarKaydetIsEmriBaglantili(frmTerminalGiris.kullaniciAdi , frmTerminalGiris.sifre , txtEvrakSeri.Text , 
 						evrakSeriNo , dtEvrakTarihi.Value ,
 						seri , evrakSatirNo , dtEvrakTarihi.Value ,
@@ -502,11 +507,6 @@ namespace WS
 						"" , "" , 0 , txtIsEmriNo.Text , projeKodu);
 
                     string recId = response[2];
-                    int koliNo = 1;
-					if (txtKoliNo.Text != "")
-					{
-						koliNo = int.Parse(txtKoliNo.Text);
-					}
 
 					// Address placements are written only when adresYerlesimKaydet is on. The
 					// movement itself is posted either way.

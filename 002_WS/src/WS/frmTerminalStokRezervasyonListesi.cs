@@ -801,11 +801,11 @@ namespace WS
                             }
                         }
                     }
-                    else
-                    {
-                        MessageBox.Show("STOK_REZERVASYON_GUNCELLEME Yetkiniz Yok");
-                    }
                     this.Close();
+                }
+                else
+                {
+                    MessageBox.Show("STOK_REZERVASYON_GUNCELLEME Yetkiniz Yok");
                 }
             }
         }

@@ -516,6 +516,8 @@ namespace WS
             if (uniqueEtiketMi2)
                 kolimiktari2 = ws.BarkodTekKoliMiktariDepoda(txtBarkod2.Text, islemYapilanDepoNo);
 
+            int koliNo = int.Parse(txtKoliNo.Text), koliNo2 = int.Parse(txtKoliNo2.Text);
+
             #region stokhareket
 
             string[] RetSonuc = new string[3];
@@ -616,7 +618,7 @@ namespace WS
                                     "C",
                                     normalIade,
                                     1,
-                                    int.Parse(txtKoliNo.Text),
+                                    koliNo,
                                     uniqueEtiketBarkodu
                                     ))
                         {
@@ -644,7 +646,7 @@ namespace WS
                                     "G",
                                     normalIade,
                                     1,
-                                    int.Parse(txtKoliNo2.Text),
+                                    koliNo2,
                                     uniqueEtiketBarkodu2
                                     ))
                         {
@@ -688,7 +690,7 @@ namespace WS
                                     "G",
                                     normalIade,
                                     1,
-                                    int.Parse(txtKoliNo.Text),
+                                    koliNo,
                                     uniqueEtiketBarkodu))
                                     {
                                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -728,7 +730,7 @@ namespace WS
                                                   "C",
                                                   normalIade,
                                                   1,
-                                                  int.Parse(txtKoliNo2.Text),
+                                                  koliNo2,
                                                   uniqueEtiketBarkodu
                                                   ))
                         {
