@@ -393,6 +393,10 @@ namespace Norvelia
 					// BaglanMBT stays open for the whole loop because dr reads from it. The device
 					// table is read and written on the second connection, BaglanMBT2.
 					MyDb.BaglanMBT.Open();
+					MyDb.BaglanMBT2.Open();
+					MyDb.komut2 = new SqlCeCommand("DELETE FROM MBTSUBSIPARRAPOR",MyDb.BaglanMBT2);
+					MyDb.komut2.ExecuteNonQuery();
+					MyDb.BaglanMBT2.Close();
 					MyDb.komut = new SqlCeCommand("SELECT SUBSIPAR.sto_isim AS STOKADI,SUBSIPAR.ssip_stok_kod AS STOKKODU,SUBSIPAR.ssip_miktar AS MIKTAR,SUBSIPAR.ssip_teslim_miktar AS TMIKTAR,SUBSIPAR.ssip_teslim_tarih AS TARIH,SUBSIPAR.ssip_girdepo AS DEPO1,SUBSIPAR.ssip_cikdepo AS DEPO2 FROM SUBSIPAR",MyDb.BaglanMBT);
 					MyDb.dr = MyDb.komut.ExecuteReader();
 					while (MyDb.dr.Read())
@@ -447,8 +451,8 @@ namespace Norvelia
 					DgUrun.DataSource = ds.Tables[0]; 
 					MyDb.BaglanMBT2.Close();
 					MyDb.BaglanMBT.Close();
-					// The title count is the number of mismatched rows just inserted, plus any
-					// rows already in the table, since this method does not clear it.
+					// The title count is the number of mismatched rows just inserted, since the
+					// table is cleared before the loop.
 					this.Text=">RAPOR:"+KayitSayisi("MBTSUBSIPARRAPOR").ToString()+" Adet ";
 				}
 				catch (SqlCeException SQLHata1)

@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlServerCe;
+using System.Reflection;
+using Xunit;
+
+namespace DalreTix.Tests
+{
+    // Norvelia's screens, on their local databases (temporary .sdf files in place of the SD card's).
+    [Collection("Ekranlar")]
+    public class NorveliaTests
+    {
+        const BindingFlags Uye = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        static string YeniDb(params string[] komutlar) => "Data Source=" + DalreTixEkranTests.YeniVeritabani(komutlar);
+
+        // Ordered 10, delivered 6, 3 on the device: one mismatched line, however often the report is run.
+        [Fact]
+        public void SevkiyatRaporuIkinciKezSatirlariCiftlemez()
+        {
+            string sabit = YeniDb("CREATE TABLE SUBSIPAR (sto_isim nvarchar(50),ssip_stok_kod nvarchar(25),ssip_miktar real,ssip_teslim_miktar real,ssip_teslim_tarih nvarchar(10),ssip_girdepo int,ssip_cikdepo int)",
+                "INSERT INTO SUBSIPAR VALUES ('ELMA','STK1',10,6,'2026-01-05',1,2)");
+            string mobil = YeniDb("CREATE TABLE MBTSUBSIPAR (ssip_stok_kod nvarchar(25),ssip_teslim_miktar real)",
+                "INSERT INTO MBTSUBSIPAR VALUES ('STK1',3)",
+                "CREATE TABLE MBTSUBSIPARRAPOR (sto_isim nvarchar(50),ssip_miktar real,ssip_teslim_miktar real,stok_kodu nvarchar(25))");
+            var hatalar = new List<Exception>();
+            string baslik = null;
+            WsEkranTests.Calistir(() =>
+            {
+                var ekran = new Norvelia.frmSevkiyatRapor();
+                ekran.MyDb.BaglanMBT = new SqlCeConnection(sabit);
+                ekran.MyDb.BaglanMBT2 = new SqlCeConnection(mobil);
+                ekran.MyDbSayac.BaglanMBT2 = new SqlCeConnection(mobil);
+                MethodInfo rapor = typeof(Norvelia.frmSevkiyatRapor).GetMethod("btnRapor_Click", Uye);
+                rapor.Invoke(ekran, new object[] { ekran, EventArgs.Empty });
+                rapor.Invoke(ekran, new object[] { ekran, EventArgs.Empty });
+                baslik = ekran.Text;
+                ekran.Dispose();
+            }, hatalar);
+            Assert.Empty(hatalar);
+            Assert.Equal(">RAPOR:1 Adet ", baslik);
+        }
+    }
+}
