@@ -154,6 +154,26 @@ namespace DalreTix.Tests
             Assert.Equal(kutu == "txtAraToplam" ? string.Format("{0:0.0000}", 900f) : 100f.ToString(), sonuc);
         }
 
+        // Ship-all mode: the lines of both orders (a','b) are listed, not none.
+        [Fact]
+        public void TamaminiSevkteIkiSiparisinSatirlariListelenir()
+        {
+            FrmGiris.dosyayoluHareketDatabase = YeniVeritabani("CREATE TABLE [DA1_B2] (ID int, FISNO nvarchar(20), AKTARILDI int, STHAR_GCMIK real)",
+                "INSERT INTO [DA1_B2] VALUES (1,'A1',0,5)", "INSERT INTO [DA1_B2] VALUES (2,'B2',0,3)");
+            int satir = -1;
+            Exception hata = Ekranda(() =>
+            {
+                frmAGKontrolluIrsaliye.fisnoTablosununAdi = "A1_B2";
+                frmAGKontrolluIrsaliye.fisNoAranacak = "A1','B2";
+                var ekran = new frmAGKontrolluIrsaliye();
+                Cagir(ekran, "doldur");
+                satir = ((DataTable)Alan<DataGrid>(ekran, "dgSayim").DataSource).Rows.Count;
+                ekran.Dispose();
+            });
+            Assert.Null(hata);
+            Assert.Equal(2, satir);
+        }
+
         // The setup screen's customer button clears the customer rows for a fresh pull (which fails here) and leaves the serials alone.
         [Fact]
         public void KurulumCariCekCarileriYenilerSerilereDokunmaz()

@@ -50,9 +50,9 @@ namespace DalreTix
                 conn.Open();
                 string sorgu="";
                 string sorgu2 = "";
-                string sorguMal = "SELECT * FROM [M" + fisnoTablosununAdi + "] WHERE FATIRS_NO IN(@fisNo)";
+                string sorguMal = "SELECT * FROM [M" + fisnoTablosununAdi + "] WHERE FATIRS_NO IN(" + fisNoParametreAdlari() + ")";
                 SqlCeCommand cmd = new SqlCeCommand(sorguMal, conn);
-                cmd.Parameters.AddWithValue("@fisNo", fisNoAranacak ?? "");
+                foreach (SqlCeParameter fisNo in fisNoParametreleri()) cmd.Parameters.Add(fisNo);
                 SqlCeDataReader oku = cmd.ExecuteReader();
                 // Only the first header row for the note is used. Its three stored general
                 // discounts are fed back into evrakSonuHesapla, so the new totals start from the
@@ -61,7 +61,7 @@ namespace DalreTix
                 {
                     string cariKodu = frmAGKontrolluIrsaliye.cariKod2;
                     double[] toplamlar = evrakSonuHesapla(fisnoTablosununAdi, double.Parse(oku["GEN_ISK1T"].ToString()), double.Parse(oku["GEN_ISK2T"].ToString()), double.Parse(oku["GEN_ISK3T"].ToString()));
-                    sorgu = "UPDATE [M" + fisnoTablosununAdi + "] SET BRUTTUTAR=@brutTutar,SAT_ISKT=@satIskt,GEN_ISK1T=@genIsk1t,GEN_ISK2T=@genIsk2t,GEN_ISK3T=@genIsk3t,KDV=@kdv,GENELTOPLAM=@genelToplam,CARI_KOD2=@cariKod2, TARIH=@tarih WHERE FATIRS_NO IN(@fisNo)";
+                    sorgu = "UPDATE [M" + fisnoTablosununAdi + "] SET BRUTTUTAR=@brutTutar,SAT_ISKT=@satIskt,GEN_ISK1T=@genIsk1t,GEN_ISK2T=@genIsk2t,GEN_ISK3T=@genIsk3t,KDV=@kdv,GENELTOPLAM=@genelToplam,CARI_KOD2=@cariKod2, TARIH=@tarih WHERE FATIRS_NO IN(" + fisNoParametreAdlari() + ")";
                     SqlCeCommand guncelleMal = new SqlCeCommand(sorgu, conn);
                     // The result array is read by position: 0 gross, 1 subtotal, 2 VAT, 3 grand
                     // total, 4 line discounts, 5 to 7 general discounts 1 to 3. Changing the order
@@ -77,15 +77,15 @@ namespace DalreTix
                     // The date is passed as text in yyyy-MM-dd HH:mm:ss form, for example
                     // 2000-01-31 14:05:00, rather than as a DateTime value.
                     guncelleMal.Parameters.AddWithValue("@tarih", string.Format("{0:yyyy-MM-dd HH:mm:ss}", dtpTarih.Value));
-                    guncelleMal.Parameters.AddWithValue("@fisNo", fisNoAranacak ?? "");
+                    foreach (SqlCeParameter fisNo in fisNoParametreleri()) guncelleMal.Parameters.Add(fisNo);
                     guncelleMal.ExecuteNonQuery();
                     // Setting KAMYONRAPORKODU to empty on every line of the note happens on each
                     // save.
-                    sorgu2 = "UPDATE [D" + fisnoTablosununAdi + "] SET PROJE_KODU=@projeKodu, CARI_KOD2=@cariKod2,KAMYONRAPORKODU='' WHERE FISNO IN(@fisNo)";
+                    sorgu2 = "UPDATE [D" + fisnoTablosununAdi + "] SET PROJE_KODU=@projeKodu, CARI_KOD2=@cariKod2,KAMYONRAPORKODU='' WHERE FISNO IN(" + fisNoParametreAdlari() + ")";
                     SqlCeCommand guncelleDetay = new SqlCeCommand(sorgu2, conn);
                     guncelleDetay.Parameters.AddWithValue("@projeKodu", cmbProjeKodu.Text ?? "");
                     guncelleDetay.Parameters.AddWithValue("@cariKod2", cariKodu ?? "");
-                    guncelleDetay.Parameters.AddWithValue("@fisNo", fisNoAranacak ?? "");
+                    foreach (SqlCeParameter fisNo in fisNoParametreleri()) guncelleDetay.Parameters.Add(fisNo);
                     guncelleDetay.ExecuteNonQuery();
 
                     txtAraToplam.Text = string.Format("{0:0.00}", toplamlar[1]);
@@ -125,9 +125,9 @@ namespace DalreTix
             try
             {
                 conn.Open();
-                string sorguMal = "SELECT * FROM [M" + fisnoTablosununAdi + "] WHERE FATIRS_NO IN(@fisNo)";
+                string sorguMal = "SELECT * FROM [M" + fisnoTablosununAdi + "] WHERE FATIRS_NO IN(" + fisNoParametreAdlari() + ")";
                 SqlCeCommand cmd = new SqlCeCommand(sorguMal, conn);
-                cmd.Parameters.AddWithValue("@fisNo", fisNoAranacak ?? "");
+                foreach (SqlCeParameter fisNo in fisNoParametreleri()) cmd.Parameters.Add(fisNo);
                 SqlCeDataReader oku = cmd.ExecuteReader();
                 if (oku.Read())
                 {
@@ -463,16 +463,16 @@ namespace DalreTix
                     connCls.Open();
                     // Pallet labels and lot numbers for this note are deleted outright. Counted
                     // quantities on lines not yet sent are only reset to 0, which keeps the lines.
-                    cmd = new SqlCeCommand("DELETE FROM PALETETIKET WHERE FISNO IN(@fisNo)", connCls);
-                    cmd.Parameters.AddWithValue("@fisNo", fisNoAranacak ?? "");
+                    cmd = new SqlCeCommand("DELETE FROM PALETETIKET WHERE FISNO IN(" + fisNoParametreAdlari() + ")", connCls);
+                    foreach (SqlCeParameter fisNo in fisNoParametreleri()) cmd.Parameters.Add(fisNo);
                     cmd.ExecuteNonQuery();
-                    cmd.CommandText = "DELETE FROM PARTINOLAR WHERE FISNO IN(@fisNo)";
+                    cmd.CommandText = "DELETE FROM PARTINOLAR WHERE FISNO IN(" + fisNoParametreAdlari() + ")";
                     cmd.ExecuteNonQuery();
-                    // Reuses the @fisNo parameter added for the first delete.
-                    cmd.CommandText = "UPDATE [D" + fisnoTablosununAdi + "] SET MIKTAR2=0  WHERE FISNO IN(@fisNo) AND AKTARILDI=0";
+                    // Reuses the @fisNo parameters added for the first delete.
+                    cmd.CommandText = "UPDATE [D" + fisnoTablosununAdi + "] SET MIKTAR2=0  WHERE FISNO IN(" + fisNoParametreAdlari() + ") AND AKTARILDI=0";
                     cmd.ExecuteNonQuery();
                     
-                    // The parameter is dropped because the next statement takes none.
+                    // The parameters are dropped because the next statement takes none.
                     cmd.Parameters.Clear();
                     // This delete is not limited to the current note: every header row not yet
                     // sent is removed.

@@ -169,7 +169,7 @@ namespace DalreTix
 			// The table name is built from fisnoTablosununAdi because a table name cannot be
 			// passed as a parameter. Only lines not yet sent and with a positive quantity are
 			// listed.
-			dataGridDoldur("SELECT * FROM [D" + fisnoTablosununAdi + "] WHERE FISNO IN(@fisNo) AND AKTARILDI=0 AND STHAR_GCMIK>0", dgSayim, "TABLOIRSALIYE", new SqlCeParameter[] { new SqlCeParameter("@fisNo", fisNoAranacak) });
+			dataGridDoldur("SELECT * FROM [D" + fisnoTablosununAdi + "] WHERE FISNO IN(" + fisNoParametreAdlari() + ") AND AKTARILDI=0 AND STHAR_GCMIK>0", dgSayim, "TABLOIRSALIYE", fisNoParametreleri());
 		}
 
 		private void btnKapat_Click(object sender, System.EventArgs e)
@@ -204,6 +204,28 @@ namespace DalreTix
 		private void dataGridDoldur(string sql, DataGrid dataGrid, string aliasName)
 		{
 			dataGridDoldur(sql, dataGrid, aliasName, new SqlCeParameter[0]);
+		}
+		// fisNoAranacak holds one note number or, in ship-all mode, several joined as a','b. Each
+		// number becomes its own parameter, @fisNo0, @fisNo1 ..., of an IN(...) list.
+		private static SqlCeParameter[] fisNoParametreleri()
+		{
+			string[] fisNolar = (fisNoAranacak ?? "").Replace("','", "\n").Split('\n');
+			SqlCeParameter[] parametreler = new SqlCeParameter[fisNolar.Length];
+			for (int i = 0; i < fisNolar.Length; i++)
+			{
+				parametreler[i] = new SqlCeParameter("@fisNo" + i, fisNolar[i]);
+			}
+			return parametreler;
+		}
+		private static string fisNoParametreAdlari()
+		{
+			SqlCeParameter[] parametreler = fisNoParametreleri();
+			string adlar = parametreler[0].ParameterName;
+			for (int i = 1; i < parametreler.Length; i++)
+			{
+				adlar += "," + parametreler[i].ParameterName;
+			}
+			return adlar;
 		}
 		private void dataGridDoldur(string sql, DataGrid dataGrid, string aliasName, SqlCeParameter[] parametreler)
 		{
