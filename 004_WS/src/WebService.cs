@@ -7,6 +7,10 @@ namespace WS
 {
     public partial class WebService : System.Web.Services.WebService
     {
+        // The triggers and the index are switched off for the whole table, so one request at a time
+        // may run between switching them off and on again.
+        static readonly object tetikKilidi = new object();
+
         /*******************************SIPARİŞ KAYDET*********************************/
         [WebMethod]
         public string[] SiparisKaydet(string kullaniciAdi, string sifre, string evrakSeri, int EvrakSiraNo, string musteriKodu, DateTime evrakTarihi, string stokKodu, double miktar, int depoNo, string stokSorumlulukMerkezi, int tipi, int cinsi)
@@ -16,6 +20,7 @@ namespace WS
             if (!new Kullanicilar().kullaniciGirisKontrol(kullaniciAdi, sifre)) return Array.ConvertAll(sonuc, x => x.ToString());
             int EvrakTakip_ID = -1; int satirNo = -1;
             SqlConnection con = new SqlConnection(connectionStringOku());
+            System.Threading.Monitor.Enter(tetikKilidi);
             //***SIPARİŞ KAYIT***//
             try
             {
@@ -197,6 +202,7 @@ namespace WS
             }
             //***TRIGGER AÇMA***//
             sqlCalistir(kullaniciAdi, sifre, "ENABLE TRIGGER fennelin_SIPARISLER_Trigger ON SIPARISLER;");
+            System.Threading.Monitor.Exit(tetikKilidi);
             return Array.ConvertAll(sonuc, x => x.ToString());
         }
         public string SatinAlmaVade(string stokkod, string carikod)
