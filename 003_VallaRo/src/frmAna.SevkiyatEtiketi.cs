@@ -378,11 +378,11 @@ namespace VallaRo
 
 
             }
-            catch
+            catch (Exception ex)
             {
                 sqlConn.Close();
                 if (sqlConn2 != null) sqlConn2.Close();
-
+                MessageBox.Show("BILGI : " + ex.Message.ToString(), "NORVELIA", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
             }
         }
 

@@ -22,5 +22,18 @@ namespace VallaRo.Tests
             Assert.All(gruplar, g => Assert.Equal(5, g.Length));
             Assert.All(anahtar.Replace("-", ""), c => Assert.Contains(c, "ABCDEFGHIJKLMNOPQRSTUVWXYZ012345678"));
         }
+
+        [Fact]
+        public void SevkiyatEtiketiYazdirilamayincaHataGosterilir()
+        {
+            Ekran.Calistir(() =>
+            {
+                frmGiris.connString = Ekran.UlasilamayanVeritabani;
+                frmAna ana = new frmAna();
+                Ekran.Mesajlar.Clear();
+                Ekran.Cagir(ana, "EtiketYazDevexSevkiyat");
+                Assert.Contains(Ekran.Mesajlar, m => m.StartsWith("BILGI : "));
+            });
+        }
     }
 }
