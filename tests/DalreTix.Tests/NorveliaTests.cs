@@ -40,5 +40,27 @@ namespace DalreTix.Tests
             Assert.Empty(hatalar);
             Assert.Equal(">RAPOR:1 Adet ", baslik);
         }
+
+        // A box of apples, then a pear whose barcode unit has no name: the pear's unit is undefined, not the box.
+        [Fact]
+        public void DatBirimAdiOlmayanUrunOncekiUrununBiriminiAlmaz()
+        {
+            string sabit = YeniDb("CREATE TABLE STOK (sto_kod nvarchar(25),sto_isim nvarchar(50),bar_kodu nvarchar(25),sto_fiat1_tutar real,sto_birim1_ad nvarchar(10),sto_birim1_katsayi real,sto_birim2_ad nvarchar(10),sto_birim2_katsayi real,sto_birim3_ad nvarchar(10),sto_birim3_katsayi real,sto_birim4_ad nvarchar(10),sto_birim4_katsayi real,bar_barkodtipi int,bar_birimpntr int)",
+                "INSERT INTO STOK VALUES ('ELMA','ELMA','111',0,'KOLI',12,'',0,'',0,'',0,0,1)",
+                "INSERT INTO STOK VALUES ('ARMUT','ARMUT','222',0,'',1,'',0,'',0,'',0,0,1)");
+            var hatalar = new List<Exception>();
+            string birim = null;
+            WsEkranTests.Calistir(() =>
+            {
+                var ekran = new Norvelia.frmDat();
+                DalreTixEkranTests.Alan<Norvelia.Db>(ekran, "MyDb").BaglanMBT = new SqlCeConnection(sabit);
+                DalreTixEkranTests.Cagir(ekran, "StokBilgileriniDoldur", "STOKKODU", "ELMA");
+                DalreTixEkranTests.Cagir(ekran, "StokBilgileriniDoldur", "STOKKODU", "ARMUT");
+                birim = DalreTixEkranTests.Alan<System.Windows.Forms.TextBox>(ekran, "txtBirim").Text;
+                ekran.Dispose();
+            }, hatalar);
+            Assert.Empty(hatalar);
+            Assert.Equal("", birim);
+        }
     }
 }

@@ -249,6 +249,7 @@ namespace Norvelia
                 txtStokKodu.Text = drStok["sto_kod"].ToString();
                 txtBarkod.Text = drStok["bar_kodu"].ToString();
                 txtStokAdi.Text = drStok["sto_isim"].ToString();
+                txtBirim.Text = "";
                 intBarkodPointer = int.Parse(drStok["bar_birimpntr"].ToString());
                 if (intBarkodPointer == 0 || intBarkodPointer == 1)
                 {
@@ -728,14 +729,15 @@ namespace Norvelia
                     if (MyDb.dr["EVRAKSERI"].ToString() != evrak)
                     {
                         evrak = MyDb.dr["EVRAKSERI"].ToString();
-                        depoEvrakId = DateTime.Now.ToString("yyyyMMddHHmmss");
+                        evrak2 = MyDb.dr["EVRAKSIRA"].ToString();
+                        depoEvrakId = (long.Parse(depoEvrakId) + 1).ToString();
                     }
                     else
                     {
                         if (MyDb.dr["EVRAKSIRA"].ToString() != evrak2)
                         {
                             evrak2 = MyDb.dr["EVRAKSIRA"].ToString();
-                            depoEvrakId = DateTime.Now.ToString("yyyyMMddHHmmss");
+                            depoEvrakId = (long.Parse(depoEvrakId) + 1).ToString();
                         }
                     }
                     birimTanimi = MyDb.dr["BIRIMKODU"].ToString().Trim();
