@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using WS;
@@ -239,6 +243,77 @@ namespace DalreTix.Tests
             {
                 Terminal_KullaniciYetkileri.STOK_REZERVASYON_GUNCELLEME = guncelleme;
                 Terminal_KullaniciYetkileri.SUPERVISOR = supervisor;
+            }
+        }
+
+        // Production start: after a work order's plan lines (taken from depot 1) are shown, a new
+        // search still asks for the work orders of the production depot chosen in the combo (5).
+        [Fact]
+        public void UretimBaslangicDetaydanSonraAramaSeciliUretimDeposuylaYapilir()
+        {
+            var ds = new DataSet("NewDataSet");
+            var t = ds.Tables.Add("ISEMIRLERI");
+            foreach (string k in new[] { "is_Kod", "sto_kod", "sto_isim", "is_Ismi", "is_SiparisNo_Seri", "is_SiparisNo_Sira", "is_ProjeKodu",
+                "is_SorumlulukMerkezi", "upl_Guid", "upl_kodu", "upl_depno", "upl_har_tarih", "upl_miktar", "upl_satirno", "TeslimMiktar" })
+                t.Columns.Add(k);
+            t.Rows.Add("IE1", "MAMUL1", "Mamul", "Is 1", "A", "12", "", "SM1", "9B1D", "HAM1", "1", "2026-01-02", "10", "1", "4");
+            ds.AcceptChanges();
+            var yazi = new StringWriter();
+            new System.Xml.Serialization.XmlSerializer(typeof(DataSet)).Serialize(yazi, ds);
+            var belge = new System.Xml.XmlDocument();
+            belge.LoadXml(yazi.ToString());
+            string tablo = belge.DocumentElement.InnerXml;
+            // answers every call with the table above and notes each call's depot argument
+            var aranan = new List<string>();
+            var dinleyici = new HttpListener();
+            dinleyici.Prefixes.Add("http://127.0.0.1:18978/");
+            dinleyici.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var c = dinleyici.GetContext();
+                        string islem = c.Request.Headers["SOAPAction"].Trim('"').Replace("http://tempuri.org/", "");
+                        var istek = new System.Xml.XmlDocument();
+                        istek.Load(c.Request.InputStream);
+                        if (islem == "IsEmirleriListesiSevkEdilecekler")
+                            lock (aranan) aranan.Add(istek.GetElementsByTagName("depoNoUretim")[0].InnerText);
+                        byte[] b = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><t:"
+                            + islem + "Response xmlns:t=\"http://tempuri.org/\"><t:" + islem + "Result>" + tablo + "</t:" + islem + "Result></t:" + islem + "Response></soap:Body></soap:Envelope>");
+                        c.Response.ContentType = "text/xml; charset=utf-8";
+                        c.Response.ContentLength64 = b.Length;
+                        c.Response.OutputStream.Write(b, 0, b.Length);
+                        c.Response.Close();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+            try
+            {
+                var hatalar = new List<Exception>();
+                Calistir(() =>
+                {
+                    using (var ekran = new frmTerminalKontrolluUretimBaslangic())
+                    {
+                        Servis(ekran, "http://127.0.0.1:18978/WSOtomasyonV16V2/WebService.asmx");
+                        var uretim = Alan<ComboBox>(ekran, "cmbDepo");
+                        uretim.Items.Add("1;MERKEZ");
+                        uretim.Items.Add("5;URETIM");
+                        uretim.SelectedIndex = 1;
+                        Cagir(ekran, "btnAra_Click", ekran, EventArgs.Empty);
+                        Cagir(ekran, "EvrakDetayYukle", "IE1");
+                        Cagir(ekran, "btnAra_Click", ekran, EventArgs.Empty);
+                    }
+                }, hatalar);
+                Assert.Empty(hatalar);
+                lock (aranan)
+                    Assert.Equal(new[] { "5", "5" }, aranan);
+            }
+            finally
+            {
+                dinleyici.Close();
             }
         }
     }

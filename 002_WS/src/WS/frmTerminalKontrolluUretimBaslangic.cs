@@ -88,8 +88,9 @@ namespace WS
             DataSet dsKontrol1 = new DataSet();
 
             // The date range and project code are passed as entered. An empty work order text is
-            // also passed through unchanged.
-            dsKontrol1 = ws.IsEmirleriListesiSevkEdilecekler(txtIsEmri.Text, dtPBaslangic.Value, dtpBitis.Value, txtProjeKodu.Text, islemYapilanDepoNoUretim.ToString());
+            // also passed through unchanged. The production depot is the one cmbDepo shows, as
+            // EvrakDetayYukle overwrites islemYapilanDepoNoUretim with the plan lines' depot.
+            dsKontrol1 = ws.IsEmirleriListesiSevkEdilecekler(txtIsEmri.Text, dtPBaslangic.Value, dtpBitis.Value, txtProjeKodu.Text, cmbDepo.Text.Split(';')[0]);
 
             DataTable dtKontrol1;
 
