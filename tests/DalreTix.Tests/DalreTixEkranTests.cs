@@ -24,14 +24,18 @@ namespace DalreTix.Tests
 
         internal static T Alan<T>(object nesne, string ad) => (T)nesne.GetType().GetField(ad, Uye).GetValue(nesne);
 
-        // Runs ac on an STA thread while a timer closes every window it opens; returns ac's exception, if any.
-        static Exception Ekranda(Action ac)
+        // Runs ac on an STA thread while a timer closes every window it opens (answering yanit, when given); returns ac's exception, if any.
+        static Exception Ekranda(Action ac, DialogResult yanit = DialogResult.None)
         {
             Exception hata = null;
             var th = new Thread(() =>
             {
                 var t = new System.Windows.Forms.Timer { Interval = 100 };
-                t.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Close(); };
+                t.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                        if (yanit == DialogResult.None) f.Close(); else f.DialogResult = yanit;
+                };
                 t.Start();
                 try { ac(); } catch (Exception ex) { hata = ex is TargetInvocationException ? ex.InnerException : ex; }
                 t.Stop();
@@ -172,6 +176,89 @@ namespace DalreTix.Tests
             });
             Assert.Null(hata);
             Assert.Equal(2, satir);
+        }
+
+        // Removing from a location: 3 of the 10 stored leaves 7; 12 of 10 is refused and the 10 stay.
+        [Theory]
+        [InlineData("3", 7)]
+        [InlineData("12", 10)]
+        public void AdrestenCikarilanMiktarEksiyeDusmez(string miktar, int kalan)
+        {
+            DateTime tarih = new DateTime(2024, 1, 15);
+            FrmGiris.dosyayoluHareketDatabase = YeniVeritabani("CREATE TABLE ZZZ_ADRESYERLESIM (ID int IDENTITY(1,1) PRIMARY KEY, ADRESKODU nvarchar(20), STOKKODU nvarchar(35), " +
+                "PARTINO nvarchar(20), URETIMTARIHI nvarchar(40), BIRIMKODU nvarchar(10), PAY real, PAYDA real, YERLESTIRMETARIHI nvarchar(40), MIKTAR real, " +
+                "GIRISCIKISTIPI nvarchar(1), TIPI nvarchar(1), TERMINALID nvarchar(20), SUBEKODU nvarchar(10), DEPOKODU nvarchar(10), STOKADI nvarchar(100))",
+                "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU,STOKKODU,PARTINO,URETIMTARIHI,BIRIMKODU,PAY,PAYDA,YERLESTIRMETARIHI,MIKTAR,GIRISCIKISTIPI,TIPI) " +
+                "VALUES ('A1','STK1','P1','" + tarih.ToShortDateString() + "','AD',1,1,'" + tarih.ToShortDateString() + "',10,'G','1')");
+            Exception hata = Ekranda(() =>
+            {
+                frmAdresSil.girisCikisTipi = "G";
+                frmAdresSil.tipi = "1";
+                var ekran = new frmAdresSil();
+                frmAdresSil.bulunanBirim = "AD";
+                frmAdresSil.cevrimDegeri = 1;
+                frmAdresSil.cevrimMiktar = 1;
+                Alan<TextBox>(ekran, "txtAdres").Text = "A1";
+                Alan<TextBox>(ekran, "txtPartiNo").Text = "P1";
+                Alan<TextBox>(ekran, "txtStokKodu").Text = "STK1";
+                Alan<TextBox>(ekran, "txtSube").Text = "0";
+                Alan<TextBox>(ekran, "txtDepo").Text = "1";
+                Alan<TextBox>(ekran, "txtMiktar").Text = miktar;
+                Alan<DateTimePicker>(ekran, "dtpUretimTarihi").Value = tarih;
+                Alan<DateTimePicker>(ekran, "dtpYerlesimTarihi").Value = tarih;
+                Cagir(ekran, "btnSil_Click", ekran, EventArgs.Empty);
+                ekran.Dispose();
+            });
+            Assert.Null(hata);
+            Assert.Equal(new[] { kalan }, Sutun(FrmGiris.dosyayoluHareketDatabase, "SELECT MIKTAR FROM ZZZ_ADRESYERLESIM").Select(Convert.ToInt32));
+        }
+
+        // The order's edit item on a listed line after the note number was changed to one with no open line leaves the fields as they are.
+        [Fact]
+        public void SiparisDuzeltmeAcikSatirYoksaAlanlarKalir()
+        {
+            FrmGiris.dosyayoluHareketDatabase = YeniVeritabani(Stok, Elma, "CREATE TABLE TABLOSIPARIS " + Satirlar,
+                "INSERT INTO TABLOSIPARIS (STOK_KODU,STOK_ADI,MIKTAR,BARKOD,FISNO,AKTARILDI) VALUES ('STK1','Elma',3,'B1','1',0)");
+            string onceki = null, urunKodu = null;
+            Exception hata = Ekranda(() =>
+            {
+                var ekran = new frmFiyatliSiparis();
+                Alan<TextBox>(ekran, "txtFisNo").Text = "1";
+                Cagir(ekran, "doldur");
+                Alan<TextBox>(ekran, "txtFisNo").Text = "2";
+                onceki = Alan<Control>(ekran, "txtUrunKodu").Text;
+                Cagir(ekran, "mnuDuzelt_Click", ekran, EventArgs.Empty);
+                urunKodu = Alan<Control>(ekran, "txtUrunKodu").Text;
+                ekran.Dispose();
+            });
+            Assert.Null(hata);
+            Assert.Equal(onceki, urunKodu);
+        }
+
+        // Fetching a note whose tables cannot be pulled (no server here) reports the error and stays on the search tab.
+        [Fact]
+        public void EvrakBilgileriCekilemezseAramadaKalir()
+        {
+            FrmGiris.dosyayoluHareketDatabase = YeniVeritabani("CREATE TABLE TBLCASABIT (CARI_KOD nvarchar(35), CARI_ISIM nvarchar(100))",
+                "INSERT INTO TBLCASABIT VALUES ('C1','Musteri')");
+            int sekme = -1;
+            using (var servis = new GirisTests.SahteServis(18000 + new Random().Next(1000), new Dictionary<string, string> { ["CariKilitKontrol"] = "A" }))
+            {
+                FrmGiris.webservisUrlKullanilacak = servis.Url;
+                Exception hata = Ekranda(() =>
+                {
+                    frmAGKontrolluIrsaliye.fisnoTablosununAdi = "A1";
+                    var ekran = new frmAGKontrolluIrsaliye();
+                    Alan<CheckBox>(ekran, "chkTamaminiSevkEt").Checked = true;
+                    Alan<RadioButton>(ekran, "rdSiparis").Checked = true;
+                    Alan<TextBox>(ekran, "txtCariKodu").Text = "C1";
+                    Cagir(ekran, "btnEvrakBilgileriniCek_Click", ekran, EventArgs.Empty);
+                    sekme = Alan<TabControl>(ekran, "tabControl1").SelectedIndex;
+                    ekran.Dispose();
+                }, DialogResult.OK);
+                Assert.Null(hata);
+            }
+            Assert.Equal(0, sekme);
         }
 
         // The setup screen's customer button clears the customer rows for a fresh pull (which fails here) and leaves the serials alone.

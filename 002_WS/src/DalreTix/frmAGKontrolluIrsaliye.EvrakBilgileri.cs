@@ -105,8 +105,11 @@ namespace DalreTix
                     Islemler.sorguCalistir(str11, connectionstr, "", "", false);
                     kdvDahil = Islemler.tablodanOku("KDV_DAHILMI", "M" + fisnoTablosununAdi, "");
                 }
-                catch
+                catch (Exception ex)
                 {
+                    Cursor.Current = Cursors.Default;
+                    MessageBox.Show(ex.Message);
+                    return;
                 }
                 Cursor.Current = Cursors.Default;
                 this.tabControl1.SelectedIndex = 1;

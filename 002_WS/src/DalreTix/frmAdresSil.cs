@@ -486,12 +486,12 @@ namespace DalreTix
         
         guncelMiktar = adresKontrol(adresKodu, stokKodu, partiNo, uretimTarihi, birimKodu,yerlestirmeTarihi,girisCikisTipi,tipi);
         // The new quantity is the stored one minus the entered one in base units: 10 stored and 3
-        // entered in unit 1 gives 7. Only the stored amount is checked, so entering 12 against 10 writes -2.
+        // entered in unit 1 gives 7. Entering 12 against 10 writes nothing and shows a message.
         toplamMiktar = guncelMiktar - miktar * (float)cevrimMiktar;
       
         // A stored quantity of zero or less, or a failed lookup (which reads as 0), shows the
         // message instead of updating.
-        if (guncelMiktar > 0)
+        if (guncelMiktar > 0 && toplamMiktar >= 0)
         {         
           // This updates every row that matches the whole key, and each gets the same value. It
           // also filters on TIPI, which the read in adresKontrol does not.
@@ -508,6 +508,10 @@ namespace DalreTix
           myCommand.Parameters.AddWithValue("@yerlestirmeTarihi", yerlestirmeTarihi ?? "");
           myCommand.Parameters.AddWithValue("@birimKodu", birimKodu ?? "");
           myCommand.ExecuteNonQuery();
+        }
+        else if (guncelMiktar > 0)
+        {
+          MessageBox.Show("Belirtilenden Fazlası Girilemez.");
         }
         else
         {

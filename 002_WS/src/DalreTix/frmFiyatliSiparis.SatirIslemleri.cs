@@ -366,10 +366,8 @@ namespace DalreTix
                 komut.Parameters.AddWithValue("@FISNO", txtFisNo.Text);
                 SqlCeDataReader dr;
                 dr = komut.ExecuteReader();
-                // The result of Read is not checked. If no open line matches, the field access on
-                // the next line throws InvalidOperationException, which the SqlCeException handler
-                // does not catch.
-                dr.Read();
+                // If no open line matches, nothing is loaded and the fields stay as they are.
+                if (!dr.Read()) return;
                 txtBarkod.Text =dr["BARKOD"].ToString();
                 txtUrunKodu.Text = dr["STOK_KODU"].ToString();
                 txtMiktar.Text = dr["MIKTAR"].ToString();
