@@ -504,7 +504,9 @@ namespace WS
             DialogResult dr = MessageBox.Show("Seçili olan satır güncellenecektir.\nSeçiminizi onaylıyor musunuz?", "Soru", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
             if (dr == DialogResult.Yes)
             {
-                if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE STOK_HAREKETLERI SET sth_miktar='" + txtYeniMiktar.Text.Replace(",", ".") + "' WHERE sth_Guid='" + secilenGuid.Replace("'", "''") + "'"))
+                // The list shows the line in its own unit: the new quantity, amount and tax are the old ones times new/shown.
+                string yeniMiktar = SqlTirnak(txtYeniMiktar.Text.Replace(",", ".")), gosterilenMiktar = SqlTirnak(secilenMiktar.Replace(",", "."));
+                if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE STOK_HAREKETLERI SET sth_tutar=sth_tutar*'" + yeniMiktar + "'/'" + gosterilenMiktar + "',sth_vergi=sth_vergi*'" + yeniMiktar + "'/'" + gosterilenMiktar + "',sth_miktar='" + yeniMiktar + "'*(sth_miktar/'" + gosterilenMiktar + "') WHERE sth_Guid='" + secilenGuid.Replace("'", "''") + "'"))
                 {
                     string sql = "";
                     sql = @"--sipariş miktarını guncelle

@@ -241,7 +241,9 @@ namespace WS
         if (MessageBox.Show("Seçili olan satır güncellenecektir.\nSeçiminizi onaylıyor musunuz?", "Soru", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
         {
             //Çıktı tablosu sth_miktar alanını güncelle
-            if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE STOK_HAREKETLERI SET sth_miktar='" + txtYeniMiktar.Text.Replace(",", ".") + "' WHERE sth_Guid='" + secilenGuid + "'"))
+            // The list shows the line in its own unit: the new quantity, amount and tax are the old ones times new/shown.
+            string yeniMiktar = txtYeniMiktar.Text.Replace(",", ".").Replace("'", "''"), gosterilenMiktar = secilenMiktar.Replace(",", ".").Replace("'", "''");
+            if (ws.sqlCalistir(frmTerminalGiris.kullaniciAdi, frmTerminalGiris.sifre, "UPDATE STOK_HAREKETLERI SET sth_tutar=sth_tutar*'" + yeniMiktar + "'/'" + gosterilenMiktar + "',sth_vergi=sth_vergi*'" + yeniMiktar + "'/'" + gosterilenMiktar + "',sth_miktar='" + yeniMiktar + "'*(sth_miktar/'" + gosterilenMiktar + "') WHERE sth_Guid='" + secilenGuid + "'"))
             {
                 string sql = "";
 

@@ -673,6 +673,7 @@ namespace WS
             yeniEvrakmi = true;
             cmbOdemeTipi.SelectedIndex = 0;
             cmbDovizTipi.SelectedIndex = 0;
+            if (gelenMusteriKodu != "") txtMusteriKodu.Text = gelenMusteriKodu;
             PlasiyerleriYukle();
             SorumlulukMerkezleriYukle();
             EtiketTipleri();
@@ -683,7 +684,6 @@ namespace WS
             int SonTahsilatEvrakNo = 0;
             SonTahsilatEvrakNo = ws.SonTahsilatEvrakNo(txtEvrakSeri.Text, 1);
             txtEvrakSira.Text = SonTahsilatEvrakNo.ToString();
-            if (gelenMusteriKodu != "") txtMusteriKodu.Text = gelenMusteriKodu;
             EvrakUstBilgiKilitAc();
             EvrakDetayYukle();
         }

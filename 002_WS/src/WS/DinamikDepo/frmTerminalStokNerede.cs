@@ -725,7 +725,7 @@ namespace WS.DinamikDepo
                 if (chkBarkodTekliGoster.Checked)
                     ds = ws.StokDinamikDepoAdresKodunaGöre(txtStokKodu.Text, txtPartiKodu.Text, int.Parse(txtLotNo.Text), gelenSeriNumarasi, islemYapilanDepoNo, txtAdresKodu.Text);
                 else
-                    ds = ws.StokDinamikDepoHangiAdreslerdeKimulatif(txtDinamikDepoStokKodu.Text, islemYapilanDepoNo.ToString());
+                    ds = ws.StokDinamikDepoAdresteNelerVarKimulatif(txtAdresKodu.Text, islemYapilanDepoNo.ToString());
 
             }
 
