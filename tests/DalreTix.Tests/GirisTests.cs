@@ -19,12 +19,13 @@ public class GirisTests
     const BindingFlags Ozel = BindingFlags.Instance | BindingFlags.NonPublic;
 
     // Answers GET with 200 (the login's connection test) and each SOAP call by its action name;
-    // an action it does not know gets a SOAP fault. Istenen notes each SOAP action asked.
+    // an action it does not know gets a SOAP fault. Istenen notes each SOAP action asked, Govdeler its request.
     internal class SahteServis : IDisposable
     {
         readonly HttpListener dinleyici = new HttpListener();
         public readonly string Url;
         public readonly List<string> Istenen = new List<string>();
+        public readonly List<XmlDocument> Govdeler = new List<XmlDocument>();
         public SahteServis(int port, Dictionary<string, string> cevaplar)
         {
             Url = "http://127.0.0.1:" + port + "/WSOtomasyonV16V2/WebService.asmx";
@@ -38,7 +39,12 @@ public class GirisTests
                     {
                         var c = dinleyici.GetContext();
                         string islem = (c.Request.Headers["SOAPAction"] ?? "").Trim('"').Replace("http://tempuri.org/", "");
-                        if (c.Request.HttpMethod != "GET") lock (Istenen) Istenen.Add(islem);
+                        if (c.Request.HttpMethod != "GET")
+                        {
+                            var istek = new XmlDocument();
+                            istek.Load(c.Request.InputStream);
+                            lock (Istenen) { Istenen.Add(islem); Govdeler.Add(istek); }
+                        }
                         string govde;
                         if (c.Request.HttpMethod == "GET")
                             govde = "ok";
