@@ -13,8 +13,8 @@ namespace VallaRo
     {
         /// <summary>
         /// Prints every active shelf, product and lot label assigned to this computer's printers,
-        /// then marks each job inactive. Any exception closes the connection and silently ends the
-        /// pass.
+        /// then marks each job inactive. Any exception closes the connection, ends the pass and is
+        /// shown as a message.
         /// </summary>
         private void EtiketYazDevexSistemeTanimliOlanlar() //10-04-2010 tarihinden UrunEtiketiPartiLotlu varmi kontrolü eklendi
         {
@@ -156,10 +156,10 @@ namespace VallaRo
                         {
                         }
                         // ETIKETMIKTARI must parse as an integer; a non-numeric value throws, and
-                        // the outer catch then abandons this job and every job after it in the
-                        // same pass without marking them inactive. A count above 100 is reduced to
-                        // a single copy, so 250 prints once, while 0 or a negative count prints
-                        // nothing but still marks the job done.
+                        // the outer catch then shows the error and abandons this job and every job
+                        // after it in the same pass without marking them inactive. A count above
+                        // 100 is reduced to a single copy, so 250 prints once, while 0 or a
+                        // negative count prints nothing but still marks the job done.
                         int num = int.Parse(reader["ETIKETMIKTARI"].ToString());
                         if (num > 100) num = 1;
 
@@ -240,9 +240,10 @@ namespace VallaRo
                 reader.Close();
                 connection.Close();
             }
-            catch
+            catch (Exception ex)
             {
                 connection.Close();
+                MessageBox.Show("BILGI : " + ex.Message.ToString(), "NORVELIA", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
             }
         }
 
@@ -569,7 +570,7 @@ namespace VallaRo
                 reader.Close();
                 connection.Close();
             }
-            catch (SqlException ex)
+            catch (Exception ex)
             {
                 connection.Close();
                 MessageBox.Show("BILGI : " + ex.Message.ToString(), "NORVELIA", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);

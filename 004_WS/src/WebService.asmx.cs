@@ -14,7 +14,8 @@ namespace WS
         /// <summary>
         /// Saves one stock movement line. A new line goes through the stored procedure, and a line
         /// already saved is added to. It returns the document key and the line number, or -1 for
-        /// both when the insert fails or the user name and password are not an active user's.
+        /// both when the insert or the update fails or the user name and password are not an
+        /// active user's.
         /// </summary>
         [WebMethod]
         public string[] StokHarKaydetIrsaliyeVeDAT(string kullaniciAdi, string sifre, string sth_evrakno_seri, int sth_evrakno_sira, DateTime sth_tarih, string sth_belgeno, int sth_satirno,
@@ -293,7 +294,7 @@ namespace WS
                         myAdapterocari.Fill(myDSocari, "STOK_HAREKETLERI");
                         DataTable mytableocari = myDSocari.Tables["STOK_HAREKETLERI"];
                         // Find returns null if the row has gone since the first read. The exception
-                        // that follows is caught below, and the line is left as it was.
+                        // that follows is caught below, the line is left as it was and -1 is returned.
                         DataRow myrowocari = mytableocari.Rows.Find(varmi);
                         myrowocari["sth_plasiyer_kodu"] = siparis_plasiyer_kodu;
                         myrowocari["sth_miktar"] = Math.Round(sth_miktar_yeni, virguldenSonraOkunacakMiktarUzunluk);
@@ -331,7 +332,12 @@ namespace WS
                     }
                     catch
                     {
+                        // A failed update gives -1 in both slots, as a failed insert does, and the
+                        // delivered quantities are left as they were.
+                        dongu_bitti[0] = -1;
+                        dongu_bitti[1] = -1;
                         baglanti_vt55.Close();
+                        return Array.ConvertAll(dongu_bitti, x => x.ToString());
                     }
 
                     // On this path the results come from the tracking table and the saved line, not

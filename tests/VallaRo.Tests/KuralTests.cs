@@ -35,5 +35,18 @@ namespace VallaRo.Tests
                 Assert.Contains(Ekran.Mesajlar, m => m.StartsWith("BILGI : "));
             });
         }
+
+        [Fact]
+        public void EtiketYazdirilamayincaHataGosterilir()
+        {
+            Ekran.Calistir(() =>
+            {
+                frmGiris.connString = Ekran.UlasilamayanVeritabani;
+                frmAna ana = new frmAna();
+                Ekran.Mesajlar.Clear();
+                Ekran.Cagir(ana, "EtiketYazDevexSistemeTanimliOlanlar");
+                Assert.Contains(Ekran.Mesajlar, m => m.StartsWith("BILGI : "));
+            });
+        }
     }
 }
