@@ -101,6 +101,15 @@ namespace DalreTix.Tests
             Assert.Equal(new[] { 1 }, Sutun(FrmGiris.dosyayoluHareketDatabase, "SELECT BEDELSIZ FROM TABLOIRSALIYE").Select(Convert.ToInt32));
         }
 
+        // A note with lines of 2.5 and 1 has a quantity total of 3.5.
+        [Fact]
+        public void IrsaliyeMiktarToplamiKesirliDoner()
+        {
+            FrmGiris.dosyayoluHareketDatabase = YeniVeritabani("CREATE TABLE TABLOIRSALIYE " + Satirlar,
+                "INSERT INTO TABLOIRSALIYE (FISNO,MIKTAR) VALUES ('1',2.5)", "INSERT INTO TABLOIRSALIYE (FISNO,MIKTAR) VALUES ('1',1)");
+            Assert.Equal(3.5, (double)new DalreTix.BussinessObject.IRSALIYE.TABLOIRSALIYE().GetLineSumAmount("1"));
+        }
+
         // On the order screen the same, through either scan handler; the line's edit item then loads that line.
         [Theory]
         [InlineData("BilgiKontrol")]

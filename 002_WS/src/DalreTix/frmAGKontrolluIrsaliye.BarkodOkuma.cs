@@ -178,17 +178,22 @@ namespace DalreTix
             catch (SqlCeException err)
             {
                 MessageBox.Show(err.Message.ToString() + "" + err.NativeError.ToString());
+                // A failed send keeps the form open, so the transfer can be tried again.
+                btnGonder.Enabled = true;
+                return;
             }
             catch (FormatException err)
             {
                 MessageBox.Show(err.Message.ToString());
+                btnGonder.Enabled = true;
+                return;
             }
             finally
             {
                 connCls.Close();
             }
-            // Runs after success, failure, cancel or a caught exception, so the form always closes
-            // here.
+            // Runs after success, the not-transferred message or cancel, so the form closes
+            // after those.
             btnGonder.Enabled = true;
             Close();
         }
@@ -196,12 +201,12 @@ namespace DalreTix
         /// <summary>
         /// Turns a value into a number literal for the SQL text. A comma becomes a dot, and the
         /// value is parsed and printed with the invariant culture, so "12,5" becomes 12.5 whatever
-        /// the device culture is. A DBNull gives an empty string and throws FormatException, which
-        /// goes to the catch in btnSayim_Click_. Lines already submitted by then stay on the
-        /// server.
+        /// the device culture is. A DBNull becomes the SQL literal NULL.
         /// </summary>
         private static string sayisalDeger(object deger)
         {
+            if (deger == DBNull.Value)
+                return "NULL";
             double sayi = double.Parse(deger.ToString().Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture);
             return sayi.ToString(CultureInfo.InvariantCulture);
         }

@@ -150,6 +150,9 @@ namespace DalreTix
             catch (SqlCeException ex)
             {
                 MessageBox.Show(ex.Message.ToString() + ex.NativeError.ToString());
+                // A failed send keeps the form open, so the transfer can be tried again.
+                btnSayim.Enabled = true;
+                return;
             }
             finally
             {
@@ -158,8 +161,8 @@ namespace DalreTix
                 // field held before.
                 Baglan.Close();
             }
-             // Reached on success, on cancel and after a SQL error, so the form always closes
-             // after a transfer attempt.
+             // Reached on success, the not-transferred message or cancel, so the form closes
+             // after those.
              btnSayim.Enabled=true; 
              Close();
 

@@ -1078,9 +1078,9 @@ namespace DalreTix.BussinessObject
             /// <summary>
             /// Gets the sum of MIKTAR of TABLOIRSALIYE rows for FISNO
             /// </summary>
-            public int GetLineSumAmount(string FISNO)
+            public double GetLineSumAmount(string FISNO)
             {
-                int returnValue = 0;
+                double returnValue = 0;
 
                 SqlCeConnection connection = new SqlCeConnection("DataSource=" + FrmGiris.dosyayoluHareketDatabase);
                 try
@@ -1095,12 +1095,9 @@ namespace DalreTix.BussinessObject
 
                     if (myReader.Read())
                     {
-                        // The sum is parsed as an int from its text. Lines with MIKTAR 2 and 3
-                        // give "5", which becomes 5. A fractional total such as 2.5 is rejected by
-                        // int.Parse with a FormatException, which this method does not catch. The
-                        // result is only usable while the total is whole and its text contains no
-                        // culture-specific separators.
-                        returnValue = int.Parse(myReader["SONUC"].ToString());
+                        // The sum is parsed as a double from its text, like MIKTAR itself, so
+                        // lines with MIKTAR 2.5 and 1 give 3.5.
+                        returnValue = double.Parse(myReader["SONUC"].ToString());
                     }
                     myReader.Close();
                     connection.Close();
