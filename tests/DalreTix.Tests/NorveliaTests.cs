@@ -62,5 +62,31 @@ namespace DalreTix.Tests
             Assert.Empty(hatalar);
             Assert.Equal("", birim);
         }
+
+        // A document deleted on the server too while the server is unreachable: the error is shown and the button works again.
+        [Fact]
+        public void DatEvrakSilSunucuYokkenDugmeAcikKalir()
+        {
+            var hatalar = new List<Exception>();
+            bool acik = false;
+            List<string> mesajlar = WsEkranTests.Calistir(() =>
+            {
+                var ekran = new Norvelia.frmDat();
+                var tablo = new System.Data.DataTable();
+                tablo.Columns.Add("STOKKODU");
+                tablo.Rows.Add("ELMA");
+                var liste = DalreTixEkranTests.Alan<System.Windows.Forms.DataGrid>(ekran, "dgUrunListe");
+                liste.DataSource = tablo;
+                Assert.NotEqual(IntPtr.Zero, liste.Handle); // the grid counts its rows once it has a window
+                Assert.True(liste.VisibleRowCount > 0);
+                var dugme = DalreTixEkranTests.Alan<System.Windows.Forms.Button>(ekran, "btnEvrakSil");
+                DalreTixEkranTests.Cagir(ekran, "btnEvrakSil_Click", dugme, EventArgs.Empty);
+                acik = dugme.Enabled;
+                ekran.Dispose();
+            }, hatalar);
+            Assert.Empty(hatalar);
+            Assert.True(acik);
+            Assert.Contains(mesajlar, m => m.StartsWith("Hata: "));
+        }
     }
 }

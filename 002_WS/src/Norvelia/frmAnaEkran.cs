@@ -846,10 +846,9 @@ namespace Norvelia
                             zzz = "INSERT INTO ZZZ_MBTSUBSIPAR (IDUPDATE,ssip_tarih,ssip_teslim_tarih,ssip_evrakno_seri,ssip_stok_kod,ssip_miktar,ssip_teslim_miktar,ssip_girdepo,ssip_girdepoadi,ssip_cikdepo,ssip_cikdepoadi,sto_isim,USERCODE,SAAT,AKTIF,ssip_belge_no,ssip_evrakno_sira,ssip_birim_pntr,ssip_tutar,ssip_vergi_pntr,ssip_agirlik,TERMINALID) VALUES (" + (MyDb.dr["ID"]).ToString() + ",'" + SqlMetin(MyDb.dr["ssip_tarih"]) + "','" + SqlMetin(MyDb.dr["ssip_teslim_tarih"]) + "','" + SqlMetin(MyDb.dr["ssip_evrakno_seri"]) + "','" + SqlMetin(MyDb.dr["ssip_stok_kod"]) + "'," + (MyDb.dr["ssip_miktar"]).ToString() + "," + (MyDb.dr["ssip_teslim_miktar"]).ToString() + "," + (MyDb.dr["ssip_girdepo"]).ToString() + ",'" + SqlMetin(MyDb.dr["ssip_girdepoadi"]) + "'," + (MyDb.dr["ssip_cikdepo"]).ToString() + ",'" + SqlMetin(MyDb.dr["ssip_cikdepoadi"]) + "','" + SqlMetin(MyDb.dr["sto_isim"]) + "'," + (MyDb.dr["USERCODE"]).ToString() + ",'" + SqlMetin(MyDb.dr["SAAT"]) + "',1,'" + SqlMetin(MyDb.dr["ssip_belge_no"]) + "'," + (MyDb.dr["ssip_evrakno_sira"]).ToString() + "," + (MyDb.dr["ssip_birim_pntr"]).ToString() + "," + (MyDb.dr["ssip_tutar"]).ToString() + "," + (MyDb.dr["ssip_vergi_pntr"]).ToString() + "," + (MyDb.dr["ssip_agirlik"]).ToString() + "," + (MyDb.dr["TERMINALID"]).ToString() + ")";
                             MyDb.rda.SubmitSql(zzz,frmGiris.uzakBaglanti);
 
-                            // The delivered quantity is written to every local SUBSIPAR row with
-                            // the same stock code, not to one order line. It replaces the stored
-                            // value rather than adding to it.
-                            MyDb.komut = new SqlCeCommand("UPDATE SUBSIPAR SET ssip_teslim_miktar=@miktar WHERE ssip_stok_kod=@stokkod", MyDb.BaglanMBT);
+                            // The shipped quantity is added to the delivered quantity of every
+                            // local SUBSIPAR row with the same stock code, not to one order line.
+                            MyDb.komut = new SqlCeCommand("UPDATE SUBSIPAR SET ssip_teslim_miktar=ssip_teslim_miktar+@miktar WHERE ssip_stok_kod=@stokkod", MyDb.BaglanMBT);
                             MyDb.komut.Parameters.AddWithValue("@miktar", MyDb.dr["ssip_teslim_miktar"]);
                             MyDb.komut.Parameters.AddWithValue("@stokkod", MyDb.dr["ssip_stok_kod"]);
                             MyDb.komut.ExecuteNonQuery();

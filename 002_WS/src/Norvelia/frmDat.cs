@@ -801,8 +801,20 @@ namespace Norvelia
                     {
                         rda = new SqlCeRemoteDataAccess(frmGiris.sscesa, "Data Source=\\SD CARD\\DB\\MBTMobile.sdf");
 
-                        rda.SubmitSql("DELETE FROM ZZZ_MBTSUBSIPAR WHERE ssip_evrakno_seri='" + sqlMetin(txtEvrakSeri.Text) + "' AND ssip_evrakno_sira='" + sqlMetin(txtEvrakSira.Text) + "'", frmGiris.uzakBaglanti);
-                        rda.Dispose();
+                        try
+                        {
+                            rda.SubmitSql("DELETE FROM ZZZ_MBTSUBSIPAR WHERE ssip_evrakno_seri='" + sqlMetin(txtEvrakSeri.Text) + "' AND ssip_evrakno_sira='" + sqlMetin(txtEvrakSira.Text) + "'", frmGiris.uzakBaglanti);
+                        }
+                        catch (SqlCeException e1)
+                        {
+                            MessageBox.Show("Hata: " + e1.Message.ToString());
+                            ((Button)sender).Enabled = true;
+                            return;
+                        }
+                        finally
+                        {
+                            rda.Dispose();
+                        }
                     }
                     try
                     {
