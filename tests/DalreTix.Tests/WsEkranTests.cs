@@ -421,5 +421,220 @@ namespace DalreTix.Tests
                 }
             }
         }
+
+        [Fact]
+        public void DepoGirisCikisMiktarDegisinceSeciliSatirinStokuSorulur()
+        {
+            var cevaplar = new Dictionary<string, string> { ["stokKolonOku"] = "2" };
+            using (var servis = new GirisTests.SahteServis(19441, cevaplar))
+            {
+                var hatalar = new List<Exception>();
+                var mesajlar = Calistir(() =>
+                {
+                    using (var ekran = new frmTerminalDepoGirisCikis())
+                    {
+                        Servis(ekran, servis.Url);
+                        var liste = Alan<ListView>(ekran, "lvListeUstBilgi");
+                        liste.Items.Add(new ListViewItem(new[] { "11", "STK1", "Stok 1", "2", "", "0", "1", "G1" }));
+                        liste.Items[0].Selected = true;
+                        Cagir(ekran, "lvListeUstBilgi_SelectedIndexChanged", ekran, EventArgs.Empty);
+                        Alan<TextBox>(ekran, "txtYeniMiktar").Text = "3";
+                        Cagir(ekran, "btnMiktarDegistir_Click", ekran, EventArgs.Empty);
+                    }
+                }, hatalar);
+                Assert.Empty(hatalar);
+                lock (servis.Istenen)
+                    Assert.Equal("STK1", servis.Govdeler[servis.Istenen.IndexOf("stokKolonOku")].GetElementsByTagName("stokKodu")[0].InnerText);
+                Assert.Equal(new[] { "Stok Detaylı olarak takip edildiğinden miktar değiştirilemez." }, mesajlar);
+            }
+        }
+
+        [Fact]
+        public void IrsaliyeETicaretAramadaSecilenStokunBedenleriListelenir()
+        {
+            var cevaplar = new Dictionary<string, string>
+            {
+                ["StokBedenListesi"] = Tablo("STOKBEDENTANIMLARI", new[] { "bdn_kodu", "bdn_ismi" }, new object[] { "B1", "Beden 1" }),
+                ["PartiLotListesi"] = Tablo("PARTILOT", new[] { "pl_partikodu", "pl_lotno", "pl_son_kullanim_tar" }, new object[] { "P1", "1", "2026-01-02" }),
+            };
+            using (var servis = new GirisTests.SahteServis(19442, cevaplar))
+            {
+                var hatalar = new List<Exception>();
+                var bedenler = new List<string>();
+                Calistir(() =>
+                {
+                    using (var ekran = new frmTerminalIrsaliyeETicaret())
+                    {
+                        Servis(ekran, servis.Url);
+                        var liste = Alan<ListView>(ekran, "lvListeStokArama");
+                        liste.Items.Add(new ListViewItem(new[] { "STK1", "Stok 1", "1", "BDN1" }));
+                        liste.Items[0].Selected = true;
+                        Cagir(ekran, "lvListeStokArama_SelectedIndexChanged", ekran, EventArgs.Empty);
+                        foreach (ListViewItem s in Alan<ListView>(ekran, "lvBedenListesi").Items) bedenler.Add(s.Text);
+                    }
+                }, hatalar);
+                Assert.Empty(hatalar);
+                Assert.Equal(new[] { "B1" }, bedenler);
+            }
+        }
+
+        [Fact]
+        public void KontrolluSevkETicaretOfflineAramaSonucuListelenir()
+        {
+            var cevaplar = new Dictionary<string, string>
+            {
+                ["StokAramasiYap"] = Tablo("STOKARAMA", new[] { "sto_kod", "sto_isim", "sto_detay_takip" }, new object[] { "STK1", "Stok 1", "0" }),
+            };
+            using (var servis = new GirisTests.SahteServis(19443, cevaplar))
+            {
+                var hatalar = new List<Exception>();
+                var stoklar = new List<string>();
+                Calistir(() =>
+                {
+                    using (var ekran = new frmTerminalKontrolluSevkETicaretOffline())
+                    {
+                        Servis(ekran, servis.Url);
+                        Alan<TextBox>(ekran, "txtStokKoduArama").Text = "STK";
+                        Cagir(ekran, "btnArama_Click", ekran, EventArgs.Empty);
+                        foreach (ListViewItem s in Alan<ListView>(ekran, "lvListeStokArama").Items) stoklar.Add(s.Text);
+                    }
+                }, hatalar);
+                Assert.Empty(hatalar);
+                Assert.Equal(new[] { "STK1" }, stoklar);
+            }
+        }
+
+        // The incoming transfer screen with its depots chosen (target 1, transport 2) and the given answers;
+        // hazirla fills the line, then Ekle runs with address placement on. Returns the message box texts.
+        static List<string> GelenNakliyeEkle(GirisTests.SahteServis servis, Action<frmTerminalGelenKontrolluDepolarArasiNakliye> hazirla, List<Exception> hatalar)
+        {
+            string url = frmTerminalGiris.WebServisUrl, kaynak = frmTerminalGelenKontrolluDepolarArasiNakliye.gelenKaynakDepo,
+                hedef = frmTerminalGelenKontrolluDepolarArasiNakliye.gelenHedefDepo;
+            bool dinamik = frmTerminalGiris.dinamikDepoAktif, adres = frmTerminalGiris.adresYerlesimKaydet;
+            frmTerminalGiris.WebServisUrl = servis.Url;
+            frmTerminalGiris.dinamikDepoAktif = false;
+            frmTerminalGiris.adresYerlesimKaydet = true;
+            frmTerminalGelenKontrolluDepolarArasiNakliye.gelenHedefDepo = "1";
+            frmTerminalGelenKontrolluDepolarArasiNakliye.gelenKaynakDepo = "2";
+            try
+            {
+                return Calistir(() =>
+                {
+                    using (var ekran = new frmTerminalGelenKontrolluDepolarArasiNakliye())
+                    {
+                        Servis(ekran, servis.Url);
+                        var depo = Alan<ComboBox>(ekran, "cmbDepo");
+                        depo.SelectedIndexChanged -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), ekran, "cmbDepo_SelectedIndexChanged");
+                        depo.Items.Add("1;MERKEZ");
+                        depo.SelectedIndex = 0;
+                        ekran.islemYapilanDepoNo = 1;
+                        ekran.islemYapilacakHedefDepo = 2;
+                        ekran.stokBulundumu = true;
+                        Alan<TextBox>(ekran, "txtEvrakSeri").Text = "N";
+                        Alan<TextBox>(ekran, "txtEvrakSira").Text = "4";
+                        Alan<TextBox>(ekran, "txtStokKodu").Text = "STK1";
+                        Alan<TextBox>(ekran, "txtAdresKodu").Text = "A1";
+                        Alan<TextBox>(ekran, "txtHedefAdresKodu").Text = "H1";
+                        Alan<TextBox>(ekran, "txtMiktar").Text = "1";
+                        hazirla(ekran);
+                        Cagir(ekran, "Ekle");
+                    }
+                }, hatalar);
+            }
+            finally
+            {
+                frmTerminalGiris.WebServisUrl = url;
+                frmTerminalGiris.dinamikDepoAktif = dinamik;
+                frmTerminalGiris.adresYerlesimKaydet = adres;
+                frmTerminalGelenKontrolluDepolarArasiNakliye.gelenKaynakDepo = kaynak;
+                frmTerminalGelenKontrolluDepolarArasiNakliye.gelenHedefDepo = hedef;
+                Terminal_SeriListesi.okutulanSeriler.Clear();
+                Terminal_SeriListesi.okutulanMiktar = 0;
+            }
+        }
+
+        static Dictionary<string, string> GelenNakliyeCevaplari(string adresYerlesim) => new Dictionary<string, string>
+        {
+            ["parametreDegerOku"] = "",
+            ["DepolarArasiSiparisStokKalanMiktar"] = "<t:string>5</t:string><t:string>IRS1</t:string>",
+            ["StokHarEvrakSatirNo"] = "0",
+            ["StokSatisFiyati"] = "2",
+            ["StokHarKaydetIrsaliyeVeDAT"] = "<t:string>9B1D</t:string><t:string>1</t:string>",
+            ["SeriHareketAktarKaydet"] = "true",
+            ["AdresYerlesimKaydet"] = adresYerlesim,
+        };
+
+        [Fact]
+        public void GelenNakliyeIlkAdresYerlesimiKaydedilemezseMesajVerir()
+        {
+            using (var servis = new GirisTests.SahteServis(19451, GelenNakliyeCevaplari("false")))
+            {
+                var hatalar = new List<Exception>();
+                var mesajlar = GelenNakliyeEkle(servis, ekran => { }, hatalar);
+                Assert.Empty(hatalar);
+                Assert.Equal(new[] { "Adres Yerlesim Kayıt edilemedi." }, mesajlar);
+            }
+        }
+
+        // A serial item enters the transport depot (2) at the target address and leaves depot 1 at its own address,
+        // as the item without serials does.
+        [Fact]
+        public void GelenNakliyeSeriliUrunAdresYonuSerisizdekiGibidir()
+        {
+            using (var servis = new GirisTests.SahteServis(19452, GelenNakliyeCevaplari("true")))
+            {
+                var hatalar = new List<Exception>();
+                var mesajlar = GelenNakliyeEkle(servis, ekran =>
+                {
+                    ekran.sto_detay_takip = (int)Terminal_StokDetayTakip.SERI;
+                    Terminal_SeriListesi.okutulanSeriler.Clear();
+                    Terminal_SeriListesi.okutulanSeriler.Add(new Terminal_SeriListesi { seriNumarasi = "SN1", adresKodu = "A1" });
+                    Terminal_SeriListesi.okutulanMiktar = 1;
+                }, hatalar);
+                Assert.Empty(hatalar);
+                Assert.Empty(mesajlar);
+                Func<XmlDocument, string, string> deger = (g, ad) => g.GetElementsByTagName(ad)[0].InnerText;
+                lock (servis.Istenen)
+                    Assert.Equal(new[] { "2 H1 G", "1 A1 C" }, servis.Govdeler
+                        .Where(g => g.GetElementsByTagName("SERINUMARASI").Count > 0 && deger(g, "SERINUMARASI") == "SN1")
+                        .Select(g => deger(g, "DEPONO") + " " + deger(g, "ADRESKODU") + " " + deger(g, "GIRISCIKISTIPI")));
+            }
+        }
+
+        [Fact]
+        public void GelenNakliyeDortParcaliBarkodAlanlariDoldurur()
+        {
+            var cevaplar = new Dictionary<string, string>
+            {
+                ["stokAdiNe"] = "Urun",
+                ["tablodanVeriOku"] = "2",
+                ["BarkodtanStokGetir"] = Tablo("BARKOD_TANIMLARI", new[] { "bar_kodu" }),
+            };
+            using (var servis = new GirisTests.SahteServis(19453, cevaplar))
+            {
+                string url = frmTerminalGiris.WebServisUrl;
+                frmTerminalGiris.WebServisUrl = servis.Url;
+                var hatalar = new List<Exception>();
+                string[] alanlar = null;
+                try
+                {
+                    Calistir(() =>
+                    {
+                        using (var ekran = new frmTerminalGelenKontrolluDepolarArasiNakliye())
+                        {
+                            Servis(ekran, servis.Url);
+                            Cagir(ekran, "StokBilgileriniYukle", "BARKOD", "STK1;P1;3;5");
+                            alanlar = new[] { "txtStokKodu", "txtPartiKodu", "txtLotNo", "txtMiktar" }.Select(a => Alan<TextBox>(ekran, a).Text).ToArray();
+                        }
+                    }, hatalar);
+                }
+                finally
+                {
+                    frmTerminalGiris.WebServisUrl = url;
+                }
+                Assert.Empty(hatalar);
+                Assert.Equal(new[] { "STK1", "P1", "3", "5" }, alanlar);
+            }
+        }
     }
 }

@@ -115,6 +115,7 @@ namespace WS
         string secilenMiktar = "0";
         public string secilenGuid = "";
         string secilenStokKodu = "";
+        string secilenSatirStokKodu = "";
         string secilenDetayTakip = "0";
         public string secilenPartiKodu = "";
         public string secilenLotNo = "";
@@ -2405,6 +2406,7 @@ namespace WS
                 if (lvListeUstBilgi.Items[i].Selected == true)
                 {
                     secilenSatirID = lvListeUstBilgi.Items[i].SubItems[0].Text;
+                    secilenSatirStokKodu = lvListeUstBilgi.Items[i].SubItems[1].Text;
                     secilenMiktar = lvListeUstBilgi.Items[i].SubItems[3].Text;
                     secilenSatirNo = lvListeUstBilgi.Items[i].SubItems[6].Text;
                     secilenGuid = lvListeUstBilgi.Items[i].SubItems[7].Text;
@@ -2795,7 +2797,7 @@ namespace WS
                 return;
             }
 
-            string Sotdetaytakip = ws.stokKolonOku(secilenStokKodu, "sto_detay_takip");
+            string Sotdetaytakip = ws.stokKolonOku(secilenSatirStokKodu, "sto_detay_takip");
 
             if (Sotdetaytakip != "0")
             {

@@ -758,6 +758,8 @@ namespace WS
                     txtMiktar.Text = miktar;
                     cevrim = 1;
                     sto_detay_takip = 2;
+                    btnEkle.Focus();
+                    return;
                 }
                 if (gelenStokKoduyadaBarkodu.Split(';').Length == 5)
                 {
@@ -1578,6 +1580,10 @@ namespace WS
                                 }
                                 Terminal_SeriListesi.okutulanSeriler.Clear();
                             }
+                        }
+                        else
+                        {
+                            MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                         }
                     }
                     else

@@ -2081,6 +2081,10 @@ namespace WS
                             Terminal_SeriListesi.okutulanSeriler.Clear(); //islemi bitirince temizledim.
                         }
                     }
+                    else
+                    {
+                        MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    }
                 }
                 else
                 {
@@ -2282,7 +2286,7 @@ namespace WS
         private void StokBedenListesi(string stokKodu)
         {
             DataSet ds = new DataSet();
-            ds = ws.PartiLotListesi(stokKodu, islemYapilanDepoNo.ToString());
+            ds = ws.StokBedenListesi(stokKodu);
             DataTable dt = ds.Tables["STOKBEDENTANIMLARI"];
             lvBedenListesi.Items.Clear();
             if (dt == null)

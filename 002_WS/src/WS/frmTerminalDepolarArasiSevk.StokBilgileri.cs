@@ -53,6 +53,8 @@ namespace WS
                     txtMiktar.Text = ArtanMiktar;
                     cevrim = 1;
                     sto_detay_takip = 2;
+                    btnEkle.Focus();
+                    return;
                 }
                 if (StokKoduYadaBarkodu.Split(';').Length == 5)
                 {

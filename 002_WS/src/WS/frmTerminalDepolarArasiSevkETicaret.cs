@@ -956,6 +956,10 @@ carikodu, projekodu, stoKodu, sth_birim_fiyati, stmiktarlari,
                                 MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                         }
                     }
+                    else
+                    {
+                        MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    }
                 }
                 else
                 {

@@ -570,6 +570,8 @@ namespace WS
                     txtMiktar.Text = miktar;
                     cevrim = 1;
                     sto_detay_takip = 2;
+                    btnEkle.Focus();
+                    return;
                 }
                 if (okunanBarkod.Split(';').Length == 5)
                 {
@@ -1297,11 +1299,11 @@ namespace WS
                                         MessageBox.Show(seriNumarasi1 + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     }
 
-                                    if (!ws.AdresYerlesimKaydet(terminalNo, terminaldenYollayanUserName, txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, int.Parse(gelenKaynakDepo), stokKodu, partiKodu, lotNo, seriNumarasi1, 1, sonuclar[1], sonuclar[0], Terminal_SeriListesi.okutulanSeriler[i1].adresKodu, barkod, MbtTakipNoAna, hareketGuid, evrakTipi, "C", normalIade, 1, 0, uniqueEtiketBarkodu))
+                                    if (!ws.AdresYerlesimKaydet(terminalNo, terminaldenYollayanUserName, txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, int.Parse(gelenKaynakDepo), stokKodu, partiKodu, lotNo, seriNumarasi1, 1, sonuclar[1], sonuclar[0], adresKoduDepolar, barkod, MbtTakipNoAna, hareketGuid, evrakTipi, "G", normalIade, 1, 0, uniqueEtiketBarkodu))
                                     {
                                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     }
-                                    if (!ws.AdresYerlesimKaydet(terminalNo, terminaldenYollayanUserName, txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, int.Parse(gelenHedefDepo), stokKodu, partiKodu, lotNo, seriNumarasi1, 1, sonuclar[1], sonuclar[0], Terminal_SeriListesi.okutulanSeriler[i1].adresKodu, barkod, MbtTakipNoAna, hareketGuid, evrakTipi, "G", normalIade, 1, 0, uniqueEtiketBarkodu))
+                                    if (!ws.AdresYerlesimKaydet(terminalNo, terminaldenYollayanUserName, txtEvrakSeri.Text, sira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, int.Parse(gelenHedefDepo), stokKodu, partiKodu, lotNo, seriNumarasi1, 1, sonuclar[1], sonuclar[0], Terminal_SeriListesi.okutulanSeriler[i1].adresKodu, barkod, MbtTakipNoAna, hareketGuid, evrakTipi, "C", normalIade, 1, 0, uniqueEtiketBarkodu))
                                     {
                                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     }
@@ -1315,6 +1317,10 @@ namespace WS
                                 Terminal_SeriListesi.okutulanSeriler.Clear();
                             }
                         }
+                    }
+                    else
+                    {
+                        MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     }
                 }
                 else

@@ -1321,7 +1321,7 @@ namespace WS
 		private void StokBedenListesi(string stokKodu)
 		{
 			DataSet DsStokBedenListesi = new DataSet();
-			DsStokBedenListesi = ws.PartiLotListesi(stokKodu, islemYapilanDepoNo.ToString());
+			DsStokBedenListesi = ws.StokBedenListesi(stokKodu);
 			DataTable StokBedenlistesi = DsStokBedenListesi.Tables["STOKBEDENTANIMLARI"];
 			lvBedenListesi.Items.Clear();
 

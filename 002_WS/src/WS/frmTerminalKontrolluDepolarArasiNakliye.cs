@@ -1316,7 +1316,7 @@ namespace WS
                                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     }
 
-                                    if (ws.AdresYerlesimKaydet(terminalKodu, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, int.Parse(gelenKaynakDepo), evrakNo, partiKodu, lotNo, seriNo, 1, sonucStokHar[1], sonucStokHar[0], WS.Terminal_SeriListesi.okutulanSeriler[i].adresKodu, barkod, MbtTakipNoAna, guid_degeri, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
+                                    if (ws.AdresYerlesimKaydet(terminalKodu, kullaniciAdi, txtEvrakSeri.Text, evrakSira, dtEvrakTarihi.Value, System.DateTime.Now, System.DateTime.Now, int.Parse(gelenKaynakDepo), evrakNo, partiKodu, lotNo, seriNo, 1, sonucStokHar[1], sonucStokHar[0], adresTemp, barkod, MbtTakipNoAna, guid_degeri, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
                                     {
                                         MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     }
@@ -1330,6 +1330,10 @@ namespace WS
                                 }
                                 WS.Terminal_SeriListesi.okutulanSeriler.Clear();
                             }
+                        }
+                        else
+                        {
+                            MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         }
                     }
                     else

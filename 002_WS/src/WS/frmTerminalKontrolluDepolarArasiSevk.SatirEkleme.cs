@@ -566,8 +566,9 @@ namespace WS
                                 return;
 
                             // For serial-tracked items, each scanned serial gets its own tracking
-                            // id. It also gets a serial movement and a "C" and "G" placement with
-                            // quantity 1, all at the address where that serial was scanned.
+                            // id. It also gets a serial movement, a "C" placement with quantity 1 at
+                            // the address where that serial was scanned and a "G" placement with
+                            // quantity 1 at the target address.
                             for (int i2 = 0; i2 < Terminal_SeriListesi.okutulanSeriler.Count; i2++)
                             {
                                 string seriNumarasi = Terminal_SeriListesi.okutulanSeriler[i2].seriNumarasi;
@@ -588,7 +589,7 @@ namespace WS
 
                                 if (ws.AdresYerlesimKaydet(gelentTerminalNo, gelenKullaniciAdi, txtEvrakSeri.Text, gelenSiraNo, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now,
                                 int.Parse(gelenKaynakDepo), gelenStokKodu, gelenPartiKodu, gelenLotNo, seriNumarasi, 1, AlinanDegerler[1], AlinanDegerler[0],
-                                Terminal_SeriListesi.okutulanSeriler[i2].adresKodu, gelenBarkod, MbtTakipNoAna, MbtTakipNo, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
+                                gelenHedefAdresKodu, gelenBarkod, MbtTakipNoAna, MbtTakipNo, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu) == false)
                                 {
                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                 }
@@ -607,6 +608,10 @@ namespace WS
 
                             Terminal_SeriListesi.okutulanSeriler.Clear();
                         }
+                    }
+                    else
+                    {
+                        MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     }
                 }
                 else

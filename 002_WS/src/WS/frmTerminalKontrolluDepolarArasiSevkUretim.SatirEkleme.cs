@@ -649,8 +649,8 @@ namespace WS
                             }
 
                             // Each serial gets its own GUID, a serial movement record and a
-                            // quantity-1 placement pair using that serial's own address for both
-                            // the target and the source warehouse.
+                            // quantity-1 placement pair: the target address for the target
+                            // warehouse and that serial's own address for the source warehouse.
                             for (int i = 0; i < Terminal_SeriListesi.okutulanSeriler.Count; i++)
                             {
                                 string sekilHarSeriNo = Terminal_SeriListesi.okutulanSeriler[i].seriNumarasi;
@@ -662,7 +662,7 @@ namespace WS
                                 {
                                     MessageBox.Show(sekilHarSeriNo + " Seri Numarası Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 }
-                                var seriAdresKayit1 = ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrEvrakSiraNo, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenHedefDepo), evrStokKodu, evrPartiKodu, evrLotNo, sekilHarSeriNo, 1, kayitSonuc[1], kayitSonuc[0], Terminal_SeriListesi.okutulanSeriler[i].adresKodu, evrBarkodKodu, MbtTakipNoAna, MbtTakipNo, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
+                                var seriAdresKayit1 = ws.AdresYerlesimKaydet(terminalNo, kullaniciAdi, txtEvrakSeri.Text, evrEvrakSiraNo, dtEvrakTarihi.Value, DateTime.Now, DateTime.Now, int.Parse(gelenHedefDepo), evrStokKodu, evrPartiKodu, evrLotNo, sekilHarSeriNo, 1, kayitSonuc[1], kayitSonuc[0], evrHedefAdresKodu, evrBarkodKodu, MbtTakipNoAna, MbtTakipNo, evrakTipi, "G", normalIade, 1, int.Parse(txtKoliNo.Text), uniqueEtiketBarkodu);
                                 if (!seriAdresKayit1)
                                 {
                                     MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning);

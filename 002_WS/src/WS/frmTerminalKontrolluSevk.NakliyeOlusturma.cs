@@ -229,6 +229,10 @@ namespace WS
                             }
                         }
                     }
+                    else
+                    {
+                        MessageBox.Show("Adres Yerlesim Kayıt edilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    }
                     // Reported as success once the stock line exists, even if a placement record
                     // failed.
                     sonuc = true;

@@ -1318,6 +1318,20 @@ namespace WS
                 DataSet ds = new DataSet();
                 ds = ws.StokAramasiYap(txtStokKoduArama.Text, txtStokAdiArama.Text);
                 DataTable dt = ds.Tables["STOKARAMA"];
+                lvListeStokArama.Items.Clear();
+                if (dt == null)
+                    return;
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    DataRow dr = dt.Rows[i];
+                    if (dr.RowState != DataRowState.Deleted)
+                    {
+                        ListViewItem lvi = new ListViewItem(dr["sto_kod"].ToString());
+                        lvi.SubItems.Add(dr["sto_isim"].ToString());
+                        lvi.SubItems.Add(dr["sto_detay_takip"].ToString());
+                        lvListeStokArama.Items.Add(lvi);
+                    }
+                }
                 if (inputPanel1.Enabled)
                 {
                     inputPanel1.Enabled = false;

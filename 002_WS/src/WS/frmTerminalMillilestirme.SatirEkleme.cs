@@ -1056,6 +1056,15 @@ namespace WS
                                 ();
                         }
                     }
+                    else
+                    {
+                        MessageBox.Show(
+                            "Adres Yerlesim Kayıt edilemedi.",
+                            "Hata", MessageBoxButtons.OK,
+                            MessageBoxIcon.Exclamation,
+                            MessageBoxDefaultButton.
+                                Button1);
+                    }
                 }
                 else
                 {

@@ -1189,7 +1189,7 @@ namespace WS {
         private void StokBedenListesi(string stokKodu)
         {
             DataSet dsPartiLotListesi = new DataSet();
-            dsPartiLotListesi = ws.PartiLotListesi(stokKodu, islemYapilanDepoNo.ToString());
+            dsPartiLotListesi = ws.StokBedenListesi(stokKodu);
             DataTable dtPartiLotListesi = dsPartiLotListesi.Tables["STOKBEDENTANIMLARI"];
             lvBedenListesi.Items.Clear();
             if (dtPartiLotListesi == null) return;
